@@ -1,0 +1,13 @@
+namespace AnrGui.Traces
+{
+    public class RefDataStruct
+    {
+        public bool IsImageRefernce { get; }
+
+        public int TranslationFunc { get; }
+
+        public RefDataStruct()
+        {
+        }
+    }
+}

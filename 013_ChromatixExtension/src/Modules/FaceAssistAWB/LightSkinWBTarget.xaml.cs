@@ -1,0 +1,146 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Controls;
+using RalnoZa;
+using ChromatixExtension.TriggerTuning;
+
+namespace ChromatixExtension.Modules.FaceAssistAWB
+{
+    /// <summary>
+    /// Interaction logic for LightSkinWBTarget.xaml
+    /// </summary>
+    public partial class LightSkinWBTarget : UserControl
+    {
+        private Parameter m_LightSkinWBTargetParameter = null;
+        private Parameter m_SelectedTrigger = null;
+
+        public LightSkinWBTarget(Parameter parameter)
+        {
+            InitializeComponent();
+            DataContext = this;
+
+            if (parameter != null)
+            {
+                m_LightSkinWBTargetParameter = parameter;
+                PopulateControls();
+            }
+        }
+
+        private AWBTriggerTreeViewConfiguration LightSkinWBConfiguration
+        {
+            get
+            {
+                return new AWBTriggerTreeViewConfiguration()
+                {
+                    Parameter = m_LightSkinWBTargetParameter.Find("triggerData"),
+                    Items =
+                    {
+                        { new List<AWBTriggerTreeViewControlColumn>(){ AWBTriggerTreeViewColumnDefaults.Instance.DefaultTrigger } },
+                        { new List<AWBTriggerTreeViewControlColumn>(){ AWBTriggerTreeViewColumnDefaults.Instance.DefaultTrigger, AWBTriggerTreeViewColumnDefaults.Instance.DefaultData} },
+                    }
+                };
+            }
+        }
+
+        private void triggerGrid_SelectionClick(IAWBTriggerConfigurationData selection)
+        {
+            // Only rows whose parent array holds target levels are charted; clicks on other rows
+            // keep the current selection and chart.
+            if (selection != null && selection.ParentArray != null && "awbSATargetLevel2Type" == selection.ParentArray.TypeName)
+            {
+                // Handlers on the previous selection are removed first so edits to it no longer
+                // redraw this chart.
+                if (m_SelectedTrigger != null)
+                {
+                    m_SelectedTrigger.ArrayCountChanged -= SelectedTrigger_ArrayCountChanged;
+                    m_SelectedTrigger.ValueChanged -= SelectedTrigger_ValueChanged;
+                }
+
+                m_SelectedTrigger = selection.ParentArray.Children[selection.ArrayIndex];
+                m_SelectedTrigger.ArrayCountChanged += SelectedTrigger_ArrayCountChanged;
+                m_SelectedTrigger.ValueChanged += SelectedTrigger_ValueChanged;
+                UpdateChart();
+            }
+        }
+
+        private void SelectedTrigger_ValueChanged(object sender, Parameter parameter)
+        {
+            UpdateChart();
+        }
+
+        private void SelectedTrigger_ArrayCountChanged(object sender, Parameter parameter, int index, bool add)
+        {
+            UpdateChart();
+        }
+
+        private void PopulateControls()
+        {
+            if (m_LightSkinWBTargetParameter != null)
+            {
+                triggerGrid.ConfigurationData = LightSkinWBConfiguration;
+                triggerGrid.Initialize();
+
+                combobox1stTriggerLevel.Parameter = m_LightSkinWBTargetParameter["triggerType"][0];
+                combobox2ndTriggerLevel.Parameter = m_LightSkinWBTargetParameter["triggerType"][1];
+            }
+        }
+
+        /// <summary>
+        /// Each trigger point gives two x values, start and end, and each data point gives its R/G
+        /// and B/G value twice, so every target is drawn as a flat step across its range. For
+        /// example, a point spanning 5000 to 6500 with B/G 0.7 plots (5000, 0.7) and (6500, 0.7).
+        /// </summary>
+        private void UpdateChart()
+        {
+            if (m_SelectedTrigger != null)
+            {
+                chart.ClearLines();
+                List<Parameter> triggerPoints = new List<Parameter>();
+                List<Parameter> dataPoints = new List<Parameter>(); 
+                List<float> x = new List<float>();
+                List<float> y1 = new List<float>();
+                List<float> y2 = new List<float>();
+
+                // The pairing of x with y values depends on both searches returning points in the
+                // same order and number.
+                AWBCommon.FindArrayElements(m_SelectedTrigger, "awbTriggerDataPointType", triggerPoints);
+                AWBCommon.Find(m_SelectedTrigger, "awbPointDataType", dataPoints);
+                foreach (Parameter triggerPointsParam in triggerPoints)
+                {
+                    x.Add(triggerPointsParam["triggerPt"]["start"].FloatValue);
+                    x.Add(triggerPointsParam["triggerPt"]["end"].FloatValue);
+                }
+
+                foreach (Parameter dataPointsParam in dataPoints)
+                {
+                    y1.Add(dataPointsParam.Children[0].FloatValue);
+                    y1.Add(dataPointsParam.Children[0].FloatValue);
+                    y2.Add(dataPointsParam.Children[1].FloatValue);
+                    y2.Add(dataPointsParam.Children[1].FloatValue);
+                }
+
+                ChartLine line1 = chart.AddLine(LineType.Connected, QCColors.Coral, QCColors.Transparent, "R\\G", MarkerType.Ellipse, 3, null, false);
+                ChartLine line2 = chart.AddLine(LineType.Connected, QCColors.DodgerBlue, QCColors.Transparent, "B\\G", MarkerType.Ellipse, 3, null, false);
+                line1.YEditable = false;
+                line2.YEditable = false;
+
+                chart.XDecimals = 2;
+                chart.YDecimals = 2;
+                chart.XMinType = MinMaxType.Fixed;
+                chart.XMaxType = MinMaxType.Fixed;
+                chart.YMinType = MinMaxType.Fixed;
+                chart.YMaxType = MinMaxType.Fixed;
+                chart.XMin = 0;
+                // Axes start at zero and run 10% past the largest value. Max throws if no points
+                // were found.
+                chart.XMax = x.Max() * 1.1;
+                chart.YMin = 0;
+                // Both lines share one y axis, so its limit follows whichever ratio is larger.
+                chart.YMax = (y2.Max() > y1.Max()) ? y2.Max() * 1.1 : y1.Max() * 1.1;
+                line1.AddPoints(null, x.ToArray(), y1.ToArray(), "CCT", "R\\G", false, true);
+                line2.AddPoints(null, x.ToArray(), y2.ToArray(), "CCT", "B\\G", false, true);
+                chart.Zoom100();
+            }
+        }
+    }
+}

@@ -1,0 +1,31 @@
+namespace BLS
+{
+    using IChromatixService = ChromatixFramework.IChromatixService;
+    using IChromatixModule = ChromatixFramework.IChromatixModule;
+    using IChromatixGraphicsService = ChromatixFramework.IChromatixGraphicsService;
+    using IChromatixPlugin = ChromatixFramework.IChromatixPlugin;
+    using ReportEvent = ChromatixFramework.ReportEvent;
+    using ReportEventType = ChromatixFramework.ReportEventType;
+
+    /// <summary>
+    /// Class the host uses to get this plug-in's module.
+    /// </summary>
+    public class EntryPoint
+    {
+        public EntryPoint()
+        {
+
+        }
+
+        /// <summary>
+        /// Creates the module provided by this plugin
+        /// </summary>
+        /// <returns>a new BLS block module</returns>
+        public IChromatixModule GetModule()
+        {
+            // A new block, and with it a new model, is made on every call. Nothing is cached.
+            return new BLSBlock();
+        }
+    }
+
+}

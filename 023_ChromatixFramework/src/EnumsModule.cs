@@ -1,0 +1,50 @@
+#region Using Directives
+
+
+#endregion
+
+namespace ChromatixFramework
+{
+    /// <summary>
+    /// Kind of plug-in module, reported through IChromatixModule.Type.
+    /// </summary>
+    public enum ModuleType
+    {
+        PipelineExtension = 0,
+        TuningExtension = 1,
+        UtilityExtension = 2,
+        TabExtension = 3
+    }
+
+    /// <summary>
+    /// Tuning progress of a processing block, held in IISPBlockModule.State; zero means the block
+    /// still needs tuning.
+    /// </summary>
+    public enum TuningState
+    {
+        NeedsTuning = 0,
+        PartiallyTuned = 1,
+        Tuned = 2
+    }
+
+    /// <summary>
+    /// Outcome codes; zero is Success, so a default-initialized value reads as success.
+    /// </summary>
+    public enum ResultType
+    {
+        Success = 0,
+        Failure = 1,
+        PartialSuccess = 2,
+        BadArguments = 3,
+        NotImplemented = 4,
+        InvalidMode = 5,
+        Timeout = 6
+    }
+    
+    public enum ViewType
+    {
+        Main = 0,
+        Utility = 1,
+        Settings = 2
+    }
+}

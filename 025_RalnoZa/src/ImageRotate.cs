@@ -1,0 +1,16 @@
+namespace RalnoZa
+{
+    /// <summary>
+    /// Defines the ROI transform operations.
+    /// </summary>
+    public enum ImageRotate
+    {
+        /// <summary>
+        /// None is the default; each further value adds a quarter turn.
+        /// </summary>
+        None,
+        Rotate90,
+        Rotate180,
+        Rotate270
+    }
+}

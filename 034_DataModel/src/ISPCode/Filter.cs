@@ -1,0 +1,12 @@
+namespace DataModel.ISPCode
+{
+    /// <summary>
+    /// Separates luma from chroma processing.
+    /// </summary>
+    public enum Filter
+    {
+        LUMA,
+        CHROMA
+
+    }
+}

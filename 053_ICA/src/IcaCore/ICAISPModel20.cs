@@ -1,0 +1,52 @@
+using DataModel.ISPCode;
+using DataModel.Module;
+using DataModel.Modules;
+using DataModel.ProjectItems;
+using DataModel.Xml;
+
+namespace IcaCore
+{
+    #region ICAISPModel20
+
+    ///<summary>ICA ISP model, version 2</summary>
+    public class ICAISPModel20 : ICAISPModel
+    {
+        #region Public Properties
+
+        /// <summary>Region Registers</summary>
+        public ICA_2_0_0Core ICARegionData20 => Region as ICA_2_0_0Core;
+
+        /// <summary>Reserved Registers</summary>
+        public ICA_2_0_0Reserve ICAReserveData20 => Reserve as ICA_2_0_0Reserve;
+
+        #endregion
+
+        #region Properties
+
+        /// <inheritdoc />
+        public override XmlWrapperArrFix XDistortedParams => ICARegionData20.distorted_input_to_undistorted_ldc_grid_x_tab_0_distorted_input_to_undistorted_ldc_grid_x;
+
+        /// <inheritdoc />
+        public override XmlWrapperArrFix YDistortedParams => ICARegionData20.distorted_input_to_undistorted_ldc_grid_y_tab_0_distorted_input_to_undistorted_ldc_grid_y;
+
+        /// <inheritdoc />
+        public override XmlWrapperFix ld_u2i_grid_valid { get => ICAReserveData20.undistorted_to_lens_distorted_output_ld_grid_valid; }
+
+        /// <inheritdoc />
+        public override XmlWrapperFix ld_i2u_grid_valid { get => ICAReserveData20.distorted_input_to_undistorted_ldc_grid_valid; }
+
+        #endregion
+
+        #region Constructor
+
+        /// <inheritdoc />
+        public ICAISPModel20(ProjectItemModule module)
+            : base(module)
+        {
+        }
+
+        #endregion
+    }
+
+    #endregion
+}

@@ -1,0 +1,6 @@
+using System.Windows;
+
+namespace PLDGating {
+    public partial class App : Application {
+    }
+}

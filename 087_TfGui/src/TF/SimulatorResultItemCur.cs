@@ -1,0 +1,8 @@
+namespace TF
+{
+    public class SimulatorResultItemCur : SimulatorResultItemTf
+    {
+        //Current Image
+        public SimulatorResultItemCur() : base("cur") { }
+    }
+}

@@ -1,0 +1,8 @@
+namespace TF
+{
+    public class SimulatorResultItemPrev : SimulatorResultItemTf
+    {
+        //Reference Image
+        public SimulatorResultItemPrev() : base("prev") { }
+    }
+}

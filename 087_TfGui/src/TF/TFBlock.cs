@@ -1,0 +1,32 @@
+using RalnoZa;
+using ChromatixFramework;
+using ChromatixFramework.ParameterInterface;
+using ChromatixFramework.ParameterSet;
+using ChromatixFramework.Rainbow;
+
+using ChromatixFrameworkIPE;
+
+namespace TF
+{
+    /// <summary>
+    /// TF block.
+    /// </summary>
+    public class TFBlock : ISPIPEBlockModule
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TF.TFBlock"/> class.
+        /// </summary>
+        public TFBlock()
+            : base(ISPBlockID.TemporalFilterAlgo, new TFModel(), "Temporal Filter")
+        { }
+
+        /// <summary>
+        /// Creates the view.
+        /// </summary>
+        protected override ChromatixView CreateView()
+        {
+            // Creates the view that hosts the settings, data, TF tabs and the image viewer.
+            return new TFView();
+        }
+    }
+}

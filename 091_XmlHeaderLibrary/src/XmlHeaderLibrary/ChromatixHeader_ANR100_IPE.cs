@@ -1,0 +1,54 @@
+using System;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    #region ANR100 1.00.0
+
+    partial class ChromatixHeader_ANR100_IPE : BaseChromatixHeader
+    {
+        int m_numModes;
+
+        /// <summary>
+        /// Views the shared native block as the ANR10 layout; the pointer dangles once Dispose
+        /// frees it.
+        /// </summary>
+        public unsafe ChromatixANR10Type* getHeaderData()
+        {
+            return (ChromatixANR10Type*)m_chromatixData;
+        }
+
+        /// <summary>
+        /// Boxes only the address, never a copy of the block.
+        /// </summary>
+        public override unsafe ValueType getManagedHeaderData()
+        {
+            return (ValueType)(IntPtr)m_chromatixData;
+        }
+
+        #region IDisposable
+        // Protected implementation of Dispose pattern.
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // The finally makes base.Dispose(true) run even if deleteData throws.
+                try
+                {
+                    deleteData();
+                }
+                finally
+                {
+                    //dispose managed resources
+                    base.Dispose(true);
+                }
+            }
+            else
+                base.Dispose(false);
+        }
+        #endregion
+    }
+
+    #endregion ANR100 1.00.0
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    #region CC130 04.00.00
+
+    partial class ChromatixHeader_CC130_IPE : BaseChromatixHeader
+    {
+        int m_numModes;
+
+        /// <summary>
+        /// Views the shared native block as the CC13 layout; the pointer dangles once Dispose frees
+        /// it.
+        /// </summary>
+        public unsafe ChromatixCC13Type* getHeaderData()
+        {
+            return (ChromatixCC13Type*)m_chromatixData;
+        }
+
+        /// <summary>
+        /// Boxes only the address, never a copy of the block.
+        /// </summary>
+        public override unsafe ValueType getManagedHeaderData()
+        {
+            return (ValueType)(IntPtr)m_chromatixData;
+        }
+
+        #region IDisposable
+        // Protected implementation of Dispose pattern.
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // The finally makes base.Dispose(true) run even if deleteData throws.
+                try
+                {
+                    deleteData();
+                }
+                finally
+                {
+                    //dispose managed resources
+                    base.Dispose(true);
+                }
+            }
+            else
+                base.Dispose(false);
+        }
+        #endregion
+    }
+
+    #endregion CC130 04.00.00
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    #region DEMOSAIC360 03.02.03
+
+    partial class ChromatixHeader_DEMOSAIC360_BPS : BaseChromatixHeader
+    {
+        int m_numModes;
+
+        /// <summary>
+        /// Views the shared native block as the Demosaic36 layout; the pointer dangles once Dispose
+        /// frees it.
+        /// </summary>
+        public unsafe ChromatixDemosaic36Type* getHeaderData()
+        {
+            return (ChromatixDemosaic36Type*)m_chromatixData;
+        }
+
+        /// <summary>
+        /// Boxes only the address, never a copy of the block.
+        /// </summary>
+        public override unsafe ValueType getManagedHeaderData()
+        {
+            return (ValueType)(IntPtr)m_chromatixData;
+        }
+
+        #region IDisposable
+        // Protected implementation of Dispose pattern.
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // The finally makes base.Dispose(true) run even if deleteData throws.
+                try
+                {
+                    deleteData();
+                }
+                finally
+                {
+                    //dispose managed resources
+                    base.Dispose(true);
+                }
+            }
+            else
+                base.Dispose(false);
+        }
+        #endregion
+    }
+
+    #endregion DEMOSAIC360 03.02.03
+}

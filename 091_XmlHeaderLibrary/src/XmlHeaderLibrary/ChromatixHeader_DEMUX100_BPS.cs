@@ -1,0 +1,59 @@
+using System;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    #region Demux100
+
+    class ChromatixHeader_DEMUX100_BPS : BaseChromatixHeader
+    {
+        int m_numModes;
+
+        /// <summary>
+        /// Releases the native block through Module1.delete; in this class it is called only from
+        /// Dispose(true).
+        /// </summary>
+        unsafe void deleteData()
+        {
+            Module1.delete(m_chromatixData);
+        }
+
+        /// <summary>
+        /// Views the block as the Demux13 layout; the pointer dangles after deleteData.
+        /// </summary>
+        public unsafe ChromatixDemux13Type* getHeaderData()
+        {
+            return (ChromatixDemux13Type*)m_chromatixData;
+        }
+
+        public override unsafe ValueType getManagedHeaderData()
+        {
+            return (ValueType)(IntPtr)m_chromatixData;
+        }
+
+        #region IDisposable
+        // Protected implementation of Dispose pattern.
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // The finally makes base.Dispose(true) run even if freeing throws.
+                try
+                {
+                    deleteData();
+                }
+                finally
+                {
+                    //dispose managed resources
+                    base.Dispose(true);
+                }
+            }
+            else
+                base.Dispose(false);
+        }
+        #endregion
+    }
+
+    #endregion Demux100
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    #region GTM110 01.01.00
+
+    partial class ChromatixHeader_GTM100_BPS : BaseChromatixHeader
+    {
+        int m_numModes;
+
+        /// <summary>
+        /// Views the shared native block as the GTM10 layout; the pointer dangles once Dispose
+        /// frees it.
+        /// </summary>
+        public unsafe ChromatixGTM10Type* getHeaderData()
+        {
+            return (ChromatixGTM10Type*)m_chromatixData;
+        }
+
+        /// <summary>
+        /// Boxes only the address, never a copy of the block.
+        /// </summary>
+        public override unsafe ValueType getManagedHeaderData()
+        {
+            return (ValueType)(IntPtr)m_chromatixData;
+        }
+
+        #region IDisposable
+        // Protected implementation of Dispose pattern.
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // The finally makes base.Dispose(true) run even if deleteData throws.
+                try
+                {
+                    deleteData();
+                }
+                finally
+                {
+                    //dispose managed resources
+                    base.Dispose(true);
+                }
+            }
+            else
+                base.Dispose(false);
+        }
+        #endregion
+    }
+
+    #endregion GTM110 01.01.00
+}

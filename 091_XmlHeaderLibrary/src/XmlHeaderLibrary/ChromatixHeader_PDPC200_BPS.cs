@@ -1,0 +1,54 @@
+using System;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    #region PDPC200 02.00.34
+
+    partial class ChromatixHeader_PDPC200_BPS : BaseChromatixHeader
+    {
+        int m_numModes;
+
+        /// <summary>
+        /// Views the shared native block as the PDPC20 layout; the pointer dangles once Dispose
+        /// frees it.
+        /// </summary>
+        public unsafe ChromatixPDPC20Type* getHeaderData()
+        {
+            return (ChromatixPDPC20Type*)m_chromatixData;
+        }
+
+        /// <summary>
+        /// Boxes only the address, never a copy of the block.
+        /// </summary>
+        public override unsafe ValueType getManagedHeaderData()
+        {
+            return (ValueType)(IntPtr)m_chromatixData;
+        }
+
+        #region IDisposable
+        // Protected implementation of Dispose pattern.
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // The finally makes base.Dispose(true) run even if deleteData throws.
+                try
+                {
+                    deleteData();
+                }
+                finally
+                {
+                    //dispose managed resources
+                    base.Dispose(true);
+                }
+            }
+            else
+                base.Dispose(false);
+        }
+        #endregion
+    }
+
+    #endregion PDPC200 02.00.34
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    partial class SChromatixHeader_ABF400_BPS : BaseChromatixHeader
+    {
+        private int m_numModes;
+
+        public unsafe ChromatixABF40Type* getHeaderData()
+        {
+            return (ChromatixABF40Type*)m_chromatixData;
+        }
+
+        public override unsafe System.ValueType getManagedHeaderData()
+        {
+            return (IntPtr)(m_chromatixData);
+        }
+
+        /// <summary>
+        /// The attribute lets corrupted-state exceptions, such as an access violation in the native
+        /// delete, reach this method; base.Dispose(true) still follows in finally.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    deleteChromatixData();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    partial class SChromatixHeader_BLS120_BPS : BaseChromatixHeader
+    {
+        private int m_numModes;
+
+        /// <summary>
+        /// Typed pointer into the native block, not a copy; do not keep it past Dispose(true),
+        /// which frees that block.
+        /// </summary>
+        public unsafe ChromatixBLS12Type* getHeaderData()
+        {
+            return (ChromatixBLS12Type*)m_chromatixData;
+        }
+
+        public override unsafe System.ValueType getManagedHeaderData()
+        {
+            return (IntPtr)(m_chromatixData);
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    deleteChromatixData();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                // The finalizer path skips the native delete.
+                base.Dispose(false);
+            }
+        }
+    }
+}

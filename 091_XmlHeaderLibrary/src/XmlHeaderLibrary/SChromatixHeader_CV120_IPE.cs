@@ -1,0 +1,45 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    partial class SChromatixHeader_CV120_IPE : BaseChromatixHeader
+    {
+        private int m_numModes;
+
+        public unsafe ChromatixCV12Type* getHeaderData()
+        {
+            return (ChromatixCV12Type*)m_chromatixData;
+        }
+
+        public override unsafe System.ValueType getManagedHeaderData()
+        {
+            return (IntPtr)(m_chromatixData);
+        }
+
+        /// <summary>
+        /// Native data is freed only when disposing is true; base.Dispose(true) sits in finally so
+        /// base cleanup runs even if freeing throws.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    deleteChromatixData();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    partial class SChromatixHeader_DEMOSAIC360_BPS : BaseChromatixHeader
+    {
+        private int m_numModes;
+
+        public unsafe ChromatixDemosaic36Type* getHeaderData()
+        {
+            return (ChromatixDemosaic36Type*)m_chromatixData;
+        }
+
+        public override unsafe System.ValueType getManagedHeaderData()
+        {
+            return (IntPtr)(m_chromatixData);
+        }
+
+        /// <summary>
+        /// Explicit disposal frees the native block, then base.Dispose(true) runs in finally so
+        /// base cleanup still happens if that free throws; the finalizer path skips the free.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    deleteChromatixData();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}

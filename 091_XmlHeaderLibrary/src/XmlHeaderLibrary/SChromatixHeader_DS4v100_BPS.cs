@@ -1,0 +1,45 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    partial class SChromatixHeader_DS4v100_BPS : BaseChromatixHeader
+    {
+        private int m_numModes;
+
+        public unsafe ChromatixDS4Type* getHeaderData()
+        {
+            return (ChromatixDS4Type*)m_chromatixData;
+        }
+
+        public override unsafe System.ValueType getManagedHeaderData()
+        {
+            return (IntPtr)(m_chromatixData);
+        }
+
+        /// <summary>
+        /// Native data is freed only when disposing is true; base.Dispose(true) is in finally so
+        /// base cleanup still runs if the delete throws.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    deleteChromatixData();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}

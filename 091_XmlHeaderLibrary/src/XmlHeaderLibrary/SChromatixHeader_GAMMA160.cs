@@ -1,0 +1,45 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace XmlHeaderLibrary
+{
+    partial class SChromatixHeader_GAMMA160 : BaseChromatixHeader
+    {
+        private int m_numModes;
+
+        public unsafe ChromatixGamma16Type* getHeaderData()
+        {
+            return (ChromatixGamma16Type*)m_chromatixData;
+        }
+
+        public override unsafe System.ValueType getManagedHeaderData()
+        {
+            return (IntPtr)(m_chromatixData);
+        }
+
+        /// <summary>
+        /// The native block is freed only when disposing is true; base.Dispose(true) is in finally
+        /// so base cleanup runs even if the delete throws.
+        /// </summary>
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    deleteChromatixData();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+
+    }
+}

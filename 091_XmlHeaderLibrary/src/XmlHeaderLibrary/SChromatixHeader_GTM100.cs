@@ -1,0 +1,46 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    partial class SChromatixHeader_GTM100 : BaseChromatixHeader
+    {
+        private int m_numModes;
+
+        public unsafe ChromatixGTM10Type* getHeaderData()
+        {
+            return (ChromatixGTM10Type*)m_chromatixData;
+        }
+
+        /// <summary>
+        /// Returns the address boxed as IntPtr, not the data, so the result shares the native
+        /// block's lifetime and must not be used after Dispose(true).
+        /// </summary>
+        public override unsafe System.ValueType getManagedHeaderData()
+        {
+            return (IntPtr)(m_chromatixData);
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    deleteChromatixData();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    partial class SChromatixHeader_GTM100_BPS : BaseChromatixHeader
+    {
+        private int m_numModes;
+
+        /// <summary>
+        /// View of the native block as ChromatixGTM10Type, not a copy; it must not be used after
+        /// Dispose(true) frees the block.
+        /// </summary>
+        public unsafe ChromatixGTM10Type* getHeaderData()
+        {
+            return (ChromatixGTM10Type*)m_chromatixData;
+        }
+
+        public override unsafe System.ValueType getManagedHeaderData()
+        {
+            return (IntPtr)(m_chromatixData);
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    deleteChromatixData();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                // Finalizer path leaves native data in place.
+                base.Dispose(false);
+            }
+        }
+    }
+}

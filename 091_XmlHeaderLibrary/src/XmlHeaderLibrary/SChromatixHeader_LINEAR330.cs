@@ -1,0 +1,46 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    partial class SChromatixHeader_LINEAR330 : BaseChromatixHeader
+    {
+        private int m_numModes;
+
+        /// <summary>
+        /// Typed view of the native block, not a copy; it must not be used once Dispose(true) has
+        /// freed that block.
+        /// </summary>
+        public unsafe ChromatixL33Type* getHeaderData()
+        {
+            return (ChromatixL33Type*)m_chromatixData;
+        }
+
+        public override unsafe System.ValueType getManagedHeaderData()
+        {
+            return (IntPtr)(m_chromatixData);
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    deleteChromatixData();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                // The finalizer path leaves the native block in place.
+                base.Dispose(false);
+            }
+        }
+    }
+}

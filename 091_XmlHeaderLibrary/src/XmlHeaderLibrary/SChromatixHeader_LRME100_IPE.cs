@@ -1,0 +1,52 @@
+using System;
+
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Runtime.ExceptionServices;
+
+namespace XmlHeaderLibrary
+{
+    internal partial class SChromatixHeader_LRME100_IPE : BaseChromatixHeader
+    {
+ 
+        /// <summary>
+        /// Reinterprets the shared native buffer as this block's type without copying, so it lives
+        /// only as long as this wrapper.
+        /// </summary>
+        public unsafe ChromatixLRME10Type* getHeaderData() { return (ChromatixLRME10Type*)m_chromatixData; }
+
+        public unsafe override System.ValueType getManagedHeaderData()
+        {
+            IntPtr stuff = new IntPtr(m_chromatixData);
+            // The boxed value is the address, so a caller unboxes an IntPtr and still depends on
+            // this object staying alive.
+            ValueType retVal = (ValueType)stuff;
+            return retVal;
+        }
+
+
+        private int m_numModes;
+      
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // Running the base disposal in finally frees its resources even if
+                // ReleaseHeaderData throws.
+                try
+                {
+                    ReleaseHeaderData();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+
+namespace XmlHeaderLibrary
+{
+    internal partial class SChromatixHeader_MF100_SWCONTROL : BaseChromatixHeader
+    {
+
+        /// <summary>
+        /// Hands back the native header buffer reinterpreted as ChromatixMF10Type; the caller must
+        /// not use the pointer after this object is disposed.
+        /// </summary>
+        public unsafe ChromatixMF10Type* getHeaderData()
+        {
+            return (ChromatixMF10Type*)m_chromatixData;
+        }
+
+        public unsafe override  System.ValueType getManagedHeaderData()
+        {
+            // Returns the native address boxed as an IntPtr, not a managed copy of the header
+            // data.
+            IntPtr nativeData = (IntPtr)m_chromatixData;
+
+            return nativeData;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+               // The finally block makes base cleanup run even if destroyHeader throws.
+               try
+               {
+                  destroyHeader();
+               }
+               finally
+               {  
+                  base.Dispose(disposing);
+               }
+            }
+            else
+            {
+                base.Dispose(disposing);
+            }
+        }
+        
+        private int m_numModes;
+    }
+}

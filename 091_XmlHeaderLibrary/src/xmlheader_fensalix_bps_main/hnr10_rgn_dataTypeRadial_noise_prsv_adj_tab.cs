@@ -1,0 +1,179 @@
+using System.Xml.Serialization;
+
+namespace xmlheader_fensalix_bps_main {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.81.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public class hnr10_rgn_dataTypeRadial_noise_prsv_adj_tab {
+        
+        private string radial_noise_prsv_adjField;
+        
+        private string typeField;
+        
+        private string descriptionField;
+        
+        private string default_valueField;
+        
+        private string rangeField;
+        
+        private string bit_depthField;
+        
+        private int lengthField;
+
+        private bool lengthFieldSpecified;
+
+        private string conversionField;
+        
+        private string tuning_parameter_levelField;
+        
+        private string additional_notesField;
+        
+        private string tool_hintField;
+        
+        public hnr10_rgn_dataTypeRadial_noise_prsv_adj_tab() {
+            string tempHolder = "float";
+            this.typeField = tempHolder;
+            this.descriptionField = "radial adjustment for noise preserving percentage";
+            this.default_valueField = "1.0, 1.0, 1.0, 1.0, 1.0, 1.0, 1.0";
+            this.rangeField = "[0, 1.0]";
+            this.bit_depthField = "10uQ9";
+            this.lengthField = 7;
+            this.tuning_parameter_levelField = "often_tune";
+            this.additional_notesField = "HNR will be stronger denoising as radial_noise_prsv_adj decreases. In general" +
+                ", radial_noise_prsv_adj is a monotonically decreasing curve.";
+            this.tool_hintField = tempHolder;
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string radial_noise_prsv_adj {
+            get {
+                return this.radial_noise_prsv_adjField;
+            }
+            set {
+                this.radial_noise_prsv_adjField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("float")]
+        public string type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("radial adjustment for noise preserving percentage")]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("1.0, 1.0, 1.0, 1.0, 1.0, 1.0, 1.0")]
+        public string default_value {
+            get {
+                return this.default_valueField;
+            }
+            set {
+                this.default_valueField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("[0, 1.0]")]
+        public string range {
+            get {
+                return this.rangeField;
+            }
+            set {
+                this.rangeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("10uQ9")]
+        public string bit_depth {
+            get {
+                return this.bit_depthField;
+            }
+            set {
+                this.bit_depthField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int length {
+            get {
+                return this.lengthField;
+            }
+            set {
+                this.lengthField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool lengthSpecified {
+            get {
+                return this.lengthFieldSpecified;
+            }
+            set {
+                this.lengthFieldSpecified = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string conversion {
+            get {
+                return this.conversionField;
+            }
+            set {
+                this.conversionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("often_tune")]
+        public string tuning_parameter_level {
+            get {
+                return this.tuning_parameter_levelField;
+            }
+            set {
+                this.tuning_parameter_levelField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("HNR will be stronger denoising as radial_noise_prsv_adj decreases. In general" +
+            ", radial_noise_prsv_adj is a monotonically decreasing curve.")]
+        public string additional_notes {
+            get {
+                return this.additional_notesField;
+            }
+            set {
+                this.additional_notesField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("float")]
+        public string tool_hint {
+            get {
+                return this.tool_hintField;
+            }
+            set {
+                this.tool_hintField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,63 @@
+#pragma warning disable 1591
+
+namespace xmlheader_fensalix_ife_ss {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class mod_bls12_hdr_aec_dataType {
+        
+        private xmlheader_fensalix_ispglobal_ss.trigger_pt_type_aec_hdr hdr_aec_triggerField;
+        
+        private mod_bls12_hdr_aec_dataTypeHdr_aec_data hdr_aec_dataField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public xmlheader_fensalix_ispglobal_ss.trigger_pt_type_aec_hdr hdr_aec_trigger {
+            get {
+                return this.hdr_aec_triggerField;
+            }
+            set {
+                this.hdr_aec_triggerField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public mod_bls12_hdr_aec_dataTypeHdr_aec_data hdr_aec_data {
+            get {
+                return this.hdr_aec_dataField;
+            }
+            set {
+                this.hdr_aec_dataField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class mod_bls12_hdr_aec_dataTypeHdr_aec_data {
+        
+        private mod_bls12_led_idx_dataType[] mod_bls12_led_idx_dataField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("mod_bls12_led_idx_data", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public mod_bls12_led_idx_dataType[] mod_bls12_led_idx_data {
+            get {
+                return this.mod_bls12_led_idx_dataField;
+            }
+            set {
+                this.mod_bls12_led_idx_dataField = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,195 @@
+namespace xmlheader_fensalix_ipe_ss {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public class anr10_rgn_dataTypeInter_length_output_indicationLuma_neighbours_parallel_dist {
+        
+        private string typeField;
+        
+        private string descriptionField;
+        
+        private string default_valueField;
+        
+        private string rangeField;
+        
+        private string bit_depthField;
+        
+        private int lengthField;
+        
+        private bool lengthFieldSpecified;
+        
+        private string conversionField;
+        
+        private string tuning_parameter_levelField;
+        
+        private string additional_notesField;
+        
+        private string tool_hintField;
+        
+        private uint valueField;
+        
+        public anr10_rgn_dataTypeInter_length_output_indicationLuma_neighbours_parallel_dist() {
+            this.typeField = "uint";
+            this.descriptionField = "perpendicular neighbourhood size can be 3 or 4. 1- size =3 . 2- size =5. ";
+            this.default_valueField = "1";
+            this.rangeField = "[1, 2]";
+            this.bit_depthField = "2u";
+            this.lengthField = 1;
+            this.conversionField = "No Conversion needed ";
+            this.tuning_parameter_levelField = "never_tune, rarely_tune, rarely_tune, rarely_tune";
+            this.additional_notesField = "In tuning_parameter_level, first parmater is for FULL pass, second for DC4, th" +
+                "ird for DC16 and last is for DC64. Linear Ceil Interpolation: Do Linear Interpo" +
+                "lation and then Ceil.";
+            this.tool_hintField = "float";
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("uint")]
+        public string type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("perpendicular neighbourhood size can be 3 or 4. 1- size =3 . 2- size =5. ")]
+        public string description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("1")]
+        public string default_value {
+            get {
+                return this.default_valueField;
+            }
+            set {
+                this.default_valueField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("[1, 2]")]
+        public string range {
+            get {
+                return this.rangeField;
+            }
+            set {
+                this.rangeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("2u")]
+        public string bit_depth {
+            get {
+                return this.bit_depthField;
+            }
+            set {
+                this.bit_depthField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int length {
+            get {
+                return this.lengthField;
+            }
+            set {
+                this.lengthField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool lengthSpecified {
+            get {
+                return this.lengthFieldSpecified;
+            }
+            set {
+                this.lengthFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("No Conversion needed ")]
+        public string conversion {
+            get {
+                return this.conversionField;
+            }
+            set {
+                this.conversionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("never_tune, rarely_tune, rarely_tune, rarely_tune")]
+        public string tuning_parameter_level {
+            get {
+                return this.tuning_parameter_levelField;
+            }
+            set {
+                this.tuning_parameter_levelField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("In tuning_parameter_level, first parmater is for FULL pass, second for DC4, th" +
+            "ird for DC16 and last is for DC64. Linear Ceil Interpolation: Do Linear Interpo" +
+            "lation and then Ceil.")]
+        public string additional_notes {
+            get {
+                return this.additional_notesField;
+            }
+            set {
+                this.additional_notesField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("float")]
+        public string tool_hint {
+            get {
+                return this.tool_hintField;
+            }
+            set {
+                this.tool_hintField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public uint Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,52 @@
+namespace xmlheader_fensalix_ipe_ss {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class mod_gamma15_aec_dataType {
+        private xmlheader_fensalix_ispglobal_ss.trigger_pt_type_aec aec_triggerField;
+        
+        private mod_gamma15_aec_dataTypeAec_data aec_dataField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public xmlheader_fensalix_ispglobal_ss.trigger_pt_type_aec aec_trigger {
+            get {
+                return this.aec_triggerField;
+            }
+            set {
+                this.aec_triggerField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public mod_gamma15_aec_dataTypeAec_data aec_data {
+            get {
+                return this.aec_dataField;
+            }
+            set {
+                this.aec_dataField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class mod_gamma15_aec_dataTypeAec_data {
+        private mod_gamma15_cct_dataType[] mod_gamma15_cct_dataField;
+
+        [System.Xml.Serialization.XmlElementAttribute("mod_gamma15_cct_data", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public mod_gamma15_cct_dataType[] mod_gamma15_cct_data {
+            get {
+                return this.mod_gamma15_cct_dataField;
+            }
+            set {
+                this.mod_gamma15_cct_dataField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,115 @@
+using RalnoZa;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace anr_1_0_0
+{
+public class mod_anr10_pre_scale_ratio_dataTypeClass
+{
+    public ispglobalelements. trigger_pt_typeClass pre_scale_ratio_trigger;
+    public pre_scale_ratio_dataClass pre_scale_ratio_data;
+
+    protected Parameter m_parameter;
+    public mod_anr10_pre_scale_ratio_dataTypeClass(Parameter parameter = null)
+    {
+      m_parameter = null;
+      if (parameter != null)
+        Initialize(parameter);
+    }
+    public Parameter Parameter { get { return m_parameter; } set { Initialize(value); } }
+    public event EventHandler Modified;
+    void Initialize(Parameter parameter)
+    {
+        // Unhooking the previous node first keeps a reassigned wrapper from raising Modified for
+        // the tree it no longer wraps.
+        if (m_parameter != null)
+        m_parameter.Modified -= HeaderObject_Modified;
+      m_parameter = parameter;
+      pre_scale_ratio_trigger = new ispglobalelements. trigger_pt_typeClass(m_parameter.Find("pre_scale_ratio_trigger"));
+      pre_scale_ratio_data = new pre_scale_ratio_dataClass(m_parameter.Find("pre_scale_ratio_data"));
+      m_parameter.Modified += HeaderObject_Modified;
+    }
+    void HeaderObject_Modified(object sender, EventArgs e)
+    {
+      if (Modified != null)
+        Modified(this, new EventArgs());
+    }
+    /// <summary>
+    /// Keeps one wrapper per gain entry, in the same order as the child list in the tree.
+    /// </summary>
+    public class pre_scale_ratio_dataClass
+    {
+        protected Parameter m_parameter;
+        List <mod_anr10_drc_gain_dataTypeClass> mod_anr10_drc_gain_dataList;
+        public pre_scale_ratio_dataClass(Parameter parameter = null)
+        {
+          m_parameter = null;
+          if (parameter != null)
+            Initialize(parameter);
+        }
+        public Parameter Parameter { get { return m_parameter; } set { Initialize(value); } }
+        public event EventHandler Modified;
+        void Initialize(Parameter parameter)
+        {
+            // Unhooking the previous node first keeps a reassigned wrapper from raising Modified
+            // for the tree it no longer wraps.
+            if (m_parameter != null)
+            m_parameter.Modified -= HeaderObject_Modified;
+          m_parameter = parameter;
+          // The cache must be empty before the count setter runs, so that the setter builds one
+          // wrapper per existing tree entry.
+          mod_anr10_drc_gain_dataList = new List<mod_anr10_drc_gain_dataTypeClass>();
+          // A missing child list counts as zero. The setter below still indexes the node by name,
+          // so the node has to exist even when it is empty.
+          mod_anr10_drc_gain_dataCount = (uint)(m_parameter.Find("mod_anr10_drc_gain_data") != null ? m_parameter.Find("mod_anr10_drc_gain_data").Count : 0);
+
+          m_parameter.Modified += HeaderObject_Modified;
+        }
+        void HeaderObject_Modified(object sender, EventArgs e)
+        {
+          if (Modified != null)
+            Modified(this, new EventArgs());
+        }
+        public uint mod_anr10_drc_gain_dataCount
+        {
+          // Counts the cached wrappers, not the tree, so changes made to the tree outside this
+          // class do not show here.
+          get { return (uint)mod_anr10_drc_gain_dataList.Count; }
+          set
+          {
+            var parameter = m_parameter["mod_anr10_drc_gain_data"];
+            // The tree is resized first, and the loops then bring the cache to the count the tree
+            // actually reports. A uint above int.MaxValue turns negative in the cast.
+            parameter.Count = (int)value;
+            while (mod_anr10_drc_gain_dataList.Count > parameter.Count)
+                mod_anr10_drc_gain_dataList.RemoveAt(mod_anr10_drc_gain_dataList.Count - 1);
+            while (mod_anr10_drc_gain_dataList.Count < parameter.Count)
+                mod_anr10_drc_gain_dataList.Add(new mod_anr10_drc_gain_dataTypeClass(parameter[mod_anr10_drc_gain_dataList.Count]));
+          }
+        }
+        /// <summary>
+        /// Returns a copy, so changing the array leaves both the cache and the tree untouched.
+        /// </summary>
+        public mod_anr10_drc_gain_dataTypeClass [] mod_anr10_drc_gain_data { get { return mod_anr10_drc_gain_dataList.ToArray(); } }
+        public void mod_anr10_drc_gain_dataInsert(int index)
+        {
+          var parameter = m_parameter["mod_anr10_drc_gain_data"];
+            // The tree entry must exist before it is wrapped, so the tree insert comes first, and
+            // both lists shift later entries up by one.
+            parameter.Insert(index);
+          mod_anr10_drc_gain_dataList.Insert(index,new mod_anr10_drc_gain_dataTypeClass(parameter[index]));
+
+        }
+        public void mod_anr10_drc_gain_dataRemoveAt(int index)
+        {
+            // Removing from the tree and then the cache keeps both lists index-aligned.
+            m_parameter["mod_anr10_drc_gain_data"].RemoveAt(index);
+          mod_anr10_drc_gain_dataList.RemoveAt(index);
+
+        }
+    }
+}
+
+
+}

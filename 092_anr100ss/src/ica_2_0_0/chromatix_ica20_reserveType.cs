@@ -1,0 +1,3 @@
+namespace ica_2_0_0
+{
+}

@@ -1,0 +1,140 @@
+namespace ispglobalelements
+{
+    using RalnoZa;
+    using System;
+
+    /// <summary>
+    /// Two trigger ranges, each given by a start and an end float, the copy in this namespace.
+    /// </summary>
+    public class trigger_pt_couplet_typeClass
+    {
+        protected Parameter m_parameter;
+
+        public trigger_pt_couplet_typeClass(Parameter parameter = null)
+        {
+            this.m_parameter = null;
+            if (parameter != null)
+            {
+                this.Initialize(parameter);
+            }
+        }
+
+        public Parameter Parameter
+        {
+            get
+            {
+                return this.m_parameter;
+            }
+            set
+            {
+                this.Initialize(value);
+            }
+        }
+
+        public event EventHandler Modified;
+
+        /// <summary>
+        /// Rebinding unhooks the old parameter first so each tree change raises Modified only once.
+        /// </summary>
+        private void Initialize(Parameter parameter)
+        {
+            if (this.m_parameter != null)
+            {
+                this.m_parameter.Modified -= new EventHandler(this.HeaderObject_Modified);
+            }
+            this.m_parameter = parameter;
+            this.m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
+        }
+
+        private void HeaderObject_Modified(object sender, EventArgs e)
+        {
+            if (this.Modified != null)
+            {
+                this.Modified(this, new EventArgs());
+            }
+        }
+
+        public Parameter end1Parameter
+        {
+            get
+            {
+                return this.m_parameter["end1"];
+            }
+        }
+
+        /// <summary>
+        /// Read by name on every call. The stored value must be a float or the cast throws.
+        /// </summary>
+        public float end1
+        {
+            get
+            {
+                return (float)this.end1Parameter.Value;
+            }
+            set
+            {
+                this.end1Parameter.Value = value;
+            }
+        }
+
+        public Parameter end2Parameter
+        {
+            get
+            {
+                return this.m_parameter["end2"];
+            }
+        }
+
+        public float end2
+        {
+            get
+            {
+                return (float)this.end2Parameter.Value;
+            }
+            set
+            {
+                this.end2Parameter.Value = value;
+            }
+        }
+
+        public Parameter start1Parameter
+        {
+            get
+            {
+                return this.m_parameter["start1"];
+            }
+        }
+
+        public float start1
+        {
+            get
+            {
+                return (float)this.start1Parameter.Value;
+            }
+            set
+            {
+                this.start1Parameter.Value = value;
+            }
+        }
+
+        public Parameter start2Parameter
+        {
+            get
+            {
+                return this.m_parameter["start2"];
+            }
+        }
+
+        public float start2
+        {
+            get
+            {
+                return (float)this.start2Parameter.Value;
+            }
+            set
+            {
+                this.start2Parameter.Value = value;
+            }
+        }
+    }
+}
