@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using RalnoZa;
 using ChromatixFramework;
-using Utilities;
 
 namespace ABF
 {

@@ -4,8 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Shapes;
 
-using WPFUtilities;
-
 namespace RalnoZa
 {
     public partial class CCTColorMapControl : UserControl

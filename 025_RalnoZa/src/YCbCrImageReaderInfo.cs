@@ -8,7 +8,6 @@ using System.Xml.Linq;
 using Microsoft.Win32;
 using QCPatternControl;
 using System.Runtime.CompilerServices;
-using Utilities;
 using YUVPaneCS;
 
 #endregion

@@ -201,16 +201,15 @@ namespace RalnoZa
             {
                 SetValue(PinStateProperty, value);
 
-                // The pin state is mirrored into the tab control only when this host is tabbed. Up
-                // maps to Pinned and Down to Unpinned.
+                // The pin state is mirrored into the tab control only when this host is tabbed.
                 if ((ContentGrid.Children.Count == 1) &&
                     (ContentGrid.Children[0] is QCTabControl))
                 {
                     switch (value)
                     {
                         case PinStateValue.None: (ContentGrid.Children[0] as QCTabControl).PinState = QCTabControl.PinStateValue.None; break;
-                        case PinStateValue.Up: (ContentGrid.Children[0] as QCTabControl).PinState = QCTabControl.PinStateValue.Pinned; break;
-                        case PinStateValue.Down: (ContentGrid.Children[0] as QCTabControl).PinState = QCTabControl.PinStateValue.Unpinned; break;
+                        case PinStateValue.Up: (ContentGrid.Children[0] as QCTabControl).PinState = QCTabControl.PinStateValue.Up; break;
+                        case PinStateValue.Down: (ContentGrid.Children[0] as QCTabControl).PinState = QCTabControl.PinStateValue.Down; break;
                     }
                 }
             }

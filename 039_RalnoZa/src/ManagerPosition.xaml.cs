@@ -5,7 +5,7 @@ using System.Windows.Media;
 using System.Runtime.InteropServices;
 using System.Windows.Interop;
 using RalnoZa;
-using DockingManager;
+using static RalnoZa.DockingManager;
 
 namespace RalnoZa
 {

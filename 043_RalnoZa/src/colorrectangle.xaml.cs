@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using WPFUtilities;
 using Media = System.Windows.Media;
 
 namespace RalnoZa
@@ -283,7 +282,7 @@ namespace RalnoZa
         {
             double Y; double Cb; double Cr;
             GetYCbCr(canvasPoint, out Y, out Cb, out Cr);
-            WPFUtilities.WPFUtilities.YCbCr2RGB(Y, Cb, Cr, out R, out G, out B);
+            WPFUtilities.YCbCr2RGB(Y, Cb, Cr, out R, out G, out B);
         }
 
         public void GetYCbCr(out double Y, out double Cb, out double Cr)
@@ -419,7 +418,7 @@ namespace RalnoZa
             double x2 = (cr2 - CBCRMin) / m_ratio, y2 = (CBCR_SIZE - (cb2 - CBCRMin)) / m_ratio;
 
             Line i = new Line();
-            i.Stroke = new SolidColorBrush(WPFUtilities.WPFUtilities.QCColorToMediaColor(color));
+            i.Stroke = new SolidColorBrush(WPFUtilities.QCColorToMediaColor(color));
             i.StrokeThickness = width;
             i.Opacity = opacity;
             i.X1 = x1;
@@ -444,11 +443,11 @@ namespace RalnoZa
             if (type == Marker.MarkerType.Square || type == Marker.MarkerType.Diamond)
             {
                 Rectangle square = new Rectangle();
-                square.Stroke = new SolidColorBrush(WPFUtilities.WPFUtilities.QCColorToMediaColor(lineColor));
+                square.Stroke = new SolidColorBrush(WPFUtilities.QCColorToMediaColor(lineColor));
 
                 if (fill && !fillColor.IsUndefined && fillOpacity != 0)
                 {
-                    square.Fill = new SolidColorBrush(WPFUtilities.WPFUtilities.QCColorToMediaColor(fillColor));
+                    square.Fill = new SolidColorBrush(WPFUtilities.QCColorToMediaColor(fillColor));
                     square.Fill.Opacity = fillOpacity;
                 }
                 else
@@ -475,7 +474,7 @@ namespace RalnoZa
                 Line line1 = new Line();
                 Line line2 = new Line();
 
-                line1.Stroke = new SolidColorBrush(WPFUtilities.WPFUtilities.QCColorToMediaColor(lineColor));
+                line1.Stroke = new SolidColorBrush(WPFUtilities.QCColorToMediaColor(lineColor));
                 line1.Opacity = lineOpacity;
                 line1.X1 = x0 - hw;
                 line1.Y1 = y0;
@@ -485,7 +484,7 @@ namespace RalnoZa
                 line1.HorizontalAlignment = System.Windows.HorizontalAlignment.Left;
                 line1.VerticalAlignment = VerticalAlignment.Top;
 
-                line2.Stroke = new SolidColorBrush(WPFUtilities.WPFUtilities.QCColorToMediaColor(lineColor));
+                line2.Stroke = new SolidColorBrush(WPFUtilities.QCColorToMediaColor(lineColor));
                 line2.Opacity = lineOpacity;
                 line2.X1 = x0;
                 line2.Y1 = y0 - hh;
@@ -503,7 +502,7 @@ namespace RalnoZa
                 Line line1 = new Line();
                 Line line2 = new Line();
 
-                line1.Stroke = new SolidColorBrush(WPFUtilities.WPFUtilities.QCColorToMediaColor(lineColor));
+                line1.Stroke = new SolidColorBrush(WPFUtilities.QCColorToMediaColor(lineColor));
                 line1.Opacity = lineOpacity;
                 line1.X1 = x0 - hw;
                 line1.Y1 = y0 - hh;
@@ -513,7 +512,7 @@ namespace RalnoZa
                 line1.HorizontalAlignment = System.Windows.HorizontalAlignment.Left;
                 line1.VerticalAlignment = VerticalAlignment.Top;
 
-                line2.Stroke = new SolidColorBrush(WPFUtilities.WPFUtilities.QCColorToMediaColor(lineColor));
+                line2.Stroke = new SolidColorBrush(WPFUtilities.QCColorToMediaColor(lineColor));
                 line2.Opacity = lineOpacity;
                 line2.X1 = x0 - hw;
                 line2.Y1 = y0 + hh;
@@ -536,7 +535,7 @@ namespace RalnoZa
                 ellipse.Height = hh * 2;
                 ellipse.Margin = new Thickness(x - hw, y - hh, 0, 0);
 
-                ellipse.Stroke = new SolidColorBrush(WPFUtilities.WPFUtilities.QCColorToMediaColor(lineColor));
+                ellipse.Stroke = new SolidColorBrush(WPFUtilities.QCColorToMediaColor(lineColor));
                 ellipse.Stroke.Opacity = lineOpacity;
                 ellipse.StrokeThickness = 1;
 
@@ -545,7 +544,7 @@ namespace RalnoZa
 
                 if (fill && !fillColor.IsUndefined && fillOpacity != 0)
                 {
-                    ellipse.Fill = new SolidColorBrush(WPFUtilities.WPFUtilities.QCColorToMediaColor(fillColor));
+                    ellipse.Fill = new SolidColorBrush(WPFUtilities.QCColorToMediaColor(fillColor));
                     ellipse.Fill.Opacity = fillOpacity;
                 }
                 else
@@ -563,10 +562,10 @@ namespace RalnoZa
             RenderOptions.SetBitmapScalingMode(ImageBox, BitmapScalingMode.HighQuality);
             // The bitmap is always 256x256. The brush stretches it uniformly and centred, which is
             // the layout CalculateOffsetAndRatio assumes.
-            System.Drawing.Bitmap bmp = WPFUtilities.WPFUtilities.DrawColorRectangle((int)CBCR_SIZE, (int)CBCR_SIZE, m_luma, m_drawAxis);
+            System.Drawing.Bitmap bmp = WPFUtilities.DrawColorRectangle((int)CBCR_SIZE, (int)CBCR_SIZE, m_luma, m_drawAxis);
             System.Drawing.Graphics grf = System.Drawing.Graphics.FromImage(bmp);
             
-            ImageBrush brush = new ImageBrush(WPFUtilities.WPFUtilities.SourceFromBitmap(bmp))
+            ImageBrush brush = new ImageBrush(WPFUtilities.SourceFromBitmap(bmp))
             {
                 AlignmentX = AlignmentX.Center,
                 AlignmentY = AlignmentY.Center,

@@ -3,7 +3,6 @@ using System;
 using RalnoZa;
 using ChromatixFramework;
 using ChromatixControls;
-using Utilities;
 
 namespace LSC
 {

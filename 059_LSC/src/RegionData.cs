@@ -4,7 +4,6 @@ using LSCCalibrationCPP;
 using LSC344;
 using CMath;
 using RolloffCPP;
-using Utilities;
 using ChromatixFramework;
 
 namespace LSC

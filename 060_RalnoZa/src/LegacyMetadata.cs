@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Xml;
-using Utilities;
-using WPFUtilities;
 
 namespace RalnoZa
 {
@@ -101,7 +99,7 @@ namespace RalnoZa
                 byte version = 0;
                 if (m_version != null)
                 {
-                    version = Utilities.Utilities.ConvertToByte(m_version[MAJOR_VERSION].ExpectedValue);
+                    version = Utilities.ConvertToByte(m_version[MAJOR_VERSION].ExpectedValue);
                 }
                 return version;
             }
@@ -113,7 +111,7 @@ namespace RalnoZa
                 byte version = 0;
                 if (m_version != null)
                 {
-                    version = Utilities.Utilities.ConvertToByte(m_version[MINOR_VERSION].ExpectedValue);
+                    version = Utilities.ConvertToByte(m_version[MINOR_VERSION].ExpectedValue);
                 }
                 return version;
             }
@@ -125,7 +123,7 @@ namespace RalnoZa
                 UInt16 version = 0;
                 if (m_version != null)
                 {
-                    version = Utilities.Utilities.ConvertToUShort(m_version[PATCH_VERSION].ExpectedValue);
+                    version = Utilities.ConvertToUShort(m_version[PATCH_VERSION].ExpectedValue);
                 }
                 return version;
             }
@@ -142,7 +140,7 @@ namespace RalnoZa
                 UInt16 version = 0;
                 try
                 {
-                    version = Utilities.Utilities.ConvertToUShort(m_version[SW_MAJOR_VERSION].Value);
+                    version = Utilities.ConvertToUShort(m_version[SW_MAJOR_VERSION].Value);
                 }
                 catch { }
                 return version;
@@ -156,7 +154,7 @@ namespace RalnoZa
                 UInt16 version = 0;
                 try
                 {
-                    version = Utilities.Utilities.ConvertToUShort(m_version[SW_MINOR_VERSION].Value);
+                    version = Utilities.ConvertToUShort(m_version[SW_MINOR_VERSION].Value);
                 }
                 catch { }
                 return version;
@@ -170,7 +168,7 @@ namespace RalnoZa
                 UInt32 version = 0;
                 try
                 {
-                    version = Utilities.Utilities.ConvertToUInt(m_version[SW_PATCH_VERSION].Value);
+                    version = Utilities.ConvertToUInt(m_version[SW_PATCH_VERSION].Value);
                 }
                 catch { }
                 return version;
@@ -238,7 +236,7 @@ namespace RalnoZa
                         {
                             // ExpectedValue must box an int here, or the cast throws.
                             int expected = (int)value.ExpectedValue;
-                            int actual = Utilities.Utilities.ConvertToInt(value.Value);
+                            int actual = Utilities.ConvertToInt(value.Value);
                             if (expected != actual)
                             {
                                 valid = false;
@@ -398,7 +396,7 @@ namespace RalnoZa
                         if (value.ExpectedValue != null)
                         {
                             int expected = (int)value.ExpectedValue;
-                            int actual = Utilities.Utilities.ConvertToInt(value.Value);
+                            int actual = Utilities.ConvertToInt(value.Value);
                             if (expected != actual)
                             {
                                 parsed = false;
@@ -608,11 +606,11 @@ namespace RalnoZa
             {
                 if (section.Value.Buffer != null)
                 {
-                    foreach (var structure in section.Value)
+                    foreach (MetadataStructure structure in section.Value)
                     {
                         writter.WriteLine("[" + section.Value.Name + "." + structure.Name + "]");
 
-                        foreach (var value in structure)
+                        foreach (MetadataValue value in structure)
                         {
                             String strValue = "";
                             // Multi-dimensional values are flattened row by row into one comma
@@ -791,11 +789,11 @@ namespace RalnoZa
                 // Clearing this first means that a layout with no Version node leaves sections,
                 // enums and displays unloaded.
                 m_version = null;
-                m_tag = Utilities.Utilities.GetAttribute<Attributes>(Attributes.Tag, metadataNode);
+                m_tag = Utilities.GetAttribute<Attributes>(Attributes.Tag, metadataNode);
                 // A missing or non-numeric TagSize throws, and the exception is swallowed below so
                 // the load returns false.
-                m_tagSize = int.Parse(Utilities.Utilities.GetAttribute<Attributes>(Attributes.TagSize, metadataNode));
-                m_type = Utilities.Utilities.GetAttribute<Attributes>(Attributes.Type, metadataNode);
+                m_tagSize = int.Parse(Utilities.GetAttribute<Attributes>(Attributes.TagSize, metadataNode));
+                m_type = Utilities.GetAttribute<Attributes>(Attributes.Type, metadataNode);
 
                 // Only the first Version node is read. A Group child contributes its values tagged
                 // with the group name, and any other child becomes an ungrouped value. Each
@@ -809,7 +807,7 @@ namespace RalnoZa
                         {
                             if (dataNode.Name.ToLower() == NodeTypes.Group.ToString().ToLower())
                             {
-                                string groupName = Utilities.Utilities.GetAttribute<Attributes>(Attributes.Name, dataNode);
+                                string groupName = Utilities.GetAttribute<Attributes>(Attributes.Name, dataNode);
                                 foreach (XmlNode valueNode in dataNode.ChildNodes)
                                 {
                                     MetadataValue newValue = new MetadataValue(m_version, valueNode, m_version.Count, groupName);
@@ -878,14 +876,14 @@ namespace RalnoZa
                     int sizeSize = 0;
                     int sizeOffset = 0;
 
-                    string name = Utilities.Utilities.GetAttribute<Attributes>(Attributes.Name, childNode);
-                    string tag = Utilities.Utilities.GetAttribute<Attributes>(Attributes.Tag, childNode);
+                    string name = Utilities.GetAttribute<Attributes>(Attributes.Name, childNode);
+                    string tag = Utilities.GetAttribute<Attributes>(Attributes.Tag, childNode);
                     // A section's byte size comes from its TagSize attribute. A missing or invalid
                     // attribute leaves the value at 0, and the section is then skipped entirely.
                     // SizeSize and SizeOffset default to 0 in the same way.
-                    int.TryParse(Utilities.Utilities.GetAttribute<Attributes>(Attributes.TagSize, childNode), out size);
-                    int.TryParse(Utilities.Utilities.GetAttribute<Attributes>(Attributes.SizeSize, childNode), out sizeSize);
-                    int.TryParse(Utilities.Utilities.GetAttribute<Attributes>(Attributes.SizeOffset, childNode), out sizeOffset);
+                    int.TryParse(Utilities.GetAttribute<Attributes>(Attributes.TagSize, childNode), out size);
+                    int.TryParse(Utilities.GetAttribute<Attributes>(Attributes.SizeSize, childNode), out sizeSize);
+                    int.TryParse(Utilities.GetAttribute<Attributes>(Attributes.SizeOffset, childNode), out sizeOffset);
                     if (name != null && tag != null && size != 0)
                     {
                         MetadataSection section = m_legacySections.Add(name, tag, size, sizeSize, sizeOffset);
@@ -908,7 +906,7 @@ namespace RalnoZa
             {
                 if (childNode.Name.ToLower() == NodeTypes.Bitmask.ToString().ToLower())
                 {
-                    string name = Utilities.Utilities.GetAttribute<Attributes>(Attributes.Name, childNode);
+                    string name = Utilities.GetAttribute<Attributes>(Attributes.Name, childNode);
                     if (name != null)
                     {
                         CustomEnumType bitmask = new CustomEnumType(name);
@@ -931,7 +929,7 @@ namespace RalnoZa
             {
                 if (childNode.Name.ToLower() == NodeTypes.Enum.ToString().ToLower())
                 {
-                    string name = Utilities.Utilities.GetAttribute<Attributes>(Attributes.Name, childNode);
+                    string name = Utilities.GetAttribute<Attributes>(Attributes.Name, childNode);
                     if (name != null)
                     {
                         CustomEnumType customEnum = new CustomEnumType(name);
@@ -955,7 +953,7 @@ namespace RalnoZa
             {
                 if (childNode.Name.ToLower() == NodeTypes.Display.ToString().ToLower())
                 {
-                    string displayName = Utilities.Utilities.GetAttribute<Attributes>(Attributes.Name, childNode);
+                    string displayName = Utilities.GetAttribute<Attributes>(Attributes.Name, childNode);
                     // A Display element with no Name attribute adds a null entry. The Displays
                     // property later passes that entry to the display lookup.
                     m_displays.Add(displayName);
@@ -969,11 +967,11 @@ namespace RalnoZa
         /// <param name="valueNode">XmlNode from open file</param>
         private CustomEnumValue GetXmlCEV(XmlNode valueNode)
         {
-            string name = Utilities.Utilities.GetAttribute<Attributes>(Attributes.Name, valueNode);
+            string name = Utilities.GetAttribute<Attributes>(Attributes.Name, valueNode);
 
             // A missing or unparsable Value attribute gives whatever ConvertToInt returns for that
             // input. It is not rejected here.
-            int value = Utilities.Utilities.ConvertToInt((object)Utilities.Utilities.GetAttribute<Attributes>(Attributes.Value, valueNode));
+            int value = Utilities.ConvertToInt((object)Utilities.GetAttribute<Attributes>(Attributes.Value, valueNode));
             return new CustomEnumValue(name, value);
         }
 
@@ -987,13 +985,13 @@ namespace RalnoZa
             // Group element flattens its children into the structure, tagged with the group name.
             if (sectionNode.Name.ToLower() == NodeTypes.Structure.ToString().ToLower())
             {
-                string structName = Utilities.Utilities.GetAttribute<Attributes>(Attributes.Name, sectionNode);
+                string structName = Utilities.GetAttribute<Attributes>(Attributes.Name, sectionNode);
                 MetadataStructure structure = section.Add(structName);
                 foreach (XmlNode childNode in sectionNode)
                 {
                     if (childNode.Name.ToLower() == NodeTypes.Group.ToString().ToLower())
                     {
-                        string groupName = Utilities.Utilities.GetAttribute<Attributes>(Attributes.Name, childNode);
+                        string groupName = Utilities.GetAttribute<Attributes>(Attributes.Name, childNode);
                         foreach (XmlNode groupNode in childNode.ChildNodes)
                         {
                             structure.Add(groupNode, groupName);

@@ -2,7 +2,6 @@ namespace RalnoZa
 {
     using System;
     using System.Xml;
-    using Utilities;
 
     [Serializable]
     public class MetadataChart : MetadataDisplayObject
@@ -28,10 +27,10 @@ namespace RalnoZa
 
         public MetadataChart(MetadataDisplayObject parent, XmlNode node) : base(parent, NodeTypes.Chart, node, true)
         {
-            m_xTitle = Utilities.Utilities.GetAttribute<Attributes>(Attributes.XTitle, node);
-            m_yTitle = Utilities.Utilities.GetAttribute<Attributes>(Attributes.YTitle, node);
-            m_topDown = Utilities.Utilities.GetAttribute<Attributes, bool>(Attributes.TopDown, node, false);
-            m_fixedDimensions = Utilities.Utilities.GetAttribute<Attributes, bool>(Attributes.FixedDimensions, node, false);
+            m_xTitle = Utilities.GetAttribute<Attributes>(Attributes.XTitle, node);
+            m_yTitle = Utilities.GetAttribute<Attributes>(Attributes.YTitle, node);
+            m_topDown = Utilities.GetAttribute<Attributes, bool>(Attributes.TopDown, node, false);
+            m_fixedDimensions = Utilities.GetAttribute<Attributes, bool>(Attributes.FixedDimensions, node, false);
             SetMinMaxType(ref m_xMinType, ref m_xMin, ref m_xMinSign, Attributes.XMin, node);
             SetMinMaxType(ref m_yMinType, ref m_yMin, ref m_yMinSign, Attributes.YMin, node);
             SetMinMaxType(ref m_xMaxType, ref m_xMax, ref m_xMaxSign, Attributes.XMax, node);
@@ -71,7 +70,7 @@ namespace RalnoZa
 
         public void SetMinMaxType(ref MinMaxType type, ref MetadataVariable value, ref double sign, Attributes attr, XmlNode node)
         {
-            var attrib = Utilities.Utilities.GetAttribute<Attributes>(attr, node);
+            var attrib = Utilities.GetAttribute<Attributes>(attr, node);
             type = MinMaxType.Default;
             value = null;
             sign = 1;
@@ -105,7 +104,7 @@ namespace RalnoZa
 
         public void SetDecimalPlaces(ref int? value, Attributes attr, XmlNode node)
         {
-            var attrib = Utilities.Utilities.GetAttribute<Attributes>(attr, node);
+            var attrib = Utilities.GetAttribute<Attributes>(attr, node);
             // A missing or non-integer attribute leaves the decimal places null rather than zero.
             value = null;
             int temp = 0;
@@ -171,7 +170,7 @@ namespace RalnoZa
                 // No limit gives 0; otherwise the value is scaled by its sign, so "-5" yields -5
                 // here.
                 if (m_xMin == null) return 0;
-                return Utilities.Utilities.ConvertToDouble(m_xMin.Value) * m_xMinSign;
+                return Utilities.ConvertToDouble(m_xMin.Value) * m_xMinSign;
             }
         }
 
@@ -180,7 +179,7 @@ namespace RalnoZa
             get
             {
                 if (m_yMin == null) return 0;
-                return Utilities.Utilities.ConvertToDouble(m_yMin.Value) * m_yMinSign;
+                return Utilities.ConvertToDouble(m_yMin.Value) * m_yMinSign;
             }
         }
 
@@ -189,7 +188,7 @@ namespace RalnoZa
             get
             {
                 if (m_xMax == null) return 0;
-                return Utilities.Utilities.ConvertToDouble(m_xMax.Value) * m_xMaxSign;
+                return Utilities.ConvertToDouble(m_xMax.Value) * m_xMaxSign;
             }
         }
 
@@ -198,7 +197,7 @@ namespace RalnoZa
             get
             {
                 if (m_yMax == null) return 0;
-                return Utilities.Utilities.ConvertToDouble(m_yMax.Value) * m_yMaxSign;
+                return Utilities.ConvertToDouble(m_yMax.Value) * m_yMaxSign;
             }
         }
 

@@ -2,7 +2,6 @@ namespace RalnoZa
 {
     using System;
     using System.Xml;
-    using Utilities;
 
     [Serializable]
     public class MetadataCheck : MetadataDisplayObject
@@ -15,7 +14,7 @@ namespace RalnoZa
         {
             // The check's state comes from a condition read from the Value attribute and evaluated
             // each time Value is read.
-            m_value = new MetadataCondition(this, Utilities.Utilities.GetAttribute<Attributes>(Attributes.Value, node));
+            m_value = new MetadataCondition(this, Utilities.GetAttribute<Attributes>(Attributes.Value, node));
         }
 
         public MetadataCheck(MetadataDisplayObject parent, MetadataCheck rhs) : base(parent, rhs)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using System.Data;
-using Utilities;
 
 namespace RalnoZa
 {

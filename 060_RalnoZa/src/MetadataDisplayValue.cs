@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Xml;
-using Utilities;
 
 namespace RalnoZa
 {
@@ -293,11 +292,11 @@ namespace RalnoZa
 
                         if (mo != null)
                         {
-                            // This relies on the order of MetadataObject.Types: integer kinds lie
-                            // between Int8 and Int5, and floating kinds between Float and Double.
-                            if (mo.Type >= MetadataObject.Types.Int8 && mo.Type <= MetadataObject.Types.Int5)
+                            // This relies on the order of MetadataObject.ObjectType: integer kinds lie
+                            // between Int and Byte, and floating kinds between Float and Double.
+                            if (mo.Type >= MetadataObject.ObjectType.Int && mo.Type <= MetadataObject.ObjectType.Byte)
                                 ret = MetadataValueType.Integer;
-                            else if (mo.Type >= MetadataObject.Types.Float && mo.Type <= MetadataObject.Types.Double)
+                            else if (mo.Type >= MetadataObject.ObjectType.Float && mo.Type <= MetadataObject.ObjectType.Double)
                                 ret = MetadataValueType.FloatingPoint;
                         }
                     }

@@ -3,7 +3,6 @@ namespace RalnoZa
     using System;
     using System.Collections;
     using System.Collections.Generic;
-    using Utilities;
 
     [Serializable]
     public class MetadataObject : ICloneable, IEnumerable
@@ -104,8 +103,8 @@ namespace RalnoZa
         protected byte[] m_buffer;  // the buffer we will read values from
 
         // Constructors
-        public MetadataObject(IMetadata metadata, ushort id, string name, string description, string tag, ObjectType type,
-            string typeText, bool isArray, object value, string text, byte[] buffer, int offset, int size)
+        public MetadataObject(IMetadata metadata, ushort id, string name, string description = null, string tag = null, ObjectType type = ObjectType.Unknown,
+            string typeText = null, bool isArray = false, object value = null, string text = null, byte[] buffer = null, int offset = 0, int size = 0)
         {
             Initialize();
             Metadata = metadata;
@@ -548,7 +547,7 @@ namespace RalnoZa
         {
             get
             {
-                return Utilities.Utilities.ConvertToInt(m_value);
+                return Utilities.ConvertToInt(m_value);
             }
         }
 
@@ -556,7 +555,7 @@ namespace RalnoZa
         {
             get
             {
-                return Utilities.Utilities.ConvertToFloat(m_value);
+                return Utilities.ConvertToFloat(m_value);
             }
         }
 
@@ -564,7 +563,7 @@ namespace RalnoZa
         {
             get
             {
-                return Utilities.Utilities.ConvertToDouble(m_value);
+                return Utilities.ConvertToDouble(m_value);
             }
         }
 
@@ -577,7 +576,7 @@ namespace RalnoZa
                 {
                     if (IsEnum)
                     {
-                        int enumValue = Utilities.Utilities.ConvertToInt(m_value);
+                        int enumValue = Utilities.ConvertToInt(m_value);
                         var enumObject = m_enumValues.Find(x => (x.Value == enumValue));
                         if (enumObject != null)
                         {

@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using Utilities;
 
 namespace RalnoZa {
     [Serializable]
@@ -290,7 +289,7 @@ namespace RalnoZa {
                             if (value != null) {
                                 // Only a successful conversion is cached, so a failed read is
                                 // retried later.
-                                dim = Utilities.Utilities.ConvertToInt(value);
+                                dim = Utilities.ConvertToInt(value);
                                 dimValue = dim;
                             }
                         }
@@ -394,7 +393,7 @@ namespace RalnoZa {
             get {
                 string result = null;
                 if (m_type == DataTypeEnum.Bitmask || m_type == DataTypeEnum.Enum) {
-                    int ordinalValue = Utilities.Utilities.ConvertToInt(Value);
+                    int ordinalValue = Utilities.ConvertToInt(Value);
                     result = m_valueMap[ordinalValue] + "(" + ordinalValue.ToString() + ")";
                 }
                 return result;
@@ -477,19 +476,19 @@ namespace RalnoZa {
                     result = value;
                     break;
                 case DataTypeEnum.Q8:
-                    result = Utilities.Utilities.Q2Float(value, 8);
+                    result = Utilities.Q2Float(value, 8);
                     break;
                 case DataTypeEnum.Q10:
-                    result = Utilities.Utilities.Q2Float(value, 10);
+                    result = Utilities.Q2Float(value, 10);
                     break;
                 case DataTypeEnum.Q12:
-                    result = Utilities.Utilities.Q2Float(value, 12);
+                    result = Utilities.Q2Float(value, 12);
                     break;
                 case DataTypeEnum.Q16:
-                    result = Utilities.Utilities.Q2Float(value, 16);
+                    result = Utilities.Q2Float(value, 16);
                     break;
                 case DataTypeEnum.Q20:
-                    result = Utilities.Utilities.Q2Float(value, 20);
+                    result = Utilities.Q2Float(value, 20);
                     break;
                 case DataTypeEnum.Enum:
                 case DataTypeEnum.Bitmask:
@@ -520,19 +519,19 @@ namespace RalnoZa {
                     result = value;
                     break;
                 case DataTypeEnum.Q8:
-                    result = Utilities.Utilities.Q2Float(value, 8);
+                    result = Utilities.Q2Float(value, 8);
                     break;
                 case DataTypeEnum.Q10:
-                    result = Utilities.Utilities.Q2Float(value, 10);
+                    result = Utilities.Q2Float(value, 10);
                     break;
                 case DataTypeEnum.Q12:
-                    result = Utilities.Utilities.Q2Float(value, 12);
+                    result = Utilities.Q2Float(value, 12);
                     break;
                 case DataTypeEnum.Q16:
-                    result = Utilities.Utilities.Q2Float(value, 16);
+                    result = Utilities.Q2Float(value, 16);
                     break;
                 case DataTypeEnum.Q20:
-                    result = Utilities.Utilities.Q2Float(value, 20);
+                    result = Utilities.Q2Float(value, 20);
                     break;
                 case DataTypeEnum.Enum:
                 case DataTypeEnum.Bitmask:
@@ -592,14 +591,14 @@ namespace RalnoZa {
         {
             string err = null;
 
-            string siz = Utilities.Utilities.GetAttribute(Attributes.Size, dataNode);
-            string signed = Utilities.Utilities.GetAttribute(Attributes.Signed, dataNode);
-            string typeStr = Utilities.Utilities.GetAttribute(Attributes.Type, dataNode);
-            string value = Utilities.Utilities.GetAttribute(Attributes.Value, dataNode);
-            string endian = Utilities.Utilities.GetAttribute(Attributes.Endian, dataNode);
-            string dim1 = Utilities.Utilities.GetAttribute(Attributes.Dim1, dataNode);
-            string dim2 = Utilities.Utilities.GetAttribute(Attributes.Dim2, dataNode);
-            m_name = Utilities.Utilities.GetAttribute(Attributes.Name, dataNode);
+            string siz = Utilities.GetAttribute(Attributes.Size, dataNode);
+            string signed = Utilities.GetAttribute(Attributes.Signed, dataNode);
+            string typeStr = Utilities.GetAttribute(Attributes.Type, dataNode);
+            string value = Utilities.GetAttribute(Attributes.Value, dataNode);
+            string endian = Utilities.GetAttribute(Attributes.Endian, dataNode);
+            string dim1 = Utilities.GetAttribute(Attributes.Dim1, dataNode);
+            string dim2 = Utilities.GetAttribute(Attributes.Dim2, dataNode);
+            m_name = Utilities.GetAttribute(Attributes.Name, dataNode);
             m_signed = (signed != null && signed.ToLower() == "true");
             // Size is required; a missing or non-numeric Size attribute throws here instead of
             // returning an error string.

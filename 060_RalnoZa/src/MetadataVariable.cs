@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using Utilities;
 
 namespace RalnoZa {
     /// <summary>

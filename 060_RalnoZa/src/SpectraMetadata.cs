@@ -379,7 +379,7 @@ namespace RalnoZa
 
     /// <summary>
     /// Builds a structure object for a defined type from its table rows in FieldID order. Fields
-    /// whose type is above Structure are expanded recursively. Any exception yields null or a
+    /// of a defined type (above TagStart) are expanded recursively. Any exception yields null or a
     /// partial object.
     /// </summary>
     public SpectraMetadataObject GetType(UInt16 typeID, TagDescription tagDescription)
@@ -413,7 +413,7 @@ namespace RalnoZa
             // A field whose type equals its own type ID is skipped to avoid endless recursion.
             if (dr.Type != typeID)
             {
-              if (dr.Type > (int)SpectraMetadataObject.SpectraType.Structure)
+              if (dr.Type > (int)SpectraMetadataObject.SpectraType.TagStart)
               {
                 mdoField = GetType(dr.Type,        // recursive call
                                    fieldDescription);

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Payloads;
-using Utilities;
 
 namespace RalnoZa
 {

@@ -13,7 +13,7 @@ namespace RalnoZa
         private UInt16 m_spectraType;
 
         public SpectraMetadataObject(SpectraMetadata metadata, UInt16 id, TagDescription tagDescription,
-            UInt16 spectraType, ObjectType type, string typeText, bool isArray, uint size) :
+            UInt16 spectraType, ObjectType type, string typeText = null, bool isArray = false, uint size = 0) :
             base(metadata, id, tagDescription, type, typeText, isArray, null, null, null, 0, (int)size)
         {
             this.Metadata = metadata;
@@ -99,7 +99,14 @@ namespace RalnoZa
             Rational = 0x0f,
             Float = 0x10,
             Double = 0x11,
-            Array2D = 0x12
+            Array2D = 0x12,
+            // The names the type parser and the metadata log use for these codes
+            Struct = Typedef,
+            UChar = Char,
+            UQ16 = Double,
+            Q20 = Double,
+            FixedLengthString = Array2D,
+            TagStart = RESERVED_TYPE
         }
 
         /// <summary>
@@ -397,7 +404,7 @@ namespace RalnoZa
             {
                 foreach (NameValuePair<MetadataObject> obj in m_children)
                 {
-                    ((SpectraMetadataObject)((KeyValuePair<string, MetadataObject>)obj)).ParseData(buffer, ref offset);
+                    ((SpectraMetadataObject)((KeyValuePair<string, MetadataObject>)obj).Value).ParseData(buffer, ref offset);
                 }
             }
             else

@@ -3206,8 +3206,8 @@ namespace RalnoZa
         {
             bool success = true;
 
-            UInt32 count = entry.ReadValue<UInt32>();
-            UInt32 id = entry.ReadValue<UInt32>();
+            UInt32 count = entry.ReadValue<UInt32>(true);
+            UInt32 id = entry.ReadValue<UInt32>(true);
             ParameterFileSymbolTableEntry pointedEntry = entry.Table.Find(id);
             if (pointedEntry != null)
             {
@@ -3534,8 +3534,8 @@ namespace RalnoZa
             m_modified = false;
         }
         /// <summary>
-        /// The overwrite prompt must answer OK for the file to be written. Nothing is written for a
-        /// type file with no parameters.
+        /// The overwrite prompt must answer Yes (or OK) for the file to be written. Nothing is
+        /// written for a type file with no parameters.
         /// </summary>
         public MessageResultType WriteXML(string file, bool attributesInline, uint attributeFlags, IOverwriteCheck overwritePompt = null)
         {
@@ -3545,7 +3545,7 @@ namespace RalnoZa
             {
                 result = overwritePompt.OverwriteCheck(file, MessageButtonTypes.YesNoCancel);
             }
-            if (TypeParameterFile.Parameters.Length > 0 && result == MessageResultType.OK)
+            if (TypeParameterFile.Parameters.Length > 0 && (result == MessageResultType.OK || result == MessageResultType.Yes))
             {
                 StreamWriter writer = new StreamWriter(file);
                 WriteXML(writer, attributesInline, attributeFlags, file);

@@ -296,7 +296,11 @@ namespace RalnoZa
             Combined = 0x4,
             CombinedModule = Module | Combined,
             XML = 0x8,
-            All = Module | Include | Combined | XML
+            All = Module | Include | Combined | XML,
+            // The load masks of ParameterScenario (Basic | Combined | Set | Binary == 15) name the same bits.
+            Basic = Module,
+            Set = Include,
+            Binary = XML
         }
 
         public bool IsResolved

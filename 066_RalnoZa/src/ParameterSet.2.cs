@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Collections.ObjectModel;
 using System.IO;
-using Utilities;
 
 namespace RalnoZa
 {
@@ -88,7 +87,7 @@ namespace RalnoZa
 
             foreach (var t in locals)
             {
-                string[] categories = rp.GetValues(Scenario.FullName, null, cat, t);
+                var categories = rp.GetValues(Scenario.FullName, null, cat, t);
                 var lp = FindAll(t);
                 if (lp != null)
                 {
@@ -547,7 +546,7 @@ namespace RalnoZa
             }
             // The module index of the default group is left as it was. Other groups rebuild it
             // from the modules that remain.
-            if (m_selector.Group != ParameterConfig.SelectorGroup.DEFAULT)
+            if (m_selector.Group != ParameterConfig.SelectorGroup.None)
             {
                 m_modules.Clear();
                 foreach (var set in m_set)
@@ -571,7 +570,7 @@ namespace RalnoZa
                     ++i;
                 }
             }
-            if(m_selector.Group != ParameterConfig.SelectorGroup.DEFAULT)
+            if(m_selector.Group != ParameterConfig.SelectorGroup.None)
             {
                 m_modules.Clear();
                 foreach (var set in m_set)

@@ -635,7 +635,7 @@ namespace RalnoZa
 
             if (File.Exists(cfgPath))
             {
-                config = ParameterFile.LoadXSD(null, cfgPath, null, errors);
+                config = ParameterFile.LoadXSD(null, cfgPath, null, errors, null);
                 if (config != null)
                 {
                     ParameterData data = config.FindType(MODETYPE_NAME);

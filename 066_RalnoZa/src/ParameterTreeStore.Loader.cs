@@ -156,8 +156,8 @@ namespace RalnoZa
             ParameterSet childSet = scenario.GetSet(set, true, false);
 
             string dataPath = path;
-            // Group data sits in a subfolder named after the group, except for the Normal group.
-            if(group != ParameterConfig.SelectorGroup.Normal)
+            // Group data sits in a subfolder named after the group, except for the plain group (None).
+            if(group != ParameterConfig.SelectorGroup.None)
                 dataPath = Path.Combine(path, group.ToString());
 
             if(progress != null)

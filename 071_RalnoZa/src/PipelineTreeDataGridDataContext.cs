@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using ParameterSet;
-using Utilities;
 
 namespace RalnoZa
 {

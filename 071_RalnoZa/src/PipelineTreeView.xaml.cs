@@ -7,7 +7,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using ParameterSet;
 using Microsoft.Win32;
-using Utilities;
 
 namespace RalnoZa
 {

@@ -28,6 +28,24 @@ public partial class CTuningData : CBaseTuningData
     // Xml Module Data Pointer
     protected unsafe void** mModuleData;
 
+    /// <summary>
+    /// Drops the cached header data of every pipeline and disposes the parser and mapper handlers,
+    /// so the next getXmlData call parses its files again.
+    /// </summary>
+    private void Reset()
+    {
+        m_ifeXmlData = null;
+        m_bpsXmlData = null;
+        m_ipeXmlData = null;
+        m_swcontrolXmlData = null;
+        m_bpsCcXmlData = null;
+        m_ipeCcXmlData = null;
+        m_ipeGammaXmlData = null;
+        m_ipe2DLutXmlData = null;
+        m_ipeLrmeXmlData = null;
+        resetHandlerList();
+    }
+
     private void ResetTuningData()
     {
         Reset();

@@ -268,6 +268,34 @@ public partial class test_xml_handler : IDisposable
         return m_td.getXmlData(schemaFile, dataFile, tag, isMainline, bValidation);
     }
 
+    /// <summary>
+    /// Module-level check behind every test above: maps the module data through the mapper that
+    /// m_td creates for the kind and variant. With bParseFile set, the module data is first read
+    /// from dataFile (checked against schemaFile when bValidation is set) in place of xmlData.
+    /// Returns 0 when the data was mapped, -1 otherwise.
+    /// </summary>
+    int test_module_xml(bool isMainline, object xmlData, HeaderType type, bool bParseFile, string schemaFile, string dataFile, bool bValidation)
+    {
+        if (bParseFile)
+        {
+            object xmlParserHandler = m_td.createXmlParserHandler(type, isMainline);
+            if (!m_td.parseHeaderData(xmlParserHandler, schemaFile, dataFile, bValidation))
+            {
+                Console.WriteLine("Error: Cannot parse module xml data {0}", dataFile);
+                return -1;
+            }
+            xmlData = m_td.getXmlHeaderData(xmlParserHandler);
+        }
+
+        object xmlMapperHandler = m_td.createXmlMapperHandler(type, isMainline);
+        if (!m_td.mapHeaderData(xmlMapperHandler, xmlData))
+        {
+            Console.WriteLine("Error: Cannot map header data of type {0}", type);
+            return -1;
+        }
+        return 0;
+    }
+
     #region IFE module level check
     /// <summary>
     /// Each block is tested only when its enable flag is nonzero. No section is null-checked, so

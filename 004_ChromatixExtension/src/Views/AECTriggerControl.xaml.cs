@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using RalnoZa;
 using AECCommon;
-using Utilities;
 
 namespace ChromatixExtension.Views
 {

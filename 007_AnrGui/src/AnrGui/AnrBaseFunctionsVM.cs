@@ -10,7 +10,6 @@ using System;
 using AnrGui.Traces;
 using AnrTfGui;
 using AnrCore;
-using Utilities;
 
 namespace AnrGui
 {

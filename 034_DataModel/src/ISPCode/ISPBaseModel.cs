@@ -446,7 +446,7 @@ namespace DataModel.ISPCode
             {
                 for (int i = 0; i < Regions.Length; i++)
                 {
-                    Regions[i]?.UpdateData(ModuleData.Core.Region?[i][1]);
+                    Regions[i]?.UpdateData(ModuleData.Core.Region?[i][1], false);
                 }
             }
 

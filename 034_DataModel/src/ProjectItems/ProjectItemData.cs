@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-using DataModel.Modules.Targets;
+using static DataModel.Modules.Targets;
 using DataModel.ISPCode;
 using System.Xml.Linq;
 

@@ -4,7 +4,7 @@ using System.Xml.Linq;
 
 using DataModel.ISPCode;
 using DataModel.Modules;
-using DataModel.Modules.Targets;
+using static DataModel.Modules.Targets;
 
 namespace DataModel.ProjectItems
 {
@@ -223,7 +223,7 @@ namespace DataModel.ProjectItems
     /// Returns whether the backup file existed, even if no module data could be loaded to apply it.
     /// The file is deleted only after it has been applied.
     /// </summary>
-    internal bool RestoreBackup(FileInfo file)
+    internal bool RestoreBackup(FileInfo file = null)
     {
       if (file == null)
       {

@@ -5,7 +5,7 @@ using System.Linq;
 
 using DataModel.ISPCode;
 using DataModel.Modules;
-using DataModel.Modules.Targets;
+using static DataModel.Modules.Targets;
 
 namespace DataModel.ProjectItems
 {

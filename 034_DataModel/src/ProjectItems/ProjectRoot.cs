@@ -110,7 +110,7 @@ namespace DataModel.ProjectItems
 		/// <param name="ispName">ispName or null to use project.txt</param>
 		/// <param name="currentProjectScenarioName">currentProjectScenarioName or null to use project.txt</param>
 		/// <returns>Project if succeded</returns>
-		internal static ProjectRoot CreateRoot(DirectoryInfo folder, string projectFile, XmlDataWrapperRoot data, string ispName, string currentProjectScenarioName)
+		internal static ProjectRoot CreateRoot(DirectoryInfo folder, string projectFile, XmlDataWrapperRoot data, string ispName = null, string currentProjectScenarioName = null)
 		{
 			// The ini file is read only when either name is missing, and both names are then taken
 			// from it, overriding any one that was given.

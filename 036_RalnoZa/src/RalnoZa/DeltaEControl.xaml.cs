@@ -166,8 +166,8 @@ namespace RalnoZa
 
 
                 // x is a and y is b, so a runs along the bottom axis and b along the left. Labels
-                // are 1-based patch numbers.
-                refSeries.Points.Add(new ScatterPoint(rx, ry, size, colorIndex, null, (row + 1).ToString()));
+                // are 1-based patch numbers, carried as each point's tag.
+                refSeries.Points.Add(new ScatterPoint(rx, ry, size, colorIndex, (row + 1).ToString()));
 
                 ImageUtilsEx.CIELabTosRGB(sRGB, mLab);
 
@@ -175,7 +175,7 @@ namespace RalnoZa
                 rgb[1] = (byte)(255.0 * BOUND(sRGB[1], 0, 1) + 0.5);
                 rgb[2] = (byte)(255.0 * BOUND(sRGB[2], 0, 1) + 0.5);
 
-                measSeries.Points.Add(new ScatterPoint(mx, my, size, colorIndex, null, (row + 1).ToString()));
+                measSeries.Points.Add(new ScatterPoint(mx, my, size, colorIndex, (row + 1).ToString()));
             }
 
             plotModel1.Series.Add(refSeries);

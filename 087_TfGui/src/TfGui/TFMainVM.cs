@@ -8,7 +8,6 @@ using AnrTfGui;
 using DataModel.Xml;
 using DataViewModel.Modules;
 using TfCore;
-using Utilities;
 using WPFUtilities;
 
 namespace TfGui

@@ -10,6 +10,6 @@ namespace CHROMATIX_SM_A515F_CORE_PARSE
     [NativeCppClass]
     internal struct ChromatixUpScale20ModType
     {
-        private float value;
+        public float sharpnessLevel;
     }
 }

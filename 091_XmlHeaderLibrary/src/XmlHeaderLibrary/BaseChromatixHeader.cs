@@ -19,8 +19,15 @@ namespace XmlHeaderLibrary
         /// <summary>
         /// Takes Object, so an implementation must cast to its own XML type and decide what to
         /// return for a wrong type or null. The bool reports whether mapping succeeded.
+        /// The per-module mappings into the native chromatix structs were native code of the
+        /// mixed-mode assembly, which the sources lack; without one, nothing is mapped and the
+        /// result is false.
         /// </summary>
-        abstract public bool mapHeaderData(Object xmlData);
+        virtual public bool mapHeaderData(Object xmlData)
+        {
+            Console.WriteLine("mapHeaderData::Error: no native mapping for {0}", GetType().Name);
+            return false;
+        }
         /// <summary>
         /// The result is typed ValueType, so a struct comes back boxed. Callers must unbox it to
         /// the concrete struct type; casting to the wrong struct throws InvalidCastException.

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.ExceptionServices;
+using CHROMATIX_SM_A515F_CORE_PARSE;
 
 namespace XmlHeaderLibrary
 {
@@ -24,6 +25,14 @@ namespace XmlHeaderLibrary
         public override unsafe ValueType getManagedHeaderData()
         {
             return (ValueType)(IntPtr)m_chromatixData;
+        }
+
+        /// <summary>
+        /// Releases the native block through Module1.delete; called only from Dispose(true).
+        /// </summary>
+        unsafe void deleteData()
+        {
+            Module1.delete(m_chromatixData);
         }
 
         #region IDisposable

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.ExceptionServices;
+using CHROMATIX_SM_A515F_CORE_PARSE;
 
 namespace XmlHeaderLibrary
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.ExceptionServices;
+using CHROMATIX_SM_A515F_CORE_PARSE;
 
 namespace XmlHeaderLibrary
 {
@@ -35,6 +36,14 @@ namespace XmlHeaderLibrary
             outData->sharpnessLevel = h.sharp_factor.Value;
 
             return true;
+        }
+
+        /// <summary>
+        /// Releases the native block through Module1.delete; called only from Dispose(true).
+        /// </summary>
+        unsafe void deleteData()
+        {
+            Module1.delete(m_chromatixData);
         }
 
         #region IDisposable

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.ExceptionServices;
+using CHROMATIX_SM_A515F_CORE_PARSE;
 
 namespace XmlHeaderLibrary
 {
@@ -23,6 +24,14 @@ namespace XmlHeaderLibrary
 
         private int m_numModes;
         
+        /// <summary>
+        /// Releases the native block through Module1.delete; called only from Dispose(true).
+        /// </summary>
+        unsafe void ReleaseHeaderData()
+        {
+            Module1.delete(m_chromatixData);
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose(bool disposing)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
+using CHROMATIX_SM_A515F_CORE_PARSE;
 
 namespace XmlHeaderLibrary
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
+using CHROMATIX_SM_A515F_CORE_PARSE;
 
 namespace XmlHeaderLibrary
 {
@@ -16,6 +17,14 @@ namespace XmlHeaderLibrary
         public override unsafe System.ValueType getManagedHeaderData()
         {
             return (IntPtr)(m_chromatixData);
+        }
+
+        /// <summary>
+        /// Releases the native block through Module1.delete; called only from Dispose(true).
+        /// </summary>
+        unsafe void deleteChromatixData()
+        {
+            Module1.delete(m_chromatixData);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using CHROMATIX_SM_A515F_CORE_PARSE;
 
 namespace XmlHeaderLibrary
 {
@@ -15,6 +16,14 @@ namespace XmlHeaderLibrary
         public override unsafe System.ValueType getManagedHeaderData()
         {
             return (IntPtr)(m_chromatixData);
+        }
+
+        /// <summary>
+        /// Releases the native block through Module1.delete; called only from Dispose(true).
+        /// </summary>
+        unsafe void deleteChromatixData()
+        {
+            Module1.delete(m_chromatixData);
         }
 
         /// <summary>

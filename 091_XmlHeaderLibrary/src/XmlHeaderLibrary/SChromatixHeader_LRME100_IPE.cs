@@ -3,6 +3,7 @@ using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Runtime.ExceptionServices;
+using CHROMATIX_SM_A515F_CORE_PARSE;
 
 namespace XmlHeaderLibrary
 {
@@ -27,6 +28,14 @@ namespace XmlHeaderLibrary
 
         private int m_numModes;
       
+        /// <summary>
+        /// Releases the native block through Module1.delete; called only from Dispose(true).
+        /// </summary>
+        unsafe void ReleaseHeaderData()
+        {
+            Module1.delete(m_chromatixData);
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose(bool disposing)
         {

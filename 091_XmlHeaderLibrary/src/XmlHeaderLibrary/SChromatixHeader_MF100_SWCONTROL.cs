@@ -1,4 +1,5 @@
 using System;
+using CHROMATIX_SM_A515F_CORE_PARSE;
 
 namespace XmlHeaderLibrary
 {
@@ -21,6 +22,14 @@ namespace XmlHeaderLibrary
             IntPtr nativeData = (IntPtr)m_chromatixData;
 
             return nativeData;
+        }
+
+        /// <summary>
+        /// Releases the native block through Module1.delete; called only from Dispose(true).
+        /// </summary>
+        unsafe void destroyHeader()
+        {
+            Module1.delete(m_chromatixData);
         }
 
         protected override void Dispose(bool disposing)

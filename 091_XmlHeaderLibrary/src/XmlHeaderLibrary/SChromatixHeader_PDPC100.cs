@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
+using CHROMATIX_SM_A515F_CORE_PARSE;
 
 namespace XmlHeaderLibrary
 {
@@ -18,6 +19,14 @@ namespace XmlHeaderLibrary
             // Boxes the raw address as an IntPtr; callers get the pointer, not the data, so it is
             // only valid until Dispose(true) frees the block.
             return (IntPtr)(m_chromatixData);
+        }
+
+        /// <summary>
+        /// Releases the native block through Module1.delete; called only from Dispose(true).
+        /// </summary>
+        unsafe void deleteChromatixData()
+        {
+            Module1.delete(m_chromatixData);
         }
 
         [HandleProcessCorruptedStateExceptions]

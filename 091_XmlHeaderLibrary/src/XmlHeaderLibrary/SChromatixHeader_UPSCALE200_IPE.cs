@@ -3,6 +3,7 @@ using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Runtime.ExceptionServices;
+using CHROMATIX_SM_A515F_CORE_PARSE;
 
 namespace XmlHeaderLibrary
 {
@@ -35,10 +36,18 @@ namespace XmlHeaderLibrary
         {
             // Narrowing to float can lose precision, since the native field holds single
             // precision.
-            outData->sharp_factor = (float)rgnData.sharp_factor;
+            outData->sharpnessLevel = (float)rgnData.sharp_factor;
 return true;
 }
 
+
+        /// <summary>
+        /// Releases the native block through Module1.delete; called only from Dispose(true).
+        /// </summary>
+        unsafe void ReleaseHeaderData()
+        {
+            Module1.delete(m_chromatixData);
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose(bool disposing)

@@ -97,9 +97,9 @@ namespace XmlHeaderLibrary {
 			bool flag = false;
 			try {
 				m_moduleName = null;
-				// Unqualified, so this type name has to stay unique across the four imported
-				// namespaces. Adding a same-named type to any of them would break the build here.
-				m_xmlHandler = new XmlSerializer(typeof(chromatix_gtm10Type));
+				// chromatix_gtm10Type is also declared in xmlheader_fensalix_ife_ss, which is imported
+				// too. The namespace prefix picks the BPS mapping.
+				m_xmlHandler = new XmlSerializer(typeof(xmlheader_fensalix_bps_main.chromatix_gtm10Type));
 				flag = true;
 			}
 			finally {
@@ -307,7 +307,7 @@ namespace XmlHeaderLibrary {
 				xRoot.IsNullable = true;
 				// Unlike the Type-only constructor, this XmlRootAttribute overload is not cached
 				// by the framework. Each new instance builds its serialization code again.
-				m_xmlHandler = new XmlSerializer(typeof(chromatix_cc13Type), xRoot);
+				m_xmlHandler = new XmlSerializer(typeof(xmlheader_fensalix_ipe_main.chromatix_cc13Type), xRoot);
 				flag = true;
 			}
 			finally {
@@ -920,7 +920,7 @@ namespace XmlHeaderLibrary {
 			bool flag = false;
 			try {
 				m_moduleName = null;
-				m_xmlHandler = new XmlSerializer(typeof(chromatix_pedestal13Type));
+				m_xmlHandler = new XmlSerializer(typeof(xmlheader_fensalix_ife_ss.chromatix_pedestal13Type));
 				flag = true;
 			}
 			finally {
@@ -1013,7 +1013,7 @@ namespace XmlHeaderLibrary {
 			bool flag = false;
 			try {
 				m_moduleName = null;
-				m_xmlHandler = new XmlSerializer(typeof(chromatix_hdr22Type));
+				m_xmlHandler = new XmlSerializer(typeof(xmlheader_fensalix_ife_ss.chromatix_hdr22Type));
 				flag = true;
 			}
 			finally {
@@ -1075,7 +1075,7 @@ namespace XmlHeaderLibrary {
 			bool flag = false;
 			try {
 				m_moduleName = null;
-				m_xmlHandler = new XmlSerializer(typeof(chromatix_bls12Type));
+				m_xmlHandler = new XmlSerializer(typeof(xmlheader_fensalix_ife_ss.chromatix_bls12Type));
 				flag = true;
 			}
 			finally {
@@ -1139,7 +1139,7 @@ namespace XmlHeaderLibrary {
 			bool flag = false;
 			try {
 				m_moduleName = null;
-				m_xmlHandler = new XmlSerializer(typeof(chromatix_demux13Type));
+				m_xmlHandler = new XmlSerializer(typeof(xmlheader_fensalix_ife_ss.chromatix_demux13Type));
 				flag = true;
 			}
 			finally {

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System;
-using Utilities;
 using RalnoZa;
 using LdcBaseCore;
 using MIConvexHull;
