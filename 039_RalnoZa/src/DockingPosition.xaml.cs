@@ -53,7 +53,7 @@ namespace RalnoZa
             this.InitializeComponent();
 
             //Set this window as Transparent outside shape.
-            IntPtr hWnd = new System.Windows.Interop.WindowInteropHelper(this).Handle;
+            IntPtr hWnd = new System.Windows.Interop.WindowInteropHelper(this).EnsureHandle();
             // Adds WS_EX_TRANSPARENT to the existing extended style instead of replacing it, so
             // the other style bits are kept.
             int exStyle = (int)GetWindowLong(hWnd, GWL_EXSTYLE);

@@ -10,7 +10,6 @@ namespace RalnoZa
     using Rect = System.Windows.Rect;
     using Size = System.Windows.Size;
     using DashStyle = System.Drawing.Drawing2D.DashStyle;
-    using ParameterSet;
 
     public partial class HueSaturationEditor : UserControl
     {

@@ -1,6 +1,5 @@
 using System;
 using globalelements;
-using ispfwgelements;
 using ispglobalelements_ss;
 using RalnoZa;
 

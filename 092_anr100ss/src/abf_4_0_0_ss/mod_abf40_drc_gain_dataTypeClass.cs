@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using globalelements;
-using ispfwgelements;
 using ispglobalelements_ss;
 using RalnoZa;
 

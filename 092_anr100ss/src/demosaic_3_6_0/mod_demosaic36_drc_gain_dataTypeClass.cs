@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Trigger;
 using RalnoZa;
-using ExtensionMethods;
 namespace demosaic_3_6_0
 {
 /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using Trigger;
 using RalnoZa;
-using ExtensionMethods;
 namespace demosaic_3_7_0
 {
 /// <summary>

@@ -128,7 +128,7 @@ namespace gamma_1_5_0
           // Indexing by name, unlike Find, is used here, so this setter expects the child to
           // exist; Initialize calls it even when the child is absent, so the tree's indexer
           // behaviour on a missing name decides whether a zero count is tolerated.
-          Parameter parameter = this.m_parameter[(object) "mod_gamma15_hdr_aec_data"];
+          Parameter parameter = this.m_parameter["mod_gamma15_hdr_aec_data"];
           // The tree is resized first and the list is then trimmed or grown to match it, so the
           // list always mirrors the tree's element count. Going from 3 to 5 keeps the three
           // existing wrappers and adds two bound to elements 3 and 4.
@@ -152,7 +152,7 @@ namespace gamma_1_5_0
 
       public void mod_gamma15_hdr_aec_dataInsert(int index)
       {
-        Parameter parameter = this.m_parameter[(object) "mod_gamma15_hdr_aec_data"];
+        Parameter parameter = this.m_parameter["mod_gamma15_hdr_aec_data"];
         // The tree element is inserted before the wrapper so that parameter[index] already refers
         // to the new element when the wrapper binds to it.
         parameter.Insert(index);
@@ -163,7 +163,7 @@ namespace gamma_1_5_0
       {
         // Tree and list are shrunk at the same index to keep their positions paired; removing from
         // only one would shift every later wrapper onto the wrong element.
-        this.m_parameter[(object) "mod_gamma15_hdr_aec_data"].RemoveAt(index);
+        this.m_parameter["mod_gamma15_hdr_aec_data"].RemoveAt(index);
         this.mod_gamma15_hdr_aec_dataList.RemoveAt(index);
       }
     }
@@ -228,7 +228,7 @@ namespace gamma_1_5_0
       }
       set
       {
-        Parameter parameter = this.m_parameter[(object) "mod_gamma15_drc_gain_data"];
+        Parameter parameter = this.m_parameter["mod_gamma15_drc_gain_data"];
         // Resizing the tree first and then matching the list keeps wrapper i bound to element i;
         // shrinking from 4 to 2 drops the last two wrappers.
         parameter.Count = (int) value;
@@ -249,14 +249,14 @@ namespace gamma_1_5_0
 
     public void mod_gamma15_drc_gain_dataInsert(int index)
     {
-      Parameter parameter = this.m_parameter[(object) "mod_gamma15_drc_gain_data"];
+      Parameter parameter = this.m_parameter["mod_gamma15_drc_gain_data"];
       parameter.Insert(index);
       this.mod_gamma15_drc_gain_dataList.Insert(index, new mod_gamma15_drc_gain_dataTypeClass(parameter[index]));
     }
 
     public void mod_gamma15_drc_gain_dataRemoveAt(int index)
     {
-      this.m_parameter[(object) "mod_gamma15_drc_gain_data"].RemoveAt(index);
+      this.m_parameter["mod_gamma15_drc_gain_data"].RemoveAt(index);
       this.mod_gamma15_drc_gain_dataList.RemoveAt(index);
     }
   }
@@ -366,7 +366,7 @@ namespace gamma_1_5_0
       {
         get
         {
-          return this.m_parameter[(object) "gamma_enable"];
+          return this.m_parameter["gamma_enable"];
         }
       }
 
@@ -430,7 +430,7 @@ namespace gamma_1_5_0
       {
         get
         {
-          return this.m_parameter[(object) "major_revision"];
+          return this.m_parameter["major_revision"];
         }
       }
 
@@ -450,7 +450,7 @@ namespace gamma_1_5_0
       {
         get
         {
-          return this.m_parameter[(object) "minor_revision"];
+          return this.m_parameter["minor_revision"];
         }
       }
 
@@ -470,7 +470,7 @@ namespace gamma_1_5_0
       {
         get
         {
-          return this.m_parameter[(object) "incr_revision"];
+          return this.m_parameter["incr_revision"];
         }
       }
 
@@ -532,7 +532,7 @@ namespace gamma_1_5_0
       {
         get
         {
-          return this.m_parameter[(object) "revision"];
+          return this.m_parameter["revision"];
         }
       }
 
@@ -642,7 +642,7 @@ namespace gamma_1_5_0
       {
         get
         {
-          return this.m_parameter[(object) "aec_exp_control"];
+          return this.m_parameter["aec_exp_control"];
         }
       }
 
@@ -664,7 +664,7 @@ namespace gamma_1_5_0
       {
         get
         {
-          return this.m_parameter[(object) "aec_hdr_control"];
+          return this.m_parameter["aec_hdr_control"];
         }
       }
 
@@ -744,7 +744,7 @@ namespace gamma_1_5_0
       this.m_valid = true;
       try
       {
-        this.Parameter = pipeline[(object) "gamma15_ipe"];
+        this.Parameter = pipeline["gamma15_ipe"];
       }
       catch
       {
@@ -778,7 +778,7 @@ namespace gamma_1_5_0
       this.m_valid = true;
       try
       {
-        this.Parameter = pipeline[(object) "gamma15_ope"];
+        this.Parameter = pipeline["gamma15_ope"];
       }
       catch
       {

@@ -1,6 +1,5 @@
 using System.Drawing.Design;
 using RalnoZa;
-using RalnoZa.UITypeEditors;
 
 namespace gra_1_0_0
 {

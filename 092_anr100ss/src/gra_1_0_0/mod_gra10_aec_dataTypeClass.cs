@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing.Design;
 using System.Linq;
 using RalnoZa;
-using RalnoZa.UITypeEditors;
 
 namespace gra_1_0_0
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Design;
 using RalnoZa;
-using RalnoZa.UITypeEditors;
 
 namespace gtm_1_0_0
 {

@@ -1,7 +1,6 @@
 namespace lsc_3_5_0
 {
     using RalnoZa;
-    using MUnion.ComponentModel;
     using System;
 
     /// <summary>

@@ -1,7 +1,6 @@
 namespace lsc_4_0_0
 {
     using RalnoZa;
-    using MUnion.ComponentModel;
     using System;
 
     /// <summary>

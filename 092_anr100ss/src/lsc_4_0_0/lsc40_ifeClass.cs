@@ -1,7 +1,6 @@
 namespace lsc_4_0_0
 {
     using RalnoZa;
-    using MUnion.ComponentModel;
 
     public class lsc40_ifeClass : chromatix_lsc40TypeClass
     {

@@ -1,6 +1,5 @@
 using System; 
 using RalnoZa;
-using Pipeline;
 
 namespace pdpc_3_0_0
 {

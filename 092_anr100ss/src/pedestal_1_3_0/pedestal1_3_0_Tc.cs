@@ -1,7 +1,6 @@
 using System; 
 using System.Collections.Generic;
 using RalnoZa;
-using Pipeline;
 
 namespace pedestal_1_3_0
 {
