@@ -143,7 +143,7 @@ namespace AnrTfCore
         {
             if (MfModel != null)
             {
-                MfModel.RestoreBackup(null);
+                MfModel.RestoreBackup();
             }
         }
     }

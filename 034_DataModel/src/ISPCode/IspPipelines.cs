@@ -8,6 +8,9 @@ namespace DataModel.ISPCode
         SW_CONTROL,
         BPS,
         IFE,
-        IPE
+        IPE,
+        // Named by the ANR/TF core as the pipeline holding the multi-frame (TF) stage; its folder
+        // key is the upper-case name, as for the others (ProjectItemData.GetPipeline).
+        CameraPreview
     }
 }

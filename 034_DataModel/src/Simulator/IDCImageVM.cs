@@ -1,4 +1,5 @@
 using System.IO;
+using DataModel.Utils;
 
 namespace DataModel.Simulator
 {
@@ -6,7 +7,7 @@ namespace DataModel.Simulator
     /// View model of one set of simulator results shown by the DC viewer; the results live in
     /// TargetFolder, which also identifies the set.
     /// </summary>
-    public abstract class IDCImageVM
+    public abstract class IDCImageVM : BaseViewModel
     {
         public DirectoryInfo TargetFolder { get; }
 
@@ -21,5 +22,15 @@ namespace DataModel.Simulator
         /// Frees the decoded images; they are read again when shown.
         /// </summary>
         public abstract void ClearImagesMemory();
+
+        /// <summary>
+        /// Number of input frames of the loaded image.
+        /// </summary>
+        public abstract int InputFrames { get; }
+
+        /// <summary>
+        /// Number of frames the test simulation runs on, as text for the edit box.
+        /// </summary>
+        public abstract string NumFramesTest { get; set; }
     }
 }
