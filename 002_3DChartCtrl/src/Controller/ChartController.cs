@@ -116,6 +116,7 @@ namespace _3DChartCtrl.Controller
             AddAxisWireframe(wireframeMeshBuilder, data.X.NormalizedMin, data.X.NormalizedMax, intervalWireframeX, true);
             // The loop compares the rounded value because repeated addition of doubles can drift
             // just past the maximum and drop the last tick.
+            double labelX = data.X.Min;
             for (double x = data.X.NormalizedMin; Math.Round(x, 3) <= data.X.NormalizedMax; x += intervalScaleX)
             {
                 List<Point3D> subAxisPoints = new List<Point3D>();
@@ -124,10 +125,8 @@ namespace _3DChartCtrl.Controller
                 axesMeshBuilder.AddTube(subAxisPoints, scaleThickness, 9, false, false, false);
 
 
-                // This label text changes data.X.Min on every step after the first, so each label
-                // reads one interval more than the one before it. A second call on the same Data
-                // starts from the raised Min.
-                CreateLabel(visualChild, Math.Round(x <= data.X.NormalizedMin ? data.X.Min : data.X.Min += intervalX, 3).ToString(),
+                // Each label reads one interval more than the one before it.
+                CreateLabel(visualChild, Math.Round(x <= data.X.NormalizedMin ? labelX : labelX += intervalX, 3).ToString(),
                     new Point3D(x, data.Y.NormalizedMin - data.FontSize * 4, data.Z.NormalizedMin),
                     scaleFont);
             }
@@ -151,6 +150,7 @@ namespace _3DChartCtrl.Controller
         void CreateYFace(ModelVisual3D visualChild, MeshBuilder wireframeMeshBuilder, MeshBuilder axesMeshBuilder, Model3DGroup plotModel, double intervalWireframeY, double intervalScaleY, double intervalMeshgridY, double intervalY)
         {
             AddAxisWireframe(wireframeMeshBuilder, data.Y.NormalizedMin, data.Y.NormalizedMax, intervalWireframeY, false);
+            double labelY = data.Y.Min;
             for (double y = data.Y.NormalizedMin; Math.Round(y, 3) <= data.Y.NormalizedMax; y += intervalScaleY)
             {
                 List<Point3D> subAxisPoints = new List<Point3D>();
@@ -160,7 +160,7 @@ namespace _3DChartCtrl.Controller
                 axesMeshBuilder.AddTube(subAxisPoints, scaleThickness, 9, false, false, false);
 
 
-                CreateLabel(visualChild, Math.Round(y <= data.Y.NormalizedMin ? data.Y.Min : data.Y.Min += intervalY, 3).ToString(),
+                CreateLabel(visualChild, Math.Round(y <= data.Y.NormalizedMin ? labelY : labelY += intervalY, 3).ToString(),
                     new Point3D(data.X.NormalizedMin - data.FontSize * 4, y, data.Z.NormalizedMin),
                     scaleFont);
 
@@ -208,6 +208,7 @@ namespace _3DChartCtrl.Controller
             // Ticks start one interval above the minimum, so no Z label sits on the corner where
             // the X and Y scales already meet. Rounding to 5 places guards the end of the loop
             // against double drift.
+            double labelZ = data.Z.Min;
             for (double z = data.Z.NormalizedMin + intervalScaleZ; Math.Round(z, 5) <= data.Z.NormalizedMax; z += intervalScaleZ)
             {
                 List<Point3D> subAxisPoints = new List<Point3D>();
@@ -218,7 +219,7 @@ namespace _3DChartCtrl.Controller
 
 
 
-                CreateLabel(visualChild, Math.Round(z <= data.Z.NormalizedMin ? data.Z.Min : data.Z.Min += intervalZ, 3).ToString(),
+                CreateLabel(visualChild, Math.Round(z <= data.Z.NormalizedMin ? labelZ : labelZ += intervalZ, 3).ToString(),
                     new Point3D(data.X.NormalizedMin - data.FontSize * 5, data.Y.NormalizedMax, z),
                     scaleFont);
             }
