@@ -247,7 +247,7 @@ namespace AnrTfGui
                     values[1, 0] = 0.0; values[1, 1] = ColorValues.GetValueFractionDouble(1);
                     double d0 = ColorValues.GetValueFractionDouble(0) * (1 - (limitedU - -128) / 128.0) + ColorValues.GetValueFractionDouble(1) * (                   (limitedU - -128) / 128.0);
                     double d1 = ColorValues.GetValueFractionDouble(3) * (1 - (limitedU - -128) / 128.0) + 0                                   * (                   (limitedU - -128) / 128.0);
-                    return d0 * (1 - (limitedV - -128) / 128.0) + d1 * (                         (limitedV - 128) / -128.0);
+                    return d0 * (1 - (limitedV - -128) / 128.0) + d1 * (                         (limitedV - -128) / 128.0);
                 }
                 if (limitedV < 0 && limitedU > 0)
                 {
@@ -255,7 +255,7 @@ namespace AnrTfGui
                     values[1, 0] = ColorValues.GetValueFractionDouble(4); values[1, 1] = ColorValues.GetValueFractionDouble(2);
                     double d2 = ColorValues.GetValueFractionDouble(1) * (1 - (limitedU - 0) / 128.0) + ColorValues.GetValueFractionDouble(2) * (                (limitedU - 0) / 128.0);
                     double d3 = 0                                   * (1 - (limitedU - 0) / 128.0) + ColorValues.GetValueFractionDouble(4) * (                (limitedU - 0) / 128.0);
-                    return d2 * (1 - (limitedV - -128) / 128.0) + d3 * (                      (limitedV - 128) / -128.0);
+                    return d2 * (1 - (limitedV - -128) / 128.0) + d3 * (                      (limitedV - -128) / 128.0);
                 }
                 if (limitedV > 0 && limitedU < 0)
                 {

@@ -25,7 +25,7 @@ namespace AnrTfGui
 
         // Using a DependencyProperty as the backing store for FilterIndex.  This enables animation, styling, binding, etc...
         public static readonly DependencyProperty FilterIndexProperty =
-            DependencyProperty.Register(nameof(FilterIndex), typeof(Filter), typeof(SelectFiltersViewer), new FrameworkPropertyMetadata(Filter.ToneMap, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnFilterIndexPropertyChanged));
+            DependencyProperty.Register(nameof(FilterIndex), typeof(Filter), typeof(SelectFiltersViewer), new FrameworkPropertyMetadata(Filter.LUMA, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnFilterIndexPropertyChanged));
 
         private static void OnFilterIndexPropertyChanged(DependencyObject source, DependencyPropertyChangedEventArgs e)
         {
@@ -53,12 +53,12 @@ namespace AnrTfGui
 
         private void ButtonLUMA_Click(object sender, RoutedEventArgs e)
         {
-            FilterIndex = Filter.ToneMap;
+            FilterIndex = Filter.LUMA;
         }
 
         private void ButtonCHROMA_Click(object sender, RoutedEventArgs e)
         {
-            FilterIndex = Filter.ColorCorrecting;
+            FilterIndex = Filter.CHROMA;
         }
     }
 }

@@ -9,7 +9,12 @@ namespace DataModel.ISPCode
         /// <summary>
         /// All (4) selects every channel and follows the single-channel values.
         /// </summary>
-        All = 4
+        All = 4,
+        /// <summary>
+        /// Light levels of the linear noise-reduction curves (ANR TF linear parameters).
+        /// </summary>
+        LowLight = 5,
+        Bright = 6
 
     }
 }

@@ -160,7 +160,7 @@ namespace DataViewModel.Controls
       {
         var item = m_nodesList[i];
         var path = item.GetPath();
-        var msg = item.Name;
+        var msg = item.Name.ToLower();
         var curVisibility = Visibility.Visible;
 
         foreach (var key in keys)

@@ -27,7 +27,7 @@ namespace DataViewModel.Controls
 		// Object-Properties
 		public static readonly DependencyProperty PassIndexProperty = DependencyProperty.Register(
 			"PassIndex", typeof(Pass), typeof(SelectPassesViewer),
-			new FrameworkPropertyMetadata(Pass.Full, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnPassIndexPropertyChanged));
+			new FrameworkPropertyMetadata(Pass.FULL, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnPassIndexPropertyChanged));
 
 		/// <summary>
 		/// Callbacks fire only on a real value change, so setting the default Full at start does
@@ -64,7 +64,7 @@ namespace DataViewModel.Controls
 
 		private void ButtonFull_Click(object sender, RoutedEventArgs e)
 		{
-			PassIndex = Pass.Full;
+			PassIndex = Pass.FULL;
 		}
 
 		private void ButtonDC4_Click(object sender, RoutedEventArgs e)
@@ -89,7 +89,7 @@ namespace DataViewModel.Controls
 		/// </summary>
 		public static readonly DependencyProperty PassMinProperty = DependencyProperty.Register(
 			"PassMin", typeof(Pass), typeof(SelectPassesViewer),
-			new FrameworkPropertyMetadata(Pass.Full, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnPassMinPropertyChanged));
+			new FrameworkPropertyMetadata(Pass.FULL, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnPassMinPropertyChanged));
 
 		private static void OnPassMinPropertyChanged(DependencyObject source, DependencyPropertyChangedEventArgs e)
 		{

@@ -21,7 +21,7 @@ namespace DataViewModel.Modules
         protected readonly List<SliderControlBase> m_slidersList = new List<SliderControlBase>();
         #endregion
 
-        public RegionReservedParamsBaseVM(ISPViewModel vm, bool isRegion) : base(vm)
+        public RegionReservedParamsBaseVM(ISPViewModel vm, bool isRegion) : base(vm, null)
         {
             m_isRegion = isRegion;
         }

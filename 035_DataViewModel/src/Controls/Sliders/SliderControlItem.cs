@@ -7,8 +7,7 @@ namespace DataViewModel.Controls.Sliders
         #region DependencyProperty
 
         /// <summary>
-        /// Registered as int although the CLR wrapper casts to string; the callback reads both
-        /// values as int.
+        /// Index of the element shown.
         /// </summary>
         public static readonly DependencyProperty IndexProperty = DependencyProperty.Register(
             "Index",
@@ -22,9 +21,9 @@ namespace DataViewModel.Controls.Sliders
             slider.Init((int)e.OldValue, (int)e.NewValue);
         }
 
-        public string Index
+        public int Index
         {
-            get { return (string)GetValue(IndexProperty); }
+            get { return (int)GetValue(IndexProperty); }
             set { SetValue(IndexProperty, value); }
         }
 
