@@ -282,17 +282,14 @@ namespace RalnoZa
 
             switch (parameter.Type)
             {
-                case ParameterData.ObjectType.TYPE_FLOAT:
-                case ParameterData.ObjectType.TYPE_DOUBLE:
+                case ParameterData.ObjectType.Float:
+                case ParameterData.ObjectType.Double:
                 {
                     double d = 0.0;
                     if (double.TryParse(input, out d))
                     {
-                        // MinValue and MaxValue are read as strings here; if either is not a
-                        // string, the cast yields null and Parse throws, which the caller reports
-                        // as a validation failure.
-                        double min = double.Parse(parameter.MinValue as string);
-                        double max = double.Parse(parameter.MaxValue as string);
+                        double min = Utilities.ConvertToDouble(parameter.MinValue);
+                        double max = Utilities.ConvertToDouble(parameter.MaxValue);
                         if (d >= min && d <= max)
                         {
                             success = true;
@@ -302,20 +299,20 @@ namespace RalnoZa
                     }
                     break;
                 }
-                case ParameterData.ObjectType.TYPE_SHORT:
-                case ParameterData.ObjectType.TYPE_USHORT:
-                case ParameterData.ObjectType.TYPE_INT:
-                case ParameterData.ObjectType.TYPE_UINT:
-                case ParameterData.ObjectType.TYPE_WORD:
-                case ParameterData.ObjectType.TYPE_DWORD:
+                case ParameterData.ObjectType.Short:
+                case ParameterData.ObjectType.UShort:
+                case ParameterData.ObjectType.Int:
+                case ParameterData.ObjectType.UInt:
+                case ParameterData.ObjectType.Hex16:
+                case ParameterData.ObjectType.Hex32:
                 {
                     // All integer kinds are parsed as long, so they share one path and an unsigned
                     // maximum still fits in the comparison.
                     long l = 0;
                     if (long.TryParse(input, out l))
                     {
-                        long min = long.Parse(parameter.MinValue as string);
-                        long max= long.Parse(parameter.MaxValue as string);
+                        long min = Utilities.ConvertToLong(parameter.MinValue);
+                        long max= Utilities.ConvertToLong(parameter.MaxValue);
                         if (l >= min && l <= max)
                         {
                             success = true;
@@ -352,14 +349,14 @@ namespace RalnoZa
 
         public static ParameterData.ObjectType[] Types =
         {
-            ParameterData.ObjectType.TYPE_SHORT,
-            ParameterData.ObjectType.TYPE_USHORT,
-            ParameterData.ObjectType.TYPE_INT,
-            ParameterData.ObjectType.TYPE_UINT,
-            ParameterData.ObjectType.TYPE_WORD,
-            ParameterData.ObjectType.TYPE_DWORD,
-            ParameterData.ObjectType.TYPE_FLOAT,
-            ParameterData.ObjectType.TYPE_DOUBLE,
+            ParameterData.ObjectType.Short,
+            ParameterData.ObjectType.UShort,
+            ParameterData.ObjectType.Int,
+            ParameterData.ObjectType.UInt,
+            ParameterData.ObjectType.Hex16,
+            ParameterData.ObjectType.Hex32,
+            ParameterData.ObjectType.Float,
+            ParameterData.ObjectType.Double,
         };
     }
 }

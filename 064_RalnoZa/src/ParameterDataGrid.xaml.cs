@@ -326,7 +326,7 @@ namespace RalnoZa
                             AddDimension2Row(item[0]);
                         }                        
                     }
-                    else if (parameters.Length == 1 && (parameter.IsArray || parameter.Type == ParameterData.ObjectType.ArrayObject))
+                    else if (parameters.Length == 1 && (parameter.IsArray || parameter.Type == ParameterData.ObjectType.Structure))
                     {
                         foreach (Parameter item in parameter)
                         {
@@ -671,7 +671,7 @@ namespace RalnoZa
                     {
                         // Arrays get a "..." button whose Tag is the Parameter. Button_Click
                         // passes that Parameter on through ButtonClicked.
-                        if (param.IsArray || param.Type == ParameterData.ObjectType.ArrayObject)
+                        if (param.IsArray || param.Type == ParameterData.ObjectType.Structure)
                         {
                             template = element.FindResource("ButtonTemplate") as DataTemplate;
                         }

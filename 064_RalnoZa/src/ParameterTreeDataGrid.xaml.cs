@@ -39,7 +39,7 @@ namespace RalnoZa
             m_parameterScenario = null;
             m_parameters = null;
             m_savedSelection = null;
-            m_tuningLevelFilter = ParameterData.TuningLevel.Camif;
+            m_tuningLevelFilter = ParameterData.TuningLevel.NeverTune;
             m_editValues = true;
             m_showTypes = false;
             m_showScenarioTree = false;

@@ -1,4 +1,3 @@
-using Common;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -65,7 +64,7 @@ namespace RalnoZa
         public ParameterTreeDataGridDataContext()
         {
             m_rows = new List<ParameterTreeDataGridRow>();
-            m_tuningLevelFilter = ParameterData.TuningLevel.Factory;
+            m_tuningLevelFilter = ParameterData.TuningLevel.NeverTune;
             m_parameterTree = new List<ParameterTreeDataGridRow>();
 
             m_expander = new BackgroundWorker();
@@ -678,7 +677,7 @@ namespace RalnoZa
                 ParameterTreeDataGridRow subParentRow = parentRow;
 
                 // Sub group based on selector type
-                if (set.Selector.Group != ParameterConfig.SelectorGroup.Standard)
+                if (set.Selector.Group != ParameterConfig.SelectorGroup.None)
                 {
                     subParentRow = new ParameterTreeDataGridRow(set.Selector.Group.ToString() + " Group", parentRow);
                     rows.Add(subParentRow);
@@ -709,7 +708,7 @@ namespace RalnoZa
             // parameter that is filtered out also drops all of its children.
             if (m_tuningLevelFilter >= parameter.HighestLevel)
             {
-                if ((!m_showLoadedOnly) || (parameter.Loaded != ParameterData.LoadedState.None))
+                if ((!m_showLoadedOnly) || (parameter.Loaded != ParameterData.LoadedState.NotLoaded))
                 {
                     ParameterTreeDataGridRow row = new ParameterTreeDataGridRow(parameter, parentRow);
                     rows.Add(row);

@@ -69,7 +69,7 @@ namespace RalnoZa
             m_name = scenario.Name;
 
             // Add extra information to the names 
-            if (scenario.Type == ParameterScenario.ScenarioType.Definition)
+            if (scenario.Type == ParameterScenario.ScenarioType.Node)
             {
                 m_name += " Scenario";
             }

@@ -72,7 +72,7 @@ namespace RalnoZa
             // dispatcher. Invoke blocks the thread that raised it until the change is done.
             System.Windows.Application.Current.Dispatcher.Invoke(() =>
             {
-                if (m_parameter == null || m_parameter.Tuned == ParameterData.TunedState.None)
+                if (m_parameter == null || m_parameter.Tuned == ParameterData.TunedState.Untuned)
                 {
                     image.Source = GetImage("UnTuned.png").Source;
                     image.ToolTip = "Untuned";

@@ -168,15 +168,15 @@ namespace RalnoZa
                                 {
                                     // A large step of 16 moves one whole hex digit.
                                     LargeChange = 16;
-                                    if (value.Type == ParameterData.ObjectType.B)
+                                    if (value.Type == ParameterData.ObjectType.Hex8)
                                     {
                                         HexDigits = 2;
                                     }
-                                    else if (value.Type == ParameterData.ObjectType.W)
+                                    else if (value.Type == ParameterData.ObjectType.Hex16)
                                     {
                                         HexDigits = 4;
                                     }
-                                    else if (value.Type == ParameterData.ObjectType.DW)
+                                    else if (value.Type == ParameterData.ObjectType.Hex32)
                                     {
                                         HexDigits = 8;
                                     }

@@ -264,7 +264,7 @@ namespace RalnoZa
             }
 
             m_config = ParameterConfig.GetConfig(fnames, null);
-            m_parameterScenario = new ParameterScenarioNode(m_config);
+            m_parameterScenario = new ParameterScenarioNode(m_config, null);
             m_parameterScenario.AddParameterSet(ParameterSelector.GetDefault(m_config), fnames, false, include, false, true, this, true, 15);
             UpdateBinaryInfo();
 
@@ -301,7 +301,7 @@ namespace RalnoZa
             // Unlike opening files, the config here is built from the folder of the first file,
             // not from the file list.
             m_config = ParameterConfig.GetConfig(path, null);
-            m_parameterScenario = new ParameterScenarioNode(m_config);
+            m_parameterScenario = new ParameterScenarioNode(m_config, null);
             m_parameterScenario.AddParameterSet(ParameterSelector.GetDefault(m_config), fnames, false, include, false, true, this, true, 15);
             UpdateBinaryInfo();
 
@@ -319,7 +319,7 @@ namespace RalnoZa
         private void OpenParameterFolder(Object path)
         {
             m_config = ParameterConfig.GetConfig(path as string, null);            
-            m_parameterScenario = new ParameterScenarioNode(m_config);
+            m_parameterScenario = new ParameterScenarioNode(m_config, null);
             m_parameterScenario.AddParameterSet(ParameterSelector.GetDefault(m_config), new string[] { path as string, }, true, null, false, false, this, true, 1);
             UpdateBinaryInfo();
 
@@ -389,7 +389,7 @@ namespace RalnoZa
             if (path != null)
             {
                 m_config = ParameterConfig.GetConfig(path, null);
-                m_parameterScenario = new ParameterScenarioNode(m_config);
+                m_parameterScenario = new ParameterScenarioNode(m_config, null);
                 // The definitions are loaded first, then the binary is read against them. If the
                 // binary fails, its errors are added and shown, and the trees stay cleared.
                 m_parameterScenario.Load(m_config, new string[] { path, }, true, null, true, false, this);
@@ -663,7 +663,7 @@ namespace RalnoZa
                 saveFileDialog.Filter = "XML files (*.xml)|*.xml";
                 if (saveFileDialog.ShowDialog() == true)
                 {
-                    parameter.WriteXML(saveFileDialog.FileName);
+                    parameter.WriteXML(saveFileDialog.FileName, false, 0);
                 }
             }
         }
