@@ -466,8 +466,8 @@ namespace RalnoZa
 
             /// <summary>
             /// Takes the absolute difference of the two directions from point to the reference
-            /// points, and takes 180 off when the difference is above 180. For example, 10 and 200
-            /// degrees give 190, which becomes 10.
+            /// points, measured the short way round. For example, 10 and 200 degrees give 190,
+            /// which becomes 170.
             /// </summary>
             public static double CalculateAngle(GainPoint point, GainPoint refPt1, GainPoint refPt2)
             {
@@ -475,7 +475,7 @@ namespace RalnoZa
                 double a2 = Math.Abs(CalculateAngleFromHorizontal(point, refPt2) - a1);
                 if (a2 > MAX_ANGLE)
                 {
-                    a2 -= MAX_ANGLE;
+                    a2 = 2 * MAX_ANGLE - a2;
                 }
                 return a2;
             }
@@ -1279,12 +1279,11 @@ namespace RalnoZa
                 foreach (GainPoint pt in m_points)
                 {
                     BoundaryPoints.GainPoint gpt = new BoundaryPoints.GainPoint(new PointD(pt.RG, pt.BG));
-                    // AdjustGain is filled from the first six points of the mesh, so this needs at
-                    // least six points.
+                    // AdjustGain holds the red and blue gains of the point's six regions.
                     for (int j = 0; j < 6; j++)
                     {
-                        gpt.AdjustGain[j * 2] = m_points[j].RG;
-                        gpt.AdjustGain[j * 2 + 1] = m_points[j].BG;
+                        gpt.AdjustGain[j * 2] = pt.Gains[j].RGain;
+                        gpt.AdjustGain[j * 2 + 1] = pt.Gains[j].BGain;
                     }
                     points[i++] = gpt;
                     verteces.Add(new Vertex(pt.RG, pt.BG));
@@ -2212,6 +2211,14 @@ namespace RalnoZa
                     triad.c--;
                 }
                 ++index1;
+            }
+
+            for (int i = 0; i < conns.Length; i++)
+            {
+                if (conns[i] > point.Index)
+                {
+                    conns[i]--;
+                }
             }
 
             if (conns.Length == 3)

@@ -26,7 +26,19 @@ namespace RalnoZa
             /// <summary>
             /// Rectangle zone type
             /// </summary>
-            Rectangle
+            Rectangle,
+
+            /// <summary>
+            /// Zone types of the zoneType parameter (0, 1, 2) of the newer zone configurations
+            /// </summary>
+            CIRCULAR,
+            ELLIPTICAL,
+            RECTANGULAR,
+
+            /// <summary>
+            /// The chart's name for the CCT zone type: Point1 holds two CCTs
+            /// </summary>
+            VectorBased = CCT
         }
 
         /// <summary>

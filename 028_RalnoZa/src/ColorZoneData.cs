@@ -136,10 +136,7 @@ namespace RalnoZa
                     {
                         default:
                             continue;
-                        // The metadata codes are mapped to zones by this switch as written: code
-                        // CCT builds a two-corner rectangle, and code Rectangle builds a
-                        // single-point CCT zone.
-                        case (int)ColorZone.ZoneType.CCT:
+                        case (int)ColorZone.ZoneType.Rectangle:
                             ColorPoint pt1 = new ColorPoint(Utilities.ConvertToFloat(rg1.Value), Utilities.ConvertToFloat(bg1.Value));
                             m_zones.Add(new ColorZone(pt0, pt1, desc));
                             break;
@@ -148,7 +145,7 @@ namespace RalnoZa
                             ColorPoint pt3 = new ColorPoint(Utilities.ConvertToFloat(rg2.Value), Utilities.ConvertToFloat(bg2.Value));
                             m_zones.Add(new ColorZone(pt0, pt2, pt3, desc));
                             break;
-                        case (int)ColorZone.ZoneType.Rectangle:
+                        case (int)ColorZone.ZoneType.CCT:
                             m_zones.Add(new ColorZone(pt0, desc, m_dist));
                             break;
                     }

@@ -1,6 +1,4 @@
 using System;
-using ParameterLib;
-using ReferencePointsLib;
 
 namespace RalnoZa
 {

@@ -1,4 +1,3 @@
-using ReferencePoints;
 namespace RalnoZa {
     public class GreenZoneData {
         public readonly double Min;

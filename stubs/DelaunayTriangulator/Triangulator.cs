@@ -18,6 +18,11 @@ namespace DelaunayTriangulator
             this.x = x;
             this.y = y;
         }
+
+        public Vertex(double x, double y)
+            : this((float)x, (float)y)
+        {
+        }
     }
 
     /// <summary>
