@@ -1,0 +1,71 @@
+using System.IO;
+using DelaunayTriangulator;
+using RalnoZa;
+using Xunit;
+
+namespace Tests
+{
+    public class AwbDataTests
+    {
+        static Parameter LoadAwbTuning()
+        {
+            ErrorList errors = new ErrorList();
+            Parameter[] modules = ParameterFile.LoadXML(null, TestData.Path(Path.Combine("AWB", "XML", "awb.xml")), null, errors, null);
+            Assert.Empty(errors);
+            return modules[0];
+        }
+
+        [Fact]
+        public void DistanceWeightVectorPlacesItsPointsAlongTheReferenceLine()
+        {
+            Parameter awb = LoadAwbTuning();
+            ReferencePoints points = new ReferencePoints(awb.Find("refPtV1"));
+            Assert.Equal(0.5, points.D65.X, 6);
+            Assert.Equal(0.7, points.D65.Y, 6);
+
+            DistanceWeightVector vector = new DistanceWeightVector(awb.Find("SFDistWVV1"), points, 50);
+
+            int row = System.Array.IndexOf(vector.CCTTriggerValue, 6000);
+            // A third of the way from D65 to D50, then 0.02 across the line.
+            Assert.Equal(0.519191, vector.DistanceWeightPoints[row][0].X, 5);
+            Assert.Equal(0.652524, vector.DistanceWeightPoints[row][0].Y, 5);
+        }
+
+        [Fact]
+        public void GrayZoneMeshIsTriangulatedOverTheReferencePoints()
+        {
+            ReferencePoints points = new ReferencePoints(LoadAwbTuning().Find("refPtV1"));
+            AWBTriangleMesh mesh = new AWBTriangleMesh(new GrayZoneData(points), null, null);
+
+            mesh.RegenerateTriangles(points);
+
+            Assert.Equal(32, mesh.Points.Length);
+            Assert.Equal(44, mesh.Triangles.Length);
+            Assert.True(mesh.FindTriangle(points.D65.X, points.D65.Y - 0.005) >= 0);
+        }
+
+        [Fact]
+        public void PointsAddedToAndRemovedFromAMeshKeepItsTrianglesValid()
+        {
+            ReferencePoints points = new ReferencePoints(LoadAwbTuning().Find("refPtV1"));
+            AWBTriangleMesh.GainPoint[] corners = {
+                new AWBTriangleMesh.GainPoint(null, 0, 0.50, 0.50), new AWBTriangleMesh.GainPoint(null, 1, 0.60, 0.50),
+                new AWBTriangleMesh.GainPoint(null, 2, 0.55, 0.60), new AWBTriangleMesh.GainPoint(null, 3, 0.65, 0.60) };
+            AWBTriangleMesh mesh = new AWBTriangleMesh(new GrayZoneData(points), corners, new[] { new Triad(0, 1, 2), new Triad(1, 3, 2) });
+            mesh.Points[0].Gains[0].RGain = 1.2;
+            mesh.Points[1].Gains[0].RGain = 0.9;
+            mesh.Points[2].Gains[0].RGain = 1.0;
+
+            AWBTriangleMesh.GainPoint added = mesh.AddPoint(0.55, 0.53);
+
+            Assert.Equal(4, mesh.Triangles.Length);                // (0,1,2) split into three
+            Assert.Equal(1.0353, added.Gains[0].RGain, 4);         // inverse-distance average of the corners
+
+            mesh.RemovePoint(added.Index);
+            mesh.RemovePoint(0);
+
+            Triad last = Assert.Single(mesh.Triangles);
+            Assert.All(new[] { last.a, last.b, last.c }, i => Assert.InRange(i, 0, mesh.Points.Length - 1));
+        }
+    }
+}
