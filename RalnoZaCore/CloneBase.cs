@@ -21,5 +21,13 @@ namespace RalnoZa
                 return (T)formatter.Deserialize(stream);
             }
         }
+
+        /// <summary>
+        /// The deep copy, typed.
+        /// </summary>
+        public T TypedClone
+        {
+            get { return (T)Clone(); }
+        }
     }
 }

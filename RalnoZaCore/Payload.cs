@@ -185,6 +185,23 @@ namespace RalnoZa
             return bytes;
         }
 
+        /// <summary>
+        /// True when length bytes of a from aOffset equal those of b from bOffset; a run that
+        /// passes the end of either buffer compares unequal.
+        /// </summary>
+        public static bool Compare(byte[] a, int aOffset, byte[] b, int bOffset, int length)
+        {
+            if (a == null || b == null || aOffset < 0 || bOffset < 0 ||
+                aOffset + length > a.Length || bOffset + length > b.Length)
+                return false;
+            for (int i = 0; i < length; i++)
+            {
+                if (a[aOffset + i] != b[bOffset + i])
+                    return false;
+            }
+            return true;
+        }
+
         static int SizeOf(Type type)
         {
             switch (Type.GetTypeCode(type))

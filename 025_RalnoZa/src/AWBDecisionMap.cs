@@ -66,7 +66,7 @@ namespace RalnoZa
             {
                 return;
             }
-            if (imageData.Metadata.Format == MetadataFormat.ParserOutput && imageData.Metadata.Major >= 5)
+            if (imageData.Metadata.Format == MetadataFormat.Legacy && imageData.Metadata.Major >= 5)
             {
                 MetadataObject decisionMap = imageData.Metadata.Find(Section + "." + Structure + "." + DecisionMap);
                 MetadataObject outlierMap  = imageData.Metadata.Find(Section + "." + Structure + "." + OutlierMap);
@@ -193,7 +193,7 @@ namespace RalnoZa
                     }
                 }
             }
-            else if (imageData.Metadata.Format == MetadataFormat.ParserOutput3_0)
+            else if (imageData.Metadata.Format == MetadataFormat.Spectra)
             {
                 // These are the fallback grid sizes, used when the AWB Bayer grid counts are
                 // absent.

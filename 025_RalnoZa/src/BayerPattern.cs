@@ -19,6 +19,7 @@ namespace RalnoZa
         /// <summary>
         /// Unknown keeps the dialog's OK button disabled.
         /// </summary>
-        Unknown
+        Unknown,
+        MONO
     }
 }

@@ -128,13 +128,17 @@ namespace RalnoZa
                         switch (info.Format)
                         {
                             case ImageDataFormat.YCrCb:
+                            case ImageDataFormat.YCrCb420:
                             case ImageDataFormat.YCrCb422:
                             case ImageDataFormat.YCrCb440:
+                            case ImageDataFormat.YCrCb444:
                                 ReadYCrCbPlanarImage(buffer, y16, cr16, cb16, yItemsToRead, crcbItemsToRead, mask, shift);
                                 break;
                             case ImageDataFormat.YCbCr:
+                            case ImageDataFormat.YCbCr420:
                             case ImageDataFormat.YCbCr422:
                             case ImageDataFormat.YCbCr440:
+                            case ImageDataFormat.YCbCr444:
                                 ReadYCbCrPlanarImage(buffer, y16, cb16, cr16, yItemsToRead, crcbItemsToRead, mask, shift);
                                 break;
                         }
@@ -143,13 +147,17 @@ namespace RalnoZa
                         switch (info.Format)
                         {
                             case ImageDataFormat.YCrCb:
+                            case ImageDataFormat.YCrCb420:
                             case ImageDataFormat.YCrCb422:
                             case ImageDataFormat.YCrCb440:
+                            case ImageDataFormat.YCrCb444:
                                 ReadCrCbSemiPlanarImage(buffer, y16, cr16, cb16, yItemsToRead, crcbItemsToRead, mask, shift);
                                 break;
                             case ImageDataFormat.YCbCr:
+                            case ImageDataFormat.YCbCr420:
                             case ImageDataFormat.YCbCr422:
                             case ImageDataFormat.YCbCr440:
+                            case ImageDataFormat.YCbCr444:
                                 ReadCbCrSemiPlanarImage(buffer, y16, cb16, cr16, yItemsToRead, crcbItemsToRead, mask, shift);
                                 break;
                         }

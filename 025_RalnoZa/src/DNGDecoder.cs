@@ -123,10 +123,10 @@ namespace RalnoZa
                 uint stripOffset = Utilities.ConvertToUInt(stripOffsetsIFD.Data[0]);
                 Array.Copy(buffer, stripOffset, buf, bufferOffset, expectedSize);
             }
-            if (compression == (ushort)DNGTagDescription.Compression.NoCompression ||
-                compression == (ushort)DNGTagDescription.Compression.PackBits)
+            if (compression == (ushort)DNGTagDescription.Compression.None ||
+                compression == (ushort)DNGTagDescription.Compression.Pack)
             {
-                if (compression == (ushort)DNGTagDescription.Compression.PackBits)
+                if (compression == (ushort)DNGTagDescription.Compression.Pack)
                 {
                     expectedSize = checked(width * height * ((uint)totalBits / 8));
                     // PackBits expands at most 128 bytes from every 2 input bytes
@@ -138,10 +138,10 @@ namespace RalnoZa
                 }
                 switch (interp)
                 {
-                    case (ushort)DNGTagDescription.PhotoInterp.RGB:
+                    case (ushort)DNGTagDescription.PhotometricInterpretation.RGB:
                         DecodeRGB(buf, (int)width, (int)height, bitsPerSample);
                         break;
-                    case (ushort)DNGTagDescription.PhotoInterp.CFA:
+                    case (ushort)DNGTagDescription.PhotometricInterpretation.ColorFilterArray:
                         DecodeCFA(buf, (int)width, (int)height, bitsPerSample, bigEndian, maxValue);
                         break;
                 }
@@ -229,31 +229,31 @@ namespace RalnoZa
                     {
                         Pattern = BayerPattern.Unknown
                     };
-                    if (a == (sbyte)DNGTagDescription.ColorType.Red &&
-                        b == (sbyte)DNGTagDescription.ColorType.Green &&
-                        c == (sbyte)DNGTagDescription.ColorType.Green &&
-                        d == (sbyte)DNGTagDescription.ColorType.Blue)
+                    if (a == (sbyte)DNGTagDescription.CFAPattern.Red &&
+                        b == (sbyte)DNGTagDescription.CFAPattern.Green &&
+                        c == (sbyte)DNGTagDescription.CFAPattern.Green &&
+                        d == (sbyte)DNGTagDescription.CFAPattern.Blue)
                     {
                         sensor.Pattern = BayerPattern.RGGB;
                     }
-                    else if (a == (sbyte)DNGTagDescription.ColorType.Green &&
-                             b == (sbyte)DNGTagDescription.ColorType.Red &&
-                             c == (sbyte)DNGTagDescription.ColorType.Blue &&
-                             d == (sbyte)DNGTagDescription.ColorType.Green)
+                    else if (a == (sbyte)DNGTagDescription.CFAPattern.Green &&
+                             b == (sbyte)DNGTagDescription.CFAPattern.Red &&
+                             c == (sbyte)DNGTagDescription.CFAPattern.Blue &&
+                             d == (sbyte)DNGTagDescription.CFAPattern.Green)
                     {
                         sensor.Pattern = BayerPattern.GRBG;
                     }
-                    else if (a == (sbyte)DNGTagDescription.ColorType.Blue &&
-                             b == (sbyte)DNGTagDescription.ColorType.Green &&
-                             c == (sbyte)DNGTagDescription.ColorType.Green &&
-                             d == (sbyte)DNGTagDescription.ColorType.Red)
+                    else if (a == (sbyte)DNGTagDescription.CFAPattern.Blue &&
+                             b == (sbyte)DNGTagDescription.CFAPattern.Green &&
+                             c == (sbyte)DNGTagDescription.CFAPattern.Green &&
+                             d == (sbyte)DNGTagDescription.CFAPattern.Red)
                     {
                         sensor.Pattern = BayerPattern.BGGR;
                     }
-                    else if (a == (sbyte)DNGTagDescription.ColorType.Green &&
-                             b == (sbyte)DNGTagDescription.ColorType.Blue &&
-                             c == (sbyte)DNGTagDescription.ColorType.Red &&
-                             d == (sbyte)DNGTagDescription.ColorType.Green)
+                    else if (a == (sbyte)DNGTagDescription.CFAPattern.Green &&
+                             b == (sbyte)DNGTagDescription.CFAPattern.Blue &&
+                             c == (sbyte)DNGTagDescription.CFAPattern.Red &&
+                             d == (sbyte)DNGTagDescription.CFAPattern.Green)
                     {
                         sensor.Pattern = BayerPattern.GBRG;
                     }

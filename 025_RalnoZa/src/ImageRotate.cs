@@ -11,6 +11,10 @@ namespace RalnoZa
         None,
         Rotate90,
         Rotate180,
-        Rotate270
+        Rotate270,
+        Rotate0 = None,
+        CW = Rotate90,
+        CWW = Rotate180,
+        CCW = Rotate270
     }
 }

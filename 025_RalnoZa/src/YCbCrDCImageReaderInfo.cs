@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 using Microsoft.Win32;
-using QCPatternControl;
 
 #endregion
 

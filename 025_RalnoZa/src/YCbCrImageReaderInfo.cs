@@ -6,9 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Xml.Linq;
 using Microsoft.Win32;
-using QCPatternControl;
 using System.Runtime.CompilerServices;
-using YUVPaneCS;
 
 #endregion
 
@@ -19,10 +17,22 @@ namespace RalnoZa
         public enum LayoutFormat
         {
             Undefined = 0,
+            NotSet = Undefined,
             Planar,
             Semi_Planar,
             Interleaved,
             TP10
+        }
+
+        /// <summary>
+        /// Layout codes as the simulator configuration names them; each converts to the
+        /// LayoutFormat of the same value.
+        /// </summary>
+        public enum Layout
+        {
+            LAYOUT_FORMAT_DEFAULT = (int)LayoutFormat.Undefined,
+            LAYOUT_FORMAT_NV12 = (int)LayoutFormat.Semi_Planar,
+            LAYOUT_FORMAT_INTERLEAVED = (int)LayoutFormat.Interleaved
         }
 
         public const string REGKEY = "YCbCrImageInfo";
@@ -65,25 +75,25 @@ namespace RalnoZa
             if (format == ImageDataFormat.Undefined)
             {
                 Enum.TryParse(
-                    Settings.Instance.GetValue(REGKEY, REG_FORMAT, ImageDataFormat.YCbCr420Linear.ToString()),
+                    Settings.Instance.GetValue(null, null, null, REGKEY, REG_FORMAT, ImageDataFormat.YCbCr420Linear.ToString()),
                     out format);
             }
             if (layoutFormat == LayoutFormat.Undefined)
             {
                 Enum.TryParse(
-                    Settings.Instance.GetValue(REGKEY,
+                    Settings.Instance.GetValue(null, null, null, REGKEY,
                         REG_LAYOUTFORMAT,
                         LayoutFormat.Semi_Planar.ToString()),
                     out layoutFormat);
             }
             this.PixelLayoutFormat = layoutFormat;
             m_format = format;
-            m_width = width != 0 ? width : Settings.Instance.GetValue(REGKEY, REG_WIDTH, 0);
-            m_height = height != 0 ? height : Settings.Instance.GetValue(REGKEY, REG_HEIGHT, 0);
-            this.Bpp = bpp != 0 ? bpp : Settings.Instance.GetValue(REGKEY, REG_BPP, 0);
+            m_width = width != 0 ? width : Settings.Instance.GetValue(null, null, null, REGKEY, REG_WIDTH, 0);
+            m_height = height != 0 ? height : Settings.Instance.GetValue(null, null, null, REGKEY, REG_HEIGHT, 0);
+            this.Bpp = bpp != 0 ? bpp : Settings.Instance.GetValue(null, null, null, REGKEY, REG_BPP, 0);
             // A null msbAligned means not given, so the saved setting is used and an explicit
             // false is not overridden.
-            this.MSBAligned = msbAligned ?? Settings.Instance.GetValue(REGKEY, REG_MSB, false);
+            this.MSBAligned = msbAligned ?? Settings.Instance.GetValue(null, null, null, REGKEY, REG_MSB, false);
             this.BppContainer = bppContainer == 0 ? this.Bpp : bppContainer;
             this.BPPQ = bppq;
             this.BPPQCBCR = bppqcbcr != 0 ? bppqcbcr : bppq;
@@ -199,12 +209,18 @@ namespace RalnoZa
                 case ImageDataFormat.YCbCr422_H1V2_12BitMSB_MacroTile:
                 case ImageDataFormat.YCbCr422_H1V2_Linear:
                 case ImageDataFormat.YCbCr422_H1V2_Macro00:
+                case ImageDataFormat.YCbCr422_H1V2_10BitTP10_MacroTile:
+                case ImageDataFormat.YCbCr422:
+                case ImageDataFormat.YCrCb422:
                     width = ((width + 1) / 2);
                     break;
                 case ImageDataFormat.Undefined:
                 case ImageDataFormat.YCbCr420_12BitMSB_MacroTile:
                 case ImageDataFormat.YCbCr420Linear:
                 case ImageDataFormat.YCbCr420Macro00:
+                case ImageDataFormat.YCbCr420_10BitTP10_MacroTile:
+                case ImageDataFormat.YCbCr420:
+                case ImageDataFormat.YCrCb420:
                     width = ((width + 1) / 2);
                     height = ((height + 1) / 2);
                     break;
@@ -217,12 +233,12 @@ namespace RalnoZa
         /// </summary>
         public void SaveToRegistry()
         {
-            Settings.Instance.SetValue(REGKEY, REG_FORMAT, Format);
-            Settings.Instance.SetValue(REGKEY, REG_WIDTH, m_width);
-            Settings.Instance.SetValue(REGKEY, REG_HEIGHT, m_height);
-            Settings.Instance.SetValue(REGKEY, REG_BPP, Bpp);
+            Settings.Instance.SetValue(null, null, null, REGKEY, REG_FORMAT, Format);
+            Settings.Instance.SetValue(null, null, null, REGKEY, REG_WIDTH, m_width);
+            Settings.Instance.SetValue(null, null, null, REGKEY, REG_HEIGHT, m_height);
+            Settings.Instance.SetValue(null, null, null, REGKEY, REG_BPP, Bpp);
 
-            Settings.Instance.SetValue(REGKEY, REG_MSB, MSBAligned);
+            Settings.Instance.SetValue(null, null, null, REGKEY, REG_MSB, MSBAligned);
         }
 
         protected virtual void SetChromaWidthHeight()
