@@ -73,6 +73,14 @@ namespace RalnoZa
             get { return (R << 16) | (G << 8) | B; }
         }
 
+        /// <summary>
+        /// The colour as 0xAARRGGBB.
+        /// </summary>
+        public int ARGB
+        {
+            get { return (A << 24) | RGB; }
+        }
+
         public static readonly QCColor Undefined = new QCColor(0, 0, 0, 0);
 
         public bool IsUndefined

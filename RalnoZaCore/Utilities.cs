@@ -191,6 +191,11 @@ namespace RalnoZa
             return Math.Sqrt((a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y));
         }
 
+        public static double Distance(PointD a, PointD b)
+        {
+            return Math.Sqrt((a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y));
+        }
+
         /// <summary>
         /// The angle, in radians, of point seen from center, in the point's own coordinates.
         /// </summary>

@@ -255,7 +255,7 @@ namespace RalnoZa
         /// Copies alpha, red, green and blue channel by channel into an OxyPlot colour.
         /// </summary>
         private static OxyColor FromColor(QCColor color) { return OxyColor.FromArgb(color.A, color.R, color.G, color.B); }
-        private static QCColor FromColor(OxyColor color) { return new QCColor(color.A, color.R, color.B, color.G); }
+        private static QCColor FromColor(OxyColor color) { return new QCColor(color.A, color.R, color.G, color.B); }
 
         /// <summary>
         /// Horizontal text alignment

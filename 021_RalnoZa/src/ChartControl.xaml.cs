@@ -1,5 +1,6 @@
 using OxyPlot;
 using OxyPlot.Axes;
+using OxyPlot.Legends;
 using OxyPlot.Series;
 using RALNOZA.WPF.Controls;
 using System;
@@ -874,8 +875,8 @@ namespace RalnoZa
                     ChartPoint pt = line.AddPoint(null, new PointD(lowerSDL.Line.Points[0].X, lowerValue), null, null, false);
                     ChartPoint pt2 = line.AddPoint(null, new PointD(upperSDL.Line.Points[0].X, upperValue), null, null, false);
 
-                    pt.XParameter = lowerParam;
-                    pt2.XParameter = upperParam;
+                    pt.YParameter = lowerParam;
+                    pt2.YParameter = upperParam;
 
                     if (editable)
                     {
@@ -1397,7 +1398,7 @@ namespace RalnoZa
             Chart.Model.Series.Remove(line.Series);
 
             KeyValuePair<ColorZoneData, ChartLine> pair = m_colorZones.Find(line);
-            if (pair != null)
+            if (pair.Key != null)
             {
                 pair.Key.Modified -= ColorZone_Modified;
                 m_colorZones.Remove(pair.Key);
@@ -1722,9 +1723,7 @@ namespace RalnoZa
                                 cp = (hitResult.Item as ScatterPoint).Tag as ChartPoint;
                             else
                                 if (hitResult.Item is DataPoint)
-                                    cp = ((DataPoint)hitResult.Item).Tag as ChartPoint;
-                            if (hitResult.Item is ColumnItem)
-                                cp = ((ColumnItem)(hitResult.Item)).Tag as ChartPoint;
+                                    cp = line.Points.ElementAtOrDefault((int)Math.Round(hitResult.Index));
                             if (hit == null)
                                 hit = cp;
                             else if (cp != null)
@@ -1769,16 +1768,16 @@ namespace RalnoZa
 
         public string SaveLegend()
         {
-            Legend.Model.LegendPlacement = LegendPlacement.Outside;
-            Legend.Model.LegendPosition = LegendPosition.LeftMiddle;
+            Legend.Model.Legends[0].LegendPlacement = LegendPlacement.Outside;
+            Legend.Model.Legends[0].LegendPosition = LegendPosition.LeftMiddle;
             Legend.Model.IsLegendVisible = true;
 
-            return OxyPlot.SvgExporter.ExportToString(Legend.Model, Legend.Width, Legend.Height);
+            return OxyPlot.SvgExporter.ExportToString(Legend.Model, Legend.Width, Legend.Height, false);
         }
 
         public string SaveASSVG()
         {
-            return OxyPlot.SvgExporter.ExportToString(Chart.Model, Chart.Width, Chart.Height);
+            return OxyPlot.SvgExporter.ExportToString(Chart.Model, Chart.Width, Chart.Height, false);
         }
 
         public void SaveChart(string filename)
@@ -2053,12 +2052,12 @@ namespace RalnoZa
             Legend.Model.Axes[0].IsAxisVisible = false;
             Legend.Model.Axes[1].IsAxisVisible = false;
 
-            Legend.Model.LegendPlacement = LegendPlacement.Outside;
-            Legend.Model.LegendPosition = LegendPosition.LeftMiddle;
+            Legend.Model.Legends.Add(new OxyPlot.Legends.Legend());
+            Legend.Model.Legends[0].LegendPlacement = LegendPlacement.Outside;
+            Legend.Model.Legends[0].LegendPosition = LegendPosition.LeftMiddle;
             Legend.Model.IsLegendVisible = true;
-            Legend.Model.IsPlotVisible = false;
-            Legend.Model.LegendBackground = BACK_COLOR;
-            Legend.Model.Tag = Chart; // Pointer back to chart on which this event got triggered on.
+            Legend.Model.PlotAreaBorderThickness = new OxyThickness(0);
+            Legend.Model.Legends[0].LegendBackground = BACK_COLOR;
 
             Chart.Model = new PlotModel();
 
@@ -2349,7 +2348,7 @@ namespace RalnoZa
             {
                 line.LegendGroup = GetGroup(group);
                 line.LegendGroup.AddLine(line);
-                Legend.Model.LegendPosition = LegendPosition.TopLeft;
+                Legend.Model.Legends[0].LegendPosition = LegendPosition.TopLeft;
             }
             Legend.Model.Series.Add(line.Legend);
             Legend.InvalidatePlot(true);
@@ -2779,7 +2778,7 @@ namespace RalnoZa
                         if (cp != null && cp.Line.Series.IsVisible)
                         {
                             KeyValuePair<ColorZoneData, ChartLine> pair = m_colorZones.Find(cp.Line);
-                            if (pair != null)
+                            if (pair.Key != null)
                             {
                                 m_movePoint = cp;
                                 m_mouseAction = MouseAction.AdjustZone;
@@ -2849,7 +2848,6 @@ namespace RalnoZa
         /// </summary>
         private void Chart_MouseUp(object sender, OxyMouseEventArgs e)
         { 
-            if (e.ChangedButton == OxyMouseButton.Left)
             {
                 if (m_movePoint != null || m_moveLine != null)
                 {
@@ -2946,7 +2944,7 @@ namespace RalnoZa
                                     else
                                     {
                                         KeyValuePair<ColorZoneData, ChartLine> pair = m_colorZones.Find(line);
-                                        if (pair != null)
+                                        if (pair.Key != null)
                                         {
                                             SelectColorZone(pair.Value, cp.GroupIndex, p.X, p.Y, line.Color);
                                         }
@@ -3194,7 +3192,7 @@ namespace RalnoZa
                     }
                     else
                     {
-                        if (m_colorZones.Find(pguh.Line) != null)
+                        if (m_colorZones.Find(pguh.Line).Key != null)
                         {
                             if (e.IsShiftDown)
                             {
@@ -3305,16 +3303,17 @@ namespace RalnoZa
         }
 
         /// <summary>
-        /// A click on a legend entry's image toggles that line or group. A click on its marker area
-        /// opens or closes a group.
+        /// A click on a legend entry toggles that line or group: OxyPlot's legend has already
+        /// flipped the entry's visibility, so the entry that no longer matches its line or group is
+        /// the one clicked.
         /// </summary>
-        private void Legend_MouseDown(object sender, OxyMouseEventArgs e)
+        private void Legend_MouseDown(object sender, OxyMouseDownEventArgs e)
         {
             if (e.ChangedButton == OxyMouseButton.Left)
             {
                 for (int i = 0; i < Legend.Model.Series.Count; i++)
                 {
-                    if (Legend.Model.Series[i].RenderInLegend && Legend.Model.Series[i].LegendImageArea.Contains(e.Position))
+                    if (Legend.Model.Series[i].RenderInLegend && Legend.Model.Series[i].IsVisible != (Legend.Model.Series[i].Tag is LegendGroup ? ((LegendGroup)Legend.Model.Series[i].Tag).ShowState : ((ChartLine)Legend.Model.Series[i].Tag).Show))
                     {
                         if (Legend.Model.Series[i].Tag is LegendGroup)
                         {
@@ -3324,11 +3323,6 @@ namespace RalnoZa
                         {
                             ToggleSeries(Legend.Model.Series[i].Tag as ChartLine);
                         }
-                        break;
-                    }
-                    if (Legend.Model.Series[i].MarkerImageArea.Contains(e.Position))
-                    {
-                        ToggleGroupOpen(Legend.Model.Series[i].Tag as LegendGroup);
                         break;
                     }
                 }
@@ -3496,7 +3490,7 @@ namespace RalnoZa
         }
         private static QCColor FromColor(OxyColor color)
         {
-            return new QCColor(color.R, color.B, color.G, color.A);
+            return new QCColor(color.A, color.R, color.G, color.B);
         }
 
         private OxyPlot.MarkerType GetMarkerType(MarkerType type)
@@ -3713,18 +3707,16 @@ namespace RalnoZa
         }
 
         /// <summary>
-        /// Inserts the point in X order, unless a point with the same X is already there. A default
-        /// DataPoint from Find has a null Tag.
+        /// Inserts the point in X order, unless a point with the same X is already there.
         /// </summary>
         internal void AddDataPoint(List<DataPoint> list, ChartPoint cp)
         {
-            DataPoint dp = list.Find(x => x.X == cp.X);
-            if (dp.Tag == null)
+            if (list.FindIndex(x => x.X == cp.X) < 0)
             {
                 int i = 0;
                 while (i < list.Count && list[i].X < cp.X)
                     i++;
-                list.Insert(i, new DataPoint(cp.X, cp.Y, cp));
+                list.Insert(i, new DataPoint(cp.X, cp.Y));
             }
         }
 

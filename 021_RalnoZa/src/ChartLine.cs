@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using OxyPlot;
 using OxyPlot.Series;
 
-using Parameter = ParameterSet.Parameter;
+using Parameter = RalnoZa.Parameter;
 
 namespace RalnoZa
 {
@@ -36,11 +36,11 @@ namespace RalnoZa
             }
             else if (type == LineType.Bar)
             {
-                m_series = new OxyPlot.Series.ColumnSeries();
-                m_legend = new ColumnSeries();
+                m_series = new OxyPlot.Series.LinearBarSeries();
+                m_legend = new LinearBarSeries();
                 // "Y2" must match the key of the chart's secondary axis. Area lines never get this
                 // key.
-                if (yAxis2) (m_series as ColumnSeries).YAxisKey = "Y2";
+                if (yAxis2) (m_series as LinearBarSeries).YAxisKey = "Y2";
             }
             else if (type == LineType.Scatter)
             {
@@ -285,7 +285,7 @@ namespace RalnoZa
                 (m_series as ScatterSeries).MarkerOutline = outline;
                 (m_series as ScatterSeries).MarkerStrokeThickness = MARKER_STROKE_THICKNESS;
                 (m_legend as ScatterSeries).MarkerType = OxyPlot.MarkerType.Custom;
-                (m_series as ScatterSeries).MarkerStroke = MARKER_STROKE_COLOR;
+                (m_legend as ScatterSeries).MarkerStroke = MARKER_STROKE_COLOR;
                 (m_legend as ScatterSeries).MarkerOutline = outline;
                 (m_legend as ScatterSeries).MarkerStrokeThickness = MARKER_STROKE_THICKNESS;
             }
@@ -363,7 +363,7 @@ namespace RalnoZa
                 }
                 else if (m_type == LineType.Bar)
                 {
-                    c = FromColor((m_series as ColumnSeries).FillColor);
+                    c = FromColor((m_series as LinearBarSeries).FillColor);
                 }
                 else if (m_type == LineType.Scatter)
                 {
@@ -387,8 +387,8 @@ namespace RalnoZa
                 }
                 else if (m_type == LineType.Bar)
                 {
-                    (m_series as ColumnSeries).FillColor = c;
-                    (m_series as ColumnSeries).StrokeColor = MARKER_STROKE_COLOR;
+                    (m_series as LinearBarSeries).FillColor = c;
+                    (m_series as LinearBarSeries).StrokeColor = MARKER_STROKE_COLOR;
                 }
                 else if (m_type == LineType.Scatter)
                 {
@@ -415,7 +415,7 @@ namespace RalnoZa
                 }
                 else if (m_type == LineType.Bar)
                 {
-                    c = FromColor((m_legend as ColumnSeries).FillColor);
+                    c = FromColor((m_legend as LinearBarSeries).FillColor);
                 }
                 else if (m_type == LineType.Scatter)
                 {
@@ -438,8 +438,8 @@ namespace RalnoZa
                 }
                 else if (m_type == LineType.Bar)
                 {
-                    (m_legend as ColumnSeries).FillColor = c;
-                    (m_legend as ColumnSeries).StrokeColor = MARKER_STROKE_COLOR;
+                    (m_legend as LinearBarSeries).FillColor = c;
+                    (m_legend as LinearBarSeries).StrokeColor = MARKER_STROKE_COLOR;
                 }
                 else if (m_type == LineType.Scatter)
                 {
@@ -465,11 +465,10 @@ namespace RalnoZa
             {
                 m_series.IsVisible = value;
 
-                // The legend image acts as a checkbox mirroring visibility.
+                // The legend entry mirrors visibility: OxyPlot's legend draws a hidden entry greyed.
                 if (m_legend != null)
                 {
-                    if (value) m_legend.LegendImage = m_checked;
-                    else m_legend.LegendImage = m_unchecked;
+                    m_legend.IsVisible = value;
                 }
                 
                 m_chart.UpdateLineVisibility(this);
@@ -508,7 +507,7 @@ namespace RalnoZa
         /// <summary>
         /// Returns null when the point is skipped as a zero.
         /// </summary>
-        public ChartPoint AddPoint(string title, PointD point, string xTitle, string yTitle, bool ignoreZeros, string status = null, bool updateExtents = true,
+        public ChartPoint AddPoint(string title, PointD point, string xTitle, string yTitle, bool ignoreZeros = false, string status = null, bool updateExtents = true,
                                    double size = double.NaN, double selectSize = double.NaN)
         {
             ChartPoint res = AddPointInternal(title, point, 0, xTitle, yTitle, status, 1, 1, 0, 0, ignoreZeros, size, selectSize);                              
@@ -517,7 +516,7 @@ namespace RalnoZa
             return res;
         }
 
-        public ChartPoint AddPoint(string title, PointD point, string xTitle, string yTitle, bool ignoreZeros, int groupIndex, int pointIndex, object tag = null, string status = null, bool updateExtents = true)
+        public ChartPoint AddPoint(string title, PointD point, string xTitle, string yTitle, bool ignoreZeros, int groupIndex, int pointIndex = -1, object tag = null, string status = null, bool updateExtents = true)
         {
             ChartPoint res = AddPointInternal(title, point, 0, xTitle, yTitle, status, 1, 1, 0, 0, ignoreZeros, double.NaN, double.NaN);
             res.GroupIndex = groupIndex;
@@ -531,7 +530,7 @@ namespace RalnoZa
         /// dim1 and dim2 with index1 and index2 locate the point within a source array of size dim1
         /// × dim2.
         /// </summary>
-        public void AddPoint(string title, PointD point, double value, string xTitle, string yTitle, int dim1, int dim2, int index1, int index2, bool ignoreZeros, 
+        public void AddPoint(string title, PointD point, double value, string xTitle, string yTitle, int dim1, int dim2, int index1, int index2, bool ignoreZeros = false, 
                              string status = null, bool updateExtents = true)
         {
             AddPointInternal(title, point, value, xTitle, yTitle, status, dim1, dim2, index1, index2, ignoreZeros, double.NaN, double.NaN);                          
@@ -648,7 +647,7 @@ namespace RalnoZa
         {
             if (m_type == LineType.Bar)
             {
-                (m_series as ColumnSeries).Items.Clear();
+                (m_series as LinearBarSeries).Points.Clear();
             }
             else if (m_type == LineType.Scatter)
             {
@@ -798,7 +797,7 @@ namespace RalnoZa
             }
             else if (m_type == LineType.Bar)
             {
-                ((ColumnSeries)m_series).Items[point.LineIndex] = (ColumnItem)point.Point;
+                ((LinearBarSeries)m_series).Points[point.LineIndex] = (DataPoint)point.Point;
             }
             else
             {
@@ -824,7 +823,7 @@ namespace RalnoZa
                 m_points.Add(pnt);
 
                 if (m_type == LineType.Scatter) ((ScatterSeries)m_series).Points.Add((ScatterPoint)pnt.Point);
-                else if (m_type == LineType.Bar) ((ColumnSeries)m_series).Items.Add((ColumnItem)pnt.Point);
+                else if (m_type == LineType.Bar) ((LinearBarSeries)m_series).Points.Add((DataPoint)pnt.Point);
                 else ((LineSeries)m_series).Points.Add((DataPoint)pnt.Point);                
             }
             else
