@@ -16,6 +16,7 @@ using System.Text.RegularExpressions;
 using Path = System.IO.Path;
 
 using AutoTune.Native.Interface;
+using MiveMex.PatchMarkingLibrary;
 
 namespace AutoTune.PatchMarkingLibrary
 {
@@ -1462,8 +1463,8 @@ namespace AutoTune.PatchMarkingLibrary
 
             XmlNode InCenterNode = StarChart0Node.SelectSingleNode("InCenter");
             string[] innerCenter = InCenterNode.InnerText.Split(' ');
-            resChartPoint.X = Convert.ToDouble(innerCenter[0]);
-            resChartPoint.Y = Convert.ToDouble(innerCenter[1]);
+            resChartPoint.X = chartsOrPlainsStartPoints[(int)mRegion].X + Convert.ToDouble(innerCenter[0]);
+            resChartPoint.Y = chartsOrPlainsStartPoints[(int)mRegion].Y + Convert.ToDouble(innerCenter[1]);
             resChartPoints.Add(resChartPoint);
             PatchMarkingWindow_AddPoints(resChartPoint, resEllipseName + resCenterPointCounter); resCenterPointCounter++;
 
@@ -1612,12 +1613,12 @@ namespace AutoTune.PatchMarkingLibrary
                     {
                         this.Cursor = Cursors.Wait;
 
-                        if (Directory.Exists(outputfolder))
-                        {
-                            Directory.Delete(outputfolder, true);
-                        }
-
                         string RefinePath = Path.Combine(rootFolder, outputfolder);
+
+                        if (Directory.Exists(RefinePath))
+                        {
+                            Directory.Delete(RefinePath, true);
+                        }
 
                         System.IO.Directory.CreateDirectory(RefinePath);
                         Console.WriteLine("The directory was created successfully at {0}.", System.IO.Directory.GetCreationTime(RefinePath));

@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Xml;
 using System.IO;
-using QC;
+using MiveMex.PatchMarkingLibrary;
 using RALNOZA.WPF.Controls;
 using System.Windows.Media;
 using System.Windows.Shapes;
