@@ -44,7 +44,7 @@ namespace AEScanTest
 
             //Analyse ON & OFF Delay Values
             //Use ON Delay as default
-            AEScanData.DataFrame initFrame = Data.DataLog.LogToggleDelayOn.Frames[0];
+            AEScanData.DataFrame initFrame = new AEScanData.DataFrame(0, 0, 0, 0);
 
             // The first pass (i = 0) is delay off and the second (i = 1) is delay on. Both passes
             // write the same result object, so the delay-on values are what remain.

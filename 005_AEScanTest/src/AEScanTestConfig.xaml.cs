@@ -509,7 +509,7 @@ namespace AEScanTest
 
                     if ((x != null) && (y != null))
                     {
-                        ChartLine line = ChartAEScan.AddLine(LineType.Line, m_PlotColor[iLinenum][0], m_PlotColor[iLinenum][0], pline.LineTitle, MarkerType.Default, 0.5);
+                        ChartLine line = ChartAEScan.AddLine(LineType.Line, m_PlotColor[iLinenum][0], m_PlotColor[iLinenum][0], pline.LineTitle, MarkerType.None, 0.5);
                         line.YEditable = false;
                         line.AddPoints(pline.LineTitle, x, y, pline.xLabel, pline.yLabel, false, true);
 

@@ -1,6 +1,7 @@
 namespace CAFScan
 {
     using System.Collections.Generic;
+    using RalnoZa;
 
     /// <summary>
     /// Reads the actuator settle log and plots every parsed "fv" value in order of appearance, one

@@ -1,6 +1,7 @@
 namespace CAFScan
 {
     using System.Collections.Generic;
+    using RalnoZa;
 
     public class CAFBiDirectionalFullSweep
     {

@@ -1,6 +1,7 @@
 namespace CAFScan
 {
     using System.Collections.Generic;
+    using RalnoZa;
 
     /// <summary>
     /// Measures focus curve contrast as the maximum focus value divided by the minimum over the

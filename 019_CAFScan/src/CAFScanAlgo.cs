@@ -6,6 +6,7 @@ namespace CAFScan
     using System.IO;
 
     using System.Windows;
+    using RalnoZa;
 
     public class CAFScanAlgo
     {

@@ -6,18 +6,13 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
-using IL.Utilities;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
-using QC.UI.Common;
 using System.Windows.Interop;
-using QC.UI.Common;
-using QC.UI.Common;
 using static System.Net.Mime.MediaTypeNames;
 using RalnoZa;
 using System.IO;
 using OxyPlot;
-using INIFile;
 
 
 namespace CAFScan
@@ -213,6 +208,10 @@ namespace CAFScan
             m_TypeList.Clear();
             // Emptying the lists first makes a repeat parse start from a fresh test list.
             m_TestList.Clear();
+            CAFScanTypes.values1.Clear();
+            CAFScanTypes.values2.Clear();
+            CAFScanTypes.HAFPDAFvalues.Clear();
+            CAFScanTypes.Distancevalues.Clear();
 
             //Parse bi-directional logs
             if (m_CAFScan.allLogFilepath.ContainsKey("Bi - Directional Full Sweep"))
@@ -665,8 +664,8 @@ namespace CAFScan
 
                     if (xVal != null && yVal != null)
                     {
-                        ChartLine chartLine = ChartCAFScan.AddLine(RalnoZa.LineType.OnlyLine, line.Color, line.Color,
-                                                            line.Title, RalnoZa.MarkerType.OnlyLine, 0.5, null, line.IsSecondary);
+                        ChartLine chartLine = ChartCAFScan.AddLine(RalnoZa.LineType.Line, line.Color, line.Color,
+                                                            line.Title, RalnoZa.MarkerType.None, 0.5, null, line.IsSecondary);
 
                         chartLine.YEditable = false;
                         chartLine.AddPoints(line.Title, xVal, yVal, "", "", false, true);

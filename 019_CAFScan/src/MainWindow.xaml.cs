@@ -209,8 +209,8 @@ namespace CAFScan
                 // charts share one layout.
                 m_CAFScanOffline.ChartCAFScan.Chart.Height = 700.0;
                 m_CAFScanOffline.ChartCAFScan.Chart.Width = 700.0;
-                m_CAFScanOffline.ChartCAFScan.Chart.Model.LegendPlacement = LegendPlacement.Outside;
-                m_CAFScanOffline.ChartCAFScan.Chart.Model.LegendPosition = LegendPosition.TopLeft;
+                if (m_CAFScanOffline.ChartCAFScan.Chart.Model.Legends.Count == 0)
+                    m_CAFScanOffline.ChartCAFScan.Chart.Model.Legends.Add(new OxyPlot.Legends.Legend { LegendPlacement = OxyPlot.Legends.LegendPlacement.Outside, LegendPosition = OxyPlot.Legends.LegendPosition.TopLeft });
                 m_CAFScanOffline.ChartCAFScan.Chart.Model.IsLegendVisible = true;
                 string path = m_CAFScanOffline.ChartCAFScan.SaveASSVG();
                 savedfiles[testname] = path;

@@ -457,9 +457,7 @@ namespace PLDGating
                     }
 
                     Array.Sort(tab);
-                    // For a 3x3 window this takes index 5 of the sorted 9 values, one above the
-                    // middle.
-                    result[y * width + x] = tab[(int)Math.Ceiling(dx * dy / 2.0)];
+                    result[y * width + x] = tab[dx * dy / 2];
                 }
             }
 

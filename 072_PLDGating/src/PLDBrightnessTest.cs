@@ -252,9 +252,8 @@ namespace PLDGating
                     int rowStart = height - rowBoundary;
                     int colStart = width - colBoundary;
 
-                    // Offsets assume 3 bytes per pixel padded by width mod 4, which may differ
-                    // from the stride used to copy the pixels.
-                    int rowSize = 3 * width + (int)(width % 4);
+                    // Rows are read at the stride the pixels were copied with (3 bytes a pixel).
+                    int rowSize = stride;
                     for (int row = rowStart; row < rowBoundary; ++row)
                     {
                         for (int col = colStart; col < colBoundary; ++col)

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Reflection.Emit;
 using System.IO;
 using RalnoZa;
+using Message = RalnoZa.Message;
 
 namespace DualLedTuning
 {
@@ -214,7 +215,7 @@ namespace DualLedTuning
                     StartInfo =
                     {
                         FileName = "CMD.exe",
-                        Arguments = "/c adb shell ls /data/misc/camera/LEDTuningData.csv",
+                        Arguments = "/c adb shell ls /data/vendor/camera/LEDTuningData.csv",
                         UseShellExecute = false,
                       
 
@@ -232,7 +233,7 @@ namespace DualLedTuning
                 {
                     result = pProcess.StandardOutput.ReadLine();
                 }
-                if (result.Equals("/data/misc/camera/LEDTuningData.csv"))
+                if (result.Equals("/data/vendor/camera/LEDTuningData.csv"))
                 {
                     Pull_CSV();
                     if (read_csv())
