@@ -386,7 +386,7 @@ namespace RalnoZa
                 MetadataObject afObject = new MetadataObject(m_metadata, 0, "AF");
                 MetadataObject tuningObject = new MetadataObject(m_metadata, 0, "Tuning");
 
-                MetadataObject other = new MetadataObject(m_metadata);
+                MetadataObject other = new MetadataObject(m_metadata, 0, "Other");
 
                 // group metadata by domain name
                 foreach (MetadataObject metadatum in m_metadata)

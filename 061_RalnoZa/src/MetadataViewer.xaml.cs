@@ -18,7 +18,7 @@ namespace RalnoZa
         /// AddGrayZone read it without a null check.
         /// </summary>
         private IMetadata m_metadata;
-        private DataView m_dataTree;
+        private MetadataTreeView m_dataTree;
 
         /// <summary>
         /// The parameterless form leaves the view empty: no pages, version fields blank, Export not
@@ -28,7 +28,7 @@ namespace RalnoZa
         {
             InitializeComponent();
             m_metadata = null;
-            m_dataTree = new DataView();
+            m_dataTree = new MetadataTreeView();
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace RalnoZa
         {
             InitializeComponent();
 
-            m_dataTree = new DataView();
+            m_dataTree = new MetadataTreeView();
             Metadata = metadata;
         }
 
@@ -75,7 +75,7 @@ namespace RalnoZa
                         {
                             QCTabItem item = new QCTabItem();
                             item.Header = display.Title;
-                            item.Tag = new TagInfo(display.Title, MetadataDisplayObject.PanelTypes.Tab);
+                            item.Tag = new TagInfo(display.Title, MetadataDisplayObject.PanelTypes.Invalid);
 
                             FrameworkElement element = GenerateDisplay(display);
                             Dock.Add(display.Title, element, false, DockingManager.Location.Left, DockingManager.Location.Left);
@@ -371,28 +371,28 @@ namespace RalnoZa
                 // We don't want to add expands in the middle, so ignore the title and type after the first.
                 if(column > 0)
                 {
-                    type = MetadataDisplayObject.PanelTypes.Panel;
+                    type = MetadataDisplayObject.PanelTypes.Fixed;
                     title = null;
                 }
 
                 // SubPanel and Expander both become expanders; only Expander starts open (see the
                 // end of this method).
-                bool minType = (type == MetadataDisplayObject.PanelTypes.SubPanel) || (type == MetadataDisplayObject.PanelTypes.Expander);
+                bool minType = (type == MetadataDisplayObject.PanelTypes.Closed) || (type == MetadataDisplayObject.PanelTypes.Open);
 
                 // Is this a splitter panel child without a type.
-                bool splitterChild = (display.Parent.Type == MetadataDisplayObject.NodeTypes.Panel) && (((MetadataPanel)display.Parent).PanelType == MetadataDisplayObject.PanelTypes.SplitterPanel);
+                bool splitterChild = (display.Parent.Type == MetadataDisplayObject.NodeTypes.Panel) && (((MetadataPanel)display.Parent).PanelType == MetadataDisplayObject.PanelTypes.Splitter);
 
                 // A splitter child makes no container of its own: its children go straight into
                 // the splitter's grid. A typed child only gets a message, and building goes on.
                 if(splitterChild)
                 {
-                    if(type != MetadataDisplayObject.PanelTypes.SubPanel)
+                    if(type != MetadataDisplayObject.PanelTypes.Closed)
                     {
                         Message.Show("Invalid Splitter Panel child panel. A Splitter Panel must contain exactly two child Panel's without a Type attribute.");
                     }
                     element = parent;
                 }
-                else if(type == MetadataDisplayObject.PanelTypes.SplitterPanel)
+                else if(type == MetadataDisplayObject.PanelTypes.Splitter)
                 {
                     // The three AddToParent and AddPanel calls below each add one stacked row,
                     // which gives rows 0, 1 and 2 with the splitter in row 1. Any other child
@@ -417,7 +417,7 @@ namespace RalnoZa
                     ((System.Windows.Controls.Grid)element).RowDefinitions[1].Height = new GridLength(1, GridUnitType.Auto);
                     ((System.Windows.Controls.Grid)element).RowDefinitions[2].Height = new GridLength(1, GridUnitType.Star);
                 }
-                else if(type == MetadataDisplayObject.PanelTypes.ScollPanel)
+                else if(type == MetadataDisplayObject.PanelTypes.Scroll)
                 {
                     ScrollViewer scrollViewer = new ScrollViewer();
                     scrollViewer.Style = FindResource("QScrollViewerDark") as Style;
@@ -460,14 +460,14 @@ namespace RalnoZa
 
                     // The star column lets the single child, for example a chart, take the full
                     // width.
-                    if(type == MetadataDisplayObject.PanelTypes.FillPanel)
+                    if(type == MetadataDisplayObject.PanelTypes.Resize)
                     {
                         AddGridColumn((System.Windows.Controls.Grid)element, 1, GridUnitType.Star);
                         ((System.Windows.Controls.Grid)element).Background = (SolidColorBrush)FindResource("Brush.Panel.Contrast.Background");
                         element.Tag = new TagInfo(display.Title, display.PanelType);
                         AddToParent(parent, column, span, element, 0, GridUnitType.Auto);
                     }
-                    else if(type == MetadataDisplayObject.PanelTypes.Panel)
+                    else if(type == MetadataDisplayObject.PanelTypes.Fixed)
                     {
                         grid = new System.Windows.Controls.Grid();
                         grid.Background = (SolidColorBrush)FindResource("Brush.Panel.Contrast.Background");
@@ -494,7 +494,7 @@ namespace RalnoZa
 
                 // A splitter's two children were already added above, so they are skipped here to
                 // avoid building them twice.
-                if(type != MetadataDisplayObject.PanelTypes.SplitterPanel)
+                if(type != MetadataDisplayObject.PanelTypes.Splitter)
                 {
                     foreach(MetadataDisplayObject child in display)
                     {
@@ -553,7 +553,7 @@ namespace RalnoZa
                 if(expander != null)
                 {
                     // Only Expander starts open; SubPanel and titled panels start collapsed.
-                    expander.IsExpanded = type == MetadataDisplayObject.PanelTypes.Expander;
+                    expander.IsExpanded = type == MetadataDisplayObject.PanelTypes.Open;
                 }
             }
 
@@ -645,11 +645,11 @@ namespace RalnoZa
             if(display.Condition)
             {
                 ChartControl chartControl = new ChartControl();
-                chartControl.Tag = new TagInfo(display.Title, MetadataDisplayObject.PanelTypes.Tab);
+                chartControl.Tag = new TagInfo(display.Title, MetadataDisplayObject.PanelTypes.Invalid);
 
                 double width = 0;
                 GridUnitType sizeType = GridUnitType.Auto;
-                if(parent.Tag is TagInfo && (parent.Tag as TagInfo).PanelType == MetadataDisplayObject.PanelTypes.FillPanel)
+                if(parent.Tag is TagInfo && (parent.Tag as TagInfo).PanelType == MetadataDisplayObject.PanelTypes.Resize)
                 {
                     width = 1;
                     sizeType = GridUnitType.Star;
@@ -1412,7 +1412,7 @@ namespace RalnoZa
                     }
                     else
                     {
-                        if(xValue.ValueType == MetadataDisplayValue.MetadataValueType.Float)
+                        if(xValue.ValueType == MetadataDisplayValue.MetadataValueType.FloatingPoint)
                         {
                             chart.IntegerValues = false;
                         }
@@ -1971,7 +1971,7 @@ namespace RalnoZa
                 check.VerticalContentAlignment = System.Windows.VerticalAlignment.Top;
             }
 
-            check.Tag = new TagInfo(display.Title, MetadataDisplayObject.PanelTypes.Tab);
+            check.Tag = new TagInfo(display.Title, MetadataDisplayObject.PanelTypes.Invalid);
             AddToParent(parent, column, span, check);
         }
 
@@ -2062,7 +2062,7 @@ namespace RalnoZa
         {
             SaveFileDialog d = new SaveFileDialog();
             d.Title = "Export to text or binary file";
-            if(m_metadata.Format == MetadataFormat.Text)
+            if(m_metadata.Format == MetadataFormat.Spectra)
             {
                 d.Filter = "Text File (*.txt)|*.txt|Binary File (*.mtd)|*.mtd|Diagnostic Log (*.csv)|*.csv";
             }
