@@ -13,7 +13,12 @@ namespace ChromatixFramework
         PipelineExtension = 0,
         TuningExtension = 1,
         UtilityExtension = 2,
-        TabExtension = 3
+        TabExtension = 3,
+        // The host's names for the four module lists
+        Module = PipelineExtension,
+        Device = TuningExtension,
+        Utility = UtilityExtension,
+        Window = TabExtension
     }
 
     /// <summary>
@@ -45,6 +50,9 @@ namespace ChromatixFramework
     {
         Main = 0,
         Utility = 1,
-        Settings = 2
+        Settings = 2,
+        // The host's names: a module's main view is docked, a utility view opens as a window
+        Dock = Main,
+        Window = Utility
     }
 }

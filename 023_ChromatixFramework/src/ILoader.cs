@@ -50,6 +50,8 @@ namespace ChromatixFramework
         OK = 0,
         Cancel = 1,
         Abort = 2,
+        // The host's name
+        Cancelled = Cancel,
     }
     #endregion
 }

@@ -138,7 +138,7 @@ namespace ChromatixFramework
             m_inputFormat = inputDataFormat;
             m_outputFormat = outputDataFormat;
             m_outputPackFormat = 0;
-            m_outputYUVLayoutFormat = YCbCrImageReaderInfo.LayoutFormat.layout2Plane;
+            m_outputYUVLayoutFormat = YCbCrImageReaderInfo.LayoutFormat.Semi_Planar;
             m_property = new ISPBlockProperty(blockID, blockFunction, useRegions, bitChange);
 
             Setup(type, name, moduleName, model, views, description);
@@ -164,7 +164,7 @@ namespace ChromatixFramework
             m_inputFormat = inputDataFormat;
             m_outputFormat = outputDataFormat;
             m_outputPackFormat = 0;
-            m_outputYUVLayoutFormat = YCbCrImageReaderInfo.LayoutFormat.layout2Plane;
+            m_outputYUVLayoutFormat = YCbCrImageReaderInfo.LayoutFormat.Semi_Planar;
             m_property = new ISPBlockProperty(blockID, blockFunction, useRegions, bitChange);
 
             Setup(type, name, moduleName,model, views, description);
@@ -361,7 +361,7 @@ namespace ChromatixFramework
             // come from Gamma; without Gamma the simulation is abandoned.
             if (this.Property.ID == ISPBlockID.CC && this.Pipeline == RalnoZa.ParameterConfig.SelectorGroup.Video)
             {
-                inputModule = GetISPBlock(this.Pipeline, RalnoZa.ISPBlockID.Gamma);
+                inputModule = GetISPBlock(this.Pipeline, ISPBlockID.Gamma);
                 if (inputModule != null)
                 {
                     ChromatixMain.Log("retrieved gamma module.");
@@ -379,7 +379,7 @@ namespace ChromatixFramework
             utility.DisableModulesAfter(inputModule);
 
             // Call Simulator wrapper
-            AWBSimulationWrapper.Simulator simulator = ChromatixMain.Instance.GetCurrentProjectScenario().Simulator;
+            Simulator simulator = ChromatixMain.Instance.GetCurrentProjectScenario().Simulator;
             String output_file = "";
             simulator.RunModule(outputImage, triggerParam, inputModule);
             output_file = simulator.GetOutputImage(inputModule);

@@ -6,7 +6,6 @@ using System.Windows;
 using RalnoZa;
 using ChromatixFramework.ChromatixProject;
 using RALNOZA.WPF.Controls;
-using WPFUtilities;
 using Microsoft.Win32;
 
 namespace ChromatixFramework
@@ -207,7 +206,7 @@ namespace ChromatixFramework
             ChromatixImage image = null;
 
             //loading image
-            SensorData sensorData = ChromatixMain.Instance?.GetCurrentSensor() ?? new SensorData();
+            SensorData sensorData = ChromatixMain.Instance?.GetCurrentSensor() ?? new SensorData(false);
             int oldBpp = -1;
 
             string ext = System.IO.Path.GetExtension(fileName);
@@ -224,7 +223,7 @@ namespace ChromatixFramework
 
                 if (inputFormat == ImageDataFormat.YCBCR_IMG_YUYV || inputFormat == ImageDataFormat.YCBCR_IMG_UYVY)
                 {
-                    image = LoadFromRawBuffer(fileName, (int)runningData.Width, (int)runningData.Height, runningData.BPP, inputFormat, (int)runningData.Pack, YCbCrImageReaderInfo.LayoutFormat.Layout422);
+                    image = LoadFromRawBuffer(fileName, (int)runningData.Width, (int)runningData.Height, runningData.BPP, inputFormat, (int)runningData.Pack, YCbCrImageReaderInfo.LayoutFormat.Interleaved);
                 }
                 else
                 {
@@ -351,7 +350,7 @@ namespace ChromatixFramework
             ChromatixImage image = null;
 
             //loading image
-            SensorData sensorData = ChromatixMain.Instance?.GetCurrentSensor() ?? new SensorData();
+            SensorData sensorData = ChromatixMain.Instance?.GetCurrentSensor() ?? new SensorData(false);
             int oldBpp = -1;
 
             // Only .yuv files for raw-YUV input blocks override the bit depth and format; the old

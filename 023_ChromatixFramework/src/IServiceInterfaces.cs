@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Threading;
 using System.Linq;
 using RalnoZa;
-using ParameterSet;
 #endregion
 
 namespace ChromatixFramework
@@ -371,6 +370,20 @@ namespace ChromatixFramework
     }
     #endregion
     #pragma warning restore CS0659
+
+    /// <summary>
+    /// A block's reasons for asking for SAT mode (IISPBlockModule.SATRequirements).
+    /// </summary>
+    public interface ISATRequirements
+    {
+    }
+
+    /// <summary>
+    /// The extra information a block is given to perform SAT with (IISPBlockModule.PerformSAT).
+    /// </summary>
+    public interface ISATInformation
+    {
+    }
 
     /// <summary>
     /// Contract for one processing block: its formats, its tuning, per-image processing and enable

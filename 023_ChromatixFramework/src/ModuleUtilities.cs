@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 
-using ChromatixAWB;
 using RalnoZa;
 
 namespace ChromatixFramework

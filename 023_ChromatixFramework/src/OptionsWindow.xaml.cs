@@ -26,23 +26,23 @@ namespace ChromatixFramework
             // shared bit would carry into another flag.
             uint attributeFlags = 0;
             if (NotesCheckBox.IsChecked == true)
-                attributeFlags += (uint)(ParameterData.AttributeBitmask.NOTES);
+                attributeFlags += (uint)(ParameterData.AttributeBitmask.AdditionalNotes);
             if (BitDepthCheckBox.IsChecked == true)
-                attributeFlags += (uint)(ParameterData.AttributeBitmask.BIT_DEPTH);
+                attributeFlags += (uint)(ParameterData.AttributeBitmask.BitDepth);
             if (ConversionCheckBox.IsChecked == true)
-                attributeFlags += (uint)(ParameterData.AttributeBitmask.CONVERT_CATEGORY);
+                attributeFlags += (uint)(ParameterData.AttributeBitmask.Conversion);
             if (DefaultCheckBox.IsChecked == true)
-                attributeFlags += (uint)(ParameterData.AttributeBitmask.DEFAULT);
+                attributeFlags += (uint)(ParameterData.AttributeBitmask.DefaultValue);
             if (DescriptionCheckBox.IsChecked == true)
-                attributeFlags += (uint)(ParameterData.AttributeBitmask.DESCRIPTION);
+                attributeFlags += (uint)(ParameterData.AttributeBitmask.Description);
             if (LengthCheckBox.IsChecked == true)
-                attributeFlags += (uint)(ParameterData.AttributeBitmask.LENGTH);
+                attributeFlags += (uint)(ParameterData.AttributeBitmask.Length);
             if (RangeCheckBox.IsChecked == true)
-                attributeFlags += (uint)(ParameterData.AttributeBitmask.RANGE);
+                attributeFlags += (uint)(ParameterData.AttributeBitmask.Range);
             if (TypeCheckBox.IsChecked == true)
-                attributeFlags += (uint)(ParameterData.AttributeBitmask.TYPE);
+                attributeFlags += (uint)(ParameterData.AttributeBitmask.Type);
             if (LevelCheckBox.IsChecked == true)
-                attributeFlags += (uint)(ParameterData.AttributeBitmask.LEVEL);
+                attributeFlags += (uint)(ParameterData.AttributeBitmask.TuningLevel);
             
             GlobalSettings.XMLAttributesFlags = attributeFlags;
         }
@@ -65,15 +65,15 @@ namespace ChromatixFramework
             ValidateCheckBox.IsChecked = GlobalSettings.ValidateFiles;
 
             XMLAttributesPlacement.SelectedIndex = inline ? 1 : 0;
-            NotesCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.NOTES));
-            BitDepthCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.BIT_DEPTH));
-            ConversionCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.CONVERT_CATEGORY));
-            DefaultCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.DEFAULT));
-            DescriptionCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.DESCRIPTION));
-            LengthCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.LENGTH));
-            RangeCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.RANGE));
-            TypeCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.TYPE));
-            LevelCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.LEVEL));
+            NotesCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.AdditionalNotes));
+            BitDepthCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.BitDepth));
+            ConversionCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.Conversion));
+            DefaultCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.DefaultValue));
+            DescriptionCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.Description));
+            LengthCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.Length));
+            RangeCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.Range));
+            TypeCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.Type));
+            LevelCheckBox.IsChecked = (ParameterData.ShowAttribute(flags, ParameterData.AttributeBitmask.TuningLevel));
             
             // This assignment raises TextChanged, which stores the path and refreshes the version
             // label.

@@ -347,7 +347,7 @@ namespace ChromatixFramework
                     // case against the enum names.
                     if (subNode.Name.ToLower() == NodeTypes.ChromatixConfig.ToString().ToLower())
                     {
-                        m_version = subNode.GetAttribute<Attributes>(Attributes.Version);
+                        m_version = Utilities.GetAttribute<Attributes>(Attributes.Version, subNode);
 
                         /// Spectra targets
                         foreach (System.Xml.XmlNode xTarget in subNode.ChildNodes)
@@ -361,7 +361,7 @@ namespace ChromatixFramework
                                         m_Targets = new TargetTable();
                                         fClear = false;
                                     }
-                                    m_Targets.Add(xs.GetAttribute<Attributes>(Attributes.Name), xs.GetAttribute<Attributes>(Attributes.SpectraName));
+                                    m_Targets.Add(Utilities.GetAttribute<Attributes>(Attributes.Name, xs), Utilities.GetAttribute<Attributes>(Attributes.SpectraName, xs));
                                 }
                                 // Only the first TargetTable node is used.
                                 break;
@@ -425,7 +425,7 @@ namespace ChromatixFramework
         {
             // Overwritten by every loaded file, so the last file with this node sets the version,
             // possibly to null.
-            m_version = configNode.GetAttribute<Attributes>(Attributes.Version);
+            m_version = Utilities.GetAttribute<Attributes>(Attributes.Version, configNode);
 
             foreach (System.Xml.XmlNode subNode in configNode.ChildNodes)
             {
@@ -453,9 +453,9 @@ namespace ChromatixFramework
                 if (xTarget.Name.ToLower() == NodeTypes.SpectraTarget.ToString().ToLower())
                 {
                     spectraTarget = new SpectraTargetConfig();
-                    spectraTarget.Name =xTarget.GetAttribute<Attributes>(Attributes.Name);
-                    spectraTarget.SensorType = xTarget.GetAttribute<Attributes>(Attributes.SenorType);
-                    spectraTarget.Version = xTarget.GetAttribute<Attributes>(Attributes.Version);
+                    spectraTarget.Name =Utilities.GetAttribute<Attributes>(Attributes.Name, xTarget);
+                    spectraTarget.SensorType = Utilities.GetAttribute<Attributes>(Attributes.SenorType, xTarget);
+                    spectraTarget.Version = Utilities.GetAttribute<Attributes>(Attributes.Version, xTarget);
                     
                     foreach (System.Xml.XmlNode xChild in xTarget.ChildNodes)
                     {
@@ -467,9 +467,9 @@ namespace ChromatixFramework
                                 {
                                     SpectraTargetConfig.ModeType ispMode = new SpectraTargetConfig.ModeType();
                                     
-                                    ispMode.Name = xISP.GetAttribute<Attributes>(Attributes.Name);
-                                    ispMode.TuningMode = xISP.GetAttribute<Attributes>(Attributes.TuningMode);
-                                    ispMode.ModuleListName = xISP.GetAttribute<Attributes>(Attributes.ModuleList);
+                                    ispMode.Name = Utilities.GetAttribute<Attributes>(Attributes.Name, xISP);
+                                    ispMode.TuningMode = Utilities.GetAttribute<Attributes>(Attributes.TuningMode, xISP);
+                                    ispMode.ModuleListName = Utilities.GetAttribute<Attributes>(Attributes.ModuleList, xISP);
 
                                     foreach (System.Xml.XmlNode xpipeline in xISP.ChildNodes)
                                     {
@@ -482,8 +482,8 @@ namespace ChromatixFramework
                                             // after.
                                             ispMode.Pipelines.Add(pipeline);
 
-                                            pipeline.Name = xpipeline.GetAttribute<Attributes>(Attributes.Name);
-                                            pipeline.Pipeline = xpipeline.GetAttribute<Attributes>(Attributes.PipelineName);
+                                            pipeline.Name = Utilities.GetAttribute<Attributes>(Attributes.Name, xpipeline);
+                                            pipeline.Pipeline = Utilities.GetAttribute<Attributes>(Attributes.PipelineName, xpipeline);
                                         }
                                     }
                                     spectraTarget.ISPModes.Add(ispMode);
@@ -496,7 +496,7 @@ namespace ChromatixFramework
                             {
                                 // Keys are the lowered element names of the children; nodes
                                 // without a Name attribute are skipped.
-                                string basename = xFile.GetAttribute<Attributes>(Attributes.Name);
+                                string basename = Utilities.GetAttribute<Attributes>(Attributes.Name, xFile);
                                 if (null != basename)
                                     spectraTarget.XSDFileSet.Add(xFile.Name.ToLower(), basename);
                             }
@@ -519,9 +519,9 @@ namespace ChromatixFramework
 
             PipelineConfig pipelineConfig = new PipelineConfig();
             m_pipelineConfigs.Add(pipelineConfig);
-            pipelineConfig.TargetName = pipelinesNode.GetAttribute<Attributes>(Attributes.TargetName);
-            pipelineConfig.SensorType = pipelinesNode.GetAttribute<Attributes>(Attributes.SenorType);
-            pipelineConfig.Version = pipelinesNode.GetAttribute<Attributes>(Attributes.Version);
+            pipelineConfig.TargetName = Utilities.GetAttribute<Attributes>(Attributes.TargetName, pipelinesNode);
+            pipelineConfig.SensorType = Utilities.GetAttribute<Attributes>(Attributes.SenorType, pipelinesNode);
+            pipelineConfig.Version = Utilities.GetAttribute<Attributes>(Attributes.Version, pipelinesNode);
             pipelineConfig.Simulator = GetSimulator(pipelinesNode);
 
             foreach (System.Xml.XmlNode xPipeline in pipelinesNode.ChildNodes)
@@ -531,7 +531,7 @@ namespace ChromatixFramework
                     PipelineConfig.Pipeline pipeline = new PipelineConfig.Pipeline();
                     pipelineConfig.Pipelines.Add(pipeline);
 
-                    pipeline.Name = xPipeline.GetAttribute<Attributes>(Attributes.Name);
+                    pipeline.Name = Utilities.GetAttribute<Attributes>(Attributes.Name, xPipeline);
                     pipeline.Simulator = GetSimulator(xPipeline);
 
                     foreach (System.Xml.XmlNode xModule in xPipeline.ChildNodes)
@@ -541,22 +541,22 @@ namespace ChromatixFramework
                             // Reset for each module so a disabled flag never carries over to the
                             // next one.
                             fEnabled = true;
-                            strval = xModule.GetAttribute<Attributes>(Attributes.Disabled);
+                            strval = Utilities.GetAttribute<Attributes>(Attributes.Disabled, xModule);
                             if (!string.IsNullOrEmpty(strval))
                             {
                                 // A Disabled attribute that reads true drops the module entirely;
                                 // it is not kept with Enable set to false.
-                                fEnabled = !((bool) strval.ConvertToBool());
+                                fEnabled = !((bool) Utilities.ConvertToBool(strval));
                             }
 
                             if (fEnabled)
                             {
                                 PipelineConfig.Pipeline.Module module = new PipelineConfig.Pipeline.Module();
-                                module.Name = xModule.GetAttribute<Attributes>(Attributes.Name);
-                                strval = xModule.GetAttribute<Attributes>(Attributes.Hidden);
+                                module.Name = Utilities.GetAttribute<Attributes>(Attributes.Name, xModule);
+                                strval = Utilities.GetAttribute<Attributes>(Attributes.Hidden, xModule);
                                 if (!string.IsNullOrEmpty(strval))
                                 {
-                                    module.Hidden = (bool)strval.ConvertToBool();
+                                    module.Hidden = (bool)Utilities.ConvertToBool(strval);
                                 }
                                 module.Simulator = GetSimulator(xModule);
 
@@ -565,7 +565,7 @@ namespace ChromatixFramework
                             else
                             {
                                 // The name read here is not used afterwards.
-                                strval = xModule.GetAttribute<Attributes>(Attributes.Name);
+                                strval = Utilities.GetAttribute<Attributes>(Attributes.Name, xModule);
                             }
                         }
                     }
@@ -582,11 +582,11 @@ namespace ChromatixFramework
         {
             SimulatorConfig simulator = null;
 
-            string strval = node.GetAttribute<Attributes>(Attributes.SimulatorFile);
-            string simpath = node.GetAttribute<Attributes>(Attributes.SimulatorPath);
+            string strval = Utilities.GetAttribute<Attributes>(Attributes.SimulatorFile, node);
+            string simpath = Utilities.GetAttribute<Attributes>(Attributes.SimulatorPath, node);
 
-            string configPath = node.GetAttribute<Attributes>(Attributes.ConfigPath);
-            string configFile = node.GetAttribute<Attributes>(Attributes.ConfigFile);
+            string configPath = Utilities.GetAttribute<Attributes>(Attributes.ConfigPath, node);
+            string configFile = Utilities.GetAttribute<Attributes>(Attributes.ConfigFile, node);
 
             if (!string.IsNullOrEmpty(strval) && !string.IsNullOrEmpty(simpath))
             {
@@ -601,10 +601,10 @@ namespace ChromatixFramework
                 simulator.ConfigFile = configFile;
             }
 
-            strval = node.GetAttribute<Attributes>(Attributes.SimulatorEnable);
+            strval = Utilities.GetAttribute<Attributes>(Attributes.SimulatorEnable, node);
             if (null != simulator && !string.IsNullOrEmpty(strval))
             {
-                simulator.Enable = (bool)strval.ConvertToBool();;
+                simulator.Enable = (bool)Utilities.ConvertToBool(strval);;
             }
 
             return simulator;

@@ -1,7 +1,5 @@
 using RalnoZa;
-using ChromatixFramework.ModuleHandler;
 using ChromatixFramework.Simulation;
-using ChromatixUtilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

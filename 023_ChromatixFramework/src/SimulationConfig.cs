@@ -155,8 +155,7 @@ namespace ChromatixFramework
             }
             else
             {
-                string customSimFolder = null;
-                location = main.Project.GetCurrentScenarioSimulationDirectory(customSimFolder);
+                location = main.Project.GetCurrentScenarioSimulationDirectory();
             }
               
             return Path.Combine(location, "isp_config.xml");

@@ -163,7 +163,7 @@ namespace ChromatixFramework
                         YCbCrImageReaderInfo info = (image as ChromatixYuvImage)?.YuvInfo;
                         // Planar layout is 0; semi-planar 4:2:0 orders are 1 and 2; packed and
                         // 4:2:2 formats are 4. Other formats keep their current value.
-                        if (info != null && info.PixelLayoutFormat == YCbCrImageReaderInfo.LayoutFormat.PLANNAR)
+                        if (info != null && info.PixelLayoutFormat == YCbCrImageReaderInfo.LayoutFormat.Planar)
                         {
                             param.Value = 0;
                         }

@@ -1214,7 +1214,7 @@ namespace ChromatixFramework
                               {
                                   chromatixImage = new YCbCrImageReaderInfo(
                                       ImageDataFormat.YCbCr420P010
-                                    , YCbCrImageReaderInfo.LayoutFormat.LinearPlanar
+                                    , YCbCrImageReaderInfo.LayoutFormat.Planar
                                     , sensorData.Width
                                     , sensorData.Height
                                     , sensorData.BPP,
@@ -1404,7 +1404,7 @@ namespace ChromatixFramework
                 filePath = Path.Combine(PipelineFolder, "OnTargetMFNR");
                 runFilePath = Path.Combine(filePath, "Run_CODS_MFNR.bat");
                 SimulationProcess simulationProcess = new SimulationProcess();
-                simulationProcess.Init();
+                simulationProcess.Init(SimulationProcess.ProcessName.SpectraConfig);
                 // The plain MFNR script runs first, then the copy with the frame count, folders
                 // and offline flag filled in.
                 simulationProcess.Execute(runFilePath, null, ChromatixMain.Instance.Project.ISPName, "Bayer");
@@ -1416,7 +1416,7 @@ namespace ChromatixFramework
             {
                 runFilePath = Path.Combine(PipelineFolder, "runtargetsim.bat");
                 SimulationProcess simulationProcess = new SimulationProcess();
-                simulationProcess.Init();
+                simulationProcess.Init(SimulationProcess.ProcessName.SpectraConfig);
                 simulationProcess.Execute(runFilePath, null, ChromatixMain.Instance.Project.ISPName, "Bayer");
             }
         }
@@ -1754,6 +1754,11 @@ namespace ChromatixFramework
             BPS_IPE = 14,
             Preproc = 15,
             All = 0,
+            // Names of the same runs used by the image-format checks
+            FULL = All,
+            IPE_ONLY = IPE,
+            BPS_ONLY = BPS,
+            PPS_ONLY = PPS,
         }
 
         public delegate void XmlsUpdate(Simulator sim);

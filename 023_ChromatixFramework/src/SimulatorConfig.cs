@@ -1,5 +1,4 @@
 using RalnoZa;
-using RalnoZa.Utility;
 using ChromatixFramework.ChromatixProject;
 using ChromatixFramework.Simulation;
 using System;
@@ -85,8 +84,8 @@ namespace ChromatixFramework
                 string ifeXSDPath = ProjectScenario.FindCombineXSD(target, sensorType, ParameterConfig.SelectorGroup.IFE, xsdPath);
                 string bpsXSDPath = ProjectScenario.FindCombineXSD(target, sensorType, ParameterConfig.SelectorGroup.BPS, xsdPath);
                 string ipeXSDPath = ProjectScenario.FindCombineXSD(target, sensorType, ParameterConfig.SelectorGroup.IPE, xsdPath);
-                string swcontrolXSDPath = ProjectScenario.FindCombineXSD(target, sensorType, ParameterConfig.SelectorGroup.SWControl, xsdPath);
-                string statsXSDPath = ProjectScenario.FindCombineXSD(target, sensorType, ParameterConfig.SelectorGroup.Stats, xsdPath);
+                string swcontrolXSDPath = ProjectScenario.FindCombineXSD(target, sensorType, ParameterConfig.SelectorGroup.SW_CONTROL, xsdPath);
+                string statsXSDPath = ProjectScenario.FindCombineXSD(target, sensorType, ParameterConfig.SelectorGroup.STATS, xsdPath);
                 string preprocXSDPath = ProjectScenario.FindCombineXSD(target, sensorType, ParameterConfig.SelectorGroup.Preproc, xsdPath);
 
                 SetParamValue("SpectraCamSimConfig.IFESchemaFile", ifeXSDPath);
@@ -105,14 +104,14 @@ namespace ChromatixFramework
                         string ifeXMLPath = ProjectScenario.FindCombineXML(ParameterConfig.SelectorGroup.IFE, xmlPath);
                         string bpsXMLPath = ProjectScenario.FindCombineXML(ParameterConfig.SelectorGroup.BPS, xmlPath);
                         string ipeXMLPath = ProjectScenario.FindCombineXML(ParameterConfig.SelectorGroup.IPE, xmlPath);
-                        string swcontrolXMLPath = ProjectScenario.FindCombineXML(ParameterConfig.SelectorGroup.SWControl, xmlPath);
+                        string swcontrolXMLPath = ProjectScenario.FindCombineXML(ParameterConfig.SelectorGroup.SW_CONTROL, xmlPath);
 
                         SetParamValue("SpectraCamSimConfig.IFEDataFile", ifeXMLPath);
                         SetParamValue("SpectraCamSimConfig.BPSDataFile", bpsXMLPath);
                         SetParamValue("SpectraCamSimConfig.IPEDataFile", ipeXMLPath);
                         SetParamValue("SpectraCamSimConfig.SWCONTROLDataFile", swcontrolXMLPath);
 
-                        string statsXMLPath = ProjectScenario.FindCombineXML(ParameterConfig.SelectorGroup.Stats, xmlPath);
+                        string statsXMLPath = ProjectScenario.FindCombineXML(ParameterConfig.SelectorGroup.STATS, xmlPath);
                         SetParamValue("SpectraCamSimConfig.STATSDataFile", statsXMLPath);
                         string preprocXMLPath = ProjectScenario.FindCombineXML(ParameterConfig.SelectorGroup.Preproc, xmlPath);
                         SetParamValue("SpectraCamSimConfig.PreprocDataFile", preprocXMLPath);
@@ -121,7 +120,7 @@ namespace ChromatixFramework
             }
         }
 
-        public void InitIPE(ChromatixModule module)
+        public void InitIPE(ISPBlockModule module)
         {
             if (module != null)
             {
@@ -620,7 +619,7 @@ namespace ChromatixFramework
         /// block runs after the BPS block, and the IFE block runs last, so later matches overwrite
         /// earlier ones.
         /// </summary>
-        private void SetPipeline(RalnoZa.ChromatixImage image, ChromatixModule module)
+        private void SetPipeline(RalnoZa.ChromatixImage image, ISPBlockModule module)
         {
             if (m_main.Project != null)
             {
@@ -783,7 +782,7 @@ namespace ChromatixFramework
             Init();
             SetCustomerTriggers();
             string fileName = GetFileName(outFolder);
-            m_topParam.WriteXML(fileName);
+            m_topParam.WriteXML(fileName, true, 4095u);
             // This must follow m_topParam.WriteXML, because it edits the file on disk rather than
             // the parameter tree.
             TempFormatUpdateForSim(outFolder);
@@ -794,7 +793,7 @@ namespace ChromatixFramework
         {
             Init(xsdPath, xmlPath, outFolder, target, sensorType);
             SetCustomerTriggers();
-            m_topParam.WriteXML(GetFileName(outFolder));
+            m_topParam.WriteXML(GetFileName(outFolder), true, 4095u);
             TempFormatUpdateForSim(outFolder);
         }
 
@@ -1050,7 +1049,7 @@ namespace ChromatixFramework
 
             if (isLuxMatch ^ isCCTMatch)
             {
-                ChromatixMain.Instance.UpdateMessage("Warning: Trigger region matched either Lux or CCT, not both", RalnoZa.Message.MessageLevel.Debug);
+                ChromatixMain.Instance.UpdateMessage("Warning: Trigger region matched either Lux or CCT, not both");
             }
 
             return (isLuxMatch && isCCTMatch);

@@ -207,5 +207,295 @@ namespace RalnoZa
                 return false;
             }
         }
+
+        /// <summary>
+        /// The values of a simulator metadata file (meta_config.xml, root MetaConfig): the
+        /// exposure and white-balance state a simulation runs with.
+        /// </summary>
+        public struct MetadataFormat
+        {
+            public uint CCT;
+            public float LuxIndex;
+            public float Gain;
+            public float DigitalGain;
+            public float ExpSensitivityRatio;
+            public float ExpTimeRatio;
+            public float DRCGain;
+            public float LensPosition;
+            public uint HDRMode;
+            public float Gain_R;
+            public float Gain_G;
+            public float Gain_B;
+            public uint HDRZrecSel;
+            public uint HDRZrecPattern;
+            public uint HDRZrecFirstRBExp;
+            public float LEDSensitivity;
+            public uint NumOfLed;
+            public float Led1IdxRatio;
+            public float Led2IdxRatio;
+        }
+
+        // Element names of the metadata file, in the order of the MetadataFormat fields
+        private static readonly string[] s_metaNames = { "CCT", "LuxIdx", "Gain", "digitalGain", "ExpSensitivityRatio",
+            "ExpTimeRatio", "DrcGain", "LensPosition", "HDRMode", "gain_r", "gain_g", "gain_b", "HDRZrecSel",
+            "HDRZrecPattern", "HDRZrecFirstRBExp", "LEDSensitivity", "NumOfLed", "Led1IdxRatio", "Led2IdxRatio" };
+
+        private static object[] MetaValues(MetadataFormat m)
+        {
+            return new object[] { m.CCT, m.LuxIndex, m.Gain, m.DigitalGain, m.ExpSensitivityRatio, m.ExpTimeRatio,
+                m.DRCGain, m.LensPosition, m.HDRMode, m.Gain_R, m.Gain_G, m.Gain_B, m.HDRZrecSel, m.HDRZrecPattern,
+                m.HDRZrecFirstRBExp, m.LEDSensitivity, m.NumOfLed, m.Led1IdxRatio, m.Led2IdxRatio };
+        }
+
+        private static XElement FindMetaElement(XDocument document, string name)
+        {
+            return document.Descendants().FirstOrDefault(x => !x.HasElements && Utilities.StringCompare(x.Name.LocalName, name));
+        }
+
+        /// <summary>
+        /// Reads the values of a metadata file into data; values the file lacks keep what data
+        /// held. False when the file cannot be read.
+        /// </summary>
+        public static bool GetMetadata(string fileName, ref MetadataFormat data)
+        {
+            XDocument document;
+            try
+            {
+                document = XDocument.Load(fileName);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            Func<string, XElement> get = name => FindMetaElement(document, name);
+            Func<string, float, float> f = (name, old) => get(name) == null ? old : Utilities.Convert<float>(get(name).Value.Trim(), old);
+            Func<string, uint, uint> u = (name, old) => get(name) == null ? old : (uint)Utilities.Convert<float>(get(name).Value.Trim(), old);
+            data.CCT = u("CCT", data.CCT);
+            data.LuxIndex = f("LuxIdx", data.LuxIndex);
+            data.Gain = f("Gain", data.Gain);
+            data.DigitalGain = f("digitalGain", data.DigitalGain);
+            data.ExpSensitivityRatio = f("ExpSensitivityRatio", data.ExpSensitivityRatio);
+            data.ExpTimeRatio = f("ExpTimeRatio", data.ExpTimeRatio);
+            data.DRCGain = f("DrcGain", data.DRCGain);
+            data.LensPosition = f("LensPosition", data.LensPosition);
+            data.HDRMode = u("HDRMode", data.HDRMode);
+            data.Gain_R = f("gain_r", data.Gain_R);
+            data.Gain_G = f("gain_g", data.Gain_G);
+            data.Gain_B = f("gain_b", data.Gain_B);
+            data.HDRZrecSel = u("HDRZrecSel", data.HDRZrecSel);
+            data.HDRZrecPattern = u("HDRZrecPattern", data.HDRZrecPattern);
+            data.HDRZrecFirstRBExp = u("HDRZrecFirstRBExp", data.HDRZrecFirstRBExp);
+            data.LEDSensitivity = f("LEDSensitivity", data.LEDSensitivity);
+            data.NumOfLed = u("NumOfLed", data.NumOfLed);
+            data.Led1IdxRatio = f("Led1IdxRatio", data.Led1IdxRatio);
+            data.Led2IdxRatio = f("Led2IdxRatio", data.Led2IdxRatio);
+            return true;
+        }
+
+        /// <summary>
+        /// Writes outputFile as a copy of the metadata file templateFile with its values replaced
+        /// by data; elements the template lacks are not added. False when nothing was written.
+        /// </summary>
+        public static bool GenerateMetaFile(MetadataFormat data, string templateFile, string outputFile)
+        {
+            try
+            {
+                XDocument document = XDocument.Load(templateFile);
+                object[] values = MetaValues(data);
+                for (int i = 0; i < s_metaNames.Length; i++)
+                {
+                    XElement element = FindMetaElement(document, s_metaNames[i]);
+                    if (element != null)
+                    {
+                        element.Value = Convert.ToString(values[i], System.Globalization.CultureInfo.InvariantCulture);
+                    }
+                }
+                document.Save(outputFile);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// A small XML tree kept in memory: named nodes with attributes and a text value (Date),
+        /// saved to and loaded from a file. Names are matched without regard to case.
+        /// </summary>
+        public class XMLObjects
+        {
+            private readonly List<KeyValuePair<string, string>> m_attributes = new List<KeyValuePair<string, string>>();
+            private readonly List<XMLObjects> m_children = new List<XMLObjects>();
+
+            public XMLObjects(string name, string data, XMLObjects parent)
+            {
+                Name = name;
+                Date = data;
+                Parent = parent;
+            }
+
+            public string Name { get; set; }
+
+            /// <summary>
+            /// The node's text value.
+            /// </summary>
+            public string Date { get; set; }
+
+            public XMLObjects Parent { get; private set; }
+
+            public XMLObjects[] Children
+            {
+                get { return m_children.ToArray(); }
+            }
+
+            public void SetAttribute(string name, string value)
+            {
+                m_attributes.RemoveAll(x => Utilities.StringCompare(x.Key, name));
+                m_attributes.Add(new KeyValuePair<string, string>(name, value));
+            }
+
+            /// <summary>
+            /// The attribute's value; an empty string when the node has no such attribute.
+            /// </summary>
+            public string GetAttribute(string name)
+            {
+                foreach (KeyValuePair<string, string> pair in m_attributes)
+                {
+                    if (Utilities.StringCompare(pair.Key, name))
+                    {
+                        return pair.Value ?? String.Empty;
+                    }
+                }
+                return String.Empty;
+            }
+
+            /// <summary>
+            /// This node or the first descendant of that name, or null.
+            /// </summary>
+            private XMLObjects FindNode(string name)
+            {
+                if (Utilities.StringCompare(Name, name))
+                {
+                    return this;
+                }
+                foreach (XMLObjects child in m_children)
+                {
+                    XMLObjects found = child.FindNode(name);
+                    if (found != null)
+                    {
+                        return found;
+                    }
+                }
+                return null;
+            }
+
+            /// <summary>
+            /// The child named name of the node named parentName, or null.
+            /// </summary>
+            public XMLObjects Find(string name, string parentName)
+            {
+                XMLObjects parent = FindNode(parentName);
+                return parent == null ? null : parent.m_children.FirstOrDefault(x => Utilities.StringCompare(x.Name, name));
+            }
+
+            /// <summary>
+            /// Sets the text of the child named name of the node named parentName, adding the
+            /// child when it is missing; nothing happens when there is no such parent.
+            /// </summary>
+            public void SetData(string name, string data, string parentName)
+            {
+                XMLObjects parent = FindNode(parentName);
+                if (parent != null)
+                {
+                    XMLObjects child = parent.m_children.FirstOrDefault(x => Utilities.StringCompare(x.Name, name));
+                    if (child == null)
+                    {
+                        parent.m_children.Add(new XMLObjects(name, data, parent));
+                    }
+                    else
+                    {
+                        child.Date = data;
+                    }
+                }
+            }
+
+            /// <summary>
+            /// Drops the attributes and children.
+            /// </summary>
+            public void Reset()
+            {
+                m_attributes.Clear();
+                m_children.Clear();
+                Date = null;
+            }
+
+            public bool SavetoXMLFile(string fileName)
+            {
+                try
+                {
+                    new XDocument(ToElement()).Save(fileName);
+                    return true;
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+            }
+
+            /// <summary>
+            /// Replaces this tree by the file's root element; false (tree unchanged) when the file
+            /// cannot be read.
+            /// </summary>
+            public bool LoadXMLFile(string fileName)
+            {
+                XDocument document;
+                try
+                {
+                    document = XDocument.Load(fileName);
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+                Reset();
+                FromElement(document.Root);
+                return true;
+            }
+
+            private void FromElement(XElement element)
+            {
+                Name = element.Name.LocalName;
+                Date = element.HasElements ? null : element.Value;
+                foreach (XAttribute attribute in element.Attributes())
+                {
+                    m_attributes.Add(new KeyValuePair<string, string>(attribute.Name.LocalName, attribute.Value));
+                }
+                foreach (XElement childElement in element.Elements())
+                {
+                    XMLObjects child = new XMLObjects(null, null, this);
+                    child.FromElement(childElement);
+                    m_children.Add(child);
+                }
+            }
+
+            private XElement ToElement()
+            {
+                XElement element = new XElement(Name);
+                foreach (KeyValuePair<string, string> pair in m_attributes)
+                {
+                    element.SetAttributeValue(pair.Key, pair.Value);
+                }
+                if (m_children.Count > 0)
+                {
+                    element.Add(m_children.Select(x => x.ToElement()));
+                }
+                else if (Date != null)
+                {
+                    element.Value = Date;
+                }
+                return element;
+            }
+        }
     }
 }

@@ -56,7 +56,12 @@ namespace ChromatixFramework.AWBSimulation
             /// <summary>
             /// Extract data from XML file
             /// </summary>
-            XML
+            XML,
+
+            // The host's names for the same two sources (Source 0 and 1 of a JPEG simulation
+            // configuration)
+            RICH_STATS_EXTERNAL = EXIF,
+            RICH_STATS_FILE = XML
         }
     }
 }

@@ -182,12 +182,12 @@ namespace ChromatixFramework.AWBSimulation
                             // Both metadata branches require Sections to be non-null; otherwise,
                             // or when the format is neither v2 nor v3, the run reports that no
                             // metadata was found.
-                            if (metadata != null && metadata.Format == MetadataFormat.MetadataFormat_v2 && metadata.Sections != null)
+                            if (metadata != null && metadata.Format == MetadataFormat.Legacy && metadata.Sections != null)
                             {
                                 m_Errors = "Error: Images containing old metadata versions (5.X and earlier) are not supported," +
                                             " Simulation Aborted";
                             }
-                            else if (metadata != null && MetadataFormat.MetadataFormat_v3 == metadata.Format && metadata.Sections != null)
+                            else if (metadata != null && MetadataFormat.Spectra == metadata.Format && metadata.Sections != null)
                             {
                                 MetadataObject bayerGridData = Array.Find(metadata.Sections, x => x.Name == "AWB Bayer Grid Stats");
                                 MetadataObject faceData = Array.Find(metadata.Sections, x => x.Name == "AWB SA Face Assist");
@@ -551,7 +551,7 @@ namespace ChromatixFramework.AWBSimulation
 
             if (RichAPIConfiguration.Enable)
             {   
-                if (AWBRichAPIConfiguration.ExternalDataSource.Metadata == RichAPIConfiguration.DataSource)
+                if (AWBRichAPIConfiguration.ExternalDataSource.EXIF == RichAPIConfiguration.DataSource)
                 {
                     MetadataObject externalTriggerData = Array.Find(imageMetadata, x => x.Name == "AWB External Trigger");
 
@@ -607,7 +607,7 @@ namespace ChromatixFramework.AWBSimulation
 
             if (RichAPIConfiguration.Enable)
             {
-                if (AWBRichAPIConfiguration.ExternalDataSource.Metadata == RichAPIConfiguration.DataSource)
+                if (AWBRichAPIConfiguration.ExternalDataSource.EXIF == RichAPIConfiguration.DataSource)
                 {
                     MetadataObject customizedSAData = Array.Find(imageMetadata, x => x.Name == "AWB Customized SA");
 

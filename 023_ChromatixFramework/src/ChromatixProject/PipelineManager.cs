@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using RalnoZa.ParameterConfig;
-using PipelineConfig;
+using static RalnoZa.ParameterConfig;
 using System.Linq;
 using RalnoZa;
 
@@ -603,7 +602,7 @@ namespace ChromatixFramework.ChromatixProject
 
             if (modules != null && modules.Length > 0)
             {
-                foreach (Pipeline.Module dll in modules)
+                foreach (PipelineConfig.Pipeline.Module dll in modules)
                 {
                     // The path is built with a literal backslash separator, so dll.Name is taken
                     // relative to the application path.

@@ -946,7 +946,7 @@ namespace ChromatixFramework.ChromatixProject
                     if (resolutionInfo != null)
                     {
                         int sensorIndex = 0;
-                        PackFormat pack = PackFormat.MIPI;
+                        PackFormat pack = PackFormat.Mipi;
 
                         List<int> versions = new List<int>();
                         foreach (Parameter parmSensorVersion in resolutionInfo)
@@ -1315,6 +1315,14 @@ namespace ChromatixFramework.ChromatixProject
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// Ends the session: the project is unloaded.
+        /// </summary>
+        public void Terminate()
+        {
+            UnloadProject();
         }
 
         public void UnloadProject()

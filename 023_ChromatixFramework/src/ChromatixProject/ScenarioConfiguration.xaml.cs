@@ -1200,7 +1200,7 @@ namespace ChromatixFramework.ChromatixProject
                         bool foundModule = false;
                         // Each XML file is tried against every selector in the current scenario. A
                         // file counts as loaded if any one of them accepts it.
-                        foreach (var ps in m_CurrentProjectScenario.ParameterScenario)
+                        foreach (ParameterSet ps in m_CurrentProjectScenario.ParameterScenario)
                         {
                             if (m_CurrentProjectScenario.ParameterScenario.LoadXMLData(ps.Selector, fileName, errors, false))
                             {

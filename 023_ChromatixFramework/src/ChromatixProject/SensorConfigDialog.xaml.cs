@@ -33,10 +33,9 @@ namespace ChromatixFramework.ChromatixProject
                 packFormatItem.Content = packFormat;
                 PackFormatComboBox.Items.Add(packFormatItem);
             }
-            // Assumes PACK10 is the first name in the enum, matching the first combo item selected
-            // below.
-            Pack = RalnoZa.PackFormat.PACK10;
-            PackFormatComboBox.SelectedIndex = 0;
+            // 10-bit packed by default; the combo item of the same index is selected.
+            Pack = RalnoZa.PackFormat.Packed;
+            PackFormatComboBox.SelectedIndex = (int)Pack;
         }
 
         public int Index { get; set; }

@@ -513,6 +513,32 @@ namespace ChromatixFramework.Simulation
             return true;
         }
 
+        /// <summary>
+        /// Runs SimulateEx on the R, G and B planes of the image's first frame and returns a new
+        /// image of the result at the frame's bit depth; null when the image has no RGB frame.
+        /// </summary>
+        public ChromatixImage Simulate(ChromatixImage image)
+        {
+            ChromatixImageData data = (image != null) ? image.First : null;
+            if (data == null || !data.IsRGB)
+            {
+                Error = "no RGB image to simulate.";
+                return null;
+            }
+
+            int w = data.ChannelCropWidth;
+            int h = data.ChannelCropHeight;
+            double[] rs, gs, bs, gammaR;
+            SimulateEx(Array.ConvertAll(data.Ch0Data, x => (double)x), Array.ConvertAll(data.Ch1Data, x => (double)x),
+                       Array.ConvertAll(data.Ch2Data, x => (double)x), w, h, data.BPP, out rs, out gs, out bs, out gammaR);
+
+            Func<double[], ushort[]> toPlane = plane => Array.ConvertAll(plane, x => (ushort)Math.Max(0.0, Math.Round(x)));
+            ChromatixImage result = new ChromatixImage(image.FileFormat);
+            result.FilePath = image.FilePath;
+            result.AddImage(w, h, data.BPP, data.Format, toPlane(rs), toPlane(gs), toPlane(bs));
+            return result;
+        }
+
 #region "Lut2D functions"
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml;
 using System.Xml.Serialization;
-using ChromatixFramework.Platform.MCD300;
 
 
 namespace ChromatixFramework.Simulation

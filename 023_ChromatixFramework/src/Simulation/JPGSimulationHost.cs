@@ -2,13 +2,10 @@ using RalnoZa;
 using System;
 using System.IO;
 using System.Linq;
-using RalnoZa.ChromatixUtility;
 using System.Windows.Controls;
-using ParameterControls;
 using System.Windows;
 using System.Xml;
 using System.Xml.Serialization;
-using MetadataParser;
 
 namespace ChromatixFramework.Simulation
 {
