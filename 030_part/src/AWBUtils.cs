@@ -1,4 +1,4 @@
-public class AWBUtils : System.IDisposable
+public partial class AWBUtils : System.IDisposable
 {
   public AWBUtils()
   {

@@ -32,10 +32,10 @@ public partial class ColorCorrectionSettings
   /// The gamma and advanced settings are created before ctor runs, so ctor can rely on both being
   /// non-null.
   /// </summary>
-  public ColorCorrectionSettings(int headerVersion, int illum, int transformtype)
+  public ColorCorrectionSettings(COLOR_COORDINATE_SPACE colorSpace, int illum, int transformtype)
   {
     m_gamma = new GammaLUT();
     m_advanced = new ColorCorrectionAdvancedSettings();
-    ctor(headerVersion, (Illum)illum, transformtype);
+    ctor(colorSpace, (Illum)illum, transformtype);
   }
 }

@@ -1,3 +1,5 @@
+using CPPWrapper;
+
 public partial class GammaCurve
 {
   private GammaCurveModel m_parent;

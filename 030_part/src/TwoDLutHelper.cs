@@ -1,4 +1,4 @@
-public class TwoDLutHelper
+public partial class TwoDLutHelper
 {
   private unsafe lut2d_cfg* m_plut2DConfig;
 

@@ -28,11 +28,11 @@ namespace RalnoZa
          m_manager.DockingStateChanged += new DockingManager.ContentEventHandler(Dock_DockingStateChanged);
       }
 
-      public RenvozaImageData Selected
+      public ChromatixImageData Selected
       {
          get
          {
-            RenvozaImageData data = null;
+            ChromatixImageData data = null;
             if (m_selected != null)
             {
                data = m_selected.ImageData;
@@ -53,7 +53,7 @@ namespace RalnoZa
                foreach (UIElement e in FilmStrip.Children)
                {
                   ImageHost host2 = e as ImageHost;
-                  RenvozaImageData data = host2.ImageData;
+                  ChromatixImageData data = host2.ImageData;
                   host2.Selected = false;
                }
                m_selected = host;
@@ -130,7 +130,7 @@ namespace RalnoZa
          }
       }
 
-      public IImageViewer[] Add(RenvozaImage image, ImageMarkerType marker = ImageMarkerType.None,
+      public IImageViewer[] Add(ChromatixImage image, ImageMarkerType marker = ImageMarkerType.None,
                                 DockingManager.Location? dockHost = DockingManager.Location.Bottom,
                                 DockingManager.Location relativeLocation = DockingManager.Location.Bottom)
       {
@@ -138,7 +138,7 @@ namespace RalnoZa
 
          if (image != null)
          {
-            foreach (RenvozaImageData data in image)
+            foreach (ChromatixImageData data in image)
             {
                images.Add(Add(data, marker, dockHost, relativeLocation));
             }
@@ -146,13 +146,13 @@ namespace RalnoZa
          return images.ToArray();
       }
 
-      public IImageViewer[] Add(RenvozaImage image, FrameworkElement target, DockingManager.Location relativeLocation, ImageMarkerType marker = ImageMarkerType.None)
+      public IImageViewer[] Add(ChromatixImage image, FrameworkElement target, DockingManager.Location relativeLocation, ImageMarkerType marker = ImageMarkerType.None)
       {
          List<IImageViewer> images = new List<IImageViewer>();
 
          if (image != null)
          {
-            foreach (RenvozaImageData data in image)
+            foreach (ChromatixImageData data in image)
             {
                images.Add(Add(data, marker, DockingManager.Location.Bottom, relativeLocation, target));
             }
@@ -165,7 +165,7 @@ namespace RalnoZa
       /// viewer opens only when dockHost or target is given; a null dockHost without a target only
       /// lists the image.
       /// </summary>
-      public IImageViewer Add(RenvozaImageData data, ImageMarkerType marker = ImageMarkerType.None,
+      public IImageViewer Add(ChromatixImageData data, ImageMarkerType marker = ImageMarkerType.None,
                               DockingManager.Location? dockHost = DockingManager.Location.Bottom,
                               DockingManager.Location relativeLocation = DockingManager.Location.Bottom, FrameworkElement target = null)
       {
@@ -174,7 +174,7 @@ namespace RalnoZa
          // A null dockHost still needs a location for the host, so Top is used, although no pane
          // is opened in that case.
          DockingManager.Location location = dockHost.HasValue ? dockHost.Value : DockingManager.Location.Top;
-         ImageHost host = new ImageHost(this, data, marker, location, relativeLocation);
+         ImageHost host = new ImageHost(this, data, marker, location, relativeLocation, target);
          host.DisplayNameChanged += new EventHandler(Host_DisplayNameChanged);
          host.Margin = new Thickness(3);
          host.Height = FilmStrip.Height;
@@ -211,13 +211,13 @@ namespace RalnoZa
 
       private void ImageView_ImageDropEvent(Object sender, string file, DockingManager.Location location)
       {
-         RenvozaImage image = RenvozaImage.Load(file);
+         ChromatixImage image = ChromatixImage.Load(file);
          var l = Add(image, sender as FrameworkElement, location, marker: ImageMarkerType.None);
       }
 
-      public RenvozaImageData[] GetImageList()
+      public ChromatixImageData[] GetImageList()
       {
-         List<RenvozaImageData> data = new List<RenvozaImageData>();
+         List<ChromatixImageData> data = new List<ChromatixImageData>();
          foreach (ImageListDataGridRow row in ImageList.Items)
          {
             data.Add(row.Data);
@@ -231,9 +231,9 @@ namespace RalnoZa
          m_manager.SetTitle(host.ImageData.DisplayName, host.ImageView);
       }
 
-      public void Remove(RenvozaImage image, Boolean closing)
+      public void Remove(ChromatixImage image, Boolean closing)
       {
-         foreach (RenvozaImageData data in image)
+         foreach (ChromatixImageData data in image)
          {
             Remove(data, closing);
          }
@@ -243,7 +243,7 @@ namespace RalnoZa
       /// Removes every host that shows this data, not only the first. The index grows only when
       /// nothing was removed, because RemoveAt shifts the next child into the same slot.
       /// </summary>
-      public void Remove(RenvozaImageData data, Boolean closing)
+      public void Remove(ChromatixImageData data, Boolean closing)
       {
          Int32 count = 0;
          while (count < FilmStrip.Children.Count)
@@ -371,7 +371,7 @@ namespace RalnoZa
          return index;
       }
 
-      private Int32 IndexOf(RenvozaImageData data)
+      private Int32 IndexOf(ChromatixImageData data)
       {
          Int32 index = 0;
          for (; index < FilmStrip.Children.Count; index++)
@@ -388,7 +388,7 @@ namespace RalnoZa
          return index;
       }
 
-      private ImageHost GetHost(RenvozaImageData data)
+      private ImageHost GetHost(ChromatixImageData data)
       {
          ImageHost result = null;
 
@@ -469,7 +469,7 @@ namespace RalnoZa
          foreach (UIElement element in FilmStrip.Children)
          {
             ImageHost host = element as ImageHost;
-            RenvozaImageData data = host.ImageData;
+            ChromatixImageData data = host.ImageData;
             host.Height = FilmStrip.Height;
             host.Width = (data.BitmapWidth * FilmStrip.Height) / (double)data.BitmapHeight;
          }
@@ -778,10 +778,10 @@ namespace RalnoZa
             {
                foreach (var item in array)
                {
-                  if (RenvozaImage.GetFileFormat(item) != ImageFileFormat.Unknown)
+                  if (ChromatixImage.GetFileFormat(item) != ImageFileFormat.Unknown)
                   {
                      e.Handled = true;
-                     RenvozaImage image = RenvozaImage.Load(item);
+                     ChromatixImage image = ChromatixImage.Load(item);
                      var l = Add(image, this, location, marker: ImageMarkerType.None);
                      return;
                   }
@@ -886,7 +886,7 @@ namespace RalnoZa
          get; set;
       }
 
-      public RenvozaImageData Data
+      public ChromatixImageData Data
       {
          get => Host.ImageData;
       }

@@ -3,8 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using DockingManager;
-using WPFUtilities;
+using static RalnoZa.DockingManager;
 
 namespace RalnoZa
 {
@@ -33,8 +32,8 @@ namespace RalnoZa
 
             // The border colour is set once, but the border stays invisible until Selected gives
             // it thickness 1.
-            this.Border.BorderBrush = new SolidColorBrush(QCColor.QCBlue.QCColorToMediaColor());
-            ChromatixFramework.ChromatixMain.Log("Created new image host.");
+            this.Border.BorderBrush = new SolidColorBrush(WPFUtilities.QCColorToMediaColor(QCColor.QCBlue));
+            Logging.Debug(Logging.Level.INFO, "ImageHost", "Created new image host.");
         }
 
         public string DisplayName
@@ -73,7 +72,7 @@ namespace RalnoZa
                     QCColor c = QCColor.QCBlue;
                     // Alpha 32 of 255 gives a faint tint of the same blue behind the tile.
                     c.A = 32;
-                    Background = new SolidColorBrush(c.QCColorToMediaColor());
+                    Background = new SolidColorBrush(WPFUtilities.QCColorToMediaColor(c));
                 }
                 else
                 {

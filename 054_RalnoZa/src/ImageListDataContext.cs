@@ -5,8 +5,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using DockingManager;
-using WPFUtilities;
 
 namespace RalnoZa
 {

@@ -221,9 +221,9 @@ namespace RalnoZa
                     pixels = this.RectangleMethod(ImageView.ImageData, ImageView.RectMarker, out direction, out start);
                     this.DirectionLabel.Content = direction;
                 }
-                else if ((ImageView.Marker == ImageMarkerType.line) 
-                    || (ImageView.Marker == ImageMarkerType.horizontalBlackLevelLine)
-                    || (ImageView.Marker == ImageMarkerType.verticalBlackLevelLine))
+                else if ((ImageView.Marker == ImageMarkerType.DiagLine) 
+                    || (ImageView.Marker == ImageMarkerType.HorizLine)
+                    || (ImageView.Marker == ImageMarkerType.VertLine))
                 {
                     string direction = null;
                     pixels = this.LineMethod(ImageView.ImageData, ImageView.LineMarker, out direction, out start);
@@ -231,20 +231,20 @@ namespace RalnoZa
                 }
                 if (RGBLumaCheckBox.IsChecked == true)
                 {
-                    m_red = Chart.AddLine(LineType.line, QCColor.Red, QCColor.Red, "Red", MarkerType.none, 0.0);
-                    m_blue = Chart.AddLine(LineType.line, QCColor.Blue, QCColor.Blue, "Blue", MarkerType.none, 0.0);
-                    m_green = Chart.AddLine(LineType.line, QCColor.Green, QCColor.Green, "Green", MarkerType.none, 0.0);
-                    m_luma = Chart.AddLine(LineType.line, QCColor.Yellow, QCColor.Yellow, "Luma", MarkerType.none, 0.0);
+                    m_red = Chart.AddLine(LineType.Line, QCColor.Red, QCColor.Red, "Red", MarkerType.None, 0.0);
+                    m_blue = Chart.AddLine(LineType.Line, QCColor.Blue, QCColor.Blue, "Blue", MarkerType.None, 0.0);
+                    m_green = Chart.AddLine(LineType.Line, QCColor.Green, QCColor.Green, "Green", MarkerType.None, 0.0);
+                    m_luma = Chart.AddLine(LineType.Line, QCColor.Yellow, QCColor.Yellow, "Luma", MarkerType.None, 0.0);
                     if (pixels != null)
                     {
                         foreach (PixelData data in pixels)
                         {
                             // X values begin at the marker's image coordinate, so the axis reads
                             // in image pixels and not sample indices.
-                            m_red.AddPoint(null, new PointD(start, data.R));
-                            m_blue.AddPoint(null, new PointD(start, data.B));
-                            m_green.AddPoint(null, new PointD(start, data.G));
-                            m_luma.AddPoint(null, new PointD(start, data.Luma));
+                            m_red.AddPoint(null, new PointD(start, data.R), null, null);
+                            m_blue.AddPoint(null, new PointD(start, data.B), null, null);
+                            m_green.AddPoint(null, new PointD(start, data.G), null, null);
+                            m_luma.AddPoint(null, new PointD(start, data.Luma), null, null);
                             start++;
                         }
                         Chart.Refresh();
@@ -252,14 +252,14 @@ namespace RalnoZa
                 }
                 else
                 {
-                    m_rg = Chart.AddLine(LineType.line, QCColor.Orange, QCColor.Orange, "R/G", MarkerType.none, 0.0);
-                    m_bg = Chart.AddLine(LineType.line, QCColor.Cyan, QCColor.Cyan, "B/G", MarkerType.none, 0.0);
+                    m_rg = Chart.AddLine(LineType.Line, QCColor.Orange, QCColor.Orange, "R/G", MarkerType.None, 0.0);
+                    m_bg = Chart.AddLine(LineType.Line, QCColor.Cyan, QCColor.Cyan, "B/G", MarkerType.None, 0.0);
                     if (pixels != null)
                     {
                         foreach (PixelData data in pixels)
                         {
-                            m_rg.AddPoint(null, new PointD(start, data.RG));
-                            m_bg.AddPoint(null, new PointD(start, data.BG));
+                            m_rg.AddPoint(null, new PointD(start, data.RG), null, null);
+                            m_bg.AddPoint(null, new PointD(start, data.BG), null, null);
                             start++;
                         }
                         Chart.Refresh();

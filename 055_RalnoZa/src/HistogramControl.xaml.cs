@@ -1,6 +1,4 @@
-using QC.Exceptions;
 using RALNOZA.WPF.Controls;
-using RALNOZA.WPF.ValueConverters;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -106,10 +104,10 @@ namespace RalnoZa
                 // Old series are cleared before the four new ones are added, otherwise each
                 // refresh would stack more lines.
                 Chart.ClearLines();
-                ChartLine redLine = Chart.AddLine(LineType.BarGraph, QCColor.Red, QCColor.Red, "Red");
-                ChartLine greenLine = Chart.AddLine(LineType.BarGraph, QCColor.Green, QCColor.Green, "Green");
-                ChartLine blueLine = Chart.AddLine(LineType.BarGraph, QCColor.Blue, QCColor.Blue, "Blue");
-                ChartLine lumaLine = Chart.AddLine(LineType.BarGraph, QCColor.Gray, QCColor.Gray, "Luma");
+                ChartLine redLine = Chart.AddLine(LineType.Bar, QCColor.Red, QCColor.Red, "Red", MarkerType.None, 0.0);
+                ChartLine greenLine = Chart.AddLine(LineType.Bar, QCColor.Green, QCColor.Green, "Green", MarkerType.None, 0.0);
+                ChartLine blueLine = Chart.AddLine(LineType.Bar, QCColor.Blue, QCColor.Blue, "Blue", MarkerType.None, 0.0);
+                ChartLine lumaLine = Chart.AddLine(LineType.Bar, QCColor.Gray, QCColor.Gray, "Luma", MarkerType.None, 0.0);
 
 
                 // IsChecked is a nullable bool, hence the explicit comparison with true.

@@ -1,4 +1,3 @@
-using QC.Exceptions;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -59,7 +58,7 @@ namespace RalnoZa
         {
             // Stats-columns markers only change the AWB row, so the full statistics are not
             // recomputed.
-            if (m_imageView.Marker == ImageMarkerType.StatsColumns)
+            if (m_imageView.Marker == ImageMarkerType.AWBStats)
             {
                 UpdateAWBRGBG();
             }
@@ -78,7 +77,7 @@ namespace RalnoZa
             double rg = 0;
             double bg = 0;
             bool haverg = false;
-            if (m_imageView.Marker == ImageMarkerType.StatsColumns && m_imageView.ImageData.AWBDecision != null)
+            if (m_imageView.Marker == ImageMarkerType.AWBStats && m_imageView.ImageData.AWBDecision != null)
             {
                 haverg = m_imageView.ImageData.AWBDecision.GetSelectedRGBG(ref rg, ref bg);
             }

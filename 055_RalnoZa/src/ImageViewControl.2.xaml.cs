@@ -1,4 +1,3 @@
-using GraphMetrics;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -607,7 +606,7 @@ namespace RalnoZa
             }
             else if (m_markerType == ImageMarkerType.Rectangle ||
                      m_markerType == ImageMarkerType.MultiRectangle ||
-                     m_markerType == ImageMarkerType.ROIRectangle ||
+                     m_markerType == ImageMarkerType.ROI ||
                      m_moveAction == MouseMoveAction.CroppingMove)
             {
                 MoveRectangle(imagePoint);
@@ -616,13 +615,13 @@ namespace RalnoZa
             {
                 MovePOI(imagePoint);
             }
-            else if (m_markerType == ImageMarkerType.Partition)
+            else if (m_markerType == ImageMarkerType.RowColumn)
             {
                 MoveRowCol(imagePoint);
             }
             else if (m_markerType == ImageMarkerType.HLine ||
                      m_markerType == ImageMarkerType.VLine ||
-                     m_markerType == ImageMarkerType.PLine)
+                     m_markerType == ImageMarkerType.DiagLine)
             {
                 MoveLine(imagePoint);
             }
@@ -806,9 +805,9 @@ namespace RalnoZa
             int y = (int)(imagePoint.Y - m_movePos.Y);
             bool changed = false;
 
-            // PLine ends move on whichever axis changed; VLine ends move only in X and HLine ends
+            // DiagLine ends move on whichever axis changed; VLine ends move only in X and HLine ends
             // only in Y. m_resizeLineEnd selects the second point.
-            if (m_markerType == ImageMarkerType.VLine || (m_markerType == ImageMarkerType.PLine && x != 0))
+            if (m_markerType == ImageMarkerType.VLine || (m_markerType == ImageMarkerType.DiagLine && x != 0))
             {
                 if (m_resizeLineEnd)
                 {
@@ -822,7 +821,7 @@ namespace RalnoZa
                 }
                 m_movePos = imagePoint;
             }
-            if (m_markerType == ImageMarkerType.HLine || (m_markerType == ImageMarkerType.PLine && y != 0))
+            if (m_markerType == ImageMarkerType.HLine || (m_markerType == ImageMarkerType.DiagLine && y != 0))
             {
                 if (m_resizeLineEnd)
                 {
@@ -894,18 +893,18 @@ namespace RalnoZa
                 }
                 else if (m_markerType == ImageMarkerType.Rectangle ||
                          m_markerType == ImageMarkerType.MultiRectangle ||
-                         m_markerType == ImageMarkerType.ROIRectangle ||
+                         m_markerType == ImageMarkerType.ROI ||
                          m_moveAction == MouseMoveAction.CroppingResize)
                 {
                     ResizeRectangle(imagePoint);
                 }
-                else if (m_markerType == ImageMarkerType.Partition)
+                else if (m_markerType == ImageMarkerType.RowColumn)
                 {
                     ResizeRowCol(imagePoint);
                 }
                 else if (m_markerType == ImageMarkerType.HLine ||
                         m_markerType == ImageMarkerType.VLine ||
-                        m_markerType == ImageMarkerType.PLine)
+                        m_markerType == ImageMarkerType.DiagLine)
                 {
                     ResizeLine(imagePoint);
                 }

@@ -1,9 +1,4 @@
-using ChartControl;
-using ChromatixImage;
-using DockingManager;
-using MetadataViewer;
 using RALNOZA.WPF.Controls;
-using RALNOZA.WPF.Utilities;
 using System;
 using System.IO;
 using System.Reflection;
@@ -13,6 +8,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
+using static RalnoZa.DockingManager;
 
 namespace RalnoZa
 {
@@ -473,7 +469,7 @@ namespace RalnoZa
             m_filePath = null;
             ColorTemperature ct;
             bool useOldFileUnloading;
-            ChromatixImage.ChromatixImage image = ChromatixImage.ChromatixImage.Load("Load image file", m_sensorData, ImageFileFormat.All, false, out ct, out m_filePath, out useOldFileUnloading);
+            ChromatixImage image = ChromatixImage.Load("Load image file", m_sensorData, ImageFileFormat.All, false, out ct, out m_filePath, out useOldFileUnloading);
             // ImageData is assigned even when loading fails, which clears the current image.
             ImageData = image?.First;
             if (image == null)
@@ -1215,9 +1211,7 @@ namespace RalnoZa
                     m_colorCurveHost = new QWindow();
                     m_colorCurveHost.Content = m_colorCurve;
                     m_colorCurveHost.Title = "Color Curve: " + m_imageData.DisplayName;
-                    // The colour-curve window's Closing event uses StatsHost_Closing rather than a
-                    // dedicated handler, so any cleanup of m_colorCurve depends on that handler.
-                    m_colorCurveHost.Closing += StatsHost_Closing;
+                    m_colorCurveHost.Closing += ColorCurveHost_Closing;
                     m_colorCurveHost.Show();
                 }
             }

@@ -1,4 +1,3 @@
-using CameraControl.CameraManager;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,11 +11,7 @@ using RalnoZa;
 using RALNOZA.WPF.Controls;
 using Microsoft.Win32;
 using System.IO;
-using CPPWrapper;
 using System.ComponentModel;
-using Metadata;
-using MetadataViewerControl;
-using IlluminantLib;
 
 namespace RalnoZa
 {
@@ -52,7 +47,7 @@ namespace RalnoZa
                     }
                     else
                     {
-                        Dock.Add("MTF: " + m_imageData.DisplayName, m_mtfTest, true, this, DockingManager.Location.Document, -1, 25);
+                        Dock.Add("MTF: " + m_imageData.DisplayName, m_mtfTest, true, this, DockingManager.Location.Tab, -1, 25);
                     }
                 }
                 else
@@ -94,7 +89,7 @@ namespace RalnoZa
                     }
                     else
                     {
-                        Dock.Add("Statistics: " + m_imageData.DisplayName, m_stats, true, this, DockingManager.Location.Document, -1, 25);
+                        Dock.Add("Statistics: " + m_imageData.DisplayName, m_stats, true, this, DockingManager.Location.Tab, -1, 25);
                     }
                 }
                 else
@@ -639,7 +634,7 @@ namespace RalnoZa
                         m_moveAction = MouseMoveAction.Changing;
                         m_movePos = point;
                     }
-                    else if (m_markerType == ImageMarkerType.AWBSelect)
+                    else if (m_markerType == ImageMarkerType.AWBStats)
                     {
                         if (m_selectionRect != null)
                         {
@@ -725,7 +720,7 @@ namespace RalnoZa
                     AddRectangleMarker(m_movePos, true);
                 }
             }
-            else if (m_moveAction == MouseMoveAction.Selecting && m_markerType == ImageMarkerType.AWBSelect)
+            else if (m_moveAction == MouseMoveAction.Selecting && m_markerType == ImageMarkerType.AWBStats)
             {
                 List<int> indices = new List<int>();
                 var point = GetImagePoint();
@@ -765,7 +760,7 @@ namespace RalnoZa
                                     {
                                         try
                                         {
-                                            if (m_imageData.Metadata.Format == MetadataFormat.AUTOCHROMATIX)
+                                            if (m_imageData.Metadata.Format == MetadataFormat.Spectra)
                                             {
                                                 // For AUTOCHROMATIX metadata the chart column index
                                                 // is scaled by HorizontalOffset. Only multiples map

@@ -9,11 +9,9 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using RalnoZa;
-using CPPWrapper;
-using DockingManager;
 using Microsoft.Win32;
 using RALNOZA.WPF.Controls;
-using WPFUtilities;
+using static RalnoZa.DockingManager;
 
 namespace RalnoZa
 {
@@ -25,9 +23,9 @@ namespace RalnoZa
         private void Chart_PointsSelected(object sender, ChartPoint[] points)
         {
             // Chart selections only show on the grid marker, so the view switches to it first.
-            if (m_markerType != ImageMarkerType.Grid)
+            if (m_markerType != ImageMarkerType.AWBStats)
             {
-                SetMarker(ImageMarkerType.Grid, true);
+                SetMarker(ImageMarkerType.AWBStats, true);
             }
 
             if (m_imageData.AWBDecision.Markers != null)

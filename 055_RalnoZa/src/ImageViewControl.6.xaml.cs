@@ -1,6 +1,4 @@
-using Metadata;
 using Microsoft.Win32;
-using QC;
 using RALNOZA.WPF.Controls;
 using System.Windows;
 using System.Windows.Controls;

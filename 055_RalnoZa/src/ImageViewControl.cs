@@ -15,13 +15,9 @@ namespace RalnoZa
 {
     public partial class ImageViewControl : UserControl, IImageViewer
     {
-        public string FilePath { get; set; }
-
-        public delegate void ImageLoadedEventHandler(object sender, BitmapSource bitmap);
         [Browsable(true)]
         public event ImageLoadedEventHandler ImageLoaded;
 
-        public delegate void ShowPixelStatsEventHandler(object sender, UInt64 timestamp, double x, double y, int index, ref double Y, ref double Cb, ref double Cr, ref double Cb1, ref double Cr1, ref double PB);
         public event ShowPixelStatsEventHandler PixelYuvUpdate;
 
         public event EventHandler MarkersChanging;

@@ -495,11 +495,11 @@ namespace RalnoZa
                 heightOnScreen = 4;
             }
 
-            rect.Stroke = new SolidColorBrush(WPFUtilities.QCColorToMediaColor(new QCColor(lineColor)));
+            rect.Stroke = new SolidColorBrush(WPFUtilities.QCColorToMediaColor((QCColor)lineColor));
             // When filling, the sub colour is used for the fill instead of a second outline.
             if (fill && subColor != NoColor && subOpacity != 0)
             {
-                rect.Fill = new SolidColorBrush(WPFUtilities.QCColorToMediaColor(new QCColor(subColor)));
+                rect.Fill = new SolidColorBrush(WPFUtilities.QCColorToMediaColor((QCColor)subColor));
                 rect.Fill.Opacity = subOpacity;
             }
             else
@@ -791,7 +791,7 @@ namespace RalnoZa
                         }
                     }
                 }
-                else if (m_markerType == ImageMarkerType.ContrastTC)
+                else if (m_markerType == ImageMarkerType.AWBStats)
                 {
                     if (m_imageData.AWBDecision != null && m_imageData.AWBDecision.Markers != null)
                     {

@@ -699,7 +699,7 @@ namespace RalnoZa
                         SharpeningLabel.Content = "Oversharpening " + over.ToString("N4") + "%";
                     }
 
-                    ChartLine mtfLine = Chart.AddLine(LineType.Line, QCColor.QCBlue, QCColor.QCBlue, "MTF", MarkerType.None);
+                    ChartLine mtfLine = Chart.AddLine(LineType.Line, QCColor.QCBlue, QCColor.QCBlue, "MTF", MarkerType.None, 0.0);
 
                     List<PointD> mtfPoints = new List<PointD>();
                     // The plot stops at 1 cycle per pixel, keeping the first point at or beyond
@@ -711,7 +711,7 @@ namespace RalnoZa
                             break;
                     }
 
-                    mtfLine.AddPoints(null, mtfPoints.ToArray());
+                    mtfLine.AddPoints(null, mtfPoints.ToArray(), null, null, false);
 
                     Chart.Refresh();
                 }
