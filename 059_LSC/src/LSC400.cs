@@ -2,7 +2,6 @@ using System;
 
 using RalnoZa;
 using ChromatixFramework;
-using ChromatixControls;
 
 namespace LSC
 {

@@ -1,4 +1,3 @@
-using ChromatixControls;
 using ChromatixFramework;
 using RalnoZa;
 
@@ -25,7 +24,7 @@ namespace LSC
             // Setup View
             string viewName = "LSC";
             string viewFriendlyName = "LSC";
-            ViewType viewType = ViewType.Normal;
+            ViewType viewType = ViewType.Main;
             string displayText = "LSC";
             System.Windows.Media.ImageSource imageSource = null;
             bool independentReload = true;
@@ -38,8 +37,8 @@ namespace LSC
             };
 
             // Calling connector to register this module in Chromatix
-            Setup(ModuleType.ModesAndEffects, moduleName, moduleFriendlyName,
-                ISPBlockID.LSC, ISPBlockFunction.LensShading, ImageDataFormat.Bayer, ImageDataFormat.Bayer,
+            Setup(ModuleType.PipelineExtension, moduleName, moduleFriendlyName,
+                ISPBlockID.LSC, ISPBlockFunction.Rolloff, ImageDataFormat.Bayer, ImageDataFormat.Bayer,
                 false, false, true, model, viewInfo, moduleDescription);
 
             // The module takes in and puts out 14-bit Bayer data. This matches the default bit

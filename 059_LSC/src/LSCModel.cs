@@ -373,7 +373,7 @@ namespace LSC
             }
 
             // Get the BPP value to be stored and convert to 12 BPP for correct processing
-            UInt16 oldbpp = imd.BPP;
+            UInt16 oldbpp = (UInt16)imd.BPP;
             // The image data is converted in place, so every exit after this point has to restore
             // the original depth; the unsupported-pattern branch does so before returning false.
             imd.ConvertToBPP(12);

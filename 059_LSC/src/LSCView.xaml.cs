@@ -557,15 +557,15 @@ namespace LSC
             alscChart.YMax = 2.5;
             alscChart.XMin = -3000;
             alscChart.XMax = 20000;
-            alscChart.YMinType = MinMaxType.UserDefined;
-            alscChart.YMaxType = MinMaxType.UserDefined;
-            alscChart.XMinType = MinMaxType.UserDefined;
-            alscChart.XMaxType = MinMaxType.UserDefined;
+            alscChart.YMinType = MinMaxType.Constant;
+            alscChart.YMaxType = MinMaxType.Constant;
+            alscChart.XMinType = MinMaxType.Constant;
+            alscChart.XMaxType = MinMaxType.Constant;
 
             // 2. Continuous line use to connect 4 points
             m_alscChartLine = alscChart.AddLine(LineType.Straight,
                 QCColors.DarkGray, QCColors.DimGray,
-                null, MarkerType.Big, 0f, null, false);
+                null, MarkerType.Circle, 0f, null, false);
             PointD[] values = new PointD[4];
             values[0] = AdaptiveGainLowPoint;
             values[1] = ThresholdLowlightPoint;
@@ -574,9 +574,9 @@ namespace LSC
             m_alscChartLine.AddPoints("", values, "Y grid", "Grid Gain", false, true);
 
             // 3. Define middle 2 points: Threshold Lowlight & Threshold Highlight
-            ChartLine tmpLine = alscChart.AddLine(LineType.Points,
+            ChartLine tmpLine = alscChart.AddLine(LineType.Scatter,
                 QCColors.DarkGray, QCColors.DimGray,
-                null, MarkerType.Big, 0f, null, false);
+                null, MarkerType.Circle, 0f, null, false);
             // Threshold points can only move horizontally.
             tmpLine.XEditable = true;
             ChartPoint point = tmpLine.AddPoint(m_titleThresholdLowlight, ThresholdLowlightPoint, null, null, false, null, true);
@@ -589,9 +589,9 @@ namespace LSC
             point.ValueChanged += new ChartPoint.ValueChangeEventHandler(ThresholdHighlightPointValue_Changed);
 
             // 4. Define border 2 points: AdaptiveGainLow & AdaptiveGainHigh
-            ChartLine tmpLine2 = alscChart.AddLine(LineType.Points,
+            ChartLine tmpLine2 = alscChart.AddLine(LineType.Scatter,
                 QCColors.DarkGray, QCColors.DimGray,
-                null, MarkerType.Big, 0f, null, false);
+                null, MarkerType.Circle, 0f, null, false);
             // Gain points can only move vertically, so their x stays at 0 and m_thresholdMax.
             tmpLine2.YEditable = true;
             point = tmpLine2.AddPoint(m_titleAdaptiveGainLow, AdaptiveGainLowPoint, null, null, false, null, true);
@@ -746,29 +746,29 @@ namespace LSC
                 // Draw R,GR,GB,B combination curves accroding to model data
                 chart.YMin = 0;
                 chart.YMax = 256;
-                chart.YMinType = MinMaxType.UserDefined;
-                chart.YMaxType = MinMaxType.UserDefined;
+                chart.YMinType = MinMaxType.Constant;
+                chart.YMaxType = MinMaxType.Constant;
                 chart.ClearLines();
                 chart.Zoom100();
 
                 ChartLine lineCurve = chart.AddLine(LineType.Straight,
                     QCColors.PaleVioletRed, QCColors.PaleVioletRed,
-                    "R", MarkerType.Big, 0f, null, false);
+                    "R", MarkerType.Circle, 0f, null, false);
                 lineCurve.AddPoints(null, rChannel, null, null, false, true);
 
                 lineCurve = chart.AddLine(LineType.Straight,
                     QCColors.DarkGray, QCColors.DarkGray,
-                    "GR", MarkerType.Big, 0f, null, false);
+                    "GR", MarkerType.Circle, 0f, null, false);
                 lineCurve.AddPoints(null, grChannel, null, null, false, true);
 
                 lineCurve = chart.AddLine(LineType.Straight,
                     QCColors.DarkSeaGreen, QCColors.DarkSeaGreen,
-                    "GB", MarkerType.Big, 0f, null, false);
+                    "GB", MarkerType.Circle, 0f, null, false);
                 lineCurve.AddPoints(null, gbChannel, null, null, false, true);
 
                 lineCurve = chart.AddLine(LineType.Straight,
                     QCColors.DimGray, QCColors.DimGray,
-                    "B", MarkerType.Big, 0f, null, false);
+                    "B", MarkerType.Circle, 0f, null, false);
                 lineCurve.AddPoints(null, bChannel, null, null, false, true);
             }
             else
@@ -785,22 +785,22 @@ namespace LSC
 
                     ChartLine lineCurve = chart.AddLine(LineType.Straight,
                         QCColors.PaleVioletRed, QCColors.PaleVioletRed,
-                        "R", MarkerType.Big, 0f, null, false);
+                        "R", MarkerType.Circle, 0f, null, false);
                     lineCurve.AddPoints(null, m_model.LSCImageData.R_OutputChartPoints.ToArray(), null, null, false, true);
 
                     lineCurve = chart.AddLine(LineType.Straight,
                         QCColors.DarkGray, QCColors.DarkGray,
-                        "GR", MarkerType.Big, 0f, null, false);
+                        "GR", MarkerType.Circle, 0f, null, false);
                     lineCurve.AddPoints(null, m_model.LSCImageData.GR_OutputChartPoints.ToArray(), null, null, false, true);
 
                     lineCurve = chart.AddLine(LineType.Straight,
                         QCColors.DarkSeaGreen, QCColors.DarkSeaGreen,
-                        "GB", MarkerType.Big, 0f, null, false);
+                        "GB", MarkerType.Circle, 0f, null, false);
                     lineCurve.AddPoints(null, m_model.LSCImageData.GB_OutputChartPoints.ToArray(), null, null, false, true);
 
                     lineCurve = chart.AddLine(LineType.Straight,
                         QCColors.DimGray, QCColors.DimGray,
-                        "B", MarkerType.Big, 0f, null, false);
+                        "B", MarkerType.Circle, 0f, null, false);
                     lineCurve.AddPoints(null, m_model.LSCImageData.B_OutputChartPoints.ToArray(), null, null, false, true);
                 }
             }

@@ -1,8 +1,6 @@
 using System;
 using RalnoZa;
 using LSCCalibrationCPP;
-using LSC344;
-using CMath;
 using RolloffCPP;
 using ChromatixFramework;
 
@@ -366,8 +364,8 @@ namespace LSC
                     {
                         //convert
                         ushort[] r_image, gr_image, gb_image, b_image;
-                        // Splits the Bayer mosaic into four per-channel planes of ChannelCropWidth
-                        // by ChannelCropHeight.
+                        // Splits the Bayer mosaic into four quarter-size per-channel planes; the
+                        // libraries below take the frame's ChannelCropWidth by ChannelCropHeight.
                         if (id.BayerTo4Channels(out r_image, out gr_image, out gb_image, out b_image))
                         {
                             // Workaround to call with wrapper
