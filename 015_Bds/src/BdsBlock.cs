@@ -41,10 +41,10 @@ namespace Bds
             ChromatixModel model = new BdsModel();
 
             // The ViewInfo structures below describe the different Tuning and Live views using the module
-            ViewInfo[] Views = new ViewInfo[] { new ViewInfo(tuningName, tuningVariantName, ViewType.Tuning, tuningImage, tuningVisible, liveVisible, tuningHelp, true) };
+            ViewInfo[] Views = new ViewInfo[] { new ViewInfo(tuningName, tuningVariantName, ViewType.Main, tuningImage, tuningVisible, liveVisible, tuningHelp, true) };
 
             // This call to Setup then causes the base class to instantiate all the required IPEguiModule structures for us
-            Setup(ModuleType.Tuning, ispIQDLLInstance, modelName, ISPBlockID.BDS_ID, ISPBlockFunction.BDS, inFormat, outFormat, false, false, true, model, Views, treePosition);
+            Setup(ModuleType.PipelineExtension, ispIQDLLInstance, modelName, ISPBlockID.Bds, ISPBlockFunction.None, inFormat, outFormat, false, false, true, model, Views, treePosition);
         }
 
         ~BdsBlock()
@@ -94,7 +94,7 @@ namespace Bds
             if (index == 0)
             {
                 view = new BdsView();
-                CallbackMask |= (uint)(CallbackTypes.DATA_SET_CHANGED | CallbackTypes.PARAMETER_CHANGED | CallbackTypes.REGION_CHANGED);
+                CallbackMask |= (uint)(CallbackFlags.SESSION | CallbackFlags.RESTORE_POINT | CallbackFlags.REGION_SELECTED);
             }
             return view;
         }

@@ -13,14 +13,14 @@ namespace BPCBCC
             ChromatixModel model = new BPCBCCModel();
             string viewTabName = "BPCBCC";
             string viewName = "BPCBCC";
-            ViewType viewType = ViewType.ModuleView;
+            ViewType viewType = ViewType.Main;
             string viewShortName = "BPCBCC";
             // The block has exactly one view, so OnGetView only answers index 0.
             ViewInfo[] viewInfo = new ViewInfo[1] {
                 new ViewInfo(viewTabName, viewName, viewType, null,true,false,viewShortName,true)
             };
-            Setup(ModuleType.ModuleISP, categoryGroup, categoryDisplayName,
-                ISPBlockID.ID_BPCBCC, ISPBlockFunction.StatisticsAF, ImageDataFormat.BAYER, ImageDataFormat.BAYER,
+            Setup(ModuleType.PipelineExtension, categoryGroup, categoryDisplayName,
+                ISPBlockID.BPC, ISPBlockFunction.BPC, ImageDataFormat.BAYER, ImageDataFormat.BAYER,
 false, false, true, model, viewInfo, BPCBCCBlockName);
             // Input and output bit depth are the same, so this block does not change the sample
             // width.
@@ -36,7 +36,7 @@ false, false, true, model, viewInfo, BPCBCCBlockName);
             {
                 view = new BadPixelView();
                 // Any index other than 0 returns null and leaves CallbackMask unchanged.
-                CallbackMask = (uint)SessionCallback.OnTriggerSimulationChanged;
+                CallbackMask = (uint)CallbackFlags.SESSION;
             }
             return view;
         }

@@ -7,7 +7,7 @@ namespace CAC
 
     /// <summary>
     /// Registers the module with the framework: an IFE block with Bayer input and output, one
-    /// horizontal view and CACModel as its model.
+    /// main view and CACModel as its model.
     /// </summary>
     public class CACBlock : ISPBlockModule
     {
@@ -34,7 +34,7 @@ namespace CAC
 
             string subModuleName = "CAC";
             string subModuleAlias = "CAC";
-            ViewType vt = ViewType.Horizontal;
+            ViewType vt = ViewType.Main;
             string viewTag = "CAC";
             ImageSource img = null;
             bool bSupportsStroke = true;
@@ -43,14 +43,14 @@ namespace CAC
             ViewInfo[] inf = new ViewInfo[1] { 
                         new ViewInfo( subModuleName, subModuleAlias, vt, img, bSupportsStroke, bEnableStrokeEdit, viewTag, true) };
 
-            Setup(ModuleType.IFE, coreName, name, ChromatixFramework.ISPBlockID.ISP_BLOCK_RS, ISPBlockFunction.Common, ImageDataFormat.Bayer, ImageDataFormat.Bayer,
+            Setup(ModuleType.PipelineExtension, coreName, name, ChromatixFramework.ISPBlockID.CAC, ISPBlockFunction.CAC, ImageDataFormat.Bayer, ImageDataFormat.Bayer,
                                       false, false, true, m, inf, alias);
 
             // Input and output are both 10 bits per sample, so the block keeps the bit depth
             // unchanged.
             InputBpp = 10;
             OutputBpp = 10;
-            YUVOutputLayoutFormat = YCbCrImageReaderInfo.LayoutFormat.UYVY;
+            YUVOutputLayoutFormat = YCbCrImageReaderInfo.LayoutFormat.Interleaved;
         }
 
         ~CACBlock()

@@ -145,7 +145,7 @@ namespace CAC
         /// </summary>
         private void buttonLoadImage_Click(object sender, RoutedEventArgs e)
         {
-            Service.ISP.loadImage(this.Module, ImageFileFormat.Raw, ImageType.Layer, m_model.Data.RegionData.RegionParameter, true, false, true, ImageDataFormat.YUV);
+            m_model.Data.Image = Service.ISP.loadImage(this.Module, ImageFileFormat.Raw, ImageType.Layer, m_model.Data.RegionData.RegionParameter, true, false, true, ImageDataFormat.YUV) ?? m_model.Data.Image;
         }
 
         private void buttonSimulate_Click(object sender, RoutedEventArgs e)

@@ -1,5 +1,6 @@
 using RalnoZa;
 using ChromatixFramework;
+using ChromatixProject = ChromatixFramework.ChromatixProject;
 
 namespace Downscalar
 {
@@ -15,7 +16,7 @@ namespace Downscalar
             string moduleName = "Downscalar";
             string moduleDescription = "Downscalar";
             string moduleCategory = "Downscalar";
-            ViewType buildType = ViewType.Release;
+            ViewType buildType = ViewType.Main;
             string htmlHelp = "Downscalar.html";
 
             System.Windows.Media.ImageSource moduleIcon = null;
@@ -27,9 +28,9 @@ namespace Downscalar
             OutputBpp = 10;
 
             ChromatixModel model = new DownscalarModel();
-            ViewInfo[] views = new ViewInfo[] { new ViewInfo(moduleCategory, moduleName, buildType, moduleIcon, enabled: true, locked: false, htmlFile: htmlHelp, visible: listInSessionCapture) };
+            ViewInfo[] views = new ViewInfo[] { new ViewInfo(moduleCategory, moduleName, buildType, moduleIcon, resizable: true, modal: false, helpTopic: htmlHelp, singleInstance: listInSessionCapture) };
 
-            Setup(ModuleType.ISP, buildName, moduleDescription, (ISPBlockID)11, (ISPBlockFunction)0, inputDataFormat, outputDataFormat, false, false, true,
+            Setup(ModuleType.PipelineExtension, buildName, moduleDescription, (ISPBlockID)11, (ISPBlockFunction)0, inputDataFormat, outputDataFormat, false, false, true,
                 model, views, moduleAcronym);
 
             // The enable parameter drives LumaImgSizeChange through Parameter_ValueChanged.
@@ -76,7 +77,7 @@ namespace Downscalar
                     ChromatixMain.Log("Disabled downscalar.");
                 }
 
-                SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.AlgoConfig);
+                SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.VFE);
                 config.ISPConfig.SetParamValue("ISPConfig.IFE.IFEMNDownScalerFullPath.lumaImgSizeChange", setting.LumaImgSizeChange.ToString());
             }
         }

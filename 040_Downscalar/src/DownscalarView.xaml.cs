@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using ChromatixFramework;
+using ChromatixProject = ChromatixFramework.ChromatixProject;
 using RalnoZa;
 
 namespace Downscalar
@@ -102,7 +103,7 @@ namespace Downscalar
 
         /// <summary>
         /// Every slider handler follows the same three steps: update the project setting, write the
-        /// matching IFEMNDownScalerFullPath key in the AlgoConfig simulator config, then save the
+        /// matching IFEMNDownScalerFullPath key in the IFE (VFE) simulator config, then save the
         /// whole session. The (int) cast drops any fraction.
         /// </summary>
         private void textBoxOutLumaWidth_ValueChanged(object sender, EventArgs e)
@@ -110,7 +111,7 @@ namespace Downscalar
             ChromatixProject.ProjectSettings.ScalarSetting setting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
 
             setting.OutLumaWidth = (int)textBoxOutLumaWidth.Value;
-            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.AlgoConfig);
+            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.VFE);
             config.ISPConfig.SetParamValue("ISPConfig.IFE.IFEMNDownScalerFullPath.OutLumaWidth", setting.OutLumaWidth.ToString());
 
             SaveSession(Service.Session);
@@ -120,7 +121,7 @@ namespace Downscalar
             ChromatixProject.ProjectSettings.ScalarSetting setting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
 
             setting.OutLumaHeight = (int)textBoxOutLumaHeight.Value;
-            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.AlgoConfig);
+            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.VFE);
             config.ISPConfig.SetParamValue("ISPConfig.IFE.IFEMNDownScalerFullPath.OutLumaHeight", setting.OutLumaHeight.ToString());
 
             SaveSession(Service.Session);
@@ -130,7 +131,7 @@ namespace Downscalar
             ChromatixProject.ProjectSettings.ScalarSetting setting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
 
             setting.H_cnt_init = (int)textBoxh_cnt_init.Value;
-            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.AlgoConfig);
+            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.VFE);
             config.ISPConfig.SetParamValue("ISPConfig.IFE.IFEMNDownScalerFullPath.h_cnt_init", setting.H_cnt_init.ToString());
 
             SaveSession(Service.Session);
@@ -140,7 +141,7 @@ namespace Downscalar
             ChromatixProject.ProjectSettings.ScalarSetting setting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
 
             setting.V_cnt_init = (int)textBoxv_cnt_init.Value;
-            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.AlgoConfig);
+            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.VFE);
             config.ISPConfig.SetParamValue("ISPConfig.IFE.IFEMNDownScalerFullPath.v_cnt_init", setting.V_cnt_init.ToString());
 
             SaveSession(Service.Session);
@@ -150,7 +151,7 @@ namespace Downscalar
             ChromatixProject.ProjectSettings.ScalarSetting setting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
 
             setting.Rounding_option_h = (int)textBoxrounding_option_h.Value;
-            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.AlgoConfig);
+            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.VFE);
             config.ISPConfig.SetParamValue("ISPConfig.IFE.IFEMNDownScalerFullPath.rounding_option_h", setting.Rounding_option_h.ToString());
 
             SaveSession(Service.Session);
@@ -160,7 +161,7 @@ namespace Downscalar
             ChromatixProject.ProjectSettings.ScalarSetting setting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
 
             setting.Rounding_option_v = (int)textBoxrounding_option_v.Value;
-            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.AlgoConfig);
+            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.VFE);
             config.ISPConfig.SetParamValue("ISPConfig.IFE.IFEMNDownScalerFullPath.rounding_option_v", setting.Rounding_option_v.ToString());
 
             SaveSession(Service.Session);

@@ -21,7 +21,7 @@ namespace PDPC
             ChromatixModel model = new PDPCModel();
             string viewname = "PDPC";
             string viewdescription = "PDPC";
-            ViewType viewType = ViewType.Core;
+            ViewType viewType = ViewType.Main;
             string filename = "PDPC";
             System.Windows.Media.ImageSource icon = null;
             // Not resolution-specific and not sensor-specific. The last ViewInfo argument turns on
@@ -38,11 +38,11 @@ namespace PDPC
             // Input and output are both Bayer MIPI. The three flags follow the order of their
             // inline labels.
             base.Setup(
-                ModuleType.ISP,
+                ModuleType.PipelineExtension,
                 ModuleName,
                 ModuleDisplayName,
-                ISPBlockID.CHROMATIX_PDPC_ID,
-                ISPBlockFunction.CHROMATIX_FUNCTION_USER,
+                ISPBlockID.PDPC,
+                ISPBlockFunction.None,
                 ImageDataFormat.Bayer_MIPI,
                 ImageDataFormat.Bayer_MIPI,                
                 false,  // DRC Gain
@@ -70,8 +70,8 @@ namespace PDPC
             if (index == 0)
             {
                 view = new PDPCView();
-                // Once the view exists, the block asks only for the Import callback.
-                CallbackMask = (uint)(CallbackMaskFlags.Import);
+                // Once the view exists, the block asks only for the session callback.
+                CallbackMask = (uint)(CallbackFlags.SESSION);
             }
             return view;
         }

@@ -192,7 +192,7 @@ namespace PDPC
             // Old lines are cleared first so switching triggers does not stack curves.
             chartNoiseProfile.ClearLines();
             //Noise Profile
-            chartNoiseProfile.AddLine(LineType.LineLinear, QCColors.Blue, QCColors.Transparent, "Noise Profile", MarkerType.None, 0).AddPoints("Noise Profile", null, m_model.NoiseProfileParameter, null, null,false, 0, true);
+            chartNoiseProfile.AddLine(LineType.Line, QCColors.Blue, QCColors.Transparent, "Noise Profile", MarkerType.None, 0).AddPoints("Noise Profile", null, m_model.NoiseProfileParameter, null, null,false, 0, true);
 
             chartNoiseProfile.Zoom100();
         }
