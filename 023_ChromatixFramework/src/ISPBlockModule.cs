@@ -120,6 +120,22 @@ namespace ChromatixFramework
         }
 
         /// <summary>
+        /// ISP module constructor for a module that gives its whole setup at construction: the
+        /// arguments are those of Setup.
+        /// </summary>
+        protected ISPBlockModule(ModuleType type, string name, string moduleName,
+                                 ISPBlockID blockID, ISPBlockFunction blockFunction,
+                                 ImageDataFormat inputDataFormat, ImageDataFormat outputDataFormat,
+                                 bool useRegions, bool bitChange, bool canDisable,
+                                 ChromatixModel model, ViewInfo[] views, string description = null)
+        {
+            m_InputBpp = 10;
+            m_OutputBpp = 10;
+            Setup(type, name, moduleName, blockID, blockFunction, inputDataFormat, outputDataFormat,
+                  useRegions, bitChange, canDisable, model, views, description);
+        }
+
+        /// <summary>
         /// Setup the ISP module information
         /// </summary>
         protected void Setup(ModuleType type, string name, string moduleName,

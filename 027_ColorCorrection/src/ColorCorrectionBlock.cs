@@ -15,11 +15,11 @@ namespace ColorCorrection
         /// constructor of colorCorrection
         /// </summary>
 		public ColorCorrectionBlock() 
-			:base(ModuleType.ISPColor, 						// ISP color Category
+			:base(ModuleType.PipelineExtension, 						// ISP color Category
                 "CC", 										// Block Shortname
                 "CC", 										// Block Acronym
-                ISPBlockID.ISPBLOCK_COLORCORRECT, 				// BlockID
-                ISPBlockFunction.ISPBLOCK_FUNCTION_COLORCORRECTION,
+                ISPBlockID.CC, 				// BlockID
+                ISPBlockFunction.None,
 				ImageDataFormat.ISPYCbCr, 						// Input image data format . 
                 ImageDataFormat.ISPYCbCr, 						// Output image data format
 				false, 										// Needs to trigger on both luma(1) and bg stats (2)?
@@ -28,7 +28,7 @@ namespace ColorCorrection
 				new ColorCorrectionModel(), 					// Model
 				new ViewInfo[]								// ViewInfo array . ViewInfo first param is default view and second one is Datagrid view
 				{ 										    // We can tune the colorcorrect in region specific view now
-					new ViewInfo("ColorCorrection", "ColorCorrection",					   ViewType.SettingsView, null, true, false, "CC", true)
+					new ViewInfo("ColorCorrection", "ColorCorrection",					   ViewType.Settings, null, true, false, "CC", true)
 				},
                 "Color Correction")							    // this defines the display name as shown in the Plugin manager																
 		{ 
@@ -117,12 +117,8 @@ namespace ColorCorrection
 
 			v = new ColorCorrectionView();
 
-			// The flags are added together rather than OR-ed. This only gives the same mask while
-			// each flag is a distinct bit.
-			this.CallbackMask = (uint)( ChromatixNotifyChangedTypes.ECHOCUSTOM + 	// we need to be called by Sensor 3A Library or ISP 3A Library
-					                    ChromatixNotifyChangedTypes.RECALCULATE +	// we need the GUI to be able to recalc from the Recalculate button!
-                                        ChromatixNotifyChangedTypes.MENU + 
-										ChromatixNotifyChangedTypes.COPY ) ;		// main app needs to know about COPY/PASTE	
+			// The view handles session changes and restore points.
+			this.CallbackMask = CallbackFlags.SESSION | CallbackFlags.RESTORE_POINT;
 			return v;
         }
 	}

@@ -57,7 +57,7 @@ namespace ColorCorrection
                 // Bit depth depends on both the pipeline and the block version. Any pipeline not
                 // listed falls to the message below and keeps the depth set by the block
                 // constructor.
-                if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.VIDEO)
+                if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.Video)
                 {
                     // For VIDEO, versions 1.2 and 1.3 use 14 bits. For SNAPSHOT, only 1.3 does.
                     if((m_Major == 1 && m_Minor == 2) ||
@@ -67,7 +67,7 @@ namespace ColorCorrection
                         colorCorrectBlock.OutputBpp = 14;
                     }
                 }
-                else if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.SNAPSHOT)
+                else if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.Snapshot)
                 {
                     if ((m_Major == 1) && (m_Minor == 3))
                     {
@@ -75,7 +75,7 @@ namespace ColorCorrection
                         colorCorrectBlock.OutputBpp = 14;
                     }
                 }
-                else if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.PREVIEW)
+                else if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.Preview)
                 {
                     if ((m_Major == 1) && (m_Minor == 3))
                     {
@@ -83,7 +83,7 @@ namespace ColorCorrection
                         colorCorrectBlock.OutputBpp = 12;
                     }
                 }
-                else if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.LIVESHOT)
+                else if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.Snapshot)
                 {
                     if ((m_Major == 1) && (m_Minor == 3))
                     {
@@ -247,14 +247,14 @@ namespace ColorCorrection
             ColorCorrectionBlock cc_cblock = this.Module as ColorCorrectionBlock;
             // The gamma tables always come from the PREVIEW pipeline, whatever pipeline this block
             // runs in.
-            ISPBlockModule m_Gamma = cc_cblock.GetISPBlock(ParameterConfig.SelectorGroup.PREVIEW, ISPBlockID.ISPBLOCK_GAMMA);
+            ISPBlockModule m_Gamma = cc_cblock.GetISPBlock(ParameterConfig.SelectorGroup.Preview, ISPBlockID.Gamma);
 
             if (m_Gamma != null)
             {
                 GammaModel gModel = m_Gamma.Model as GammaModel;
 
-                List<RegionData> regions = gModel.Data.RegionDataList;
-                foreach (RegionData regionData in regions)
+                List<Gamma.RegionData> regions = gModel.Data.RegionDataList;
+                foreach (Gamma.RegionData regionData in regions)
                 {
                     if ((regionData != null) && (regionData.RegionIdx == RegionIdx))
                     {
@@ -265,8 +265,8 @@ namespace ColorCorrection
                             (regionData.ParameterBase.GetChannelCount() != 0))
                         {
 
-                            Parameter data = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_RGB_TYPE_G);
-                            if (data == null) data = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_RGB_TYPE_INVALID);
+                            Parameter data = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_G);
+                            if (data == null) data = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_RGB);
                             if (data != null)
                             {
                                 // All three arrays take their length from GetTableCount, not from
@@ -283,8 +283,8 @@ namespace ColorCorrection
                                 MessageBox.Show("failed to get gamma table g.");
                             }
 
-                            data = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_RGB_TYPE_R);
-                            if (data == null) data = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_RGB_TYPE_INVALID);
+                            data = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_R);
+                            if (data == null) data = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_RGB);
                             if (data != null)
                             {
                                 UInt32 count = regionData.ParameterBase.GetTableCount();
@@ -299,8 +299,8 @@ namespace ColorCorrection
                                 MessageBox.Show("failed to get gamma table r.");
                             }
 
-                            data = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_RGB_TYPE_B);
-                            if (data == null) data = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_RGB_TYPE_INVALID);
+                            data = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_B);
+                            if (data == null) data = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_RGB);
                             if (data != null)
                             {
                                 UInt32 count = regionData.ParameterBase.GetTableCount();

@@ -14,6 +14,7 @@ using ChromatixFramework;
 using Gamma;
 
 using SplitButton = RalnoZa.SplitButton;
+using WhiteBalanceGain = ChromatixFramework.WhiteBalanceGain;
 
 namespace ColorCorrection
 {
@@ -571,8 +572,8 @@ namespace ColorCorrection
 
             // get consumer gamma block
             ColorCorrectionBlock cc_Block = m_model.Module as ColorCorrectionBlock;
-            // The gamma region list always comes from the gamma block of the I_20_O_20 pipeline.
-            ISPBlockModule gamma_isp = cc_Block.GetISPBlock(ParameterConfig.SelectorGroup.I_20_O_20, ISPBlockID._20B7_gamma);
+            // The gamma region list always comes from the gamma block of the Preview pipeline, the one GetGammaTable reads.
+            ISPBlockModule gamma_isp = cc_Block.GetISPBlock(ParameterConfig.SelectorGroup.Preview, ISPBlockID.Gamma);
             comboBoxGamma.Items.Clear();
             if (gamma_isp != null)
             {
@@ -1093,8 +1094,8 @@ namespace ColorCorrection
 
             // Only these two pipelines have their simulated output passed through the gamma
             // preview here. Other pipelines run the simulation without showing a result.
-            if (cc_Block.Pipeline == ParameterConfig.SelectorGroup.I_10_O_10 ||
-                cc_Block.Pipeline == ParameterConfig.SelectorGroup.I_20_O_10)
+            if (cc_Block.Pipeline == ParameterConfig.SelectorGroup.Preview ||
+                cc_Block.Pipeline == ParameterConfig.SelectorGroup.Snapshot)
             {
                 ChromatixImage outImage = ProcessImage(imageIn, false);
                 ModuleManager.Instance.ShowImage(null, outImage, ImageMarkerType.Clear, true, true);
@@ -1240,10 +1241,10 @@ namespace ColorCorrection
         {
             // get consumer gamma block
             ColorCorrectionBlock cc_Block = m_model.Module as ColorCorrectionBlock;
-            IChromatixModule gamma_isp = cc_Block.GetISPBlock(ParameterConfig.SelectorGroup.I_20_O_20, ISPBlockID._20B7_gamma);
+            IChromatixModule gamma_isp = cc_Block.GetISPBlock(ParameterConfig.SelectorGroup.Preview, ISPBlockID.Gamma);
             if (gamma_isp != null)
             {
-                // Opens the gamma block's first view. The I_20_O_20 gamma block is the same one
+                // Opens the gamma block's first view. The Preview gamma block is the same one
                 // that supplies the gamma region list.
                 ModuleManager.Instance.ShowView((ChromatixModule)gamma_isp, gamma_isp.Views[0]);
             }

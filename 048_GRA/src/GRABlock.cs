@@ -19,7 +19,7 @@ namespace GRA
 
             string viewType = "GRA";
             string viewKey = "GRA";
-            ViewType interfaceType = ViewType.ParameterViewType_None;
+            ViewType interfaceType = ViewType.Main;
             string helpFile = "GRA";
             ImageSource thumbnailImage = null;
             bool isValid = true;
@@ -28,8 +28,8 @@ namespace GRA
             // A single view entry, so OnGetView serves index 0 only.
             ViewInfo[] views = new ViewInfo[1] { new ViewInfo(viewKey, viewType, interfaceType, thumbnailImage, isValid, isHeader, helpFile, true) };
 
-            Setup(ModuleType.ModuleType_Bayer, key, value,
-                ISPBlockID.ISPBlockID_BayerRolloff, ISPBlockFunction.ISPBlockFunction_Rolloff,
+            Setup(ModuleType.PipelineExtension, key, value,
+                ISPBlockID.GRA, ISPBlockFunction.Rolloff,
                 ImageDataFormat.Bayer, ImageDataFormat.Bayer,
                 false, false, true,
                 model, views, name);
@@ -38,7 +38,7 @@ namespace GRA
             this.InputBpp = 10;
             // InputBpp is also the depth that GRAView converts simulate images to.
             this.OutputBpp = 10;
-            this.YUVOutputLayoutFormat = YCbCrImageReaderInfo.LayoutFormat.YCCRCB;
+            this.YUVOutputLayoutFormat = YCbCrImageReaderInfo.LayoutFormat.Semi_Planar;
         }
         ~GRABlock()
         {}

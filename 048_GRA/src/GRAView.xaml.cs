@@ -119,7 +119,7 @@ namespace GRA
             int yDecimals = -1;
             if (parameter != null)
             {
-                if (ParameterData.ObjectType.INT32 == parameter.Type || ParameterData.ObjectType.UINT32 == parameter.Type)
+                if (ParameterData.ObjectType.Int == parameter.Type || ParameterData.ObjectType.UInt == parameter.Type)
                 {
                     yDecimals = 0;
                 }

@@ -4,16 +4,13 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using RalnoZa;
 using ChromatixFramework;
-using ChromatixMenu;
 using Microsoft.Win32;
-using ToolsCommon;
 using static RalnoZa.ParameterConfig;
 using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Media.TextFormatting;
 using System.Windows.Automation.Peers;
-using static ChromatixFramework.OSService.Service;
 using System.Security.Cryptography;
 
 namespace SCE

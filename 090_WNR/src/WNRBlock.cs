@@ -23,7 +23,7 @@ namespace WNR
             string entryPoint = "WNR";
 
             string viewContext = "WNR";
-            ViewType viewType = ViewType.Normal;
+            ViewType viewType = ViewType.Main;
 
             // Must match block name
             string headerText = "WNR";
@@ -54,11 +54,11 @@ namespace WNR
 
             // The arguments are positional, so their order must follow the Setup signature; the
             // inline notes label each one.
-            Setup(ModuleType.Camif,        // The module type
+            Setup(ModuleType.PipelineExtension, // The module type
                 strExportName,                 // The module name
                 triggersHandled,               // The triggers handled by the module
                 ISPBlockID.WNR,                // Fixed block ID
-                ISPBlockFunction.Postprocess, // The type of chromatix block
+                ISPBlockFunction.None,         // The type of chromatix block
                 inFormat, outFormat,           // The data formats
                 false, false,                  // No ROI, Not linearized
                 true,                          // It supports triggering
@@ -125,10 +125,8 @@ namespace WNR
             if (index == 0)
             {
                 view = new WNRView();
-                // Register for select callback and proc window dirty and patch refresh
-                CallbackMask = (uint)(ISPBlockCallback.SelectionChanged |
-                                      ISPBlockCallback.ProcWindowDirty |
-                                      ISPBlockCallback.PatchRefresh);
+                // Register for session and restore point callbacks
+                CallbackMask = CallbackFlags.SESSION | CallbackFlags.RESTORE_POINT;
             }
             return view;
         }
