@@ -16,9 +16,9 @@ namespace RalnoZa
         /// <summary>
         /// The elapsed time as h:mm:ss.fff.
         /// </summary>
-        public string ElapsedTimeString
+        public string ElapsedTimeString()
         {
-            get { return m_watch.Elapsed.ToString(@"h\:mm\:ss\.fff"); }
+            return m_watch.Elapsed.ToString(@"h\:mm\:ss\.fff");
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Windows.Media;
 namespace BLS
 {
     using ChromatixModel = ChromatixFramework.ChromatixModel;
-    using ChromatixControl = ChromatixFramework.ChromatixControl;
     using ViewInfo = ChromatixFramework.ViewInfo;
     using ViewType = ChromatixFramework.ViewType;
     using ISPBlockID = ChromatixFramework.ISPBlockID;
@@ -50,7 +49,7 @@ namespace BLS
             //
             string viewToolTip = "BLS";
 
-            ViewType viewType = ViewType.XAML;
+            ViewType viewType = ViewType.Main;
 
             //
             // Help url used by this view
@@ -91,7 +90,7 @@ namespace BLS
             };
 
             // The view array given here is what OnGetView's index refers to.
-            base.Setup(ModuleType.XAML, 
+            base.Setup(ModuleType.PipelineExtension, 
                                 displayName,
                                 groupName,
                                 ISPBlockID.BLS,

@@ -1,5 +1,4 @@
 using RalnoZa;
-using ParameterSet;
 
 namespace BLS
 {

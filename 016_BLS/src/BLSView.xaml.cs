@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using RalnoZa;
-using SplitButtonControl;
 
 namespace BLS
 {
@@ -14,7 +13,6 @@ namespace BLS
     using ImageType = RalnoZa.ImageType;
     using ImageMarkerType = RalnoZa.ImageMarkerType;
     using ImageDataFormat = RalnoZa.ImageDataFormat;
-    using DropDownButtonItemSelectedCallback = RalnoZa.DropDownItemSelectedEventHandler;
 
     /// <summary>
     /// Interaction logic for ISPModuleView.xaml
@@ -29,6 +27,10 @@ namespace BLS
         public BLSView()
         {
             InitializeComponent();
+            // The drop-down item always loads and replaces the region's image.
+            ButtoLoadImage.Add("Open Dialog...", null);
+            ButtoLoadImage.ButtonClick += new RoutedEventHandler(ButtoLoadImage_Click);
+            ButtoLoadImage.DropDownItemSelected += new SplitButton.DropDownItemSelectedEventHandler(ButtoLoadImage_Click_DropDownItemSelected);
         }
 
         /// <summary>

@@ -2,10 +2,6 @@ namespace BLS
 {
     using IChromatixService = ChromatixFramework.IChromatixService;
     using IChromatixModule = ChromatixFramework.IChromatixModule;
-    using IChromatixGraphicsService = ChromatixFramework.IChromatixGraphicsService;
-    using IChromatixPlugin = ChromatixFramework.IChromatixPlugin;
-    using ReportEvent = ChromatixFramework.ReportEvent;
-    using ReportEventType = ChromatixFramework.ReportEventType;
 
     /// <summary>
     /// Class the host uses to get this plug-in's module.

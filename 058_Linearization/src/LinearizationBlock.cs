@@ -19,7 +19,7 @@ namespace Linearization
 
             string ViewName = "Linearization";
             string ViewPipelineName = "Linearization";
-            ViewType viewType = ViewType.eMaster;
+            ViewType viewType = ViewType.Main;
             string ViewImageName = "Linearization";
             System.Windows.Media.ImageSource ViewMenuIconImg = null;
             bool ViewDisplay = true;
@@ -30,7 +30,7 @@ namespace Linearization
                 new ViewInfo(ViewName, ViewPipelineName, viewType, ViewMenuIconImg, ViewDisplay, ViewIsCombined, ViewImageName, true)
             };
 
-            Setup(ModuleType.eISP, DatabaseRevisionName, moduleName, ISPBlockID.eLinearization, ISPBlockFunction.eCommon_Special_Effect,
+            Setup(ModuleType.PipelineExtension, DatabaseRevisionName, moduleName, ISPBlockID.Linearization, ISPBlockFunction.None,
                 ImageDataFormat.Undefined, ImageDataFormat.Undefined, false, false, true, model, ViewInfoArray, DatabaseRevisionName);
 
             // The block takes 14 bits in and gives 14 bits out, the same depth

@@ -79,7 +79,7 @@ namespace Linearization
 
             // BLS is looked up in the same pipeline. When GetBLSData yields null, all offset
             // handling is skipped.
-            IChromatixModule BLS = module.GetISPBlock(module.Pipeline, ISPBlockID.eBLS);
+            IChromatixModule BLS = module.GetISPBlock(module.Pipeline, ISPBlockID.BLS);
             m_BLSData = BLSDataBase.GetBLSData(BLS);
         }
 

@@ -7,7 +7,6 @@ namespace Linearization
     using System.Windows.Controls;
     using RalnoZa;
     using ChromatixFramework;
-    using XSDSource;
     using Microsoft.Win32;
 
     public enum COLORS
@@ -181,7 +180,7 @@ namespace Linearization
                     ChromatixFramework.ChromatixMain chromatix = ChromatixMain.Instance;
                     LinearizationBlock lblock = Module as LinearizationBlock;
                     ChromatixFramework.ChromatixProject.PipelineManager pipelineManager = chromatix.GetPipelineManager();
-                    ISPBlockModule blsBlockModule = lblock.GetISPBlock(lblock.Pipeline, ISPBlockID.E_BLK_ID_BLS);
+                    ISPBlockModule blsBlockModule = lblock.GetISPBlock(lblock.Pipeline, ISPBlockID.BLS);
                     Parameter blsparam = pipelineManager.FindBlockParameter(lblock.Pipeline, blsBlockModule);
                     if (null != blsparam)
                     {

@@ -8,7 +8,7 @@ namespace Pedestal
     /// </summary>
     class Pedestal130 : PedestalRegionBase
     {
-        private Pedestal.pedestal_1_3_0.pedestal13_rgn_dataTypeClass m_rgn;
+        private pedestal_1_3_0.pedestal13_rgn_dataTypeClass m_rgn;
 
         public Pedestal130(Parameter p)
         {

@@ -16,14 +16,14 @@ namespace Pedestal
             string module_name = "Pedestal";
             ChromatixModel model = new PedestalModel();
             ViewInfo[] views = {
-                                                 new ViewInfo ( "Pedestal", "Pedestal", ViewType.PARAMETER_EDITOR, null, true, false, "Pedestal.html", true )
+                                                 new ViewInfo ( "Pedestal", "Pedestal", ViewType.Main, null, true, false, "Pedestal.html", true )
                                              };
 
-            base.Setup(ModuleType.ISP_BLOCK,
+            base.Setup(ModuleType.PipelineExtension,
                 menu_name,
                 module_name,
-                ISPBlockID.PEDESTAL,
-                ISPBlockFunction.PEDESTAL,
+                ISPBlockID.Pedestal,
+                ISPBlockFunction.BlackLevel,
                 ImageDataFormat.BAYER_OUTPUT_14BPP,
                 ImageDataFormat.BAYER_OUTPUT_14BPP,
                 false,
@@ -56,7 +56,7 @@ namespace Pedestal
             if (index == 0)
             {
                 view = new PedestalView();
-                CallbackMask = (uint)(CallbackFlags.ENABLE_RESIZE);
+                CallbackMask = (uint)(CallbackFlags.SESSION);
             }
 
             return view;
