@@ -12,18 +12,18 @@ namespace CS
         public CSBlock()
         {
             base.Setup(
-                ModuleType.BayerInlineProcessing_IPE, // module type (bayer / YUV inline / interleave)
+                ModuleType.PipelineExtension, // module type (bayer / YUV inline / interleave)
                 "CS", // unique name for the tuning parameter section name, cannot contain space, same for both face processing and IIR
                 new[] { "cs20_ipe" }, // compatible tuning modes on this block: must be similar with IfeTuningMode under VersionInfo under config.ini
-                ISPBlockID.ISP_BLOCK_CS, // ID associated to this block (binary properties, to identify module to use)
-                ISPBlockFunction.FUNCTION_In_PLACE, // how the block work on the image (bayer filter, bayer to YUV, ...)
+                ISPBlockID.CSMCE, // ID associated to this block (binary properties, to identify module to use)
+                ISPBlockFunction.ChromaSuppression, // how the block work on the image (bayer filter, bayer to YUV, ...)
                 ImageDataFormat.YCbCr_422,
                 ImageDataFormat.YCbCr_422,
                 false,
                 false,
                 true,
                 new CSModel(), // block specific data model
-                new[] { new ViewInfo("CS", "CS", ViewType.Supervisor, null, true, false, "CS", true) }, // list of views that consist this block, default view must be first
+                new[] { new ViewInfo("CS", "CS", ViewType.Main, null, true, false, "CS", true) }, // list of views that consist this block, default view must be first
                 "Chroma Suppression"); // description for the block
             // Both the input and the output of the block are declared at 10 bits per pixel.
             this.InputBpp = 10;

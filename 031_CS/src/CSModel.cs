@@ -1,7 +1,5 @@
 using ChromatixFramework;
 using RalnoZa;
-using RalnoZa.Controls;
-using RalnoZa.Extensions;
 
 namespace CS
 {

@@ -1,7 +1,6 @@
 using System;
 using ChromatixFramework;
 using RalnoZa;
-using RalnoZa.Range.Controls;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;

@@ -19,7 +19,7 @@ namespace CSMCE
             String groupName = "CSMCE";// name of catagory e.g.color, sharpen, saturation
             String fileName = "CSMCE";// name file where parameter of this block saved e.g. color.cs
             String hasId = "CSMCE";// name for block ID
-            ViewType viewType = ViewType.PixelFloat;// image view as PixelFloat
+            ViewType viewType = ViewType.Main;// the block's main view
             String viewInfo = "CSMCE";// name of block in View (i.e. Profile) choose dropdown list
             ImageSource icon = null;
             bool autoExtractModuleRegions = true;// true if trigger point comes from Chromatix
@@ -34,7 +34,7 @@ namespace CSMCE
             ViewInfo[] viewInfoList = new ViewInfo[] { new ViewInfo(baseName, hasId, viewType, icon, autoExtractModuleRegions, bState, viewInfo, true) };
 
             //ISPBlockID.CSMCE/* is defined in ChormatixFramework.*/ 
-            Setup(ModuleType.Sensor, checkListName, groupName, ISPBlockID.CSMCE, ISPBlockFunction.CSMCE, iInput, iOutput, false, false, true, model, viewInfoList, hasId);
+            Setup(ModuleType.PipelineExtension, checkListName, groupName, ISPBlockID.CSMCE, ISPBlockFunction.MCE, iInput, iOutput, false, false, true, model, viewInfoList, hasId);
         }
 
         ~CSMCEBlock()

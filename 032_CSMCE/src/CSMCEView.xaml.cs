@@ -23,6 +23,8 @@ namespace CSMCE
         public override void OnCreate()
         {
             m_model = this.Model as CSMCEModel;
+            ButtonLoadImage.ButtonClick -= new RoutedEventHandler(buttonLoadImage_Click);
+            ButtonLoadImage.ButtonClick += new RoutedEventHandler(buttonLoadImage_Click);
             if (m_model.TriggerParameterRoot != null)
             {
                 TriggerPointsEditor.Parameter = m_model.TriggerParameterRoot;

@@ -112,7 +112,7 @@ namespace sHDR
             sHDRBlock block = (Module as sHDRBlock);
 
             Simulator simulator = ChromatixMain.Instance.GetCurrentProjectScenario().Simulator;
-            ChromatixImage output = block.SetupAndRunSimulation(image);
+            ChromatixImage output = block.SetupAndRunSimulation(image, null);
             if (output != null) Service.ShowImage(block, output, ImageMarkerType.None, true, true);
         }
 

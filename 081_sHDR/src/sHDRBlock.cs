@@ -1,5 +1,6 @@
 using RalnoZa;
 using ChromatixFramework;
+using ChromatixFramework.ChromatixProject;
 using Microsoft.Win32;
 using System;
 using System.IO;

@@ -17,7 +17,7 @@ namespace Tintless
             ChromatixFramework.ChromatixModel oModelDefinition = new TintlessModel();
             string sTitle = "Tintless";
             string sHeading = "Tintless";
-            ViewType eViewType = ViewType.UI_VITALPARAMETERS;
+            ViewType eViewType = ViewType.Main;
             string sHtml = "Tintless.html";
             System.Windows.Media.ImageSource icon = null;
             bool bEnable = true;
@@ -28,7 +28,7 @@ namespace Tintless
             ViewInfo[] viewInfos = new ViewInfo[] {
 				new ViewInfo(sTitle, sHeading, eViewType, icon, bEnable, bSeparateWindow, sHtml, true),
 			};
-            Setup(ModuleType.CHROMATIXMODULE_ISPBLOCK, sName, sShortName, ISPBlockID.ISP_BLOCK_TINTLESS, ISPBlockFunction.ISP_BLOCK_FUNCTION_RIGHT_WB, ImageDataFormat.ISP_DATA_FORMAT_BAYER, ImageDataFormat.ISP_DATA_FORMAT_BAYER, false, false, true, oModelDefinition, viewInfos, sResourceFilePath);
+            Setup(ModuleType.PipelineExtension, sName, sShortName, ISPBlockID.Tintless, ISPBlockFunction.AWB, ImageDataFormat.ISP_DATA_FORMAT_BAYER, ImageDataFormat.ISP_DATA_FORMAT_BAYER, false, false, true, oModelDefinition, viewInfos, sResourceFilePath);
         }
         ~TintlessBlock()
         {
@@ -44,7 +44,7 @@ namespace Tintless
             if (index == 0)
             {
                 view = new TintlessView();
-                CallbackMask = (uint)EventCallbackFlags.ISP_MODULE_CALLBACKMASK_PARAMADDED;
+                CallbackMask = CallbackFlags.SESSION;
             }
             return view;
         }
