@@ -10,16 +10,16 @@ namespace _2DLut
     {
         public _2DLutBlock()
         {
-            var type = ModuleType.Front;
+            var type = ModuleType.PipelineExtension;
             var name = "TDL";
             var firmwares = new string[] { "tdl10" };
-            var id = ISPBlockID.TDL;
-            var function = ISPBlockFunction.NotAssigned;
+            var id = ISPBlockID._2DLut;
+            var function = ISPBlockFunction.None;
             var format = ImageDataFormat.Y8;
             string guid = "TDL";
             string colorSpace = "TDL";
             string name2D = "TDL";
-            ViewType type2D = ViewType.Default;
+            ViewType type2D = ViewType.Main;
             string name3D = "TDL";
             ImageSource icon3D = null;
             bool hasRawView = true;

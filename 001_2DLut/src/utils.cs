@@ -3,7 +3,6 @@ using RalnoZa;
 using System.Windows;
 using System.Windows.Controls;
 using ChromatixFramework;
-using ParameterControls;
 
 namespace _2DLut
 {

@@ -6,7 +6,6 @@ using Microsoft.Win32;
 
 using RalnoZa;
 using ChromatixFramework;
-using MultiRegionInterpolation;
 
 namespace Gamma
 {
@@ -396,7 +395,7 @@ namespace Gamma
 
             string header = "Gamma";
 			string groupName = "Gamma";
-			ViewType viewType = ViewType.TwoD;
+			ViewType viewType = ViewType.Main;
             string description = "Gamma";
             System.Windows.Media.ImageSource bmp = null;
             bool embeddedView = true;
@@ -406,13 +405,13 @@ namespace Gamma
 			{ 
 				new ViewInfo(header, groupName, viewType, bmp, embeddedView, dualView, description, true),
 			};
-            Setup( ModuleType.ModuleType_ISP,
+            Setup( ModuleType.PipelineExtension,
                     // ModuleName;
                     name, uiDisplayName,
                     // BlockID;
-                    ISPBlockID.ISPBlockID_Gamma,
+                    ISPBlockID.Gamma,
                     // ISPBlockFunction;
-                    ISPBlockFunction.ISPBlockFunction_Color,
+                    ISPBlockFunction.Gamma,
                     // InputDataFormat;
                     ImageDataFormat.Bayer,
                     // OutputDataFormat;

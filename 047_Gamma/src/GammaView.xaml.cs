@@ -293,10 +293,10 @@ namespace Gamma
                 m_splineRGB = null;
             }
 
-            m_pCurveR = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_R);
-            m_pCurveG = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_G);
-            m_pCurveB = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_B);
-            m_pCurveRGB = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_RGB);
+            m_pCurveR = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_R);
+            m_pCurveG = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_G);
+            m_pCurveB = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_B);
+            m_pCurveRGB = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_RGB);
 
             // A present RGB table switches the view to RGB-only mode and takes precedence over the
             // per-channel tables.
@@ -314,7 +314,7 @@ namespace Gamma
                 {
                     checkboxR.IsEnabled = true;
                     checkboxR.IsChecked = true;
-                    m_splineR = ChartQCGuideline.AddLine(LineType.SplineLeft, QCColors.LightPink, QCColors.LightPink, "R");
+                    m_splineR = ChartQCGuideline.AddLine(LineType.Curve, QCColors.LightPink, QCColors.LightPink, "R", MarkerType.Circle, 2);
                     m_splineR.XEditable = false;
                     m_splineR.YEditable = true;
 					// Integer tables show zero decimals, and other types get -1. When several
@@ -347,7 +347,7 @@ namespace Gamma
                 {
                     checkboxG.IsEnabled = true;
                     checkboxG.IsChecked = true;
-                    m_splineG = ChartQCGuideline.AddLine(LineType.SplineLeft, QCColors.Green, QCColors.Green, "G");
+                    m_splineG = ChartQCGuideline.AddLine(LineType.Curve, QCColors.Green, QCColors.Green, "G", MarkerType.Circle, 2);
                     m_splineG.XEditable = false;
                     m_splineG.YEditable = true;
 					ChartQCGuideline.YDecimals = YDecimals(m_pCurveG);
@@ -376,7 +376,7 @@ namespace Gamma
                 {
                     checkboxB.IsEnabled = true;
                     checkboxB.IsChecked = true;
-                    m_splineB = ChartQCGuideline.AddLine(LineType.SplineLeft, QCColors.Blue, QCColors.Blue, "B");
+                    m_splineB = ChartQCGuideline.AddLine(LineType.Curve, QCColors.Blue, QCColors.Blue, "B", MarkerType.Circle, 2);
                     m_splineB.XEditable = false;
                     m_splineB.YEditable = true;
 					ChartQCGuideline.YDecimals = YDecimals(m_pCurveB);
@@ -410,7 +410,7 @@ namespace Gamma
 
                 if (m_pCurveRGB != null && m_pCurveRGB.IsArray)
                 {
-                    m_splineRGB = ChartQCGuideline.AddLine(LineType.SplineLeft, QCColors.Maroon, QCColors.Maroon, "RGB");
+                    m_splineRGB = ChartQCGuideline.AddLine(LineType.Curve, QCColors.Maroon, QCColors.Maroon, "RGB", MarkerType.Circle, 2);
                     m_splineRGB.XEditable = false;
                     m_splineRGB.YEditable = true;
 					ChartQCGuideline.YDecimals = YDecimals(m_pCurveRGB);
@@ -439,7 +439,7 @@ namespace Gamma
 			int decimals = -1;
 			if (parameter != null)
 			{
-				if (ParameterData.ObjectType.ULONG == parameter.Type || ParameterData.ObjectType.UINT == parameter.Type)
+				if (ParameterData.ObjectType.ULong == parameter.Type || ParameterData.ObjectType.UInt == parameter.Type)
 				{
 					decimals = 0;
 				}
@@ -553,25 +553,25 @@ namespace Gamma
             // then the chart is replotted once.
             Parameter gammaTable = null;
 
-            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_R);
+            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_R);
             if (gammaTable != null)
             {
                 GetGammaCurve(gammaTable, m_model.Data.RegionData.Gamma_Selected, 0);
             }
 
-            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_G);
+            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_G);
             if (gammaTable != null)
             {
                 GetGammaCurve(gammaTable, m_model.Data.RegionData.Gamma_Selected, 1);
             }
 
-            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_B);
+            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_B);
             if (gammaTable != null)
             {
                 GetGammaCurve(gammaTable, m_model.Data.RegionData.Gamma_Selected, 2);
             }
 
-            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_RGB);
+            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_RGB);
             if (gammaTable != null)
             {
                 GetGammaCurve(gammaTable, m_model.Data.RegionData.Gamma_Selected, 3);
@@ -591,7 +591,7 @@ namespace Gamma
 
             // Each channel that has a table gets its own dialog, in the order R, G, B, RGB. The
             // chart is replotted once at the end.
-            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_R);
+            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_R);
             if (gammaTable != null)
             {
                 openFileDialog.Title = "Please select gamma R channel data to import.";
@@ -601,7 +601,7 @@ namespace Gamma
                 }
             }
 
-            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_G);
+            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_G);
             if (gammaTable != null)
             {
                 openFileDialog.Title = "Please select gamma G channel data to import.";
@@ -614,7 +614,7 @@ namespace Gamma
                 }
             }
 
-            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_B);
+            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_B);
             if (gammaTable != null)
             {
                 openFileDialog.Title = "Please select gamma B channel data to import.";
@@ -625,7 +625,7 @@ namespace Gamma
                 }
             }
 
-            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_RGB);
+            gammaTable = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_RGB);
             if (gammaTable != null)
             {
                 openFileDialog.Title = "Please select gamma RGB channel data to import.";
@@ -673,19 +673,19 @@ namespace Gamma
 
                 if (channelType == 0)
                 {
-                    defaultValue = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_R).Default;
+                    defaultValue = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_R).Default;
                 }
                 else if (channelType == 1)
                 {
-                    defaultValue = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_G).Default;
+                    defaultValue = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_G).Default;
                 }
                 else if (channelType == 2)
                 {
-                    defaultValue = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_B).Default;
+                    defaultValue = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_B).Default;
                 }
                 else if (channelType == 3)
                 {
-                    defaultValue = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_RGB).Default;
+                    defaultValue = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_RGB).Default;
                 }
                 else
                 {
@@ -715,12 +715,15 @@ namespace Gamma
             {
                 if (m_gammacurve != null && gammaTable != null)
                 {
-                    // The loop length comes from the curve's DataSize, not the table's Count.
-                    for (int i = 0; i < m_gammacurve.DataSize; ++i)
+                    // The curve (257 entries) is resampled to the table's own Count, so the
+                    // 65-entry gamma16 table gets the whole curve too.
+                    int[] table = new int[gammaTable.Count];
+                    gammaCurve.MakeGammaTable(m_gammacurve.DataR, table);
+                    for (int i = 0; i < table.Length; ++i)
                     {
                         // Every channel receives DataR of the generated curve, so R, G, B and RGB
                         // end up with identical tables for HDR10 and HLG.
-                        gammaTable[i].Value = Convert.ToInt32(m_gammacurve.DataR[i]);
+                        gammaTable[i].Value = Convert.ToInt32(table[i]);
                     }
                 }
                 else
@@ -806,10 +809,10 @@ namespace Gamma
 
                 // A channel without a table is skipped inside ExportGammaTable, so fewer than four
                 // files may be created.
-                ExportGammaTable(tempPath + "_R" + tempExt, ispglobalelements.channel_rgb_typeEnum.CHANNEL_R);
-                ExportGammaTable(tempPath + "_G" + tempExt, ispglobalelements.channel_rgb_typeEnum.CHANNEL_G);
-                ExportGammaTable(tempPath + "_B" + tempExt, ispglobalelements.channel_rgb_typeEnum.CHANNEL_B);
-                ExportGammaTable(tempPath + "_RGB" + tempExt, ispglobalelements.channel_rgb_typeEnum.CHANNEL_RGB);
+                ExportGammaTable(tempPath + "_R" + tempExt, ispglobalelements.channel_rgb_typeEnum.channel_R);
+                ExportGammaTable(tempPath + "_G" + tempExt, ispglobalelements.channel_rgb_typeEnum.channel_G);
+                ExportGammaTable(tempPath + "_B" + tempExt, ispglobalelements.channel_rgb_typeEnum.channel_B);
+                ExportGammaTable(tempPath + "_RGB" + tempExt, ispglobalelements.channel_rgb_typeEnum.channel_RGB);
             }
         }
 
@@ -1193,9 +1196,9 @@ namespace Gamma
         /// </summary>
         private void SyncLines(string line)
         {
-            Parameter gammaR = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_R);
-            Parameter gammaG = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_G);
-            Parameter gammaB = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.CHANNEL_B);
+            Parameter gammaR = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_R);
+            Parameter gammaG = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_G);
+            Parameter gammaB = m_model.Data.RegionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_B);
 
             if (line == "RB" && gammaR != null)
             {

@@ -31,7 +31,7 @@ namespace ModuleUtils
         {
             bool rvalue = false;
 
-            ISPBlockModule gammaBlock = m_ModuleUtilsBlock.GetISPBlock(myModule, ISPBlockID.GammaID);
+            ISPBlockModule gammaBlock = m_ModuleUtilsBlock.GetISPBlock(myModule, ISPBlockID.Gamma);
             if (gammaBlock != null)
             {
                 GammaModel model = gammaBlock.Model as GammaModel;
@@ -46,11 +46,11 @@ namespace ModuleUtils
                     {
                         if (regionData.ParameterBase.GetChannelCount() > 0)
                         {
-                            Parameter t = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.Green);
+                            Parameter t = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_G);
                             // A parameter with a single shared table has no per-channel entry, so
                             // the All table stands in for each colour.
                             if (t == null)
-                                t = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.All);
+                                t = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_RGB);
 
                             if (t != null)
                             {
@@ -66,9 +66,9 @@ namespace ModuleUtils
                                 MessageBox.Show("failed to get gamma table g.");
                             }
 
-                            t = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.Red);
+                            t = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_R);
                             if (t == null)
-                                t = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.All);
+                                t = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_RGB);
 
                             if (t != null)
                             {
@@ -83,9 +83,9 @@ namespace ModuleUtils
                                 MessageBox.Show("failed to get gamma table r.");
                             }
 
-                            t = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.Blue);
+                            t = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_B);
                             if (t == null)
-                                t = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.All);
+                                t = regionData.ParameterBase.GetTable(ispglobalelements.channel_rgb_typeEnum.channel_RGB);
 
                             if (t != null)
                             {
@@ -118,7 +118,7 @@ namespace ModuleUtils
         {
             bool rvalue = false;
 
-            ISPBlockModule ccmBlock = m_ModuleUtilsBlock.GetISPBlock(myModule, ISPBlockID.ColorCorrectionID);
+            ISPBlockModule ccmBlock = m_ModuleUtilsBlock.GetISPBlock(myModule, ISPBlockID.CC);
             if (ccmBlock != null)
             {
                 ColorCorrectionModel model = ccmBlock.Model as ColorCorrectionModel;
@@ -129,15 +129,15 @@ namespace ModuleUtils
                 {
                     // Each value passes through float before being stored as double, so precision
                     // beyond float is lost.
-                    ccm[0, 0] = (float)rd.Region.GetCCMParameter(0).Value;
-                    ccm[0, 1] = (float)rd.Region.GetCCMParameter(1).Value;
-                    ccm[0, 2] = (float)rd.Region.GetCCMParameter(2).Value;
-                    ccm[1, 0] = (float)rd.Region.GetCCMParameter(3).Value;
-                    ccm[1, 1] = (float)rd.Region.GetCCMParameter(4).Value;
-                    ccm[1, 2] = (float)rd.Region.GetCCMParameter(5).Value;
-                    ccm[2, 0] = (float)rd.Region.GetCCMParameter(6).Value;
-                    ccm[2, 1] = (float)rd.Region.GetCCMParameter(7).Value;
-                    ccm[2, 2] = (float)rd.Region.GetCCMParameter(8).Value;
+                    ccm[0, 0] = (float)rd.ParameterBase.GetCCMParameter(0).Value;
+                    ccm[0, 1] = (float)rd.ParameterBase.GetCCMParameter(1).Value;
+                    ccm[0, 2] = (float)rd.ParameterBase.GetCCMParameter(2).Value;
+                    ccm[1, 0] = (float)rd.ParameterBase.GetCCMParameter(3).Value;
+                    ccm[1, 1] = (float)rd.ParameterBase.GetCCMParameter(4).Value;
+                    ccm[1, 2] = (float)rd.ParameterBase.GetCCMParameter(5).Value;
+                    ccm[2, 0] = (float)rd.ParameterBase.GetCCMParameter(6).Value;
+                    ccm[2, 1] = (float)rd.ParameterBase.GetCCMParameter(7).Value;
+                    ccm[2, 2] = (float)rd.ParameterBase.GetCCMParameter(8).Value;
 
                     rvalue = true;
                 }
@@ -153,7 +153,7 @@ namespace ModuleUtils
         {
             bool rvalue = false;
 
-            ISPBlockModule ccmBlock = m_ModuleUtilsBlock.GetISPBlock(myModule, ISPBlockID.ColorCorrectionID);
+            ISPBlockModule ccmBlock = m_ModuleUtilsBlock.GetISPBlock(myModule, ISPBlockID.CC);
             if (ccmBlock != null)
             {
                 ColorCorrectionModel model = ccmBlock.Model as ColorCorrectionModel;
@@ -162,15 +162,15 @@ namespace ModuleUtils
 
                 if (rd != null)
                 {
-                    ccm[0,0] = (float)rd.Region.GetCCMParameter(0).Value;
-                    ccm[0, 1] = (float)rd.Region.GetCCMParameter(1).Value;
-                    ccm[0, 2] = (float)rd.Region.GetCCMParameter(2).Value;
-                    ccm[1, 0] = (float)rd.Region.GetCCMParameter(3).Value;
-                    ccm[1, 1] = (float)rd.Region.GetCCMParameter(4).Value;
-                    ccm[1, 2] = (float)rd.Region.GetCCMParameter(5).Value;
-                    ccm[2, 0] = (float)rd.Region.GetCCMParameter(6).Value;
-                    ccm[2, 1] = (float)rd.Region.GetCCMParameter(7).Value;
-                    ccm[2, 2] = (float)rd.Region.GetCCMParameter(8).Value;
+                    ccm[0,0] = (float)rd.ParameterBase.GetCCMParameter(0).Value;
+                    ccm[0, 1] = (float)rd.ParameterBase.GetCCMParameter(1).Value;
+                    ccm[0, 2] = (float)rd.ParameterBase.GetCCMParameter(2).Value;
+                    ccm[1, 0] = (float)rd.ParameterBase.GetCCMParameter(3).Value;
+                    ccm[1, 1] = (float)rd.ParameterBase.GetCCMParameter(4).Value;
+                    ccm[1, 2] = (float)rd.ParameterBase.GetCCMParameter(5).Value;
+                    ccm[2, 0] = (float)rd.ParameterBase.GetCCMParameter(6).Value;
+                    ccm[2, 1] = (float)rd.ParameterBase.GetCCMParameter(7).Value;
+                    ccm[2, 2] = (float)rd.ParameterBase.GetCCMParameter(8).Value;
 
                     rvalue = true;
                 }
@@ -185,7 +185,7 @@ namespace ModuleUtils
         /// </summary>
         public int GetGammaRegionID(ISPBlockModule myModule, Illum cct)
         {
-            ISPBlockModule ccmBlock = m_ModuleUtilsBlock.GetISPBlock(myModule, ISPBlockID.ColorCorrectionID);
+            ISPBlockModule ccmBlock = m_ModuleUtilsBlock.GetISPBlock(myModule, ISPBlockID.CC);
             if (ccmBlock != null)
             {
                 ColorCorrectionModel model = ccmBlock.Model as ColorCorrectionModel;

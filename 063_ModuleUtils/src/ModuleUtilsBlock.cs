@@ -21,7 +21,7 @@ namespace ModuleUtils
 
             string category = "ModuleUtils";
             string description = "ModuleUtils";
-            ISPBlockID blockID = ISPBlockID.UtilID;
+            ISPBlockID blockID = ISPBlockID.ModuleUtils;
             //Image format info
             ImageDataFormat blockInputImageFormatType = ImageDataFormat.RawBayer;
             ImageDataFormat blockOutputImageFormatType = ImageDataFormat.RawBayer;
@@ -36,7 +36,7 @@ namespace ModuleUtils
 
 
             // The fifth flag is passed as a literal false.
-            Setup(ModuleType.AlgoXML, category, description, blockID, ISPBlockFunction.Transform, blockInputImageFormatType, blockOutputImageFormatType, hasRegister, false, applyRGBGain, model, viewInfoArray, defaultStartFile);
+            Setup(ModuleType.PipelineExtension, category, description, blockID, ISPBlockFunction.None, blockInputImageFormatType, blockOutputImageFormatType, hasRegister, false, applyRGBGain, model, viewInfoArray, defaultStartFile);
 
         }
 

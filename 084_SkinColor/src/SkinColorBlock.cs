@@ -28,7 +28,7 @@ public class SkinColorBlock : ISPBlockModule
         // setup the primary views used in the Main GUI
         string ComboBoxEntryText = "SkinColor";
         string HTMLFileName      = "SkinColor";
-        ViewType ViewType = ViewType.Combined;             
+        ViewType ViewType = ViewType.Main;             
         string html_filename = "SkinColor.html"; // or "null" if one is not required for this module 
         System.Windows.Media.ImageSource IconImage = null; // could be "null"
         bool IsEnabled  = true;
@@ -41,11 +41,11 @@ public class SkinColorBlock : ISPBlockModule
         };
 
         // finally we setup
-        base.Setup(ModuleType.BLACK_WHITE,
+        base.Setup(ModuleType.PipelineExtension,
                    Name, 
                    ToolTip,
-                   ISPBlockID.AWBA,
-                   ISPBlockFunction.PRE_BLUR,
+                   ISPBlockID.SkinColor,
+                   ISPBlockFunction.None,
                    ImageDataFormat.Bayer_BGGR,  // input format
                    ImageDataFormat.Bayer_BGGR,  // output format
                    NeedsChainedData,
@@ -72,7 +72,7 @@ public class SkinColorBlock : ISPBlockModule
             view = new SkinColorView();
             
             // Set the Callback Masks Accordingly 
-            CallbackMask = (uint)MasterCallbackMask.TriggerArrayCountChanged;
+            CallbackMask = CallbackFlags.SESSION;
 
         }
 

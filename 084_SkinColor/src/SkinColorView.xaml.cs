@@ -95,7 +95,7 @@ public partial class  SkinColorView : ChromatixView
             try
             {
                 // Get the list of modules which match the ModuleType.WHITE_BALANCE
-                IChromatixModule[] modules = modManager.GetModules(ModuleType.WHITE_BALANCE, true);
+                IChromatixModule[] modules = modManager.GetModules(ModuleType.PipelineExtension, true);
                 // Array.Find gives null when no name matches, and "as" gives null when the type
                 // differs.
                 IChromatixModule module = Array.Find(modules, x => x.ModuleName == "ModuleUtils");
@@ -169,28 +169,28 @@ public partial class  SkinColorView : ChromatixView
     private void LoadImageA_Click(object sender, RoutedEventArgs e)
     {
         // A null result, meaning nothing was loaded, still overwrites the previously loaded image.
-        m_imageA = Service.ISP.loadImage(Module, ImageFileFormat.Raw10, ImageType.AwbMacbethLEDA, null);
+        m_imageA = Service.ISP.loadImage(Module, ImageFileFormat.Raw10, ImageType.AwbMacbethLEDA, null, true);
         if (m_imageA != null)
         {
-            Service.ShowImage(Module, m_imageA, ImageMarkerType.Default, show: true);
+            Service.ShowImage(Module, m_imageA, ImageMarkerType.Default, popup: true);
         }
     }
 
     private void LoadImageD65_Click(object sender, RoutedEventArgs e)
     {
-        m_imageD65 = Service.ISP.loadImage(Module, ImageFileFormat.Raw10, ImageType.AwbMacbethLEDA, null);
+        m_imageD65 = Service.ISP.loadImage(Module, ImageFileFormat.Raw10, ImageType.AwbMacbethLEDA, null, true);
         if (m_imageD65 != null)
         {
-            Service.ShowImage(Module, m_imageD65, ImageMarkerType.Default, show: true);
+            Service.ShowImage(Module, m_imageD65, ImageMarkerType.Default, popup: true);
         }
     }
 
     private void LoadImageTL84_Click(object sender, RoutedEventArgs e)
     {
-        m_imageTL84 = Service.ISP.loadImage(Module, ImageFileFormat.Raw10, ImageType.AwbMacbethLEDA, null);
+        m_imageTL84 = Service.ISP.loadImage(Module, ImageFileFormat.Raw10, ImageType.AwbMacbethLEDA, null, true);
         if (m_imageTL84 != null)
         {
-            Service.ShowImage(Module, m_imageTL84, ImageMarkerType.Default, show: true);
+            Service.ShowImage(Module, m_imageTL84, ImageMarkerType.Default, popup: true);
         }
     }
 
