@@ -1,4 +1,3 @@
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -272,7 +271,7 @@ namespace ChromatixFrameworkIPE
 
         public virtual void PostInit() { }
 
-        public void Save(bool saveScenario)
+        public void Save(bool saveScenario = false)
         {
             if (saveScenario)
             {
@@ -599,8 +598,8 @@ namespace ChromatixFrameworkIPE
                 return $"Wrong Image size. Height={rgbImg.Height}, Width={rgbImg.Width}";
             }
 
-            if ((info.PixelLayoutFormat != comm.YCbCrImageReaderInfo.LayoutFormat.YYUV &&
-                 info.PixelLayoutFormat != comm.YCbCrImageReaderInfo.LayoutFormat.YUVFAMR))
+            if ((info.PixelLayoutFormat != comm.YCbCrImageReaderInfo.LayoutFormat.Planar &&
+                 info.PixelLayoutFormat != comm.YCbCrImageReaderInfo.LayoutFormat.Semi_Planar))
             {
                 return $"LayoutFormat not supported. LayoutFormat={info.PixelLayoutFormat}";
             }
@@ -693,7 +692,7 @@ namespace ChromatixFrameworkIPE
             // Save to file
             using (BinaryWriter bw = new BinaryWriter(File.Open(yuvPath, FileMode.Create)))
             {
-                if (info.PixelLayoutFormat == comm.YCbCrImageReaderInfo.LayoutFormat.YYUV)
+                if (info.PixelLayoutFormat == comm.YCbCrImageReaderInfo.LayoutFormat.Planar)
                 {
                     for (int i = 0; i < yuvSize; i++)
                     {
@@ -708,7 +707,7 @@ namespace ChromatixFrameworkIPE
                         bw.Write(v16[i]);
                     }
                 }
-                else if (info.PixelLayoutFormat == comm.YCbCrImageReaderInfo.LayoutFormat.YUVFAMR)
+                else if (info.PixelLayoutFormat == comm.YCbCrImageReaderInfo.LayoutFormat.Semi_Planar)
                 {
                     for (int i = 0; i < yuvSize; i++)
                     {
@@ -724,7 +723,7 @@ namespace ChromatixFrameworkIPE
             return res;
         }
 
-        protected comm.ChromatixYuvImage ReadImage(string file, bool isSingleFile, DirectoryInfo targetFolder, out ProcessedResultsFile result, bool usePps)
+        protected comm.ChromatixYuvImage ReadImage(string file, bool isSingleFile, DirectoryInfo targetFolder, out ProcessedResultsFile result, bool usePps = false)
         {
             var info = GetInfo();
             var imgFormat = comm.ChromatixImage.GetFileFormat(file);
@@ -844,12 +843,12 @@ namespace ChromatixFrameworkIPE
             dlg.Multiselect = true;
             if (dlg.ShowDialog() == true)
             {
-                CommonOpenFileDialog folderDialog = new CommonOpenFileDialog() { IsFolderPicker = true, Title = "Select Planar output folder" };
-                if (folderDialog.ShowDialog() == CommonFileDialogResult.Ok)
+                var folderDialog = new System.Windows.Forms.FolderBrowserDialog() { Description = "Select Planar output folder" };
+                if (folderDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     foreach (var file in dlg.FileNames)
                     {
-                        GetInfo().TP10ToPlaner(new FileInfo(file), new DirectoryInfo(folderDialog.FileName));
+                        GetInfo().TP10ToPlaner(new FileInfo(file), new DirectoryInfo(folderDialog.SelectedPath));
                     }
                 }
             }
@@ -887,8 +886,8 @@ namespace ChromatixFrameworkIPE
             simIO.SimInstance.Load(false);
             simIO.SimInstance.Verify(IspCore);
             simIO.SimInstance.Isp.Common_0_TopCfg_1_TotalFrameNumber.Value = simIO.NumOfFrames;
-            // The stream format is 0 for YYUV and 2 for any other layout.
-            simIO.SimInstance.Stream.yuvFormatType.Value = simIO.Info.PixelLayoutFormat == comm.YCbCrImageReaderInfo.LayoutFormat.YYUV ? 0 : 2;
+            // The stream format is 0 for planar (YYUV) and 2 for any other layout.
+            simIO.SimInstance.Stream.yuvFormatType.Value = simIO.Info.PixelLayoutFormat == comm.YCbCrImageReaderInfo.LayoutFormat.Planar ? 0 : 2;
             simIO.SimInstance.Save();
         }
         public virtual void XmlsDefaultsUpdate(SimulatorIO simIO)
@@ -924,7 +923,7 @@ namespace ChromatixFrameworkIPE
                 OutputPrefix = io.OutputPrefix;
             }
             // The model backup is restored after the simulator run, before results are read.
-            IspCore.RestoreBackup(null);
+            IspCore.RestoreBackup();
             // Scaling info
             if (IspCore.IsMf && IspCore.Configuration.HasPreScale)
             {

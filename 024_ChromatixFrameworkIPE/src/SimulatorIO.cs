@@ -6,6 +6,7 @@ using System.Xml.Linq;
 using RalnoZa;
 using ChromatixFramework;
 using ChromatixFramework.ChromatixProject;
+using ChromatixProject = ChromatixFramework.ChromatixProject;
 using ChromatixFramework.Simulation;
 using DataModel;
 using DataModel.ISPCode;
@@ -75,7 +76,7 @@ namespace ChromatixFrameworkIPE
             // dereference Config.
             foreach(var config in Scenario.Simulator.ConfigList)
             {
-                if (config.Pipeline.ToString().ToLower().StringCompare(model.Module.Pipeline.Key.ToLower()))
+                if (RalnoZa.Utilities.StringCompare(config.Pipeline.ToString().ToLower(), model.Module.Pipeline.Key.ToLower()))
                 {
                     Config = config;
                     break;

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
-using ParameterSet;
 using Microsoft.Win32;
 
 namespace RalnoZa

@@ -404,7 +404,7 @@ namespace ChromatixFrameworkIPE.AutotuneConnection
       {
         case YCbCrImageReaderInfo.LayoutFormat.Planar:
           return "Planar";
-        case YCbCrImageReaderInfo.LayoutFormat.SemiPlanar:
+        case YCbCrImageReaderInfo.LayoutFormat.Semi_Planar:
           return "SemiPlanarYuv";
         case YCbCrImageReaderInfo.LayoutFormat.Interleaved:
           return "Interleaved";

@@ -294,7 +294,7 @@ namespace ChromatixFrameworkIPE.DCImages
         int m_showThresholdIndex;
         private int m_numFramesTest;
 
-        public List<Threshold> ShowThresholdList { get; private set; } = new List<Threshold>() { Threshold.YUV, Threshold.Ch0, Threshold.Ch1, Threshold.Ch2 };
+        public List<Threshold> ShowThresholdList { get; private set; } = new List<Threshold>() { Threshold.All, Threshold.Y, Threshold.U, Threshold.V };
 
         public int ShowThresholdIndex
         {
@@ -506,11 +506,11 @@ namespace ChromatixFrameworkIPE.DCImages
 
                     if (frame != null)
                     {
-                        // Luma shows for YUV or Ch0; the two chroma channels show for YUV, Chroma
-                        // or their own channel.
-                        frame.FilterYUV(Show == Threshold.YUV || Show == Threshold.Ch0,
-                                        Show == Threshold.YUV || Show == Threshold.Ch1 || Show == Threshold.Chroma,
-                                        Show == Threshold.YUV || Show == Threshold.Ch2 || Show == Threshold.Chroma);
+                        // Luma shows for All or Y; the two chroma channels show for All, UV or
+                        // their own channel.
+                        frame.FilterYUV(Show == Threshold.All || Show == Threshold.Y,
+                                        Show == Threshold.All || Show == Threshold.U || Show == Threshold.UV,
+                                        Show == Threshold.All || Show == Threshold.V || Show == Threshold.UV);
                         CurrentFrame = frame;
                         // A processed frame stands alone, so the source image is reset to frame 0.
                         originalImage.FrameIndex = m_postProc ? 0 : index;

@@ -1,7 +1,6 @@
 using System.Text;
 using System.Windows;
 using DataModel;
-using DataModel.ChromatixSetting;
 using DataModel.ISPCode;
 using DataModel.ProjectItems;
 using DataModel.Xml;

@@ -38,7 +38,7 @@ namespace ChromatixFrameworkIPE.SimulatorResults
             List<FileInfo> files = new List<FileInfo>();
             for (int frame = 0; frame < image.Length; frame++)
             {
-                string search = GetSearchImage(outputPrefix, frame, moduleName, Input + inputChannel, width, height);
+                string search = GetSearchImage(outputPrefix, frame, moduleName, Input + inputChannel, width, height, 0);
 
                 string[] founds = Directory.GetFiles(outputFolder, search);
                 if (founds.Length == 0)

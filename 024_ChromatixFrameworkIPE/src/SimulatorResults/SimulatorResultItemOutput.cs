@@ -1,7 +1,6 @@
 using System.IO;
 using RalnoZa;
 using DataModel;
-using DataModel.Lib;
 
 namespace ChromatixFrameworkIPE.SimulatorResults
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using RalnoZa;
-using RalnoZa.ParameterConfig.Specific;
 using DataModel.ISPCode;
 
 namespace ChromatixFrameworkIPE.SimulatorResults

@@ -1,6 +1,5 @@
 using System.IO;
 using RalnoZa;
-using RalnoZa.ParameterConfig.Specific;
 using DataModel;
 
 namespace ChromatixFrameworkIPE.SimulatorResults

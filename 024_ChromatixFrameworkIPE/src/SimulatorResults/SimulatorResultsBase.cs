@@ -1,8 +1,6 @@
 using System.IO;
 using RalnoZa;
-using RalnoZa.ParameterConfig.Specific;
 using DataModel.Xml;
-using DataModel.ChromatixSetting;
 using DataModel.Simulator;
 using DataModel.ISPCode;
 

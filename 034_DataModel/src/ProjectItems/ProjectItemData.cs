@@ -34,6 +34,9 @@ namespace DataModel.ProjectItems
       HDR10,
       MFNRBlend,
       MFNRPostFilter,
+      // Lighting scenarios; LDC maps them to a calibration domain.
+      Indoor,
+      Outdoor,
     }
     public ScenarioTypes ScenarioType { get; private set; }
     static string sensorData = string.Format("{0}.xml", "sensorData");

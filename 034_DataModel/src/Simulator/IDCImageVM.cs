@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.IO;
+using DataModel.ISPCode;
 using DataModel.Utils;
 
 namespace DataModel.Simulator
@@ -13,10 +15,51 @@ namespace DataModel.Simulator
 
         public string ID => TargetFolder.FullName;
 
+        /// <summary>
+        /// The model whose results are shown.
+        /// </summary>
+        protected readonly ISPBaseModel m_ispModel;
+
+        /// <summary>
+        /// The marked points of interest, in base-image pixels.
+        /// </summary>
+        protected readonly List<POI> m_dcRects = new List<POI>();
+
         protected IDCImageVM(DirectoryInfo targetFolder)
         {
             TargetFolder = targetFolder;
         }
+
+        protected IDCImageVM(DirectoryInfo targetFolder, ISPBaseModel model)
+            : this(targetFolder)
+        {
+            m_ispModel = model;
+        }
+
+        /// <summary>
+        /// Index of the shown result set.
+        /// </summary>
+        public abstract int DataIndex { get; set; }
+
+        /// <summary>
+        /// Index of the shown frame.
+        /// </summary>
+        public abstract int FrameIndex { get; set; }
+
+        /// <summary>
+        /// Number of frames of the shown result.
+        /// </summary>
+        public abstract int FramesLength { get; }
+
+        /// <summary>
+        /// Reloads the frame list and the shown image.
+        /// </summary>
+        public abstract void UpdateView();
+
+        /// <summary>
+        /// Tells the model's listeners that the shown frame changed.
+        /// </summary>
+        public abstract void OnFrameIndexChanged();
 
         /// <summary>
         /// Frees the decoded images; they are read again when shown.
