@@ -1,6 +1,5 @@
 using RalnoZa;
 using ChromatixFramework;
-using ChartControl;
 using System.Windows;
 using NoiseProfileCPP;
 

@@ -289,7 +289,7 @@ namespace ABF
             // Noise Profile chart
             {
                 chartNoise.ClearLines();
-                ChartLine line = chartNoise.AddLine(LineType.Linear, 0x3253DC, QCColors.Transparent, "Noise Profile", MarkerType.None, 0, null, false);
+                ChartLine line = chartNoise.AddLine(LineType.Line, (QCColors)0x3253DC, QCColors.Transparent, "Noise Profile", MarkerType.None, 0, null, false);
                 line.AddPoints(null, null, m_model.ABFRegionBaseData.GetNoiseProfileParameter(), null, null, false, m_model.ABFRegionBaseData.GetNoiseProfileParameter().Count, true);
             }
 
@@ -298,7 +298,7 @@ namespace ABF
             if (block.GetMajorVersion() == 4)
             {
                 {
-                    ChartLine line = chartRadialNoisePRSV.AddLine(LineType.Linear, 0x3253DC, QCColors.Transparent, "Radial Noise PRSV", MarkerType.Circle, 2, null, false);
+                    ChartLine line = chartRadialNoisePRSV.AddLine(LineType.Line, (QCColors)0x3253DC, QCColors.Transparent, "Radial Noise PRSV", MarkerType.Circle, 2, null, false);
                     line.AddPoints(null, m_model.ABFRegionBaseData.GetRadii(), m_model.ABFRegionBaseData.GetRadialNoisePRSV(), null, null, false, m_model.ABFRegionBaseData.GetRadialNoisePRSV().Count, true);
                     // The points sit on the radii and cannot be moved along x. Only their values
                     // can be edited.
@@ -309,10 +309,10 @@ namespace ABF
                 {
                     chartRadialEdgeSoftness.YMin = 0;
                     chartRadialEdgeSoftness.YMax = 1.0;
-                    chartRadialEdgeSoftness.YMinType = RalnoZa.MinMaxType.FIXED;
-                    chartRadialEdgeSoftness.YMaxType = RalnoZa.MinMaxType.FIXED;
+                    chartRadialEdgeSoftness.YMinType = RalnoZa.MinMaxType.Constant;
+                    chartRadialEdgeSoftness.YMaxType = RalnoZa.MinMaxType.Constant;
                     chartRadialEdgeSoftness.ClearLines();
-                    ChartLine line = chartRadialEdgeSoftness.AddLine(LineType.Linear, 0x3253DC, QCColors.Transparent, "Radial Edge Softness", MarkerType.Circle, 2, null, false);
+                    ChartLine line = chartRadialEdgeSoftness.AddLine(LineType.Line, (QCColors)0x3253DC, QCColors.Transparent, "Radial Edge Softness", MarkerType.Circle, 2, null, false);
                     line.AddPoints(null, m_model.ABFRegionBaseData.GetRadii(), m_model.ABFRegionBaseData.GetRadialEdgeSoftness(), null, null, false, m_model.ABFRegionBaseData.GetRadialEdgeSoftness().Count, true);
                     line.XEditable = false;
                     line.YEditable = true;
@@ -321,10 +321,10 @@ namespace ABF
                 {
                     chartRadialEdgeSoftness.YMin = 0;
                     chartRadialEdgeSoftness.YMax = 16;
-                    chartRadialEdgeSoftness.YMinType = RalnoZa.MinMaxType.FIXED;
-                    chartRadialEdgeSoftness.YMaxType = RalnoZa.MinMaxType.FIXED;
+                    chartRadialEdgeSoftness.YMinType = RalnoZa.MinMaxType.Constant;
+                    chartRadialEdgeSoftness.YMaxType = RalnoZa.MinMaxType.Constant;
                     chartNoiseStdLUT.ClearLines();
-                    ChartLine line = chartNoiseStdLUT.AddLine(LineType.Linear, 0x3253DC, QCColors.Transparent, "Noise Std LUT", MarkerType.Circle, 2, null, false);
+                    ChartLine line = chartNoiseStdLUT.AddLine(LineType.Line, (QCColors)0x3253DC, QCColors.Transparent, "Noise Std LUT", MarkerType.Circle, 2, null, false);
                     line.AddPoints(null, null, m_model.ABFRegionBaseData.GetNoiseStdLut(), null, null, false, m_model.ABFRegionBaseData.GetActFacLut().Count, true);
                     line.XEditable = false;
                     line.YEditable = true;
@@ -334,10 +334,10 @@ namespace ABF
                 {
                     chartNoiseStdLUT.YMin = 0;
                     chartNoiseStdLUT.YMax = 512;
-                    chartNoiseStdLUT.YMinType = RalnoZa.MinMaxType.FIXED;
-                    chartNoiseStdLUT.YMaxType = RalnoZa.MinMaxType.FIXED;
+                    chartNoiseStdLUT.YMinType = RalnoZa.MinMaxType.Constant;
+                    chartNoiseStdLUT.YMaxType = RalnoZa.MinMaxType.Constant;
                     chartACTFACLUT.ClearLines();
-                    ChartLine line = chartACTFACLUT.AddLine(LineType.Linear, 0x3253DC, QCColors.Transparent, "ACT FAC LUT", MarkerType.Circle, 2, null, false);
+                    ChartLine line = chartACTFACLUT.AddLine(LineType.Line, (QCColors)0x3253DC, QCColors.Transparent, "ACT FAC LUT", MarkerType.Circle, 2, null, false);
                     line.AddPoints(null, null, m_model.ABFRegionBaseData.GetActFacLut(), null, null, false, m_model.ABFRegionBaseData.GetActFacLut().Count, true);
                     line.XEditable = false;
                     line.YEditable = true;
@@ -346,10 +346,10 @@ namespace ABF
                 {
                     chartACTFACLUT.YMin = 0;
                     chartACTFACLUT.YMax = 256;
-                    chartACTFACLUT.YMinType = RalnoZa.MinMaxType.FIXED;
-                    chartACTFACLUT.YMaxType = RalnoZa.MinMaxType.FIXED;
+                    chartACTFACLUT.YMinType = RalnoZa.MinMaxType.Constant;
+                    chartACTFACLUT.YMaxType = RalnoZa.MinMaxType.Constant;
                     chartDarkFACLUT.ClearLines();
-                    ChartLine line = chartDarkFACLUT.AddLine(LineType.Linear, 0x3253DC, QCColors.Transparent, "Dark FAC LUT", MarkerType.Circle, 2, null, false);
+                    ChartLine line = chartDarkFACLUT.AddLine(LineType.Line, (QCColors)0x3253DC, QCColors.Transparent, "Dark FAC LUT", MarkerType.Circle, 2, null, false);
                     line.AddPoints(null, null, m_model.ABFRegionBaseData.GetDarkFacLut(), null, null, false, m_model.ABFRegionBaseData.GetDarkFacLut().Count, true);
                     line.XEditable = false;
                     line.YEditable = true;
@@ -358,10 +358,10 @@ namespace ABF
                 {
                     chartDarkFACLUT.YMin = 0;
                     chartDarkFACLUT.YMax = 256;
-                    chartDarkFACLUT.YMinType = RalnoZa.MinMaxType.FIXED;
-                    chartDarkFACLUT.YMaxType = RalnoZa.MinMaxType.FIXED;
+                    chartDarkFACLUT.YMinType = RalnoZa.MinMaxType.Constant;
+                    chartDarkFACLUT.YMaxType = RalnoZa.MinMaxType.Constant;
                     chartEdgeSmoothScaler.ClearLines();
-                    ChartLine line = chartEdgeSmoothScaler.AddLine(LineType.Linear, 0x3253DC, QCColors.Transparent, "Edge Smooth Scaler", MarkerType.Circle, 2, null, false);
+                    ChartLine line = chartEdgeSmoothScaler.AddLine(LineType.Line, (QCColors)0x3253DC, QCColors.Transparent, "Edge Smooth Scaler", MarkerType.Circle, 2, null, false);
                     line.AddPoints(null, null, m_model.ABFRegionBaseData.GetEdgeSmoothScaler(), null, null, false, m_model.ABFRegionBaseData.GetEdgeSmoothScaler().Count, true);
                     line.XEditable = false;
                     line.YEditable = true;
@@ -370,8 +370,8 @@ namespace ABF
                 {
                     chartEdgeSmoothScaler.YMin = 0;
                     chartEdgeSmoothScaler.YMax = 16;
-                    chartEdgeSmoothScaler.YMinType = RalnoZa.MinMaxType.FIXED;
-                    chartEdgeSmoothScaler.YMaxType = RalnoZa.MinMaxType.FIXED;
+                    chartEdgeSmoothScaler.YMinType = RalnoZa.MinMaxType.Constant;
+                    chartEdgeSmoothScaler.YMaxType = RalnoZa.MinMaxType.Constant;
                     LoadNoisePRSV();
                 }
             }
@@ -409,12 +409,12 @@ namespace ABF
                     }
 
                     chartNoisePRSV.ClearLines();
-                    ChartLine lineRG = chartNoisePRSV.AddLine(LineType.Linear, 0xEE3124, 0xEE3124, "Noise PRSV R/G", MarkerType.Square, 2, null, false);
+                    ChartLine lineRG = chartNoisePRSV.AddLine(LineType.Line, (QCColors)0xEE3124, (QCColors)0xEE3124, "Noise PRSV R/G", MarkerType.Square, 2, null, false);
                     lineRG.AddPoints(null, anchors, rgval, null, null, false, true);
                     lineRG.XEditable = false;
                     lineRG.YEditable = true;
 
-                    ChartLine lineBG = chartNoisePRSV.AddLine(LineType.Linear, 0x3253DC, 0x3253DC, "Noise PRSV B/G", MarkerType.Circle, 2, null, false);
+                    ChartLine lineBG = chartNoisePRSV.AddLine(LineType.Line, (QCColors)0x3253DC, (QCColors)0x3253DC, "Noise PRSV B/G", MarkerType.Circle, 2, null, false);
                     lineBG.AddPoints(null, anchors, bgval, null, null, false, true);
                     lineBG.XEditable = false;
                     lineBG.YEditable = true;
@@ -465,32 +465,32 @@ namespace ABF
         {
             {
                 chartSD.ClearLines();
-                ChartLine line = chartSD.AddLine(LineType.Linear, 0xEE3124, QCColors.Transparent, "Red Before", MarkerType.Diamond, 2, null, false);
+                ChartLine line = chartSD.AddLine(LineType.Line, (QCColors)0xEE3124, QCColors.Transparent, "Red Before", MarkerType.Diamond, 2, null, false);
                 line.AddPoints(null, rold, null, null, false, true);
             }
 
             {
-                ChartLine line = chartSD.AddLine(LineType.Linear, 0x437116, QCColors.Transparent, "Green Before", MarkerType.Diamond, 2, null, false);
+                ChartLine line = chartSD.AddLine(LineType.Line, (QCColors)0x437116, QCColors.Transparent, "Green Before", MarkerType.Diamond, 2, null, false);
                 line.AddPoints(null, gold, null, null, false, true);
             }
 
             {
-                ChartLine line = chartSD.AddLine(LineType.Linear, 0x3253DC, QCColors.Transparent, "Blue Before", MarkerType.Diamond, 2, null, false);
+                ChartLine line = chartSD.AddLine(LineType.Line, (QCColors)0x3253DC, QCColors.Transparent, "Blue Before", MarkerType.Diamond, 2, null, false);
                 line.AddPoints(null, bold, null, null, false, true);
             }
 
             {
-                ChartLine line = chartSD.AddLine(LineType.Linear, 0x7A4910, QCColors.Transparent, "Red After", MarkerType.Diamond, 2, null, false);
+                ChartLine line = chartSD.AddLine(LineType.Line, (QCColors)0x7A4910, QCColors.Transparent, "Red After", MarkerType.Diamond, 2, null, false);
                 line.AddPoints(null, rnew, null, null, false, true);
             }
 
             {
-                ChartLine line = chartSD.AddLine(LineType.Linear, 0x460046, QCColors.Transparent, "Green After", MarkerType.Diamond, 2, null, false);
+                ChartLine line = chartSD.AddLine(LineType.Line, (QCColors)0x460046, QCColors.Transparent, "Green After", MarkerType.Diamond, 2, null, false);
                 line.AddPoints(null, gnew, null, null, false, true);
             }
 
             {
-                ChartLine line = chartSD.AddLine(LineType.Linear, 0x7BA0FF, QCColors.Transparent, "Blue After", MarkerType.Diamond, 2, null, false);
+                ChartLine line = chartSD.AddLine(LineType.Line, (QCColors)0x7BA0FF, QCColors.Transparent, "Blue After", MarkerType.Diamond, 2, null, false);
                 line.AddPoints(null, bnew, null, null, false, true);
             }
         }

@@ -21,23 +21,23 @@ namespace HNR
 
             // Input and output are both YCbCr. The single ViewInfo entry is what OnGetView
             // receives as index 0.
-            base.Setup(ModuleType.Correction,
+            base.Setup(ModuleType.PipelineExtension,
                         name,
                         displayName,
-                        ISPBlockID.ID_HNR_v10,
-                        ISPBlockFunction.NR,
+                        ISPBlockID.HNR,
+                        ISPBlockFunction.None,
                         ImageDataFormat.YCbCr,
                         ImageDataFormat.YCbCr,
                         false,
                         false,
                         true,
                         new HNRModel(),
-                        new ViewInfo[] { new ViewInfo("HNR", "HNR", ViewType.TabbedMultiView, null, true, false, "HNR", true) },
+                        new ViewInfo[] { new ViewInfo("HNR", "HNR", ViewType.Main, null, true, false, "HNR", true) },
                         xsdFile);
             // 10 bits per sample on both sides, with semiplanar YUV output.
             InputBpp = 10;
             OutputBpp = 10;
-            YUVOutputLayoutFormat = RalnoZa.YCbCrImageReaderInfo.LayoutFormat.Semiplanar;
+            YUVOutputLayoutFormat = RalnoZa.YCbCrImageReaderInfo.LayoutFormat.Semi_Planar;
         }
 
         /// <summary>

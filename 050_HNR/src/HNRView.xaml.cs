@@ -464,7 +464,7 @@ namespace HNR
                         Parameter filteringNRGain = m_HNRModel.Data.Region.GetFilteringNRGain();
                         if (filteringNRGain.IsArray)
                         {
-                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Level, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
+                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Line, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
                             MarkerType.Square, 3, null, false);
                             lineLoad.YEditable = true;
                             ChartHNR.YDecimals = YDecimals(filteringNRGain);
@@ -477,7 +477,7 @@ namespace HNR
                         Parameter LNRGain = m_HNRModel.Data.Region.GetLNRGain();
                         if (LNRGain.IsArray)
                         {
-                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Level, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
+                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Line, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
                             MarkerType.Square, 3, null, false);
                             lineLoad.YEditable = true;
                             ChartHNR.YDecimals = YDecimals(LNRGain);
@@ -494,7 +494,7 @@ namespace HNR
                         // empty.
                         if (RNRGain.IsArray && RadialAnchor.IsArray && (RadialAnchor.Count == RNRGain.Count))
                         {
-                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Level, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
+                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Line, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
                             MarkerType.Square, 3, null, false);
                             lineLoad.YEditable = true;
                             ChartHNR.YDecimals = YDecimals(RNRGain);
@@ -507,7 +507,7 @@ namespace HNR
                         Parameter blendLNRGain = m_HNRModel.Data.Region.GetBlendLNRGain();
                         if (blendLNRGain.IsArray)
                         {
-                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Level, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
+                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Line, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
                             MarkerType.Square, 3, null, false);
                             lineLoad.YEditable = true;
                             ChartHNR.YDecimals = YDecimals(blendLNRGain);
@@ -520,7 +520,7 @@ namespace HNR
                         Parameter CNRGain = m_HNRModel.Data.Region.GetCNRGain();
                         if (CNRGain.IsArray)
                         {
-                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Level, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
+                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Line, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
                             MarkerType.Square, 3, null, false);
                             lineLoad.YEditable = true;
                             ChartHNR.YDecimals = YDecimals(CNRGain);
@@ -533,7 +533,7 @@ namespace HNR
                         Parameter SNRGain = m_HNRModel.Data.Region.GetSNRGain();
                         if (SNRGain.IsArray)
                         {
-                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Level, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
+                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Line, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
                             MarkerType.Square, 3, null, false);
                             lineLoad.YEditable = true;
                             ChartHNR.YDecimals = YDecimals(SNRGain);
@@ -546,7 +546,7 @@ namespace HNR
                         Parameter FNRGain = m_HNRModel.Data.Region.GetFNRGain();
                         if (FNRGain.IsArray)
                         {
-                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Level, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
+                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Line, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
                             MarkerType.Square, 3, null, false);
                             lineLoad.YEditable = true;
                             ChartHNR.YDecimals = YDecimals(FNRGain);
@@ -559,7 +559,7 @@ namespace HNR
                         Parameter blendSNRGain = m_HNRModel.Data.Region.GetBlendSNRGain();
                         if (blendSNRGain.IsArray)
                         {
-                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Level, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
+                            ChartLine lineLoad = ChartHNR.AddLine(LineType.Line, QCColors.Blue, QCColors.Transparent, ParameterStrings.values[nSelection],
                             MarkerType.Square, 3, null, false);
                             lineLoad.YEditable = true;
                             ChartHNR.YDecimals = YDecimals(blendSNRGain);
@@ -580,8 +580,8 @@ namespace HNR
             int nYDecimals = -1;
             if (parameter != null)
             {
-                if (ParameterData.ObjectType.SigmaLUT == (ParameterData.ObjectType)parameter.Type ||
-                    ParameterData.ObjectType.SigmaLUT_2D == (ParameterData.ObjectType)parameter.Type)
+                if ("SigmaLUT" == parameter.Type.ToString() ||
+                    "SigmaLUT_2D" == parameter.Type.ToString())
                 {
                     nYDecimals = 0;
                 }

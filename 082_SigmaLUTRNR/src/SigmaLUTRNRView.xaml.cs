@@ -136,9 +136,8 @@ namespace SigmaLUTRNR
 			switch (m_ispModule.Property.ID)
 			{
 				case ISPBlockID.RNR:
-				case ISPBlockID.RNR_V2:
 					// load the preview image
-					ISPBlockModule BLSM = m_ispModule.GetISPBlock(m_ispModule.Pipeline, ISPBlockID.BLSM);
+					ISPBlockModule BLSM = m_ispModule.GetISPBlock(m_ispModule.Pipeline, ISPBlockID.BLS);
 					if (BLSM != null)
 					{
 						ci = BLSM.Service.ISP.loadImage(BLSM, ImageFileFormat.Chromatix_Image, ImageType.Preview, m_currentRegion, true, false, false, ImageDataFormat.RawPacked);
@@ -154,8 +153,7 @@ namespace SigmaLUTRNR
 						}
 					}
 					break;
-				case ISPBlockID.AWB:
-				case ISPBlockID.AWB_V2:
+				case ISPBlockID.WB:
 					ci = m_ispModule.Service.ISP.loadImage(m_ispModule, ImageFileFormat.Bayer_Bitmap, ImageType.Preview, m_currentRegion, true, false, false, ImageDataFormat.RawPacked);
 					if (ci != null && (ci.FileFormat == ImageFileFormat.Chromatix_Image || ci.FileFormat == ImageFileFormat.Chromatix_Header_And_Data))
 					{
@@ -261,7 +259,7 @@ namespace SigmaLUTRNR
 				return;
 
 			sigmaLUTChartControl.ClearLines();
-			ChartLine cl = sigmaLUTChartControl.AddLine(LineType.Spline, QCColors.Blue, QCColors.Green, "Sigma LUT", MarkerType.None, 0, null, false);
+			ChartLine cl = sigmaLUTChartControl.AddLine(LineType.Curve, QCColors.Blue, QCColors.Green, "Sigma LUT", MarkerType.None, 0, null, false);
 			cl.AddPoints(null, m_model.LUT, null, null, false, true);
 			sigmaLUTChartControl.Refresh();
 		}
