@@ -1,5 +1,3 @@
-using AutoTune.AutoTuneCommon.Infra.CommonService;
-using AutoTune.SpectraTreeDataGenerator;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -9,7 +9,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
-using XmlEngineWrapper;
 
 namespace AutoTune
 {
@@ -277,7 +276,7 @@ namespace AutoTune
                 MessageBox.Show("Select any one row for the saving configuration");
                 return;
             }
-            ChromatixProject.ProjectScenario projScenario = ChromatixMain.Instance.GetCurrentProjectScenario();
+            ChromatixFramework.ChromatixProject.ProjectScenario projScenario = ChromatixMain.Instance.GetCurrentProjectScenario();
             String chromatixFile = projScenario.FSPath;
 
             PhotoCollection pc = (PhotoCollection)ImageGridXaml.SelectedItem;
@@ -297,7 +296,7 @@ namespace AutoTune
                 {
                     bool loadedData = false;
 
-                    foreach (var param_set in projScenario.ParameterScenario)
+                    foreach (ParameterSet param_set in projScenario.ParameterScenario)
                     {
                         // Every parameter set is tried with each file; the file counts as loaded
                         // if any one set accepts it.

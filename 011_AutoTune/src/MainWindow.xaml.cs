@@ -61,9 +61,9 @@ namespace AutoTune
 
             // Each chart gets one marker-only line; points are added later by ResetPlot with a
             // per-point marker size.
-            scatterLine1 = scatterPlot1Chart.AddLine(LineType.NoLine, QCColor.Green, QCColor.Green, null, MarkerType.Circle, 5, null, false);
-            scatterLine2 = scatterPlot2Chart.AddLine(LineType.NoLine, QCColor.Green, QCColor.Green, null, MarkerType.Circle, 5, null, false);
-            scatterLine3 = scatterPlot3Chart.AddLine(LineType.NoLine, QCColor.Green, QCColor.Green, null, MarkerType.Circle, 5, null, false);
+            scatterLine1 = scatterPlot1Chart.AddLine(LineType.Scatter, QCColor.Green, QCColor.Green, null, MarkerType.Circle, 5, null, false);
+            scatterLine2 = scatterPlot2Chart.AddLine(LineType.Scatter, QCColor.Green, QCColor.Green, null, MarkerType.Circle, 5, null, false);
+            scatterLine3 = scatterPlot3Chart.AddLine(LineType.Scatter, QCColor.Green, QCColor.Green, null, MarkerType.Circle, 5, null, false);
             scatterPlot1Chart.HighlightColor = QCColor.Red;
             scatterPlot2Chart.HighlightColor = QCColor.Red;
             scatterPlot3Chart.HighlightColor = QCColor.Red;
@@ -568,8 +568,7 @@ namespace AutoTune
                 _nativInterface.SetQueryData(aQueryData);
                 _nativInterface.queryNative();
                 List<nativeData> photoPaths = _nativInterface.GetNativeData();
-                // Indexes photoPaths[0], so an empty query result throws here.
-                System.Diagnostics.Debug.WriteLine(string.Format("Value from Native {0}  {1}", photoPaths[0]._imgPath, photoPaths[0].node));
+                if (photoPaths.Count > 0) System.Diagnostics.Debug.WriteLine(string.Format("Value from Native {0}  {1}", photoPaths[0]._imgPath, photoPaths[0].node));
                 dataPointsList1.Clear();
                 dataPointsList2.Clear();
                 dataPointsList3.Clear();
@@ -670,7 +669,7 @@ namespace AutoTune
 
         private void Save_Click(object sender, RoutedEventArgs e)
         {
-            ChromatixProject.ProjectScenario scenario = ChromatixMain.Instance.GetCurrentProjectScenario();
+            ChromatixFramework.ChromatixProject.ProjectScenario scenario = ChromatixMain.Instance.GetCurrentProjectScenario();
             string outFile = scenario.FSPath;
             List<string> xmlList = new List<string>();
             // Delta XML paths are relative to the database folder; a missing file is skipped
@@ -687,7 +686,7 @@ namespace AutoTune
                     bool loaded = false;
                     // A file counts as loaded if any parameter module accepts it; errors gather in
                     // el but are not shown.
-                    foreach (var m in scenario.ParameterScenario)
+                    foreach (ParameterSet m in scenario.ParameterScenario)
                     {
                         if (scenario.ParameterScenario.LoadXMLData(m.Selector, f, el, false))
                         {

@@ -9,10 +9,10 @@ namespace AutotuneU1
     {
         public AutotuneU1Block()
         {
-            Setup(ModuleType.Autotune, "Autotune", "AutotuneU1", ISPBlockID.AUTOTUNE_0, ISPBlockFunction.Autotune,
+            Setup(ModuleType.Window, "Autotune", "AutotuneU1", ISPBlockID.AutotuneU1, ISPBlockFunction.None,
                  RalnoZa.ImageDataFormat.Bayer, RalnoZa.ImageDataFormat.Bayer,
                  false, false, true, 
-                 new AutotuneU1Model(), new ViewInfo[] { new ViewInfo("Autotune", "AutotuneU1", ChromatixFramework.ViewType.Ui, null, true, false, "AutotuneU1.html", true) }, null);
+                 new AutotuneU1Model(), new ViewInfo[] { new ViewInfo("Autotune", "AutotuneU1", ChromatixFramework.ViewType.Dock, null, true, false, "AutotuneU1.html", true) }, null);
         }
         ~AutotuneU1Block()
         {
@@ -34,9 +34,9 @@ namespace AutotuneU1
             if (index == 0 && enabeled)
             {
                 view = new AutotuneU1View();
-                // The LoadSettings and BitmapReload callbacks are requested only when a view is
-                // actually created.
-                CallbackMask = (uint)Callback.LoadSettings | (uint)Callback.BitmapReload;
+                // The session (settings load) and control-closed callbacks are requested only
+                // when a view is actually created.
+                CallbackMask = CallbackFlags.SESSION | CallbackFlags.CONTROL_CLOSED;
             }
 
             return view;

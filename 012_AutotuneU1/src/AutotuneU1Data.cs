@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 using Microsoft.Win32;
 
-using ParameterSet;
 using RalnoZa;
 
 namespace AutotuneU1

@@ -1,4 +1,3 @@
-using ParameterSet;
 using ChromatixFramework;
 using RalnoZa;
 

@@ -322,7 +322,7 @@ namespace AutotuneU1
             // for the module.
             Parameter pipeParam = Array.Find(Service.Session.CurrentProjectScenario.ParameterScenario.Parameters, x => x.Name == pipelineTag);
             if (pipeParam != null) 
-                pipeParam.Find(moduleName).WriteXML(xml_name);
+                pipeParam.Find(moduleName).WriteXML(xml_name, GlobalSettings.XMLAttributesInline, GlobalSettings.XMLAttributesFlags);
         }
 
         // data from chromatix UI elements
@@ -501,8 +501,8 @@ namespace AutotuneU1
             {
                 Simulator simulator = ChromatixMain.Instance.GetCurrentProjectScenario().Simulator;
                 // Preview and snapshot both get the same meta configuration.
-                simulator.GetConfig(ParameterConfig.SelectorGroup.PREVIEW).MetaConfig.ReadXML(MetaConfigFile.Text);
-                simulator.GetConfig(ParameterConfig.SelectorGroup.SNAPSHOT).MetaConfig.ReadXML(MetaConfigFile.Text);
+                simulator.GetConfig(ParameterConfig.SelectorGroup.Preview).MetaConfig.ReadXML(MetaConfigFile.Text);
+                simulator.GetConfig(ParameterConfig.SelectorGroup.Snapshot).MetaConfig.ReadXML(MetaConfigFile.Text);
                 ChromatixImage result = simulator.RunPipelineTree("BPS", true, image, false);
                 this.Service.ShowImage(null, result);
 

@@ -5,7 +5,6 @@ using System.Windows;
 
 using RalnoZa;
 
-using ParameterSet;
 
 namespace AutotuneU1
 {
