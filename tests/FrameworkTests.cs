@@ -1,0 +1,83 @@
+using System;
+using System.IO;
+using System.Xml.Linq;
+using ChromatixFramework;
+using ChromatixFrameworkIPE.SimulatorResults;
+using RalnoZa;
+using Xunit;
+
+namespace Tests
+{
+    public class FrameworkTests
+    {
+        [Fact]
+        public void ConfigManagerReadsTargetsModesAndTopLevelSchemas()
+        {
+            ConfigManager.Initialize(TestData.Path("Config/ChromatixConfig.xml"), TestData.Path("Config/ChromatixOptions.xml"));
+            ConfigManager config = ConfigManager.Instance;
+
+            Assert.Equal("Spectra480", config.GetSpectraName("kona"));
+            Assert.Equal(2, config.GetTargets().Length);
+            SpectraTargetConfig target = config.GetTargetCfg("kona", "Bayer");
+            Assert.Equal(2, target.GetISPMode("snapshot").Pipelines.Count);
+            Assert.Equal("ipe_pipeline.xsd", target.GetTopLevelXSDFile("IPE"));
+            Assert.Null(target.GetISPMode("Video"));
+        }
+    
+        /// <summary>
+        /// The simulator output files of a module are read through the protected reader of the
+        /// results classes, as the IPE modules read them.
+        /// </summary>
+        class SimulatorOutputReader : SimulatorResultItemOutput
+        {
+            public SimulatorData Read(string module, string folder, string prefix, DirectoryInfo target, YCbCrDCImageReaderInfo info, int passes, int frames)
+            {
+                return ProcessResult(module, folder, prefix, target, info, passes, frames);
+            }
+        }
+
+        static void WriteNv12Frame(string path, int width, int height, int seed)
+        {
+            using (BinaryWriter writer = new BinaryWriter(File.Create(path)))
+            {
+                for (int i = 0; i < width * height; i++)
+                    writer.Write((ushort)((i + seed) % 1024));
+                for (int i = 0; i < width / 2 * (height / 2); i++)
+                {
+                    writer.Write((ushort)512);
+                    writer.Write((ushort)(300 + seed));
+                }
+            }
+        }
+
+        [Fact]
+        public void SimulatorResultIsReadBackAndSavedForTheProject()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "FrameworkTests_" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                DirectoryInfo simulator = Directory.CreateDirectory(Path.Combine(root, "sim"));
+                DirectoryInfo target = Directory.CreateDirectory(Path.Combine(root, "target"));
+                for (int frame = 0; frame < 2; frame++)
+                    WriteNv12Frame(Path.Combine(simulator.FullName, "img" + frame + "_IPE_ANR_Output_64_48_PASS0.yuv"), 64, 48, frame);
+                YCbCrDCImageReaderInfo info = new YCbCrDCImageReaderInfo(ImageDataFormat.YCbCr420, YCbCrImageReaderInfo.LayoutFormat.Semi_Planar, 64, 48, 10);
+
+                SimulatorData data = new SimulatorOutputReader().Read("ANR", simulator.FullName, "img", target, info, 1, 2);
+
+                ChromatixYuvImage image = data.GetImage(0);
+                Assert.Equal(2, image.Length);
+                Assert.Equal(6, image[1].Ch0Data[5]);
+                Assert.Equal(301, image[1].Ch2Data[0]);
+
+                XElement saved = new XElement("Result");
+                data.Save(saved, root);
+                ChromatixYuvImage reloaded = new ProcessedData(saved.Element("SimulatorData"), root).GetImage(0);
+                Assert.Equal(image[1].Ch0Data, reloaded[1].Ch0Data);
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}
