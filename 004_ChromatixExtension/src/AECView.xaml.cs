@@ -638,13 +638,13 @@ namespace ChromatixExtension
 
                 // LSC is looked up in Preview first and falls back to Snapshot. ABF and BPC come
                 // from Snapshot only.
-                ISPBlockModule lscModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.Preview, ISPBlockID.LSCTransform);
+                ISPBlockModule lscModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.Preview, ISPBlockID.LSC);
                 ISPBlockModule abfModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.Snapshot, ISPBlockID.ABF);
                 ISPBlockModule bpcModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.Snapshot, ISPBlockID.BPC);
 
                 if (lscModule == null)
                 {
-                    lscModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.Snapshot, ISPBlockID.LSCTransform);
+                    lscModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.Snapshot, ISPBlockID.LSC);
                 }
 
                 // A module not found leaves the panel's earlier value in place.

@@ -125,7 +125,7 @@ namespace ChromatixExtension
         private void ProcessMetadata(IMetadata metadata)
         {
             if (metadata != null &&
-                MetadataFormat.Version6 == metadata.Format &&
+                MetadataFormat.Spectra == metadata.Format &&
                 metadata.Sections != null)
             {
                 MetadataObject section = Array.Find(metadata.Sections, x => x.Name == "Tuning AWB Data");
@@ -158,7 +158,7 @@ namespace ChromatixExtension
         private void ProcessAWBDebugData(IMetadata metadata)
         {
             if (metadata != null &&
-                MetadataFormat.Version6 == metadata.Format &&
+                MetadataFormat.Spectra == metadata.Format &&
                 metadata.Sections != null)
             {
                 // Reset to an empty string because the Add helpers append nothing while Output is

@@ -441,7 +441,7 @@ namespace ChromatixExtension
                 if (chromatixImageData.Metadata != null)
                 {
                     IMetadata metadata = chromatixImageData.Metadata;
-                    if (MetadataFormat.Version6 == metadata.Format)
+                    if (MetadataFormat.Spectra == metadata.Format)
                     {
                         if (metadata.Sections != null)
                         {
@@ -464,7 +464,7 @@ namespace ChromatixExtension
                             throw new Exception("No sections were detected in the image metadata");
                         }
                     }
-                    else if (metadata.Format == MetadataFormat.Version5)
+                    else if (metadata.Format == MetadataFormat.Legacy)
                     {
                         Mouse.OverrideCursor = defaultCursor;
                         throw new Exception("Images containing old metadata versions (5.X and earlier) are not supported");

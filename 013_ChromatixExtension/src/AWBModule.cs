@@ -15,9 +15,10 @@ namespace ChromatixExtension
 
         public override ChromatixView OnGetView(int index)
         {
-            // Each call creates a new view and turns on the pre- and post-set address handlers.
+            // Each call creates a new view and turns on the session and closed-control callbacks
+            // the view handles.
             AWBView view = new AWBView();
-            CallbackMask = ParameterCallbacks.PreSetAddressHandler | ParameterCallbacks.PostSetAddressHandler;
+            CallbackMask = CallbackFlags.SESSION | CallbackFlags.CONTROL_CLOSED;
             return view;
         }
     }

@@ -18,7 +18,16 @@ namespace ChromatixFramework
         Module = PipelineExtension,
         Device = TuningExtension,
         Utility = UtilityExtension,
-        Window = TabExtension
+        Window = TabExtension,
+        // Tool modules open from the Utility menu; a hidden module has no view and only listens
+        Tool = UtilityExtension,
+        Hidden = UtilityExtension,
+        // The OEM parameter editor is docked as a tab when a project loads
+        OEMParameterEditor = TabExtension,
+        // The 3A algorithm modules (AWB, AEC) are pinned tabs of the host
+        Algorithm = TabExtension,
+        // The AF module, a 3A module too
+        Other = TabExtension
     }
 
     /// <summary>
@@ -53,6 +62,14 @@ namespace ChromatixFramework
         Settings = 2,
         // The host's names: a module's main view is docked, a utility view opens as a window
         Dock = Main,
-        Window = Utility
+        Window = Utility,
+        // A parameter editor is docked like a main view
+        ParameterEditor = Main,
+        // The input (tuning) view of a 3A algorithm module is docked too
+        Input = Main,
+        // A tool's content view is docked like a main view
+        Content = Main,
+        View = Main,
+        Normal = Main
     }
 }

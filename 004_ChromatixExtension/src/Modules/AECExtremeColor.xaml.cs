@@ -1,7 +1,6 @@
 using ChromatixExtension.TriggerTuning;
 using RalnoZa;
 using ChromatixFramework;
-using QCTabControl;
 using RALNOZA.WPF.Controls;
 using System;
 using System.Collections.Generic;
@@ -364,7 +363,7 @@ namespace ChromatixExtension.Modules
 
                 #region Drawing Gth line to plot area
 
-                ChartLine line = ExtremeColorPlot.AddLine(LineType.Linear, colors[2][0], colors[2][1], "Green TH1", MarkerType.Ring, 0, null);
+                ChartLine line = ExtremeColorPlot.AddLine(LineType.Line, colors[2][0], colors[2][1], "Green TH1", MarkerType.Circle, 0, null);
                 // Only the y of the first point can be dragged, which moves BGTH. Line 3's last
                 // point drags only in x, which moves RGTH.
                 line.YEditable = true;
@@ -375,12 +374,12 @@ namespace ChromatixExtension.Modules
                 line.AddPoint("Green TH", new PointD(pointsGthline[0][1], pointsGthline[1][1]), "", "", false, null, true, double.NaN, double.NaN);
                 line.LineThickness = 4;
 
-                ChartLine line2 = ExtremeColorPlot.AddLine(LineType.Linear, colors[2][0], colors[2][1], "Green TH2", MarkerType.Ring, 0, null);
+                ChartLine line2 = ExtremeColorPlot.AddLine(LineType.Line, colors[2][0], colors[2][1], "Green TH2", MarkerType.Circle, 0, null);
                 line2.AddPoint("Green TH", new PointD(pointsGthline[0][1], pointsGthline[1][1]), "", "", false, null, true, double.NaN, double.NaN);
                 line2.AddPoint("Green TH", new PointD(pointsGthline[0][2], pointsGthline[1][2]), "", "", false, null, true, double.NaN, double.NaN);
                 line2.LineThickness = 4;
 
-                ChartLine line3 = ExtremeColorPlot.AddLine(LineType.Linear, colors[2][0], colors[2][1], "Green TH3", MarkerType.Ring, 0, null);
+                ChartLine line3 = ExtremeColorPlot.AddLine(LineType.Line, colors[2][0], colors[2][1], "Green TH3", MarkerType.Circle, 0, null);
                 line3.XEditable = true;
                 line3.AddPoint("Green TH", new PointD(pointsGthline[0][2], pointsGthline[1][2]), "", "", false, null, true, double.NaN, double.NaN);
                 ChartPoint line3p1 = line3.AddPoint("Green TH", new PointD(pointsGthline[0][3], pointsGthline[1][3]), "", "", false, null, true, double.NaN, double.NaN);
@@ -392,11 +391,11 @@ namespace ChromatixExtension.Modules
 
                 // The low and high bands follow the same four-corner shape as the main green line,
                 // using the scaled thresholds and the shifted parallel lines.
-                ChartLine LowGthline = ExtremeColorPlot.AddLine(LineType.Linear, colors[2][0], colors[2][1], "GthLowLine", MarkerType.Ring, 0, null);
+                ChartLine LowGthline = ExtremeColorPlot.AddLine(LineType.Line, colors[2][0], colors[2][1], "GthLowLine", MarkerType.Circle, 0, null);
                 LowGthline.AddPoints("", pointsLowGthline[0], pointsLowGthline[1], "", "", false);
                 LowGthline.LineThickness = 2;
 
-                ChartLine HighGthline = ExtremeColorPlot.AddLine(LineType.Linear, colors[2][0], colors[2][1], "GthHighLine", MarkerType.Ring, 0, null);
+                ChartLine HighGthline = ExtremeColorPlot.AddLine(LineType.Line, colors[2][0], colors[2][1], "GthHighLine", MarkerType.Circle, 0, null);
                 HighGthline.AddPoints("", pointsHighGthline[0], pointsHighGthline[1], "", "", false);
                 HighGthline.LineThickness = 2;
 

@@ -7,9 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Microsoft.Win32;
 using RALNOZA.WPF.Controls;
-using RALNOZA.WPF.Utilities;
 using RalnoZa;
-using RalnoZa.Tuning.LEDTuning;
 using ChromatixFramework;
 using ChromatixExtension.TriggerTuning;
 
@@ -141,7 +139,7 @@ namespace ChromatixExtension.Modules
                 {
                     try
                     {
-                        ChartLine image = FlashImagePlot.AddLine(LineType.Incremental, plotColors[0][0], plotColors[0][0], null, MarkerType.Diamond, 5, null, false);
+                        ChartLine image = FlashImagePlot.AddLine(LineType.Line, plotColors[0][0], plotColors[0][0], null, MarkerType.Diamond, 5, null, false);
                         ChartPoint p_image = image.AddPoint("Luma Target", new PointD(m_picdata, 0), "", "", false, null, false);
 
                     }
@@ -153,7 +151,7 @@ namespace ChromatixExtension.Modules
             }
             if (m_radioValue == 0 || m_radioValue == 2)// project file data
             {
-                ChartLine prj = FlashImagePlot.AddLine(LineType.Incremental, plotColors[1][0], plotColors[1][0], null, MarkerType.None, 0, null, false);
+                ChartLine prj = FlashImagePlot.AddLine(LineType.Line, plotColors[1][0], plotColors[1][0], null, MarkerType.None, 0, null, false);
                 // XEditable lets the user drag the project point along X, which feeds
                 // PointValue_Changed.
                 prj.XEditable = true;

@@ -424,8 +424,8 @@ namespace ChromatixExtension.Modules
         private ChromatixImage loadMCCImage(string filePath)
         {            
             SensorData sensor = null;
-            ChromatixProject project = ChromatixMain.Instance?.Project;
-            ChromatixProjectScenario scenario = project?.CurrentProjectScenario;
+            ChromatixFramework.ChromatixProject.Project project = ChromatixMain.Instance?.Project;
+            ChromatixFramework.ChromatixProject.ProjectScenario scenario = project?.CurrentProjectScenario;
             sensor = scenario?.SensorData;
 
             ChromatixImage image = ChromatixImage.Load(filePath, sensor, ImageDataFormat.RGGB_Interleaved10, true);
@@ -767,7 +767,7 @@ namespace ChromatixExtension.Modules
                 if (this.BPCModule != null) this.BPCModule.Enabled = false;
 
                 ChromatixMain ChromatixMainInstance = ChromatixMain.Instance;
-                ChromatixProjectScenario ChromatixProjectScenarioInstance = ChromatixMainInstance.GetCurrentProjectScenario();
+                ChromatixFramework.ChromatixProject.ProjectScenario ChromatixProjectScenarioInstance = ChromatixMainInstance.GetCurrentProjectScenario();
 
                 outputImage = ChromatixProjectScenarioInstance.Simulator.RunModule(inputImage, null, LSCModule);
             }

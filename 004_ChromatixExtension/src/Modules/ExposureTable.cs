@@ -1,8 +1,6 @@
 using RalnoZa;
 using ChromatixExtension;
 using ChromatixFramework;
-using ChromatixImage;
-using ChromatixSWIGWrapper;
 using System;
 using System.Globalization;
 using System.Linq;

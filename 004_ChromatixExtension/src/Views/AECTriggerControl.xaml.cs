@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using RalnoZa;
-using AECCommon;
+using static ChromatixExtension.AECCommon;
 
 namespace ChromatixExtension.Views
 {

@@ -7,7 +7,6 @@ namespace ChromatixExtension.Views
     using System.Windows;
     using System.Windows.Controls;
 
-    using ChromatixImage;
 
     /// <summary>
     /// Interaction logic for TriggerControl2x3.xaml
@@ -64,12 +63,12 @@ namespace ChromatixExtension.Views
                     this.groupBoxDisplayText2.Header = parameter[1].Name;
                     this.groupBoxDisplayText3.Header = parameter[2].Name;
 
-                    this.textBlockDisplayText11.Text = AECCommon.PrettyPrint(parameter[0][0].Name);
-                    this.textBlockDisplayText12.Text = AECCommon.PrettyPrint(parameter[0][1].Name);
-                    this.textBlockDisplayText21.Text = AECCommon.PrettyPrint(parameter[1][0].Name);
-                    this.textBlockDisplayText22.Text = AECCommon.PrettyPrint(parameter[1][1].Name);
-                    this.textBlockDisplayText31.Text = AECCommon.PrettyPrint(parameter[2][0].Name);
-                    this.textBlockDisplayText32.Text = AECCommon.PrettyPrint(parameter[2][1].Name);
+                    this.textBlockDisplayText11.Text = AWBCommon.PrettyPrint(parameter[0][0].Name);
+                    this.textBlockDisplayText12.Text = AWBCommon.PrettyPrint(parameter[0][1].Name);
+                    this.textBlockDisplayText21.Text = AWBCommon.PrettyPrint(parameter[1][0].Name);
+                    this.textBlockDisplayText22.Text = AWBCommon.PrettyPrint(parameter[1][1].Name);
+                    this.textBlockDisplayText31.Text = AWBCommon.PrettyPrint(parameter[2][0].Name);
+                    this.textBlockDisplayText32.Text = AWBCommon.PrettyPrint(parameter[2][1].Name);
 
                     // Slider "nm" edits value m of group n, e.g. parameterUpDownSlider21 edits the
                     // first value of the second group.

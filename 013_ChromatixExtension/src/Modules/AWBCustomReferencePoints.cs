@@ -366,14 +366,14 @@ namespace ChromatixExtension.Modules
                     }
                 }
                 // Y is read-only on the chart; values are edited through the trigger grid.
-                ChartLine line = chartDWV.AddLine(LineType.Curved, QCColors.Blue, QCColors.None, "Plot", MarkerType.Square, 3, null, false);
+                ChartLine line = chartDWV.AddLine(LineType.Curve, QCColors.Blue, QCColors.None, "Plot", MarkerType.Square, 3, null, false);
                 line.YEditable = false;
 
                 chartDWV.YDecimals = 2;
-                chartDWV.XMinType = MinMaxType.AUTO;
-                chartDWV.XMaxType = MinMaxType.AUTO;
-                chartDWV.YMinType = MinMaxType.AUTO;
-                chartDWV.YMaxType = MinMaxType.AUTO;
+                chartDWV.XMinType = MinMaxType.AutoCalc;
+                chartDWV.XMaxType = MinMaxType.AutoCalc;
+                chartDWV.YMinType = MinMaxType.AutoCalc;
+                chartDWV.YMaxType = MinMaxType.AutoCalc;
 
                 chartDWV.XMin = 0;
                 // Assumes at least one point, since Last and Max throw on an empty list. The axis
@@ -415,14 +415,14 @@ namespace ChromatixExtension.Modules
                         }
                     }
                 }
-                ChartLine line = chartInterpolation.AddLine(LineType.Curved, QCColors.Blue, QCColors.None, "Plot", MarkerType.Square, 3, null, false);
+                ChartLine line = chartInterpolation.AddLine(LineType.Curve, QCColors.Blue, QCColors.None, "Plot", MarkerType.Square, 3, null, false);
                 line.YEditable = false;
 
                 chartInterpolation.YDecimals = 2;
-                chartInterpolation.XMinType = MinMaxType.AUTO;
-                chartInterpolation.XMaxType = MinMaxType.AUTO;
-                chartInterpolation.YMinType = MinMaxType.AUTO;
-                chartInterpolation.YMaxType = MinMaxType.AUTO;
+                chartInterpolation.XMinType = MinMaxType.AutoCalc;
+                chartInterpolation.XMaxType = MinMaxType.AutoCalc;
+                chartInterpolation.YMinType = MinMaxType.AutoCalc;
+                chartInterpolation.YMaxType = MinMaxType.AutoCalc;
 
                 chartInterpolation.XMin = 0;
                 // Needs at least one point. Last x 400 gives an axis end of 440; max y 2.0 gives

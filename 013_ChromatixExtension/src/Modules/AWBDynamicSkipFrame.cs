@@ -88,16 +88,16 @@ namespace ChromatixExtension.Modules
 
                     // With no collected points, Last() and Max() below throw
                     // InvalidOperationException.
-                    var line = chartDynamicSkipFrame.AddLine(LineType.Linear, QCColors.Blue, QCColors.None, "Plot", MarkerType.Ellipse, 3, null, false);
+                    var line = chartDynamicSkipFrame.AddLine(LineType.Line, QCColors.Blue, QCColors.None, "Plot", MarkerType.Circle, 3, null, false);
 
                 line.YEditable = false;
 
                 chartDynamicSkipFrame.YDecimals = 2;
                 // Reset autoscaling XMin, XMax, YMin and YMax 
-                chartDynamicSkipFrame.XMinType = MinMaxType.Auto;
-                chartDynamicSkipFrame.XMaxType = MinMaxType.Auto;
-                chartDynamicSkipFrame.YMinType = MinMaxType.Auto;
-                chartDynamicSkipFrame.YMaxType = MinMaxType.Auto;
+                chartDynamicSkipFrame.XMinType = MinMaxType.AutoCalc;
+                chartDynamicSkipFrame.XMaxType = MinMaxType.AutoCalc;
+                chartDynamicSkipFrame.YMinType = MinMaxType.AutoCalc;
+                chartDynamicSkipFrame.YMaxType = MinMaxType.AutoCalc;
                 chartDynamicSkipFrame.XMin = 0;
                 // Adds 10% margin past the last trigger point. For example, a last point of 200
                 // gives an XMax of 220. The X axis always starts at 0.

@@ -156,14 +156,14 @@ namespace ChromatixExtension.Modules
                     }
                 }
 
-                ChartLine line = chartWV.AddLine(LineType.Value, QCColors.Blue, QCColors.Transparent, "Plot");
+                ChartLine line = chartWV.AddLine(LineType.Line, QCColors.Blue, QCColors.Transparent, "Plot", MarkerType.None, 0);
                 line.YEditable = false;
                 chartWV.YDecimals = 2;
 
-                chartWV.XMinType = MinMaxType.AutoIncrement;
-                chartWV.XMaxType = MinMaxType.AutoIncrement;
-                chartWV.YMinType = MinMaxType.AutoIncrement;
-                chartWV.YMaxType = MinMaxType.AutoIncrement;
+                chartWV.XMinType = MinMaxType.AutoCalc;
+                chartWV.XMaxType = MinMaxType.AutoCalc;
+                chartWV.YMinType = MinMaxType.AutoCalc;
+                chartWV.YMaxType = MinMaxType.AutoCalc;
 
                 chartWV.XMin = 0;
                 // The axes get 10% headroom; a last x of 50 gives XMax 55. X uses the last point
@@ -204,14 +204,14 @@ namespace ChromatixExtension.Modules
                     }
                 }
 
-                ChartLine line = chartWVInt.AddLine(LineType.Value, QCColors.Blue, QCColors.Transparent, "Plot");
+                ChartLine line = chartWVInt.AddLine(LineType.Line, QCColors.Blue, QCColors.Transparent, "Plot", MarkerType.None, 0);
                 line.YEditable = false;
                 chartWVInt.YDecimals = 2;
 
-                chartWVInt.XMinType = MinMaxType.AutoIncrement;
-                chartWVInt.XMaxType = MinMaxType.AutoIncrement;
-                chartWVInt.YMinType = MinMaxType.AutoIncrement;
-                chartWVInt.YMaxType = MinMaxType.AutoIncrement;
+                chartWVInt.XMinType = MinMaxType.AutoCalc;
+                chartWVInt.XMaxType = MinMaxType.AutoCalc;
+                chartWVInt.YMinType = MinMaxType.AutoCalc;
+                chartWVInt.YMaxType = MinMaxType.AutoCalc;
 
                 chartWVInt.XMin = 0;
                 // The same 10% headroom and ascending-order expectation apply here; a last lux

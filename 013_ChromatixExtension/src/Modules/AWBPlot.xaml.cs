@@ -400,7 +400,7 @@ namespace ChromatixExtension.Modules
                     m_ProjectChart.RemoveLine(dualCamRefPtsLine);
                 }
 
-                dualCamRefPtsLine = m_ProjectChart.AddLine(LineType.Points, QCColor.Blue, QCColor.Blue, "Dual Cam Sync Custom Ref Points", MarkerType.Square, 4, null, false);
+                dualCamRefPtsLine = m_ProjectChart.AddLine(LineType.Scatter, QCColor.Blue, QCColor.Blue, "Dual Cam Sync Custom Ref Points", MarkerType.Square, 4, null, false);
                 // Replaces the line rather than adding points to it. Any visibility the user set
                 // on the old line is kept, and a first-time line starts hidden.
                 if (dualCamRefPtsLine != null)

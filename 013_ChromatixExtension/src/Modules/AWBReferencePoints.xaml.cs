@@ -1,8 +1,4 @@
 using RalnoZa;
-using RalnoZa.UI;
-using ParameterControls;
-using ParameterControls.Controls;
-using ParameterControls.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;

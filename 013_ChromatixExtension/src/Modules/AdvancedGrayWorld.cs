@@ -3,7 +3,7 @@ using ChromatixExtension.TriggerTuning;
 using System.Collections.Generic;
 using System.Windows.Controls;
 using System.Linq;
-using AWBCommon;
+using static ChromatixExtension.AWBCommon;
 
 namespace ChromatixExtension.Modules
 {
@@ -124,17 +124,17 @@ namespace ChromatixExtension.Modules
 
                     // The line is created even when no points were collected. In that case First()
                     // and Last() below throw InvalidOperationException.
-                    var line = chart.AddLine(LineType.Linear, QCColors.Blue, QCColors.None, "Plot", MarkerType.Ellipse, 3, null, false);
+                    var line = chart.AddLine(LineType.Line, QCColors.Blue, QCColors.None, "Plot", MarkerType.Circle, 3, null, false);
 
                 // The Y values come from the data entries, so they are not dragged on the chart.
                 line.YEditable = false;
 
                 chart.YDecimals = 2;
                 // Reset autoscaling XMin, XMax, YMin and YMax 
-                chart.XMinType = MinMaxType.Auto;
-                chart.XMaxType = MinMaxType.Auto;
-                chart.YMinType = MinMaxType.Auto;
-                chart.YMaxType = MinMaxType.Auto;
+                chart.XMinType = MinMaxType.AutoCalc;
+                chart.XMaxType = MinMaxType.AutoCalc;
+                chart.YMinType = MinMaxType.AutoCalc;
+                chart.YMaxType = MinMaxType.AutoCalc;
 
                 // The X range spans the first to the last collected trigger point in collection
                 // order. It assumes the points are stored in ascending order.

@@ -198,16 +198,16 @@ namespace ChromatixExtension.Modules
                     }
                 }
 
-                ChartLine axesConnectingLines = chartSAConfidence.AddLine(LineType.Dashed, QCColors.Blue, QCColors.Transparent, "Plot", MarkerType.Circle, 3.0, null, false);
+                ChartLine axesConnectingLines = chartSAConfidence.AddLine(LineType.Line, QCColors.Blue, QCColors.Transparent, "Plot", MarkerType.Circle, 3.0, null, false);
                 // The chart is for display only; values are edited in the trigger grid next to it.
                 axesConnectingLines.YEditable = false;
                 chartSAConfidence.YDecimals = 2;
 
                 //Setting X and Y min/max
-                chartSAConfidence.XMinType = MinMaxType.Fixed;
-                chartSAConfidence.XMaxType = MinMaxType.Fixed;
-                chartSAConfidence.YMinType = MinMaxType.Fixed;
-                chartSAConfidence.YMaxType = MinMaxType.Fixed;
+                chartSAConfidence.XMinType = MinMaxType.Constant;
+                chartSAConfidence.XMaxType = MinMaxType.Constant;
+                chartSAConfidence.YMinType = MinMaxType.Constant;
+                chartSAConfidence.YMaxType = MinMaxType.Constant;
                 chartSAConfidence.XMin = 0.0;
                 // Both axes are fixed to the range 0 to 1.1, so the plot leaves a small margin
                 // above 1.0.
@@ -244,15 +244,15 @@ namespace ChromatixExtension.Modules
                     }
                 }
 
-                ChartLine axesConnectingLines = chartSARanking.AddLine(LineType.Dashed, QCColors.Blue, QCColors.Transparent, "Plot", MarkerType.Circle, 3.0, null, false);
+                ChartLine axesConnectingLines = chartSARanking.AddLine(LineType.Line, QCColors.Blue, QCColors.Transparent, "Plot", MarkerType.Circle, 3.0, null, false);
                 axesConnectingLines.YEditable = false;
                 chartSARanking.YDecimals = 2;
 
                 //Setting X and Y min/max
-                chartSARanking.XMinType = MinMaxType.Fixed;
-                chartSARanking.XMaxType = MinMaxType.Fixed;
-                chartSARanking.YMinType = MinMaxType.Fixed;
-                chartSARanking.YMaxType = MinMaxType.Fixed;
+                chartSARanking.XMinType = MinMaxType.Constant;
+                chartSARanking.XMaxType = MinMaxType.Constant;
+                chartSARanking.YMinType = MinMaxType.Constant;
+                chartSARanking.YMaxType = MinMaxType.Constant;
                 chartSARanking.XMin = 0.0;
                 // The x axis runs to 10% past the last trigger point, which is the last one added,
                 // not necessarily the largest. For example, a last x of 50 gives an XMax of 55.
@@ -290,15 +290,15 @@ namespace ChromatixExtension.Modules
                     }
                 }
 
-                ChartLine axesConnectingLines = chartSAvsAGW.AddLine(LineType.Dashed, QCColors.Blue, QCColors.Transparent, "Plot", MarkerType.Circle, 3.0, null, false);
+                ChartLine axesConnectingLines = chartSAvsAGW.AddLine(LineType.Line, QCColors.Blue, QCColors.Transparent, "Plot", MarkerType.Circle, 3.0, null, false);
                 axesConnectingLines.YEditable = false;
                 chartSAvsAGW.YDecimals = 2;
 
                 //Setting X and Y min/max
-                chartSAvsAGW.XMinType = MinMaxType.Fixed;
-                chartSAvsAGW.XMaxType = MinMaxType.Fixed;
-                chartSAvsAGW.YMinType = MinMaxType.Fixed;
-                chartSAvsAGW.YMaxType = MinMaxType.Fixed;
+                chartSAvsAGW.XMinType = MinMaxType.Constant;
+                chartSAvsAGW.XMaxType = MinMaxType.Constant;
+                chartSAvsAGW.YMinType = MinMaxType.Constant;
+                chartSAvsAGW.YMaxType = MinMaxType.Constant;
                 chartSAvsAGW.XMin = 0.0;
                 chartSAvsAGW.XMax = 1.1;
                 chartSAvsAGW.YMin = 0.0;

@@ -181,10 +181,10 @@ namespace ChromatixExtension.Modules
                 chart.YDecimals = 2;
                 // The Auto range types are set together with the 0 to 15000 CCT and 0 to 1.1
                 // weight limits that Zoom100 is applied after.
-                chart.XMinType = MinMaxType.Auto;
-                chart.XMaxType = MinMaxType.Auto;
-                chart.YMinType = MinMaxType.Auto;
-                chart.YMaxType = MinMaxType.Auto;
+                chart.XMinType = MinMaxType.AutoCalc;
+                chart.XMaxType = MinMaxType.AutoCalc;
+                chart.YMinType = MinMaxType.AutoCalc;
+                chart.YMaxType = MinMaxType.AutoCalc;
                 chart.XMin = 0;
                 chart.XMax = 15000;
                 chart.YMin = 0;
@@ -257,10 +257,10 @@ namespace ChromatixExtension.Modules
                     false);
                 line.YEditable = false;
                 chart.YDecimals = 2;
-                chart.XMinType = MinMaxType.Auto;
-                chart.XMaxType = MinMaxType.Auto;
-                chart.YMinType = MinMaxType.Auto;
-                chart.YMaxType = MinMaxType.Auto;
+                chart.XMinType = MinMaxType.AutoCalc;
+                chart.XMaxType = MinMaxType.AutoCalc;
+                chart.YMinType = MinMaxType.AutoCalc;
+                chart.YMaxType = MinMaxType.AutoCalc;
                 chart.XMin = 0;
                 chart.XMax = 15000;
                 chart.YMin = 0;

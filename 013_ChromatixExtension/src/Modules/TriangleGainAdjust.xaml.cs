@@ -4,8 +4,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using RalnoZa;
-using CommonDialog;
-using AWBCommon;
+using static ChromatixExtension.AWBCommon;
 using ChromatixFramework;
 using ChromatixExtension.TriggerTuning;
 using System.Linq;
@@ -570,17 +569,17 @@ namespace ChromatixExtension.Modules
                     }
                 }
 
-                ChartLine redLine = chartGains.AddLine(LineType.Lines, (QCColor)QCColors.OrangeTwo, (QCColor)QCColors.Black, "Red Gain", MarkerType.Diamond, 3, null, false);
-                ChartLine blueLine = chartGains.AddLine(LineType.Lines, (QCColor)QCColors.PurpleFive, (QCColor)QCColors.Black, "Blue Gain", MarkerType.Diamond, 3, null, false);
+                ChartLine redLine = chartGains.AddLine(LineType.Line, (QCColor)QCColors.OrangeTwo, (QCColor)QCColors.Black, "Red Gain", MarkerType.Diamond, 3, null, false);
+                ChartLine blueLine = chartGains.AddLine(LineType.Line, (QCColor)QCColors.PurpleFive, (QCColor)QCColors.Black, "Blue Gain", MarkerType.Diamond, 3, null, false);
                 // Gains here are shown only. They are edited through the trigger grid, not by
                 // dragging points.
                 redLine.YEditable = false;
                 blueLine.YEditable = false;
                 chartGains.YDecimals = 2;
-                chartGains.XMinType = MinMaxType.Auto;
-                chartGains.XMaxType = MinMaxType.Auto;
-                chartGains.YMinType = MinMaxType.Auto;
-                chartGains.YMaxType = MinMaxType.Auto;
+                chartGains.XMinType = MinMaxType.AutoCalc;
+                chartGains.XMaxType = MinMaxType.AutoCalc;
+                chartGains.YMinType = MinMaxType.AutoCalc;
+                chartGains.YMaxType = MinMaxType.AutoCalc;
                 chartGains.XMin = 0;
                 // Max needs at least one collected point, so the selected trigger must hold an
                 // entry with both triggerPt and triggerData. The axis ends 10% past the largest

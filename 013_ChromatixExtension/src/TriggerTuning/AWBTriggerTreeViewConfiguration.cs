@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using RalnoZa;
-using AWBCommon;
+using static ChromatixExtension.AWBCommon;
 
 namespace ChromatixExtension.TriggerTuning
 {
@@ -15,7 +15,7 @@ namespace ChromatixExtension.TriggerTuning
 
         public string Parameter { get; set; }
         public string Title { get; set; }
-        public Parameter TitleUpdate { get; set; }
+        public TitleUpdate TitleUpdate { get; set; }
         public AWBNodeType AWBNodeType { get; set; }
         public Parameter AWBZoneType { get; set; }
         /// <summary>

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using RalnoZa;
-using AWBCommon;
 using System.Linq;
 
 namespace ChromatixExtension.TriggerTuning

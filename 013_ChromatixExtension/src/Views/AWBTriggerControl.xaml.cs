@@ -1,12 +1,11 @@
 using System;
 using System.Linq;
 using System.Windows;
-using QCTabControlWithPreview;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using RalnoZa;
-using AWBCommon;
+using static ChromatixExtension.AWBCommon;
 using System.ComponentModel;
 
 
@@ -170,15 +169,15 @@ namespace ChromatixExtension.Views
         /// <summary>
         /// MidPointLocation
         /// </summary>
-        public Point MidPointLocation
+        public System.Windows.Point MidPointLocation
         {
             get
             {
-                Point point = new Point();
+                System.Windows.Point point = new System.Windows.Point();
 
                 // PointToScreen needs the control to be shown in a window. With origin (100, 200),
                 // ActualWidth 80 and ActualHeight 40, the result is (140, 220).
-                Point origin = this.PointToScreen(new Point(0, 0));
+                System.Windows.Point origin = this.PointToScreen(new System.Windows.Point(0, 0));
                 point.X = origin.X + this.ActualWidth/2;
                 point.Y = origin.Y + this.ActualHeight/2;
                 return point;

@@ -880,7 +880,7 @@ namespace ChromatixExtension.Modules.AWBOffTargetSimulation
         /// exception escapes the loop, and FAILURE if the argument is not a List&lt;Object&gt;.
         /// </summary>
         public WorkerResult Worker_WorkFunction(IWorkerService oWService, uint intParam, object objectParam) {
-            WorkerResult returnValue = WorkerResult.FAILURE;
+            WorkerResult returnValue = WorkerResult.Abort;
 
             List<Object> list = objectParam as List<Object>;
             if (null != list) {
@@ -951,9 +951,9 @@ namespace ChromatixExtension.Modules.AWBOffTargetSimulation
                     // Worker_ClickFunction instead.
                     CSV.Close();
 
-                    returnValue = WorkerResult.SUCCESS;
+                    returnValue = WorkerResult.OK;
                 } catch {
-                    returnValue = WorkerResult.ERROR;
+                    returnValue = WorkerResult.Abort;
                 }
             }
 
@@ -969,7 +969,7 @@ namespace ChromatixExtension.Modules.AWBOffTargetSimulation
         public void Worker_DoneFunction(IWorkerService oWService, uint intParam, Object objectParam, WorkerResult result)
         {
             IsAWBSimulationRunning = false;
-            if (WorkerResult.SUCCESS == result)
+            if (WorkerResult.OK == result)
             {
                 ChromatixMain.Log("Finished multi-image AWB simulation");
                 ChromatixMain.Log("Output File: " + OutputFilePath);

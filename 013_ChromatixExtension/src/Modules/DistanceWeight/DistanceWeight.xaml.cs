@@ -335,12 +335,12 @@ namespace ChromatixExtension.Modules.DistanceWeight
                     }
                 }
 
-                ChartLine line = chart.AddLine(LineType.Custom, QCColors.Blue, QCColors.None, "Plot", MarkerType.None, 3);
+                ChartLine line = chart.AddLine(LineType.Line, QCColors.Blue, QCColors.None, "Plot", MarkerType.None, 3);
                 line.YEditable = false;
                 chart.YDecimals = 2;
 
-                chart.XMinType = MinMaxType.Custom;
-                chart.XMaxType = MinMaxType.Custom;
+                chart.XMinType = MinMaxType.Constant;
+                chart.XMaxType = MinMaxType.Constant;
                 chart.XMin = -0.2;
                 chart.XMax = 0.2;
 
@@ -376,8 +376,8 @@ namespace ChromatixExtension.Modules.DistanceWeight
 
                     }
 
-                    chart.XMinType = MinMaxType.Auto;
-                    chart.XMaxType = MinMaxType.Auto;
+                    chart.XMinType = MinMaxType.AutoCalc;
+                    chart.XMaxType = MinMaxType.AutoCalc;
 
                     QCColor[] colors = { QCColor.Red, QCColor.Green, QCColor.Blue, QCColor.Purple };
                     chart.AddDistanceWeightVector(distanceWeightVector, colors, "Distance Weight Vector", 3, null);
@@ -468,12 +468,12 @@ namespace ChromatixExtension.Modules.DistanceWeight
 
             chart.ClearLines();
 
-            ChartLine line = chart.AddLine(LineType.Custom, QCColors.Blue, QCColors.Blue, m_UserLuxIndex.ToString(), MarkerType.None, 3);
+            ChartLine line = chart.AddLine(LineType.Line, QCColors.Blue, QCColors.Blue, m_UserLuxIndex.ToString(), MarkerType.None, 3);
             line.YEditable = false;
             chart.YDecimals = 2;
 
-            chart.XMinType = MinMaxType.Custom;
-            chart.XMaxType = MinMaxType.Custom;
+            chart.XMinType = MinMaxType.Constant;
+            chart.XMaxType = MinMaxType.Constant;
             chart.XMin = -0.2;
             chart.XMax = 0.2;
 

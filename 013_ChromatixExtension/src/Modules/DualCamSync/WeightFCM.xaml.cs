@@ -1,4 +1,4 @@
-using AWBCommon;
+using static ChromatixExtension.AWBCommon;
 using RalnoZa;
 using ChromatixExtension.TriggerTuning;
 using System;
@@ -184,14 +184,14 @@ namespace ChromatixExtension.Modules.DualCamSync
                 }
 
 
-                ChartLine distanceWeightPlot = this.chart.AddLine(LineType.Solid, QCColors.Blue, QCColors.Black, "Plot", MarkerType.Triangle, 3.0, null, false);
+                ChartLine distanceWeightPlot = this.chart.AddLine(LineType.Line, QCColors.Blue, QCColors.Black, "Plot", MarkerType.Triangle, 3.0, null, false);
                 distanceWeightPlot.YEditable = false;
                 this.chart.YDecimals = 2;
 
-                this.chart.XMinType = MinMaxType.Fixed;
-                this.chart.XMaxType = MinMaxType.Fixed;
-                this.chart.YMinType = MinMaxType.Fixed;
-                this.chart.YMaxType = MinMaxType.Fixed;
+                this.chart.XMinType = MinMaxType.Constant;
+                this.chart.XMaxType = MinMaxType.Constant;
+                this.chart.YMinType = MinMaxType.Constant;
+                this.chart.YMaxType = MinMaxType.Constant;
 
                 // The X limits come from the first and last points, so this relies on ascending
                 // trigger points. With no points collected, First, Last and Max throw

@@ -155,15 +155,15 @@ namespace ChromatixExtension.Modules.FaceAssistAWB
                         }
                     }
                 }
-                var line = chart.AddLine(LineType.Solid, QCColors.Red, QCColors.Black, "Plot", MarkerType.Diamond, 3, null, false);
+                var line = chart.AddLine(LineType.Line, QCColors.Red, QCColors.Black, "Plot", MarkerType.Diamond, 3, null, false);
                 line.YEditable = false;
                 chart.YDecimals = 2;
 
                 // Scale
-                chart.XMinType = MinMaxType.Fixed;
-                chart.XMaxType = MinMaxType.Fixed;
-                chart.YMinType = MinMaxType.Fixed;
-                chart.YMaxType = MinMaxType.Fixed;
+                chart.XMinType = MinMaxType.Constant;
+                chart.XMaxType = MinMaxType.Constant;
+                chart.YMinType = MinMaxType.Constant;
+                chart.YMaxType = MinMaxType.Constant;
                 chart.XMin = 0;
                 // Max throws on an empty sequence, so a selection with no trigger points would
                 // fail here. The 10% headroom keeps the last point off the edge; for example, a

@@ -113,14 +113,14 @@ namespace ChromatixExtension.Modules.FaceAssistAWB
                     }
                 }
 
-                ChartLine line1 = chart.AddLine(LineType.Connected, QCColors.DodgerBlue, QCColors.Transparent, "Plot", MarkerType.Ellipse, 3, null, false);
+                ChartLine line1 = chart.AddLine(LineType.Line, QCColors.DodgerBlue, QCColors.Transparent, "Plot", MarkerType.Circle, 3, null, false);
                 line1.YEditable = false;
 
                 chart.YDecimals = 2;
-                chart.XMinType = MinMaxType.Fixed;
-                chart.XMaxType = MinMaxType.Fixed;
-                chart.YMinType = MinMaxType.Fixed;
-                chart.YMaxType = MinMaxType.Fixed;
+                chart.XMinType = MinMaxType.Constant;
+                chart.XMaxType = MinMaxType.Constant;
+                chart.YMinType = MinMaxType.Constant;
+                chart.YMaxType = MinMaxType.Constant;
                 chart.XMin = 0;
                 // Axes start at zero and run 10% past the largest value. Max throws when no entry
                 // supplied a point.

@@ -119,17 +119,17 @@ namespace ChromatixExtension.Modules.FaceAssistAWB
                     y2.Add(dataPointsParam.Children[1].FloatValue);
                 }
 
-                ChartLine line1 = chart.AddLine(LineType.Connected, QCColors.Coral, QCColors.Transparent, "R\\G", MarkerType.Ellipse, 3, null, false);
-                ChartLine line2 = chart.AddLine(LineType.Connected, QCColors.DodgerBlue, QCColors.Transparent, "B\\G", MarkerType.Ellipse, 3, null, false);
+                ChartLine line1 = chart.AddLine(LineType.Line, QCColors.Coral, QCColors.Transparent, "R\\G", MarkerType.Circle, 3, null, false);
+                ChartLine line2 = chart.AddLine(LineType.Line, QCColors.DodgerBlue, QCColors.Transparent, "B\\G", MarkerType.Circle, 3, null, false);
                 line1.YEditable = false;
                 line2.YEditable = false;
 
                 chart.XDecimals = 2;
                 chart.YDecimals = 2;
-                chart.XMinType = MinMaxType.Fixed;
-                chart.XMaxType = MinMaxType.Fixed;
-                chart.YMinType = MinMaxType.Fixed;
-                chart.YMaxType = MinMaxType.Fixed;
+                chart.XMinType = MinMaxType.Constant;
+                chart.XMaxType = MinMaxType.Constant;
+                chart.YMinType = MinMaxType.Constant;
+                chart.YMaxType = MinMaxType.Constant;
                 chart.XMin = 0;
                 // Axes start at zero and run 10% past the largest value. Max throws if no points
                 // were found.

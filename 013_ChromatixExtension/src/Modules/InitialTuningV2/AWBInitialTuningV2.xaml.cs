@@ -454,7 +454,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
         /// </summary>
         public WorkerResult Worker_WorkFunction(IWorkerService oWService, UInt32 intParam, object objectParam)
         {
-            WorkerResult success = WorkerResult.Success_No_Change;
+            WorkerResult success = WorkerResult.Cancel;
 
             if (null != objectParam as List<object>)
             {
@@ -507,7 +507,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                     m_ImageData[index] = imageData;
 
                     // Set the flag
-                    success = WorkerResult.Success;
+                    success = WorkerResult.OK;
                 }
             }
 
@@ -524,7 +524,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
         /// </summary>
         public void Worker_DoneFunction(IWorkerService oWService, UInt32 intParam, object objectParam, WorkerResult result)
         {
-            if (WorkerResult.Success == result)
+            if (WorkerResult.OK == result)
             {
                 SingleImageFOVExtractionDoneEvent.Set();
             }
@@ -930,7 +930,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                     // data, not with the sensor's own format. The sensor data is cloned first so
                     // the project settings are not changed.
                     data.BPP = 14;
-                    data.Pack = PackFormat.MIPI;
+                    data.Pack = PackFormat.Mipi;
                 }
 
                 // Load the images based on the bpp and pack information
@@ -1139,7 +1139,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
             if (LSCModule != null)
             {
                 Simulator simulator = ChromatixMain.Instance.GetCurrentProjectScenario().Simulator;
-                SimulationConfig config = simulator?.GetConfig(ParameterConfig.SelectorGroup.Color_Temperature);
+                SimulationConfig config = simulator?.GetConfig(ParameterConfig.SelectorGroup.BPS);
 
                 if (config != null)
                 {

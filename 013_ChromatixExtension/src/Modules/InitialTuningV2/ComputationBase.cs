@@ -6,9 +6,7 @@ using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Threading;
 using RalnoZa;
-using ChromatixImage;
 using RALNOZA.WPF.Controls;
-using EVNEZO;
 
 namespace ChromatixExtension.Modules.InitialTuningV2
 {

@@ -978,7 +978,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
         /// </summary>
         public WorkerResult Worker_WorkFunction(IWorkerService oWService, uint intParam, object objectParam)
         {
-            WorkerResult hResult = WorkerResult.Error; //0 == Pass. 1 == Error
+            WorkerResult hResult = WorkerResult.Abort; //0 == Pass. 1 == Error
 
             List<object> args = objectParam as List<object>;
             if (args != null && intParam == 3)  //Get FOV
@@ -1044,7 +1044,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                 // results in the same order as the controls and Constants.CCT.
                 this.m_ImageData[Index] = imageData;
 
-                hResult = WorkerResult.Success;
+                hResult = WorkerResult.OK;
             }
 
             return hResult;
@@ -1061,7 +1061,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
         /// </summary>
         public void Worker_DoneFunction(IWorkerService oWService, uint intParam, object objectParam, WorkerResult result)
         {
-            if (WorkerResult.Success == result)
+            if (WorkerResult.OK == result)
             {
                 this.SingleImageFOVExtractionDoneEvent.Set();
             }

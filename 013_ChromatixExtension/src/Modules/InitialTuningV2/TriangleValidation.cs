@@ -5,9 +5,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Documents;
 using RalnoZa;
-using ChromatixImage;
 using RALNOZA.WPF.Controls;
-using EVNEZO;
 
 namespace ChromatixExtension.Modules.InitialTuningV2
 {

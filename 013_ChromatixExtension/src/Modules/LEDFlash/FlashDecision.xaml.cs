@@ -210,15 +210,15 @@ namespace ChromatixExtension.Modules.LEDFlash
                     }
                 }
 
-                ChartLine line = chartLED.AddLine(LineType.Solid, QCColors.Green, QCColors.Transparent, "Plot", MarkerType.Star, 3, null, false);
+                ChartLine line = chartLED.AddLine(LineType.Line, QCColors.Green, QCColors.Transparent, "Plot", MarkerType.Star, 3, null, false);
                 line.YEditable = false;
 
                 //Set up the chart
                 chartLED.YDecimals = 2;
-                chartLED.XMinType = MinMaxType.Automatic;
-                chartLED.XMaxType = MinMaxType.Automatic;
-                chartLED.YMinType = MinMaxType.Automatic;
-                chartLED.YMaxType = MinMaxType.Automatic;
+                chartLED.XMinType = MinMaxType.AutoCalc;
+                chartLED.XMaxType = MinMaxType.AutoCalc;
+                chartLED.YMinType = MinMaxType.AutoCalc;
+                chartLED.YMaxType = MinMaxType.AutoCalc;
 
                 chartLED.XMin = 0;
                 // Pads the axis by a tenth of the last key, for example a last key of 200 gives
@@ -270,15 +270,15 @@ namespace ChromatixExtension.Modules.LEDFlash
                     }
                 }
 
-                ChartLine line = chartPreflashLED.AddLine(LineType.Solid, QCColors.Green, QCColors.Transparent, "Plot", MarkerType.Star, 3, null, false);
+                ChartLine line = chartPreflashLED.AddLine(LineType.Line, QCColors.Green, QCColors.Transparent, "Plot", MarkerType.Star, 3, null, false);
                 line.YEditable = false;
 
                 //Set up the chart
                 chartPreflashLED.YDecimals = 2;
-                chartPreflashLED.XMinType = MinMaxType.Automatic;
-                chartPreflashLED.XMaxType = MinMaxType.Automatic;
-                chartPreflashLED.YMinType = MinMaxType.Automatic;
-                chartPreflashLED.YMaxType = MinMaxType.Automatic;
+                chartPreflashLED.XMinType = MinMaxType.AutoCalc;
+                chartPreflashLED.XMaxType = MinMaxType.AutoCalc;
+                chartPreflashLED.YMinType = MinMaxType.AutoCalc;
+                chartPreflashLED.YMaxType = MinMaxType.AutoCalc;
 
                 chartPreflashLED.XMin = 0;
                 chartPreflashLED.XMax = keys.Last() + keys.Last() / 10;

@@ -117,15 +117,15 @@ namespace ChromatixExtension.Modules.LEDFlash
                     }
                 }
 
-                ChartLine line = chart.AddLine(LineType.Solid, QCColors.Green, QCColors.Transparent, "Plot", MarkerType.Star, 3, null, false);
+                ChartLine line = chart.AddLine(LineType.Line, QCColors.Green, QCColors.Transparent, "Plot", MarkerType.Star, 3, null, false);
                 line.YEditable = false;
 
                 //Set up the chart
                 chart.YDecimals = 2;
-                chart.XMinType = MinMaxType.Automatic;
-                chart.XMaxType = MinMaxType.Automatic;
-                chart.YMinType = MinMaxType.Automatic;
-                chart.YMaxType = MinMaxType.Automatic;
+                chart.XMinType = MinMaxType.AutoCalc;
+                chart.XMaxType = MinMaxType.AutoCalc;
+                chart.YMinType = MinMaxType.AutoCalc;
+                chart.YMaxType = MinMaxType.AutoCalc;
 
                 chart.XMin = 0;
                 // Ten percent headroom past the last key, for example 50 gives 55. At least one

@@ -116,15 +116,15 @@ namespace ChromatixExtension.Modules.LEDFlash
                     }
                 }
 
-                ChartLine line = chartMixRatio.AddLine(LineType.Solid, QCColors.Green, QCColors.Transparent, "Plot", MarkerType.Star, 3, null, false);
+                ChartLine line = chartMixRatio.AddLine(LineType.Line, QCColors.Green, QCColors.Transparent, "Plot", MarkerType.Star, 3, null, false);
                 line.YEditable = false;
 
                 //Set up the chart
                 chartMixRatio.YDecimals = 2;
-                chartMixRatio.XMinType = MinMaxType.Automatic;
-                chartMixRatio.XMaxType = MinMaxType.Automatic;
-                chartMixRatio.YMinType = MinMaxType.Automatic;
-                chartMixRatio.YMaxType = MinMaxType.Automatic;
+                chartMixRatio.XMinType = MinMaxType.AutoCalc;
+                chartMixRatio.XMaxType = MinMaxType.AutoCalc;
+                chartMixRatio.YMinType = MinMaxType.AutoCalc;
+                chartMixRatio.YMaxType = MinMaxType.AutoCalc;
 
                 chartMixRatio.XMin = 0;
                 chartMixRatio.XMax = keys.Last() + keys.Last() / 10;
@@ -172,17 +172,17 @@ namespace ChromatixExtension.Modules.LEDFlash
                     }
                 }
 
-                ChartLine line = chartCCT.AddLine(LineType.Solid, QCColors.Green, QCColors.Transparent, "Start CCT", MarkerType.Star, 3, null, false);
-                ChartLine line2 = chartCCT.AddLine(LineType.Solid, QCColors.Red, QCColors.Transparent, "End CCT", MarkerType.Star, 3, null, false);
+                ChartLine line = chartCCT.AddLine(LineType.Line, QCColors.Green, QCColors.Transparent, "Start CCT", MarkerType.Star, 3, null, false);
+                ChartLine line2 = chartCCT.AddLine(LineType.Line, QCColors.Red, QCColors.Transparent, "End CCT", MarkerType.Star, 3, null, false);
                 line.YEditable = false;
                 line2.YEditable = false;
 
                 //Set up the chart
                 chartCCT.YDecimals = 2;
-                chartCCT.XMinType = MinMaxType.Automatic;
-                chartCCT.XMaxType = MinMaxType.Automatic;
-                chartCCT.YMinType = MinMaxType.Automatic;
-                chartCCT.YMaxType = MinMaxType.Automatic;
+                chartCCT.XMinType = MinMaxType.AutoCalc;
+                chartCCT.XMaxType = MinMaxType.AutoCalc;
+                chartCCT.YMinType = MinMaxType.AutoCalc;
+                chartCCT.YMaxType = MinMaxType.AutoCalc;
 
                 // Both lines share one Y axis, so the axis is scaled to the larger of the two
                 // maximums. For example, 5000 and 6500 give 6500, and YMax becomes 7150.

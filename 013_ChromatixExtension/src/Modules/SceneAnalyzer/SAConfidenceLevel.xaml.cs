@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Controls;
 
 using RalnoZa;
-using AWBCommon;
+using static ChromatixExtension.AWBCommon;
 using ChromatixExtension.TriggerTuning;
 
 namespace ChromatixExtension.Modules.SceneAnalyzer
@@ -136,14 +136,14 @@ namespace ChromatixExtension.Modules.SceneAnalyzer
                     }
                 }
 
-                ChartLine line = chart.AddLine(LineType.ScatterLine, (QCColor)QCColors.LightGreen, (QCColor)QCColors.Transparent, "Plot", MarkerType.Circle, 3, null, false);
+                ChartLine line = chart.AddLine(LineType.Line, (QCColor)QCColors.LightGreen, (QCColor)QCColors.Transparent, "Plot", MarkerType.Circle, 3, null, false);
                 line.YEditable = false;
 
                 chart.YDecimals = 2;
-                chart.XMinType = MinMaxType.Auto;
-                chart.XMaxType = MinMaxType.Auto;
-                chart.YMinType = MinMaxType.Auto;
-                chart.YMaxType = MinMaxType.Auto;
+                chart.XMinType = MinMaxType.AutoCalc;
+                chart.XMaxType = MinMaxType.AutoCalc;
+                chart.YMinType = MinMaxType.AutoCalc;
+                chart.YMaxType = MinMaxType.AutoCalc;
 
                 // First() and Last() throw when no point was collected, and the axis range follows
                 // list order, not the smallest and largest x.

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 
-using AWBCommon;
+using static ChromatixExtension.AWBCommon;
 using RalnoZa;
 using ChromatixExtension.TriggerTuning;
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Controls;
 
 using RalnoZa;
-using AWBCommon;
+using static ChromatixExtension.AWBCommon;
 using ChromatixExtension.TriggerTuning;
 
 namespace ChromatixExtension.Modules.SceneAnalyzer
