@@ -278,7 +278,7 @@ namespace ChromatixFramework
         /// <returns>The ImageViewer that's created and used to show the image.</returns>
         IImageViewer[] ShowImage(ChromatixModule module, ChromatixImage image, ImageMarkerType marker = ImageMarkerType.NONE, bool? popup = true, bool addToImageList = true);
 
-        void ShowControl(ChromatixModule module, string title, Control content, bool popup);
+        void ShowControl(ChromatixModule module, string title, Control content, bool popup = true);
 
         void RemoveControl(ChromatixModule module, Control content);
 

@@ -166,7 +166,7 @@ namespace ChromatixExtension
             this.ParameterTreeDataGrid.Selection = parameter;
         }
 
-        // True only for core parameters whose set is not selected by lux index
+        // True only for core parameters whose set is not selected by lux index (the 3A group)
         private Boolean IsTriggerPointsEditorToBeActivated(Parameter parameter)
         {
             Boolean isTriggerPointsBeActivated = false;
@@ -182,7 +182,7 @@ namespace ChromatixExtension
                 parameterSet = m_ParameterScenario.FindSet(parameter.Module);
                 if (parameterSet != null)
                 {
-                    if (parameterSet.Selector.Group == ParameterConfig.SelectorGroup.LuxIndex)
+                    if (parameterSet.Selector.Group == ParameterConfig.SelectorGroup._3A)
                     {
                         isTriggerPointsBeActivated = false;
                     }

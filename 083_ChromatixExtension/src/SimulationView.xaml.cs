@@ -229,7 +229,7 @@ namespace ChromatixExtension
         // Loads image into image viewer
         private void buttonLoadImage_Click(object sender, RoutedEventArgs e)
         {
-            this.ImageFile = Service.ISP.loadImage(null, ImageFileFormat.Auto, ImageType.Snapshot);
+            this.ImageFile = Service.ISP.loadImage(null, ImageFileFormat.Auto, ImageType.Snapshot, null, true);
             if (this.ImageFile != null)
             {
                 // The simulator gets the image here, but Generate and Run also pass ImageFile

@@ -83,7 +83,7 @@ namespace ChromatixExtension
             m_AFTuningModules = new Dictionary<string, string>()
             {
                 {"AF Initial Tuning", null},
-                // keep this for future expansion
+                {m_AFPDLibImageViewControlText, null},
             };
             m_ParameterDataGrid = new ParameterDataGrid();
             // Starting with no selection makes the first click on any item raise SelectionChanged.

@@ -8,7 +8,7 @@ namespace ChromatixExtension
         {
             Setup(ModuleType.Tool, "Command Line Assistant",
                 "CommandLineAssistant", null,
-                new ViewInfo[] { new ViewInfo("Command Line Assistant", "Command Line Assistant", ViewType.View) },
+                new ViewInfo[] { new ViewInfo("Command Line Assistant", "Command Line Assistant", ViewType.View, null, false, false, null) },
                 null);
             // Stays 0 until OnGetView builds the view, which switches it to 1.
             CallbackMask = 0;

@@ -1,6 +1,5 @@
 using RalnoZa;
 using ChromatixExtension;
-using ChromatixExtension.ParameterIdentity;
 using ChromatixFramework;
 using Microsoft.Win32;
 using System;
@@ -8,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Shapes;
 using System.Xml;
 
 namespace CommandLineAssistant

@@ -5,8 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Xml;
 using ChromatixExtension;
-using ChromatixExtension.LUT;
-using ChromatixExtension.Payload;
 using ChromatixFramework;
 
 namespace CommandLineAssistant

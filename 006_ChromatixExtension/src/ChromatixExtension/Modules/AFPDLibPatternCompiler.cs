@@ -1173,7 +1173,7 @@ namespace ChromatixExtension.Modules
                         int resampleOutputHeight = resampleOutput == null ? 0 : (int)resampleOutput.Y;
                         //input width, output width, point_s
                         afpdlibelements.chromatixPDAFHardwareResamplerClass resamplerPattern = Pattern.resampler;
-                        resamplerPattern.enable = resample.Enable;
+                        resamplerPattern.enable = rsOutput.Enable;
                         resamplerPattern.inputBlockWidth = resampleInputWidth;
                         resamplerPattern.inputBlockHeight = resampleInputHeight;
                         resamplerPattern.outputBlockWidth = resampleOutputWidth;
