@@ -80,6 +80,11 @@ namespace DataModel.Ini
         }
 
         /// <summary>
+        /// True when no section holds a line, as for a missing or blank file.
+        /// </summary>
+        public bool IsEmpty => m_sections.All(s => !s.Any());
+
+        /// <summary>
         /// Stores value as its text (current culture).
         /// </summary>
         public void Set(string section, string name, object value)

@@ -1,7 +1,6 @@
 using System.Windows;
 using ChromatixFramework;
 using ChromatixFrameworkIPE;
-using ChromatixImage;
 
 namespace EIS
 {

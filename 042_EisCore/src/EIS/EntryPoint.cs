@@ -1,9 +1,7 @@
 using System.Windows.Controls;
-using RalnoZa.ParameterConfig;
+using static RalnoZa.ParameterConfig;
 using ChromatixFramework;
 using ChromatixFrameworkIPE;
-using ChromatixImage;
-using DataModel.Settings;
 using EisCore;
 using EisGui;
 using LdcBaseGui;

@@ -70,7 +70,7 @@ namespace EisCore
             IcaModule = Scenario.GetPipeline(IspPipelines.PrePipe)?.GetModule(IspModules.IDCGTM);
             // A root scenario is its own top module; other scenarios use the EIS module of the
             // root's illumination pipeline.
-            EisTopModule = Scenario.ScenarioType == ProjectItemData.ScenarioTypes.Root ? module : Scenario.Root.Default.GetPipeline(IspPipelines.Illumination)?.GetModule(IspModules.EIS);
+            EisTopModule = Scenario.ScenarioType == ProjectItemData.ScenarioTypes.Default ? module : Scenario.Root.Default.GetPipeline(IspPipelines.Illumination)?.GetModule(IspModules.EIS);
         }
 
         #endregion

@@ -9,7 +9,7 @@ namespace ICA
   public class ICABlock : ISPIPEBlockModule
   {
     public ICABlock()
-      : base(ISPBlockID.BLOCK_ICA, (ChromatixIPEModel) new ICAModel(), "Image Correction and Adjustment")
+      : base(ISPBlockID.ICA, (ChromatixIPEModel) new ICAModel(), "Image Correction and Adjustment")
     {
     }
 

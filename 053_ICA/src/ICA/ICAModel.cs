@@ -9,7 +9,7 @@ namespace ICA
     {
       // The ISP reference has to be set and initialised before the core index handler runs,
       // because that handler calls InitLdc.
-      base.IspVM.IspRef = (DataViewModel.Modules.ISPRef) new IcaCore.ICARefC7((ChromatixFrameworkIPE.ChromatixIPEModel) this);
+      base.IspVM.IspRef = (DataViewModel.Modules.ISPRef) new IcaCore.ICARefC7(this);
       base.IspVM.IspRef.InitBase(base.IspVM);
       base.LdcCore.Module.CoreIndexChanged += new System.Action<DataModel.Modules.TriggerData>(this.Core_IndexChanged);
       // Called once by hand so the grid is set up before any index change arrives.

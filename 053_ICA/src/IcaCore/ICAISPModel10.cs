@@ -1,5 +1,4 @@
 using DataModel.ISPCode;
-using DataModel.Module;
 using DataModel.Modules;
 using DataModel.ProjectItems;
 using DataModel.Xml;

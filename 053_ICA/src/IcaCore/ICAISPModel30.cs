@@ -2,7 +2,6 @@ using DataModel.ISPCode;
 using DataModel.Modules;
 using DataModel.ProjectItems;
 using DataModel.Xml;
-using DataModel.Module;
 
 namespace IcaCore
 {

@@ -1,10 +1,8 @@
 using ChromatixFrameworkIPE;
 using RalnoZa;
-using ChromatixFrameworkIPE.Common;
 using DataViewModel;
 using DataModel.ISPCode;
 using ChromatixFrameworkIPE.LDC7;
-using RalnoZa.Algorithm.Modules.LdrBase;
 namespace IcaCore
 {
     /// <summary>

@@ -3,9 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using RalnoZa;
 using DataViewModel.Controls;
-using RalnoZa.Controls;
 using DataModel.ISPCode;
-using ExtensionMethods;
 using IcaCore;
 using Rainbow;
 
@@ -410,7 +408,7 @@ namespace IcaGui
             }
 
             TransformChart.ClearLines();
-            ChartLine line = TransformChart.AddLine(LineType.Normal, QCColors.LightBlue, QCColors.LightBlue, "", MarkerType.None, 2, null, false);
+            ChartLine line = TransformChart.AddLine(LineType.Line, QCColors.LightBlue, QCColors.LightBlue, "", MarkerType.None, 2, null, false);
             line.AddPoints("", x, y, "", "", false, true);
             TransformChart.Zoom100();
         }

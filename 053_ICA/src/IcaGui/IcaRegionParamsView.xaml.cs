@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using IcaCore;
 using DataModel.ISPCode;
-using DataModel.VendorEnums;
 using DataModel.Xml;
 using DataViewModel;
 using DataViewModel.Controls;
