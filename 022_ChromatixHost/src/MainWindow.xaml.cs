@@ -14,7 +14,7 @@ using ChromatixFramework;
 using ChromatixFramework.ChromatixProject;
 using ChromatixFramework.Simulation;
 using RalnoZa;
-using RalnoZa.ParameterConfig;
+using static RalnoZa.ParameterConfig;
 
 
 namespace ChromatixHost
@@ -367,7 +367,7 @@ namespace ChromatixHost
         {
             if (content != null)
             {
-                Dock.Remove(content);
+                Dock.Remove(content, false);
             }
         }
 
@@ -547,7 +547,7 @@ namespace ChromatixHost
             if (main.Init(this))
             {
                 Dock.Add("Images", m_imageDock, false, DockingManager.Location.Bottom, DockingManager.Location.Window);
-                Dock.Add("Status", m_status, false, DockingManager.Location.Bottom, DockingManager.Location.StackedWindow);
+                Dock.Add("Status", m_status, false, DockingManager.Location.Bottom, DockingManager.Location.Window);
                 Dock.Add("Pipeline", m_pipeline, false, DockingManager.Location.Left, DockingManager.Location.Window);
 
                 // Menu callbacks
@@ -892,7 +892,7 @@ namespace ChromatixHost
             ClearPipeline();
             if (scenario.MFNR)
             {
-                AddPipelineViews("SW Control", main.GetPipelineManager().GetPipelineModules(SelectorGroup.SWControl));
+                AddPipelineViews("SW Control", main.GetPipelineManager().GetPipelineModules(SelectorGroup.SW_CONTROL));
                 AddPipelineViews("Preproc", main.GetPipelineManager().GetPipelineModules(SelectorGroup.Preproc));
                 AddPipelineViews("MFNRBlend BPS", main.GetPipelineManager().GetPipelineModules(SelectorGroup.BPS));
                 AddPipelineViews("MFNRBlend IPE", main.GetPipelineManager().GetPipelineModules(SelectorGroup.IPE));
@@ -900,11 +900,11 @@ namespace ChromatixHost
                 AddPipelineViews("MFNRPostFilter BPS", main.GetPipelineManager().GetPipeline1Modules(SelectorGroup.BPS));
                 AddPipelineViews("MFNRPostFilter IPE", main.GetPipelineManager().GetPipeline1Modules(SelectorGroup.IPE));
                 AddPipelineViews("Postproc", main.GetPipelineManager().GetPipelineModules(SelectorGroup.Postproc));
-                AddPipelineViews("STATS", main.GetPipelineManager().GetPipelineModules(SelectorGroup.Stats));
+                AddPipelineViews("STATS", main.GetPipelineManager().GetPipelineModules(SelectorGroup.STATS));
             }
             else if (scenario.MFSR)
             {
-                AddPipelineViews("SW Control", main.GetPipelineManager().GetPipelineModules(SelectorGroup.SWControl));
+                AddPipelineViews("SW Control", main.GetPipelineManager().GetPipelineModules(SelectorGroup.SW_CONTROL));
                 AddPipelineViews("Preproc", main.GetPipelineManager().GetPipelineModules(SelectorGroup.Preproc));
                 AddPipelineViews("MFSRBlend BPS", main.GetPipelineManager().GetPipelineModules(SelectorGroup.BPS));
                 AddPipelineViews("MFSRBlend IPE", main.GetPipelineManager().GetPipelineModules(SelectorGroup.IPE));
@@ -912,20 +912,20 @@ namespace ChromatixHost
                 AddPipelineViews("MFSRPostFilter BPS", main.GetPipelineManager().GetPipeline1Modules(SelectorGroup.BPS));
                 AddPipelineViews("MFSRPostFilter IPE", main.GetPipelineManager().GetPipeline1Modules(SelectorGroup.IPE));
                 AddPipelineViews("Postproc", main.GetPipelineManager().GetPipelineModules(SelectorGroup.Postproc));
-                AddPipelineViews("STATS", main.GetPipelineManager().GetPipelineModules(SelectorGroup.Stats));
+                AddPipelineViews("STATS", main.GetPipelineManager().GetPipelineModules(SelectorGroup.STATS));
             }
             else
             {
-                AddPipelineViews("SW Control", main.GetPipelineManager().GetPipelineModules(SelectorGroup.SWControl));
+                AddPipelineViews("SW Control", main.GetPipelineManager().GetPipelineModules(SelectorGroup.SW_CONTROL));
                 AddPipelineViews("Preproc", main.GetPipelineManager().GetPipelineModules(SelectorGroup.Preproc));
                 AddPipelineViews("IFE", main.GetPipelineManager().GetPipelineModules(SelectorGroup.IFE));
                 AddPipelineViews("BPS", main.GetPipelineManager().GetPipelineModules(SelectorGroup.BPS));
                 AddPipelineViews("IPEPreproc", main.GetPipelineManager().GetPipelineModules(SelectorGroup.IPEPreproc));
                 AddPipelineViews("IPE", main.GetPipelineManager().GetPipelineModules(SelectorGroup.IPE));
                 AddPipelineViews("Postproc", main.GetPipelineManager().GetPipelineModules(SelectorGroup.Postproc));
-                AddPipelineViews("STATS", main.GetPipelineManager().GetPipelineModules(SelectorGroup.Stats));
+                AddPipelineViews("STATS", main.GetPipelineManager().GetPipelineModules(SelectorGroup.STATS));
                 AddPipelineViews("TFE", main.GetPipelineManager().GetPipelineModules(SelectorGroup.TFE));
-                AddPipelineViews("OPT", main.GetPipelineManager().GetPipelineModules(SelectorGroup.OPT));
+                AddPipelineViews("OPT", main.GetPipelineManager().GetPipelineModules(SelectorGroup.OPE));
             }
         }
 
@@ -957,8 +957,8 @@ namespace ChromatixHost
                     Dock.CloseActivePins();
                     if (m_activeViews.Contains(module))
                     {
-                        Dock.Selection = m_activeViews[module] as FrameworkElement;
-                        Dock.SetSelection(m_activeViews[module] as FrameworkElement);
+                        Dock.Selection = m_activeViews[module].Value as FrameworkElement;
+                        Dock.SetSelection(m_activeViews[module].Value as FrameworkElement);
                     }
                     else
                     {
@@ -1349,7 +1349,7 @@ namespace ChromatixHost
         }
 
         /// <summary>
-        /// Dock views other than "Simulation" and the five pinned names go to WindowLeft in list
+        /// Dock views other than "Simulation" and the five pinned names go to the left pin strip in list
         /// order. "Simulation" goes on the left. The pinned names are held back and added
         /// afterwards in the fixed order below, so their placement does not depend on module load
         /// order.
@@ -1388,7 +1388,7 @@ namespace ChromatixHost
                             int rx = pinTabs.IndexOfName(tab.MenuName);
                             if (rx == -1)
                             {
-                                Dock.Add(tab.MenuName, view, false, DockingManager.Location.WindowLeft, DockingManager.Location.Window);
+                                Dock.Add(tab.MenuName, view, false, DockingManager.Location.LeftPinTab, DockingManager.Location.Window);
                             } else
                             {
                                 pinTabs[rx].Value = view;
@@ -1403,7 +1403,7 @@ namespace ChromatixHost
                     // Pinned names with no matching module are skipped.
                     if (tab.Value != null)
                     { 
-                    Dock.Add(tab.Name, tab.Value, false, DockingManager.Location.WindowLeft, DockingManager.Location.Window);
+                    Dock.Add(tab.Name, tab.Value, false, DockingManager.Location.LeftPinTab, DockingManager.Location.Window);
                     }
                 }
 
@@ -1412,7 +1412,7 @@ namespace ChromatixHost
                 if (tuningtools != null)
                 {
                     m_activetabs.Add(tuningtools);
-                    Dock.Add("Tuning Tools", tuningtools, false, DockingManager.Location.Window1, DockingManager.Location.Window);
+                    Dock.Add("Tuning Tools", tuningtools, false, DockingManager.Location.Window, DockingManager.Location.Window);
                 }
 
                 // The pipeline pane is selected last, so it ends up in front after the tabs are
@@ -1431,7 +1431,7 @@ namespace ChromatixHost
             {
                 while (m_activetabs.Count > 0)
                 {
-                    Dock.Remove(m_activetabs[0]);
+                    Dock.Remove(m_activetabs[0], false);
                     if (m_activetabs[0] is ChromatixView)
                     {
                         if ((m_activetabs[0] as ChromatixView).Module != null)
@@ -1970,7 +1970,7 @@ namespace ChromatixHost
         }
 
         /// <summary>
-        /// Worker thread. Module points use the module's pipeline, or Misc for modules that are not
+        /// Worker thread. Module points use the module's pipeline, or None for modules that are not
         /// ISP blocks. The module fills the store and signals the handle, and the store is saved
         /// only after that signal. Global points are filled by every module through
         /// SendRestorePoint.
@@ -1979,7 +1979,7 @@ namespace ChromatixHost
         {
             ChromatixMain main = ChromatixMain.Instance;
             CreateRestorePointObject o = rpObj as CreateRestorePointObject;
-            SelectorGroup pipeline = SelectorGroup.Misc;
+            SelectorGroup pipeline = SelectorGroup.None;
             if (o.Module is IISPBlockModule)
             {
                 pipeline = (o.Module as IISPBlockModule).Pipeline;
@@ -2057,7 +2057,7 @@ namespace ChromatixHost
                     else
                     {
                         // Load the restore point to the same pipeline/module it was created in.
-                        SelectorGroup pipeline = SelectorGroup.Misc;
+                        SelectorGroup pipeline = SelectorGroup.None;
                         Enum.TryParse<SelectorGroup>(info.Pipeline, out pipeline);
                         IChromatixModule module = ModuleManager.Instance.FindModule(info.Module, pipeline);
                         if (module != null)

@@ -159,8 +159,10 @@ namespace ChromatixHost
         {
             // The window handle exists by the time Loaded fires.
             var hwnd = new WindowInteropHelper(this).Handle;
-            // Clearing the WS_SYSMENU bit removes the system menu and the title-bar close button.
+            // Clearing the WS_SYSMENU bit removes the system menu; QWindow draws its own caption,
+            // so its close button is hidden through IsCloseButtonVisible.
             SetWindowLong(hwnd, GWL_STYLE, GetWindowLong(hwnd, GWL_STYLE) & ~WS_SYSMENU);
+            IsCloseButtonVisible = false;
         }
     }
 }

@@ -6,10 +6,12 @@ namespace IWshRuntimeLibrary
 {
     /// <summary>
     /// Embedded interop type; the GUID and DispIds must match the Windows Script Host shortcut
-    /// interface exactly.
+    /// interface exactly. Only two of its members are declared, so calls go through IDispatch by
+    /// DispId rather than through the vtable.
     /// </summary>
     [TypeIdentifier, Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
     [ComImport, System.Reflection.DefaultMember("FullName")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IWshShortcut
     {
         [DispId(0)]
