@@ -47,7 +47,10 @@ namespace RalnoZa
 			Below,
 			LeftPinTab,
 			RightPinTab,
-			TitleBar
+			TitleBar,
+			// The host's names: a floating window, and a tab of the main window
+			Float = Floating,
+			Window = Tab
 		}
 
 		public DockingManager()

@@ -58,6 +58,46 @@ namespace RalnoZa
             return status;
         }
 
+        /// <summary>
+        /// One module entry of a binary file's symbol table.
+        /// </summary>
+        public class ModuleSymbolInfo
+        {
+            public string TypeName;
+        }
+
+        /// <summary>
+        /// The module entries of a binary file, parents' entries before their children's (entries
+        /// that only hold data a module points to, with mode id NON_MODULE_PARENT_ID, are left
+        /// out); null when the file cannot be read or its version is not supported (see Errors).
+        /// </summary>
+        public ModuleSymbolInfo[] ReadModuleInfo(string file)
+        {
+            try
+            {
+                ParameterFileSymbolTable table = ReadTable(file, File.ReadAllBytes(file));
+                if (table == null)
+                    return null;
+                System.Collections.Generic.List<ModuleSymbolInfo> modules = new System.Collections.Generic.List<ModuleSymbolInfo>();
+                AddModuleInfo(table.RootMode, modules);
+                return modules.ToArray();
+            }
+            catch (Exception ex)
+            {
+                Errors.Add(file, ErrorEntry.ErrorType.Error, "Binary File", ex.Message);
+                return null;
+            }
+        }
+
+        private static void AddModuleInfo(ModeEntries mode, System.Collections.Generic.List<ModuleSymbolInfo> modules)
+        {
+            foreach (ParameterFileSymbolTableEntry entry in mode.Entries)
+                if (entry.ModeID != ParameterFileSymbolTableEntry.NON_MODULE_PARENT_ID)
+                    modules.Add(new ModuleSymbolInfo { TypeName = entry.Type });
+            foreach (ModeEntries child in mode.Children)
+                AddModuleInfo(child, modules);
+        }
+
         private ParameterFileSymbolTable ReadTable(string file, byte[] buffer)
         {
             int pos = 0;

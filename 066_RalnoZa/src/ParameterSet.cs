@@ -72,7 +72,43 @@ namespace RalnoZa
             Postproc,
             TFE,
             OPE,
-            Invalid
+            Invalid,
+            // Groups the framework (023) names: pipelines and groups of the earlier targets, the
+            // stats and sensor groups, and the shared/vendor nodes of a project. They follow
+            // Invalid so that the values above keep their numbers.
+            Shared,
+            VendorNode,
+            Globals,
+            Auto,
+            VFELinear,
+            VFE,
+            PreDemosaic,
+            PreDemosaicIPE,
+            YUVImageQuality,
+            PostDemosaic,
+            Device,
+            Exif,
+            Video,
+            Preview,
+            Snapshot,
+            Sensor,
+            system,
+            _3A,
+            BG,
+            BE,
+            BF,
+            DEMOSAIC,
+            BPC,
+            GRID,
+            LSC,
+            SENSOR,
+            JPEG,
+            YUV,
+            ORIGINAL,
+            HVX,
+            Scaler,
+            Unknown,
+            ALL
         };
         
         public class EntryType
