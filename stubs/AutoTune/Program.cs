@@ -9,7 +9,9 @@
 //   LDC_GridCalc                      GridX/GridY: the undistorted-to-input grid of the camera model
 //   LDC_GridReverse                   GridX/GridY: the inverse of the given grid
 //   others (ANR, TF ...)              ChromatixOutputXml_<pass>.xml: the input values unchanged,
-//                                     one file per pass (no tuning)
+//                                     one file per pass (no tuning); ANR also gives LumaTrigger
+//                                     and ChromaTrigger: the standard deviation of the luma and
+//                                     of the chroma samples of the flat image's first frame
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -43,6 +45,7 @@ namespace AutoTuneStandIn
                     case "LDC_OpenCVCalcMatrix": CalcMatrix(node, results); break;
                     case "LDC_GridCalc": GridCalc(node, results); break;
                     case "LDC_GridReverse": GridReverse(node, results); break;
+                    case "ANR": EchoChromatix(node); Triggers(node, results); break;
                     default: EchoChromatix(node); break;
                 }
             }
@@ -115,6 +118,40 @@ namespace AutoTuneStandIn
             List<XElement> children = e.Elements().ToList();
             return children.Count == 4 && children.All(c => c.Elements().Count() == 2
                 && c.Elements().First().Name.LocalName == "pass_trigger" && c.Elements().Last().Name.LocalName.EndsWith("_data"));
+        }
+
+        /// <summary>
+        /// The flat frame holds the luma plane, then the chroma samples: interleaved CbCr
+        /// (SemiPlanar) or the Cb plane then the Cr plane (Planar); Cb and Cr are taken apart and
+        /// their deviations averaged.
+        /// </summary>
+        private static void Triggers(XElement node, XElement results)
+        {
+            XElement flat = node.Elements("File").FirstOrDefault(f => (string)f.Attribute("Type") == "Flat");
+            XElement frame = flat?.Element("Frame");
+            if (frame == null)
+            {
+                results.Add(new XElement("Log", "Error: no flat image for the ANR triggers."));
+                return;
+            }
+            int width = (int)flat.Attribute("Width"), height = (int)flat.Attribute("Height");
+            int size = (int)flat.Attribute("Bpp") > 8 ? 2 : 1;
+            byte[] bytes = File.ReadAllBytes((string)frame.Attribute("Path"));
+            double[] samples = Enumerable.Range(0, bytes.Length / size).Select(i => (double)(size == 2 ? BitConverter.ToUInt16(bytes, i * 2) : bytes[i])).ToArray();
+            int luma = Math.Min(width * height, samples.Length);
+            double[] chroma = samples.Skip(luma).ToArray();
+            bool planar = (string)flat.Attribute("BufferType") == "Planar";
+            double[] cb = planar ? chroma.Take(chroma.Length / 2).ToArray() : chroma.Where((v, i) => i % 2 == 0).ToArray();
+            double[] cr = planar ? chroma.Skip(chroma.Length / 2).ToArray() : chroma.Where((v, i) => i % 2 == 1).ToArray();
+            results.Add(new XAttribute("LumaTrigger", Deviation(samples.Take(luma).ToArray())));
+            results.Add(new XAttribute("ChromaTrigger", (Deviation(cb) + Deviation(cr)) / 2));
+        }
+
+        private static double Deviation(double[] values)
+        {
+            if (values.Length == 0) { return 0; }
+            double mean = values.Average();
+            return Math.Sqrt(values.Sum(v => (v - mean) * (v - mean)) / values.Length);
         }
 
         #endregion

@@ -2,7 +2,6 @@ namespace ANR
 {
     using RalnoZa;
     using ChromatixFramework;
-    using ChromatixFramework.Config;
     using ChromatixFrameworkIPE;
     using ChromatixFrameworkIPE.ANRTF;
     using ChromatixFrameworkIPE.AutotuneConnection;
@@ -23,7 +22,7 @@ namespace ANR
 
     public class ANRBlock : ISPIPEBlockModule
     {
-        public ANRBlock() : base(ISPBlockID.BLOCK_ANR, new ANRModel(), "Advanced Noise Reduction")
+        public ANRBlock() : base(ISPBlockID.ANR, new ANRModel(), "Advanced Noise Reduction")
         {
         }
         protected override ChromatixView CreateView()
@@ -138,7 +137,7 @@ namespace ANR
                     ChromatixYuvImage macbethImageSim = MacbethImages[i];
                     // Each simulation run overwrites OutputFolder and OutputPrefix, so they have
                     // to be saved right after each run.
-                    SetupAndRunSimulation(macbethImageSim, mode, true, GetNumOfFrames(IspCore.NumOfFramesMax));
+                    SetupAndRunSimulation(macbethImageSim, mode, true, GetNumOfFrames(IspCore.NumOfFramesMax), null);
                     outputFolders.Add(OutputFolder);
                     outputPrefixes.Add(OutputPrefix);
                     if (AnrTfCore.IsMfsrBlend)
@@ -148,19 +147,19 @@ namespace ANR
                         macbethImageSim = SimulatorResultItemInput.GetMfsrInputImage(macbethImageSim, OutputFolder, OutputPrefix, IspCore.ModuleName, 1,
                                                                             IspCore.Configuration.GetFullScale(macbethImageSim.YuvInfo.Width),
                                                                             IspCore.Configuration.GetFullScale(macbethImageSim.YuvInfo.Height),
-                                                                            YCbCrImageReaderInfo.LayoutFormat.LOAD_Y_ONLY, res);
+                                                                            YCbCrImageReaderInfo.LayoutFormat.Planar, res);
                     }
                     macbethImages.Add(macbethImageSim);
                 }
                 // The flat image runs last, so OutputFolder and OutputPrefix given to the
                 // connection below belong to the flat run.
-                SetupAndRunSimulation(FlatImage, mode, true, GetNumOfFrames(IspCore.NumOfFramesMax));
+                SetupAndRunSimulation(FlatImage, mode, true, GetNumOfFrames(IspCore.NumOfFramesMax), null);
                 if (AnrTfCore.IsMfsrBlend)
                 {
                     flatImageSim = SimulatorResultItemInput.GetMfsrInputImage(flatImageSim, OutputFolder, OutputPrefix, IspCore.ModuleName, 1,
                                                                             IspCore.Configuration.GetFullScale(flatImageSim.YuvInfo.Width),
                                                                             IspCore.Configuration.GetFullScale(flatImageSim.YuvInfo.Height),
-                                                                            YCbCrImageReaderInfo.LayoutFormat.LOAD_Y_ONLY, res);
+                                                                            YCbCrImageReaderInfo.LayoutFormat.Planar, res);
                 }
                 // Any error text collected during the simulations skips calibration.
                 if (res.Length == 0)

@@ -1,7 +1,6 @@
 namespace ANR
 {
-    using ANR.TfGui;
-    using RalnoZa.ParameterConfig;
+    using static RalnoZa.ParameterConfig;
     using ChromatixFramework;
     using ChromatixFrameworkIPE;
     using ChromatixFrameworkIPE.ANRTF;
@@ -29,10 +28,10 @@ namespace ANR
                 m_model.InitCore();
                 // The TF and, in MFNR Blend, the MF block cores are initialised before the view
                 // model is bound, because this model reads them.
-                m_model.Block.GetISPBlock(SelectorGroup.ANRTFSelector, ISPBlockID.BLOCK_ANR_TF).GetModel<ANRTFModel>().InitCore();
+                (m_model.Block.GetISPBlock(SelectorGroup.Video, ISPBlockID.TF).Model as ANRTFModel).InitCore();
                 if (m_model.IspCore.IsMfnrBlend)
                 {
-                    m_model.Block.GetISPBlock(SelectorGroup.MFSelector, ISPBlockID.BLOCK_MF).GetModel<ChromatixIPEModel>().InitCore();
+                    (m_model.Block.GetISPBlock(SelectorGroup.Preview, ISPBlockID.MF).Model as ChromatixIPEModel).InitCore();
                 }
                 ISPViewModel vm = m_model.IspVM;
                 Config.DataContext = vm;

@@ -52,7 +52,7 @@ namespace ANR
         {
 
 
-            FileInfo[] files = MCCControll.GetFiles(m_anrModel.MacbethImages.ConvertAll(image => image.FileObject), "Get MCC file", false);
+            FileInfo[] files = MCCControll.GetFiles(m_anrModel.MacbethImages.ConvertAll(image => image.Frames.Location), "Get MCC file", false);
             if (files == null)
             {
                 MessageBox.Show(string.Format("Failed to load files for MCC in {0}", m_model.ModuleName));

@@ -129,7 +129,7 @@ namespace ANR
         protected override SimulatorData GetSimulatorData(string moduleName, DirectoryInfo targetFolder, YCbCrDCImageReaderInfo info,
             ChromatixImageFrames[] simulatorResult)
         {
-            return new ProcessedData(moduleName, Name, info, YCbCrImageReaderInfo.LayoutFormat.ACR_420_RLX, simulatorResult.ToArray(), false, targetFolder);
+            return new ProcessedData(moduleName, Name, info, YCbCrImageReaderInfo.LayoutFormat.Planar, simulatorResult.ToArray(), false, targetFolder);
         }
 
         public SimulatorResultItemAnrImages(string fileName, string aliasName) : base(fileName, aliasName, "DUMP_IMAGES")

@@ -3,6 +3,7 @@ using System.Windows.Media.Media3D;
 using DataModel.Xml;
 using DataModel.ISPCode;
 using DataModel.ProjectItems;
+using DataModel.Simulator;
 using AnrTfCore;
 
 namespace AnrCore
@@ -24,6 +25,16 @@ namespace AnrCore
         }
 
 
+        /// <summary>
+        /// The TF module is the one of the same pipeline; ANR reads its regions and, in still
+        /// scenarios, saves it together with its own data.
+        /// </summary>
+        public ANRISPModel(ProjectItemModule module)
+            : base(module, new SimulatorDumpManagerAnr(), new[] { DumpType.AnrDumpMode, DumpType.AnrBasicLevel, DumpType.AnrTraces, DumpType.AnrTuning }, DumpType.AnrDumpMode)
+        {
+            TfModule = module.Pipeline.GetModule(IspModules.TF);
+        }
+
         public ANRConfiguration AnrConfig {  get { return Configuration as ANRConfiguration; } }
         public ProjectItemModule TfModule { get; }
         public TfCore.TFISPModel TfModel { get { return TfModule.Model as TfCore.TFISPModel; } }
@@ -42,14 +53,14 @@ namespace AnrCore
         }
 
         /// <summary>
-        /// Only in MFSR blend: zeroes the dcblend2 strength tables for passes NormalLight through
-        /// Stillness, keeping the 5- and 6-entry lengths.
+        /// Only in MFSR blend: zeroes the dcblend2 strength tables for every pass (FULL through
+        /// DC64), keeping the 5- and 6-entry lengths.
         /// </summary>
         public void ResetDcblend2()
         {
             if (IsMfsrBlend)
             {
-                for (Pass pass = Pass.NormalLight; pass <= Pass.Stillness; pass++)
+                for (Pass pass = Pass.FULL; pass <= Pass.DC64; pass++)
                 {
                     ANRCore core = GetAnrRegionData(pass);
                     core.dcblend2_0_dcblend2_luma_strength_function_tab_1_dcblend2_luma_strength_function.ValueString = "0 0 0 0 0";
@@ -100,7 +111,7 @@ namespace AnrCore
         protected override void RegionUpdated()
         {
             base.RegionUpdated();
-            for (Pass p = 0; p < Pass.Count; p++)
+            for (Pass p = 0; p <= Pass.DC64; p++)
             {
                 ANRCore core = GetAnrRegionData(p);
 

@@ -3,12 +3,8 @@ using DataModel.Xml;
 using AnrCore;
 using AnrTfGui;
 using DataViewModel.Modules;
-using DataModel.Modules.ViewModel;
 using System.Windows.Input;
 using System.Windows;
-using ParameterSet;
-using DataModel.StatisticsViewer;
-using statistics;
 
 namespace AnrGui
 {

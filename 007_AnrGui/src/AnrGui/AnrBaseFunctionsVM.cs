@@ -32,7 +32,7 @@ namespace AnrGui
         protected override XmlWrapperArrFix GetYSlider(Pass pass, Filter filter, Threshold threshold)
         {
             XmlWrapperArrFix sliderParams = null;
-            if (filter == Filter.Luma)
+            if (filter == Filter.LUMA)
             {
                 switch (threshold)
                 {
@@ -69,7 +69,7 @@ namespace AnrGui
         protected override XmlWrapperArrFix GetColorSlider(Pass pass, Filter filter, Threshold threshold)
         {
             XmlWrapperArrFix sliderParams = null;
-            if (filter == Filter.Luma)
+            if (filter == Filter.LUMA)
             {
                 switch (threshold)
                 {
@@ -109,13 +109,13 @@ namespace AnrGui
         /// </summary>
         public XmlWrapperFix GetScale3Slider(Pass pass, Filter filter, Threshold threshold)
         {
-            return filter == Filter.Luma && threshold == Threshold.Y ?
+            return filter == Filter.LUMA && threshold == Threshold.Y ?
               GetAnrRegionData(pass).luma_filter_detection_thresholds_0_y_threshold_close3_mod_scale : null;
         }
 
         public XmlWrapperFix GetScale3DerSlider(Pass pass, Filter filter, Threshold threshold)
         {
-            return filter == Filter.Luma && threshold == Threshold.Y ?
+            return filter == Filter.LUMA && threshold == Threshold.Y ?
               GetAnrRegionData(pass).luma_filter_detection_thresholds_0_y_threshold_der2_close3_mod_scale : null;
         }
 
@@ -125,7 +125,7 @@ namespace AnrGui
         public XmlWrapperFix GetScale5Slider(Pass pass, Filter filter, Threshold threshold)
         {
             XmlWrapperFix sliderParams = null;
-            if (filter == Filter.Luma)
+            if (filter == Filter.LUMA)
             {
                 switch (threshold)
                 {
@@ -159,7 +159,7 @@ namespace AnrGui
         public XmlWrapperFix GetScale7Slider(Pass pass, Filter filter, Threshold threshold)
         {
             XmlWrapperFix sliderParams = null;
-            if (filter == Filter.Luma)
+            if (filter == Filter.LUMA)
             {
                 switch (threshold)
                 {
@@ -195,7 +195,7 @@ namespace AnrGui
         public override XmlWrapperFix GetUVLimit(Pass pass, Filter filter, Threshold threshold)
         {
             XmlWrapperFix uvLimit = null;
-            if (filter == Filter.Luma)
+            if (filter == Filter.LUMA)
                 uvLimit = GetAnrReserveData(pass).luma_filter_detection_thresholds_0_control_per_uv_limit;
             else
                 uvLimit = GetAnrReserveData(pass).chroma_filter_detection_thresholds_0_control_per_uv_limit;
@@ -276,24 +276,24 @@ namespace AnrGui
             // slots 5 and 9 shown but disabled.
             SlidersConfig = new Dictionary<int, SlidersConfigKeys[]>()
             {
-                { PassesVM.GetStateInt(Pass.Pass1, Filter.Luma, Threshold.Y, 0), new SlidersConfigKeys[]{ SlidersConfigKeys.close3,SlidersConfigKeys.INACTIVE,SlidersConfigKeys.far,SlidersConfigKeys.INACTIVE,SlidersConfigKeys.der2_close3} },
+                { PassesVM.GetStateInt(Pass.FULL, Filter.LUMA, Threshold.Y, 0), new SlidersConfigKeys[]{ SlidersConfigKeys.close3,SlidersConfigKeys.INACTIVE,SlidersConfigKeys.far,SlidersConfigKeys.INACTIVE,SlidersConfigKeys.der2_close3} },
 
-                { PassesVM.GetStateInt(Pass.Pass1, Filter.Luma, Threshold.U, 0), new SlidersConfigKeys[]{ SlidersConfigKeys.INACTIVE,SlidersConfigKeys.far,SlidersConfigKeys.NONEXIST,SlidersConfigKeys.NONEXIST,SlidersConfigKeys.NONEXIST} },
-                { PassesVM.GetStateInt(Pass.Pass1, Filter.Luma, Threshold.V, 0), new SlidersConfigKeys[]{ SlidersConfigKeys.INACTIVE,SlidersConfigKeys.far,SlidersConfigKeys.NONEXIST,SlidersConfigKeys.NONEXIST,SlidersConfigKeys.NONEXIST} },
+                { PassesVM.GetStateInt(Pass.FULL, Filter.LUMA, Threshold.U, 0), new SlidersConfigKeys[]{ SlidersConfigKeys.INACTIVE,SlidersConfigKeys.far,SlidersConfigKeys.NONEXIST,SlidersConfigKeys.NONEXIST,SlidersConfigKeys.NONEXIST} },
+                { PassesVM.GetStateInt(Pass.FULL, Filter.LUMA, Threshold.V, 0), new SlidersConfigKeys[]{ SlidersConfigKeys.INACTIVE,SlidersConfigKeys.far,SlidersConfigKeys.NONEXIST,SlidersConfigKeys.NONEXIST,SlidersConfigKeys.NONEXIST} },
                 
-                { PassesVM.GetStateInt(Pass.Pass1, Filter.Chroma, Threshold.Y, 0), new SlidersConfigKeys[]{ SlidersConfigKeys.INACTIVE,SlidersConfigKeys.INACTIVE,SlidersConfigKeys.far,SlidersConfigKeys.INACTIVE,SlidersConfigKeys.NONEXIST} },
+                { PassesVM.GetStateInt(Pass.FULL, Filter.CHROMA, Threshold.Y, 0), new SlidersConfigKeys[]{ SlidersConfigKeys.INACTIVE,SlidersConfigKeys.INACTIVE,SlidersConfigKeys.far,SlidersConfigKeys.INACTIVE,SlidersConfigKeys.NONEXIST} },
 
-                { PassesVM.GetStateInt(Pass.Pass1, Filter.Chroma, Threshold.U, 0), new SlidersConfigKeys[]{ SlidersConfigKeys.INACTIVE,SlidersConfigKeys.far, SlidersConfigKeys.distant,SlidersConfigKeys.NONEXIST,SlidersConfigKeys.NONEXIST} },
-                { PassesVM.GetStateInt(Pass.Pass1, Filter.Chroma, Threshold.V, 0), new SlidersConfigKeys[]{ SlidersConfigKeys.INACTIVE,SlidersConfigKeys.far,  SlidersConfigKeys.distant,SlidersConfigKeys.NONEXIST,SlidersConfigKeys.NONEXIST} },
+                { PassesVM.GetStateInt(Pass.FULL, Filter.CHROMA, Threshold.U, 0), new SlidersConfigKeys[]{ SlidersConfigKeys.INACTIVE,SlidersConfigKeys.far, SlidersConfigKeys.distant,SlidersConfigKeys.NONEXIST,SlidersConfigKeys.NONEXIST} },
+                { PassesVM.GetStateInt(Pass.FULL, Filter.CHROMA, Threshold.V, 0), new SlidersConfigKeys[]{ SlidersConfigKeys.INACTIVE,SlidersConfigKeys.far,  SlidersConfigKeys.distant,SlidersConfigKeys.NONEXIST,SlidersConfigKeys.NONEXIST} },
             };
         }
 
         public override void SetPostState()
         {
-            // The lookup key always uses Pass1 and step 0, so every pass shares the same slider
+            // The lookup key always uses FULL and step 0, so every pass shares the same slider
             // layout for a given filter and threshold. Only the six filter/threshold keys built in
             // the constructor exist; any other combination throws KeyNotFoundException.
-            SlidersConfigKeys[] sliderConfigs = SlidersConfig[PassesVM.GetStateInt(Pass.Pass1, CurrFilter, CurrThreshold, 0)];
+            SlidersConfigKeys[] sliderConfigs = SlidersConfig[PassesVM.GetStateInt(Pass.FULL, CurrFilter, CurrThreshold, 0)];
 
             // The loop bound 5 must match the length of each SlidersConfig array and of
             // m_scaleVisibilitys and m_scaleEnableds, which hold slots 3, 5, 7, 9 and 3-der in

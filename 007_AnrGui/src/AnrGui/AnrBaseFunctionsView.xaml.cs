@@ -149,8 +149,8 @@ namespace AnrGui
 
             // The palette bitmap here is replaced straight away by RedrawUVPlane with the UV limit
             // drawn on top.
-            ColorPallete.Source = ANR.Properties.Resources.uvPlane.SourceFromBitmap();
-            ImageUVLimitRP.Source = ANR.Properties.Resources.reserved_params_icon.SourceFromBitmap();
+            ColorPallete.Source = RalnoZa.WPFUtilities.SourceFromBitmap(ANR.Properties.Resources.uvPlane);
+            ImageUVLimitRP.Source = RalnoZa.WPFUtilities.SourceFromBitmap(ANR.Properties.Resources.reserved_params_icon);
             RedrawUVPlane();
 
             // Zoom to fit after the first plot so that both the curve and all POI markers are
@@ -208,7 +208,7 @@ namespace AnrGui
             Chart.ClearAnnotations();
 
             // plot the interpolated y sliders curve (y limit)
-            var linePlot = Chart.AddLine(LineType.Line, QCColors.Red, QCColors.Red, "", MarkerType.RightTriangle, 2.0f, null);
+            var linePlot = Chart.AddLine(LineType.Line, QCColors.Red, QCColors.Red, "", MarkerType.Triangle, 2.0f, null);
 
             linePlot.AddPoints("Dark<-->Bright", xsF, gainsF, "Y", "Gain", false);
 
@@ -250,12 +250,12 @@ namespace AnrGui
                         // ones in area mode.
                         var color = POI.Motion ? QCColors.CoralDark : QCColors.CoralLight;
 
-                        var lineArea = Chart.AddLine(LineType.Line, color, color, "", MarkerType.Hexagon, 4.0f, null);
+                        var lineArea = Chart.AddLine(LineType.Line, color, color, "", MarkerType.Diamond, 4.0f, null);
                         // A vertical segment at the POI's mean luma spans the large-window minimum
                         // and maximum.
                         lineArea.AddPoints("Line", new float[] { stat.YAverage, stat.YAverage }, new float[] { stat.MinLarge - extraVOffset, stat.MaxLarge - extraVOffset }, "", "", false);
 
-                        var linePOIMedian = Chart.AddLine(LineType.Points, color, color, "", MarkerType.RightTriangle, 4.0f, null);
+                        var linePOIMedian = Chart.AddLine(LineType.Scatter, color, color, "", MarkerType.Triangle, 4.0f, null);
                         linePOIMedian.AddPoints("POI Median", new float[] { stat.YAverage }, new float[] { stat.MedianLarge - extraVOffset }, "", "", false);
                     }
 
@@ -265,10 +265,10 @@ namespace AnrGui
                         // be told apart from area mode.
                         var color = POI.Motion ? QCColors.Brider : QCColors.Red;
 
-                        var linePOI = Chart.AddLine(LineType.Line, color, color, "", MarkerType.Hexagon, 4.0f, null);
+                        var linePOI = Chart.AddLine(LineType.Line, color, color, "", MarkerType.Diamond, 4.0f, null);
                         linePOI.AddPoints("POI", new float[] { stat.YAverage, stat.YAverage }, new float[] { stat.MinSmall - extraVOffset, stat.MaxSmall - extraVOffset }, "", "", false);
 
-                        var linePOIMedian = Chart.AddLine(LineType.Points, color, color, "", MarkerType.RightTriangle, 4.0f, null);
+                        var linePOIMedian = Chart.AddLine(LineType.Scatter, color, color, "", MarkerType.Triangle, 4.0f, null);
                         linePOIMedian.AddPoints("POI Median", new float[] { stat.YAverage }, new float[] { stat.MedianSmall - extraVOffset }, "", "", false);
                     }
 
@@ -325,7 +325,7 @@ namespace AnrGui
 
             // The Graphics object is released before the bitmap is converted for display.
             g.Dispose();
-            ColorPallete.Source = bitmap.SourceFromBitmap();
+            ColorPallete.Source = RalnoZa.WPFUtilities.SourceFromBitmap(bitmap);
         }
 
 
@@ -470,32 +470,32 @@ namespace AnrGui
                             }
                             // The Deriv field is chosen from the filter and threshold pair; any
                             // pair not listed here reuses the values from the previous iteration.
-                            if (filter.Equals(Filter.Luma) && threshold.Equals(Threshold.Y))
+                            if (filter.Equals(Filter.LUMA) && threshold.Equals(Threshold.Y))
                             {
                                 currResTemporal = BaseFunctionsDialog_temporalInfo[(int)pass].LumaYDeriv;
                                 currResSpatial = BaseFunctionsDialog_spatialInfo[(int)pass].LumaYDeriv;
                             }
-                            else if (filter.Equals(Filter.Luma) && threshold.Equals(Threshold.U))
+                            else if (filter.Equals(Filter.LUMA) && threshold.Equals(Threshold.U))
                             {
                                 currResTemporal = BaseFunctionsDialog_temporalInfo[(int)pass].LumaUDeriv;
                                 currResSpatial = BaseFunctionsDialog_spatialInfo[(int)pass].LumaUDeriv;
                             }
-                            else if (filter.Equals(Filter.Luma) && threshold.Equals(Threshold.V))
+                            else if (filter.Equals(Filter.LUMA) && threshold.Equals(Threshold.V))
                             {
                                 currResTemporal = BaseFunctionsDialog_temporalInfo[(int)pass].LumaVDeriv;
                                 currResSpatial = BaseFunctionsDialog_spatialInfo[(int)pass].LumaVDeriv;
                             }
-                            else if (filter.Equals(Filter.Chroma) && threshold.Equals(Threshold.Y))
+                            else if (filter.Equals(Filter.CHROMA) && threshold.Equals(Threshold.Y))
                             {
                                 currResTemporal = BaseFunctionsDialog_temporalInfo[(int)pass].ChromaYDeriv;
                                 currResSpatial = BaseFunctionsDialog_spatialInfo[(int)pass].ChromaYDeriv;
                             }
-                            else if (filter.Equals(Filter.Chroma) && threshold.Equals(Threshold.U))
+                            else if (filter.Equals(Filter.CHROMA) && threshold.Equals(Threshold.U))
                             {
                                 currResTemporal = BaseFunctionsDialog_temporalInfo[(int)pass].ChromaUDeriv;
                                 currResSpatial = BaseFunctionsDialog_spatialInfo[(int)pass].ChromaUDeriv;
                             }
-                            else if (filter.Equals(Filter.Chroma) && threshold.Equals(Threshold.V))
+                            else if (filter.Equals(Filter.CHROMA) && threshold.Equals(Threshold.V))
                             {
                                 currResTemporal = BaseFunctionsDialog_temporalInfo[(int)pass].ChromaVDeriv;
                                 currResSpatial = BaseFunctionsDialog_spatialInfo[(int)pass].ChromaVDeriv;

@@ -1,4 +1,3 @@
-using DataModel.Settings;
 using DataModel.Xml;
 using System.Windows;
 using DataModel.ISPCode;
@@ -12,27 +11,27 @@ namespace AnrGui
     public class AnrBasicLevelVM : PassesVMAnr
     {
         /// <summary>
-        /// The FULL, CDS and CIS passes back the Full, D4 and D16 slider sets in the same order
+        /// The FULL, DC4 and DC16 passes back the Full, D4 and D16 slider sets in the same order
         /// throughout this class.
         /// </summary>
         public XmlWrapperArrFix LumaFullSliderY => luma_y_threshold_per_y(Pass.FULL);
-        public XmlWrapperArrFix LumaD4SliderY => luma_y_threshold_per_y(Pass.CDS);
-        public XmlWrapperArrFix LumaD16SliderY => luma_y_threshold_per_y(Pass.CIS);
+        public XmlWrapperArrFix LumaD4SliderY => luma_y_threshold_per_y(Pass.DC4);
+        public XmlWrapperArrFix LumaD16SliderY => luma_y_threshold_per_y(Pass.DC16);
         public XmlWrapperArrFix LumaFullSliderU => luma_u_threshold_per_y(Pass.FULL);
         public XmlWrapperArrFix LumaFullSliderV => luma_v_threshold_per_y(Pass.FULL);
-        public XmlWrapperArrFix LumaD4SliderU => luma_u_threshold_per_y(Pass.CDS);
-        public XmlWrapperArrFix LumaD4SliderV => luma_v_threshold_per_y(Pass.CDS);
-        public XmlWrapperArrFix LumaD16SliderU => luma_u_threshold_per_y(Pass.CIS);
-        public XmlWrapperArrFix LumaD16SliderV => luma_v_threshold_per_y(Pass.CIS);
+        public XmlWrapperArrFix LumaD4SliderU => luma_u_threshold_per_y(Pass.DC4);
+        public XmlWrapperArrFix LumaD4SliderV => luma_v_threshold_per_y(Pass.DC4);
+        public XmlWrapperArrFix LumaD16SliderU => luma_u_threshold_per_y(Pass.DC16);
+        public XmlWrapperArrFix LumaD16SliderV => luma_v_threshold_per_y(Pass.DC16);
         public XmlWrapperArrFix ChromaFullSliderY => chroma_y_threshold_per_y(Pass.FULL);
-        public XmlWrapperArrFix ChromaD4SliderY => chroma_y_threshold_per_y(Pass.CDS);
-        public XmlWrapperArrFix ChromaD16SliderY => chroma_y_threshold_per_y(Pass.CIS);
+        public XmlWrapperArrFix ChromaD4SliderY => chroma_y_threshold_per_y(Pass.DC4);
+        public XmlWrapperArrFix ChromaD16SliderY => chroma_y_threshold_per_y(Pass.DC16);
         public XmlWrapperArrFix ChromaFullSliderU => chroma_u_threshold_per_y(Pass.FULL);
         public XmlWrapperArrFix ChromaFullSliderV => chroma_v_threshold_per_y(Pass.FULL);
-        public XmlWrapperArrFix ChromaD4SliderU => chroma_u_threshold_per_y(Pass.CDS);
-        public XmlWrapperArrFix ChromaD4SliderV => chroma_v_threshold_per_y(Pass.CDS);
-        public XmlWrapperArrFix ChromaD16SliderU => chroma_u_threshold_per_y(Pass.CIS);
-        public XmlWrapperArrFix ChromaD16SliderV => chroma_v_threshold_per_y(Pass.CIS);
+        public XmlWrapperArrFix ChromaD4SliderU => chroma_u_threshold_per_y(Pass.DC4);
+        public XmlWrapperArrFix ChromaD4SliderV => chroma_v_threshold_per_y(Pass.DC4);
+        public XmlWrapperArrFix ChromaD16SliderU => chroma_u_threshold_per_y(Pass.DC16);
+        public XmlWrapperArrFix ChromaD16SliderV => chroma_v_threshold_per_y(Pass.DC16);
         /// <summary>
         /// The high-frequency strengths exist only for the FULL pass and come from the TF region,
         /// so they are null when that region is absent.

@@ -4,7 +4,6 @@ using DataViewModel.Controls;
 using ANR;
 using AnrGui;
 using DataModel.ISPCode;
-using AnrCore.UiConst;
 using DataModel.Xml;
 using AnrCore;
 

@@ -1,5 +1,6 @@
 using System.Windows.Media;
 using DataModel;
+using ISPCode = DataModel.ISPCode;
 using DataModel.Xml;
 using RalnoZa;
 
@@ -42,7 +43,7 @@ namespace AnrGui
         {
             // The binarization, agreement and smoothing inputs come from the region data, while
             // the enable flags further down come from the reserve data.
-            get { return GetRegion(ISPCode.Pass.Full).luma_smoothing_treatment_0_edge_smoothing_binarization_minflatval; }
+            get { return GetRegion(ISPCode.Pass.FULL).luma_smoothing_treatment_0_edge_smoothing_binarization_minflatval; }
         }
         public XmlWrapperFix DC4LumaBinarizationMinflatvalSlider
         {
@@ -51,7 +52,7 @@ namespace AnrGui
 
         public XmlWrapperFix FullChromaBinarizationMinflatvalSlider
         {
-            get { return GetRegion(ISPCode.Pass.Full).chroma_smoothing_treatment_0_edge_smoothing_binarization_minflatval; }
+            get { return GetRegion(ISPCode.Pass.FULL).chroma_smoothing_treatment_0_edge_smoothing_binarization_minflatval; }
         }
         public XmlWrapperFix DC4ChromaBinarizationMinflatvalSlider
         {
@@ -60,7 +61,7 @@ namespace AnrGui
 
         public XmlWrapperFix FullLumaBinarizationMaxedgevalSlider
         {
-            get { return GetRegion(ISPCode.Pass.Full).luma_smoothing_treatment_0_edge_smoothing_binarization_maxedgeval; }
+            get { return GetRegion(ISPCode.Pass.FULL).luma_smoothing_treatment_0_edge_smoothing_binarization_maxedgeval; }
         }
         public XmlWrapperFix DC4LumaBinarizationMaxedgevalSlider
         {
@@ -69,7 +70,7 @@ namespace AnrGui
 
         public XmlWrapperFix FullChromaBinarizationMaxedgevalSlider
         {
-            get { return GetRegion(ISPCode.Pass.Full).chroma_smoothing_treatment_0_edge_smoothing_binarization_maxedgeval; }
+            get { return GetRegion(ISPCode.Pass.FULL).chroma_smoothing_treatment_0_edge_smoothing_binarization_maxedgeval; }
         }
         public XmlWrapperFix DC4ChromaBinarizationMaxedgevalSlider
         {
@@ -78,7 +79,7 @@ namespace AnrGui
 
         public XmlWrapperFix FullLumaSmoothingAgreementNumSlider
         {
-            get { return GetRegion(ISPCode.Pass.Full).luma_smoothing_treatment_0_edge_smoothing_agreement_number; }
+            get { return GetRegion(ISPCode.Pass.FULL).luma_smoothing_treatment_0_edge_smoothing_agreement_number; }
         }
         public XmlWrapperFix DC4LumaSmoothingAgreementNumSlider
         {
@@ -87,7 +88,7 @@ namespace AnrGui
 
         public XmlWrapperFix FullChromaSmoothingAgreementNumSlider
         {
-            get { return GetRegion(ISPCode.Pass.Full).chroma_smoothing_treatment_0_edge_smoothing_agreement_number; }
+            get { return GetRegion(ISPCode.Pass.FULL).chroma_smoothing_treatment_0_edge_smoothing_agreement_number; }
         }
         public XmlWrapperFix DC4ChromaSmoothingAgreementNumSlider
         {
@@ -101,7 +102,7 @@ namespace AnrGui
         {
             // The enable flags are read from the reserve data. This panel only shows them through
             // the bool and brush properties.
-            get { return GetReserve(ISPCode.Pass.Full).luma_smoothing_treatment_0_enable_luma_edge_smoothing; }
+            get { return GetReserve(ISPCode.Pass.FULL).luma_smoothing_treatment_0_enable_luma_edge_smoothing; }
         }
         public XmlWrapperFix DC4LumaSmoothingXml
         {
@@ -110,7 +111,7 @@ namespace AnrGui
 
         public XmlWrapperFix FullChromaSmoothingXml
         {
-            get { return GetReserve(ISPCode.Pass.Full).chroma_smoothing_treatment_0_enable_chroma_edge_smoothing; }
+            get { return GetReserve(ISPCode.Pass.FULL).chroma_smoothing_treatment_0_enable_chroma_edge_smoothing; }
         }
         public XmlWrapperFix DC4ChromaSmoothingXml
         {
@@ -119,7 +120,7 @@ namespace AnrGui
 
         public XmlWrapperFix FullLumaTransitionXml
         {
-            get { return GetReserve(ISPCode.Pass.Full).luma_smoothing_treatment_0_enable_luma_transition_smoothing; }
+            get { return GetReserve(ISPCode.Pass.FULL).luma_smoothing_treatment_0_enable_luma_transition_smoothing; }
         }
         public XmlWrapperFix DC4LumaTransitionXml
         {
@@ -128,7 +129,7 @@ namespace AnrGui
 
         public XmlWrapperFix FullChromaTransitionXml
         {
-            get { return GetReserve(ISPCode.Pass.Full).chroma_smoothing_treatment_0_enable_chroma_transition_smoothing; }
+            get { return GetReserve(ISPCode.Pass.FULL).chroma_smoothing_treatment_0_enable_chroma_transition_smoothing; }
         }
         public XmlWrapperFix DC4ChromaTransitionXml
         {
@@ -223,6 +224,6 @@ namespace AnrGui
         /// All state lives in the shared main view model, so the constructor has nothing extra to
         /// set up.
         /// </summary>
-        public AnrEdgeSmoothingVM(ANRMainVM vm) : base(vm) { }
+        public AnrEdgeSmoothingVM(ANRMainVM vm) : base(vm, null) { }
     }
 }

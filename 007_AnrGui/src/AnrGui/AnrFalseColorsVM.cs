@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Media;
 using DataModel.Xml;
-using ISP_Control.GUI;
 using RalnoZa;
 
 namespace AnrGui
@@ -233,7 +232,7 @@ namespace AnrGui
         /// </summary>
         public ImageSource ImageLabel { get; } = WPFUtilities.SourceFromBitmap(ANR.Properties.Resources.reserved_params_icon);
 
-        public AnrFalseColorsVM(ANRMainVM vm) : base(vm) { }
+        public AnrFalseColorsVM(ANRMainVM vm) : base(vm, null) { }
 
         protected override void RegisterUpdateds()
         {

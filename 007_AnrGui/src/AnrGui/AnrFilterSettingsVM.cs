@@ -1,7 +1,7 @@
 using System.Windows;
 using DataModel;
+using ISPCode = DataModel.ISPCode;
 using DataModel.Xml;
-using ISP_Control.GUI;
 using RalnoZa;
 using ANR.Properties;
 
@@ -21,16 +21,16 @@ namespace AnrGui
         /// <summary>
         /// Like the strengths below, this reads the full-size pass only.
         /// </summary>
-        public XmlWrapperFix FlatKernelBlendWeight { get { return GetRegion(ISPCode.Pass.Full).luma_filter_kernel_0_manual_flat_kernel_blend_weight; } }
+        public XmlWrapperFix FlatKernelBlendWeight { get { return GetRegion(ISPCode.Pass.FULL).luma_filter_kernel_0_manual_flat_kernel_blend_weight; } }
 
         // Luma DCBlend2 Strength INPUT
-        public XmlWrapperArrFix LumaDCBlend2Strength { get { return GetRegion(ISPCode.Pass.Full).dcblend2_0_dcblend2_luma_strength_function_tab_1_dcblend2_luma_strength_function; } }
+        public XmlWrapperArrFix LumaDCBlend2Strength { get { return GetRegion(ISPCode.Pass.FULL).dcblend2_0_dcblend2_luma_strength_function_tab_1_dcblend2_luma_strength_function; } }
         // Chroma DCBlend2 Strength INPUT
-        public XmlWrapperArrFix ChromaDCBlend2Strength { get { return GetRegion(ISPCode.Pass.Full).dcblend2_0_dcblend2_chroma_strength_function_tab_1_dcblend2_chroma_strength_function; } }
+        public XmlWrapperArrFix ChromaDCBlend2Strength { get { return GetRegion(ISPCode.Pass.FULL).dcblend2_0_dcblend2_chroma_strength_function_tab_1_dcblend2_chroma_strength_function; } }
 
         // Luma strength high freq INPUT
-        public XmlWrapperFix LumaStrengthHF { get { return GetTfRegion(ISPCode.Pass.Full)?.anr_final_blender_luma_min_strength_high_freq; } }
+        public XmlWrapperFix LumaStrengthHF { get { return GetTfRegion(ISPCode.Pass.FULL)?.anr_final_blender_luma_min_strength_high_freq; } }
 
-        public AnrFilterSettingsVM(ANRMainVM vm) : base(vm) { }
+        public AnrFilterSettingsVM(ANRMainVM vm) : base(vm, null) { }
     }
 }

@@ -22,7 +22,7 @@ namespace AnrGui
         public XmlWrapperFix EllipseA_Slider => GetAnrRegionData(CurrPass).lnr_0_elliptic_a;
 
         /// <summary>
-        /// Only THRESHOLD0, the y table, and THRESHOLD3, the uv table, are mapped. Any other
+        /// Only Y, the y table, and UV, the uv table, are mapped. Any other
         /// threshold returns null. Every filter other than LUMA takes the chroma tables.
         /// </summary>
         protected override XmlWrapperArrFix GetYSlider(Pass pass, Filter filter, Threshold threshold)
@@ -32,11 +32,11 @@ namespace AnrGui
             {
                 switch (threshold)
                 {
-                    case Threshold.THRESHOLD0:
+                    case Threshold.Y:
                         temp = GetAnrRegionData(pass)
                             .lnr_0_luma_filter_lut_thr_y_tab_1_luma_filter_lut_thr_y;
                         break;
-                    case Threshold.THRESHOLD3:
+                    case Threshold.UV:
                         temp = GetAnrRegionData(pass)
                             .lnr_0_luma_filter_lut_thr_uv_tab_1_luma_filter_lut_thr_uv;
                         break;
@@ -46,11 +46,11 @@ namespace AnrGui
             {
                 switch (threshold)
                 {
-                    case Threshold.THRESHOLD0:
+                    case Threshold.Y:
                         temp = GetAnrRegionData(pass)
                             .lnr_0_chroma_filter_lut_thr_y_tab_1_chroma_filter_lut_thr_y;
                         break;
-                    case Threshold.THRESHOLD3:
+                    case Threshold.UV:
                         temp = GetAnrRegionData(pass)
                             .lnr_0_chroma_filter_lut_thr_uv_tab_1_chroma_filter_lut_thr_uv;
                         break;

@@ -1,5 +1,6 @@
 using ANR;
 using DataModel;
+using DataModel.ISPCode;
 using DataModel.Xml;
 using System;
 
@@ -20,7 +21,7 @@ namespace AnrGui
         {
             get
             {
-                return CurrFilter == Filter.Luma ?
+                return CurrFilter == Filter.LUMA ?
                     GetRegion(CurrPass).luma_peak_management_0_detect_extreme_decision_distance_from_maxmin :
 
                     GetRegion(CurrPass).chroma_peak_management_0_detect_extreme_decision_distance_from_maxmin;
@@ -31,7 +32,7 @@ namespace AnrGui
         {
             get
             {
-                return CurrFilter == Filter.Luma ?
+                return CurrFilter == Filter.LUMA ?
                     GetRegion(CurrPass).luma_peak_management_0_detect_hard_decision_environment_activity :
 
                     GetRegion(CurrPass).chroma_peak_management_0_detect_hard_decision_environment_activity;
@@ -42,7 +43,7 @@ namespace AnrGui
         {
             get
             {
-                return CurrFilter == Filter.Luma ?
+                return CurrFilter == Filter.LUMA ?
                     GetRegion(CurrPass).luma_peak_management_0_detect_hard_decision_distance_from_average :
 
                     GetRegion(CurrPass).chroma_peak_management_0_detect_hard_decision_distance_from_average;
@@ -53,7 +54,7 @@ namespace AnrGui
         {
             get
             {
-                return CurrFilter == Filter.Luma ?
+                return CurrFilter == Filter.LUMA ?
                     GetRegion(CurrPass).luma_peak_management_0_detect_soft_decision_distance_from_average_lower_limit :
 
                     GetRegion(CurrPass).chroma_peak_management_0_detect_soft_decision_distance_from_average_lower_limit;
@@ -64,7 +65,7 @@ namespace AnrGui
         {
             get
             {
-                return CurrFilter == Filter.Luma ?
+                return CurrFilter == Filter.LUMA ?
                     GetRegion(CurrPass).luma_peak_management_0_detect_soft_decision_distance_from_average_offset :
 
                     GetRegion(CurrPass).chroma_peak_management_0_detect_soft_decision_distance_from_average_offset;
@@ -75,7 +76,7 @@ namespace AnrGui
         {
             get
             {
-                return CurrFilter == Filter.Luma ?
+                return CurrFilter == Filter.LUMA ?
                     GetRegion(CurrPass).luma_peak_management_0_detect_soft_decision_distance_from_average_slope :
 
                     GetRegion(CurrPass).chroma_peak_management_0_detect_soft_decision_distance_from_average_slope;
@@ -86,7 +87,7 @@ namespace AnrGui
         {
             get
             {
-                return CurrFilter == Filter.Luma ?
+                return CurrFilter == Filter.LUMA ?
                     GetRegion(CurrPass).luma_peak_management_0_detect_dcsize_decision_sensitivity :
 
                     GetRegion(CurrPass).chroma_peak_management_0_detect_dcsize_decision_sensitivity;
@@ -96,7 +97,7 @@ namespace AnrGui
         {
             get
             {
-                return CurrFilter == Filter.Luma ?
+                return CurrFilter == Filter.LUMA ?
                     GetRegion(CurrPass).luma_peak_management_0_correction_isotropic_activity_threshold :
 
                     GetRegion(CurrPass).chroma_peak_management_0_correction_isotropic_activity_threshold;
@@ -106,7 +107,7 @@ namespace AnrGui
         {
             get
             {
-                return CurrFilter == Filter.Luma ?
+                return CurrFilter == Filter.LUMA ?
                     GetRegion(CurrPass).luma_peak_management_0_correction_mode :
 
                     GetRegion(CurrPass).chroma_peak_management_0_correction_mode;
@@ -116,7 +117,7 @@ namespace AnrGui
         {
             get
             {
-                return CurrFilter == Filter.Luma ?
+                return CurrFilter == Filter.LUMA ?
                     GetRegion(CurrPass).luma_peak_management_0_correction_area_smart_min_inner_distance :
 
                     GetRegion(CurrPass).chroma_peak_management_0_correction_area_smart_min_inner_distance;

@@ -36,7 +36,7 @@ namespace AnrGui
         {
             // Calculate Transfer Function table
             Graph.ClearLines();
-            ChartLine LineD0_64_GQ = Graph.AddLine(LineType.Linear, QCColors.Red, QCColors.Red, "", MarkerType.None, 2, null, false);
+            ChartLine LineD0_64_GQ = Graph.AddLine(LineType.Line, QCColors.Red, QCColors.Red, "", MarkerType.None, 2, null, false);
             for (int i = 0; i < 256; i++)
             {
                 // Linear threshold offset + slope * i. For example, offset 10 and slope 0.5 give

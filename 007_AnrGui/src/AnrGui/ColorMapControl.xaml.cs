@@ -8,19 +8,6 @@ using System.Windows.Media.Imaging;
 namespace AnrGui
 {
     /// <summary>
-    /// LUMA is the fixed Y used for every pixel of the map; angles are in degrees and radii in
-    /// pixels from the map centre.
-    /// </summary>
-    public interface IColorMap
-    {
-        byte LUMA { get; set; }         // -> 128
-        double ANGLE_START { get; set; }
-        double ANGLE_END { get; set; }
-        double RADIUS_START { get; set; }
-        double RADIUS_END { get; set; }
-    }
-
-    /// <summary>
     /// Interaction logic for ColorMapControl.xaml
     /// </summary>
     public partial class ColorMapControl : UserControl, IColorMap

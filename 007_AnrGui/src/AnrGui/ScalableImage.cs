@@ -30,6 +30,7 @@ namespace AnrGui
         case ImageDataFormat.Bayer10bit:
         case ImageDataFormat.Bayer12bit:
         case ImageDataFormat.YCbCr420_10bit:
+        case ImageDataFormat.YCbCr420:
           // Channel 1 is full resolution. Channels 2 and 3 are read at half resolution in both
           // directions, so each source sample fills a 2x2 block. For example, with width 8, pixel
           // (row 3, col 5) reads index 1*4+2 = 6.

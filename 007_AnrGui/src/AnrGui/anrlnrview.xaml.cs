@@ -166,9 +166,9 @@ namespace AnrGui
       // The chart is rebuilt from scratch each time so lines never accumulate. Zoom100 then
       // rescales to the new values.
       Chart.ClearLines();
-      RalnoZa.ChartLine chartLine = Chart.AddLine(RalnoZa.LineType.POINTWISE_LINE,
-       (QCColors)0xEE3124, (QCColors)0xEE3124, "Sample 1",
-       RalnoZa.MarkerType.CIRCLE, 2, null, false);
+      RalnoZa.ChartLine chartLine = Chart.AddLine(RalnoZa.LineType.Line,
+       (RalnoZa.QCColors)0xEE3124, (RalnoZa.QCColors)0xEE3124, "Sample 1",
+       RalnoZa.MarkerType.Circle, 2, null, false);
       chartLine.AddPoints("BLUE", yValues, "", "Group_1",
         false, true);
       Chart.Zoom100();
@@ -240,12 +240,12 @@ namespace AnrGui
         var currFilter = m_viewModel.CurrFilter;
         var currThresh = m_viewModel.CurrThreshold;
 
-        // Every Filter value is visited, each with both the Low and the High threshold. Filter
+        // Every Filter value is visited, each with both LNR thresholds, Y and UV. Filter
         // values added to the enum are included automatically.
         foreach (DataModel.ISPCode.Filter filter in Enum.GetValues(typeof(DataModel.ISPCode.Filter)))
         {
           m_viewModel.CurrFilter = filter;
-          foreach (DataModel.ISPCode.Threshold thresh in new[] { DataModel.ISPCode.Threshold.Low, DataModel.ISPCode.Threshold.High })
+          foreach (DataModel.ISPCode.Threshold thresh in new[] { DataModel.ISPCode.Threshold.Y, DataModel.ISPCode.Threshold.UV })
           {
             m_viewModel.CurrThreshold = thresh;
             m_viewModel.SetYSlidersData(m_lutData);

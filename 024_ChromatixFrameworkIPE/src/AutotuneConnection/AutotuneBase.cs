@@ -379,6 +379,28 @@ namespace ChromatixFrameworkIPE.AutotuneConnection
           yuvType = "Yuv420";
           bufferType = "SemiPlanarYvu";
           break;
+        // The YUV formats the image readers and the module configurations name (YuvType).
+        case ImageDataFormat.YCbCr444:
+        case ImageDataFormat.YCrCb444:
+          yuvType = "Yuv444";
+          bufferType = "Planar";
+          break;
+        case ImageDataFormat.YCbCr422:
+          yuvType = "Yuv422";
+          bufferType = "SemiPlanarYuv";
+          break;
+        case ImageDataFormat.YCrCb422:
+          yuvType = "Yuv422";
+          bufferType = "SemiPlanarYvu";
+          break;
+        case ImageDataFormat.YCbCr420:
+          yuvType = "Yuv420";
+          bufferType = "SemiPlanarYuv";
+          break;
+        case ImageDataFormat.YCrCb420:
+          yuvType = "Yuv420";
+          bufferType = "SemiPlanarYvu";
+          break;
         default:
           // Any format not listed, including 8-bit 422/420, is rejected rather than guessed.
           throw new Exception($"Wrong image type: {info.Format}");

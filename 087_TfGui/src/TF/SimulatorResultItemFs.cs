@@ -14,6 +14,6 @@ namespace TF
         /// the base.
         /// </summary>
         protected override YCbCrDCImageReaderInfo CreateInfo(YCbCrDCImageReaderInfo info) =>
-            new YCbCrDCImageReaderInfo(info, 6, 8);
+            new YCbCrDCImageReaderInfo(info, 6, 8, 0, 0);
     }
 }

@@ -104,8 +104,8 @@ namespace TF
             // ProcessedData is built only when this item was constructed to process data;
             // otherwise raw SimulatorData is returned.
             return m_toProcessData ?
-                new ProcessedData(moduleName, this.Name, info, YCbCrImageReaderInfo.LayoutFormat.Separate, simulatorResultList.ToArray(), hasLastFrame, targetFolder) :
-                new SimulatorData(moduleName, this.Name, info, YCbCrImageReaderInfo.LayoutFormat.Separate, simulatorResultList.ToArray(), hasLastFrame);
+                new ProcessedData(moduleName, this.Name, info, YCbCrImageReaderInfo.LayoutFormat.Planar, simulatorResultList.ToArray(), hasLastFrame, targetFolder) :
+                new SimulatorData(moduleName, this.Name, info, YCbCrImageReaderInfo.LayoutFormat.Planar, simulatorResultList.ToArray(), hasLastFrame);
         }
     }
 }

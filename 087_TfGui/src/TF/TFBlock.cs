@@ -1,8 +1,5 @@
 using RalnoZa;
 using ChromatixFramework;
-using ChromatixFramework.ParameterInterface;
-using ChromatixFramework.ParameterSet;
-using ChromatixFramework.Rainbow;
 
 using ChromatixFrameworkIPE;
 
@@ -17,7 +14,7 @@ namespace TF
         /// Initializes a new instance of the <see cref="TF.TFBlock"/> class.
         /// </summary>
         public TFBlock()
-            : base(ISPBlockID.TemporalFilterAlgo, new TFModel(), "Temporal Filter")
+            : base(ISPBlockID.TF, new TFModel(), "Temporal Filter")
         { }
 
         /// <summary>

@@ -7,11 +7,9 @@ using System.Xml.Linq;
 
 using AnrTfCore;
 
-using AttributeDefs;
 
 using RalnoZa;
 using ChromatixFramework;
-using ChromatixFramework.Rainbow;
 
 using ChromatixFrameworkIPE;
 using ChromatixFrameworkIPE.ANRTF;
@@ -29,7 +27,6 @@ using DataViewModel.Modules;
 using TfCore;
 using TfGui;
 
-using AT_TF_Core;
 
 namespace TF
 {
@@ -151,7 +148,7 @@ namespace TF
                     {
                         // In MFSR blend the simulated input image replaces the chart; errors land
                         // in sb and stop the loop.
-                        macbeth = SimulatorResultItemInput.GetMfsrInputImage(macbeth, OutputFolder, OutputPrefix, IspCore.ModuleName, 0, this.IspCore.Configuration.GetFullScale(macbeth.YuvInfo.Width), this.IspCore.Configuration.GetFullScale(macbeth.YuvInfo.Height), YCbCrImageReaderInfo.LayoutFormat.Separate, sb);
+                        macbeth = SimulatorResultItemInput.GetMfsrInputImage(macbeth, OutputFolder, OutputPrefix, IspCore.ModuleName, 0, this.IspCore.Configuration.GetFullScale(macbeth.YuvInfo.Width), this.IspCore.Configuration.GetFullScale(macbeth.YuvInfo.Height), YCbCrImageReaderInfo.LayoutFormat.Planar, sb);
                         if (sb.Length > 0)
                         {
                             break;
@@ -215,7 +212,7 @@ namespace TF
 
             // Runs after autotune so the out-of-frame decision values are picked from tuned tables
             // for every pass.
-            for (Pass pass = Pass.HPass; pass <= Pass.DsPass; ++pass)
+            for (Pass pass = Pass.FULL; pass <= Pass.DC64; ++pass)
             {
                 bool disableLumaOof;
                 bool disableChromaOof;
@@ -223,41 +220,41 @@ namespace TF
                 {
                     // Without a user choice, a reserve value of 0 counts as ghost detection
                     // disabled.
-                    disableLumaOof = ((var)TfCore.GetTfReserveData(pass).disable_luma_ghost_detection).Value == 0;
-                    disableChromaOof = ((var)TfCore.GetTfReserveData(pass).disable_chroma_ghost_detection).Value == 0;
+                    disableLumaOof = ((XmlWrapperFix)TfCore.GetTfReserveData(pass).disable_luma_ghost_detection).Value == 0;
+                    disableChromaOof = ((XmlWrapperFix)TfCore.GetTfReserveData(pass).disable_chroma_ghost_detection).Value == 0;
                 }
                 else
                 {
-                    // Only HPass follows the user's answer; other passes always take the disabled
+                    // Only FULL follows the user's answer; other passes always take the disabled
                     // value.
-                    disableLumaOof = pass != Pass.HPass || enableGhostDetection == true;
-                    disableChromaOof = pass != Pass.HPass || enableGhostDetection == true;
-                    ((var)TfCore.GetTfReserveData(pass).disable_luma_ghost_detection).Value = disableLumaOof ? 0 : 1;
-                    ((var)TfCore.GetTfReserveData(pass).disable_chroma_ghost_detection).Value = disableChromaOof ? 0 : 1;
+                    disableLumaOof = pass != Pass.FULL || enableGhostDetection == true;
+                    disableChromaOof = pass != Pass.FULL || enableGhostDetection == true;
+                    ((XmlWrapperFix)TfCore.GetTfReserveData(pass).disable_luma_ghost_detection).Value = disableLumaOof ? 0 : 1;
+                    ((XmlWrapperFix)TfCore.GetTfReserveData(pass).disable_chroma_ghost_detection).Value = disableChromaOof ? 0 : 1;
                 }
 
-                // For example HPass (index 0) takes table entry 2 either way, while a later pass
+                // For example FULL (index 0) takes table entry 2 either way, while a later pass
                 // can take 6 or 4.
                 int lumaDecisionOof = disableLumaOof ? bnrDecisionOff[(int)pass] : anrDecisionOff[(int)pass];
                 int chromaDecisionOof = disableChromaOof ? bnrDecisionOff[(int)pass] : anrDecisionOff[(int)pass];
 
-                ((var)TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c1).Value
-                    = ((VariableListInt)TfCore.GetTfRegionData(pass).fs_decision_params_y_c1_tab_0_fs_decision_params_y_c1).GetValue(lumaDecisionOof);
-                ((var)TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c2).Value
-                    = ((VariableListInt)TfCore.GetTfRegionData(pass).fs_decision_params_y_c2_tab_0_fs_decision_params_y_c2).GetValue(lumaDecisionOof);
-                ((var)TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c3).Value
-                    = ((VariableListInt)TfCore.GetTfRegionData(pass).fs_decision_params_y_c3_tab_0_fs_decision_params_y_c3).GetValue(lumaDecisionOof);
-                ((var)TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c4).Value
-                    = ((VariableListInt)TfCore.GetTfRegionData(pass).fs_decision_params_y_c4_tab_0_fs_decision_params_y_c4).GetValue(lumaDecisionOof);
+                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c1).Value
+                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_y_c1_tab_0_fs_decision_params_y_c1).GetValue(lumaDecisionOof);
+                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c2).Value
+                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_y_c2_tab_0_fs_decision_params_y_c2).GetValue(lumaDecisionOof);
+                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c3).Value
+                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_y_c3_tab_0_fs_decision_params_y_c3).GetValue(lumaDecisionOof);
+                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c4).Value
+                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_y_c4_tab_0_fs_decision_params_y_c4).GetValue(lumaDecisionOof);
 
-                ((var)TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c1).Value
-                    = ((VariableListInt)TfCore.GetTfRegionData(pass).fs_decision_params_c_c1_tab_0_fs_decision_params_c_c1).GetValue(chromaDecisionOof);
-                ((var)TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c2).Value
-                    = ((VariableListInt)TfCore.GetTfRegionData(pass).fs_decision_params_c_c2_tab_0_fs_decision_params_c_c2).GetValue(chromaDecisionOof);
-                ((var)TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c3).Value
-                    = ((VariableListInt)TfCore.GetTfRegionData(pass).fs_decision_params_c_c3_tab_0_fs_decision_params_c_c3).GetValue(chromaDecisionOof);
-                ((var)TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c4).Value
-                    = ((VariableListInt)TfCore.GetTfRegionData(pass).fs_decision_params_c_c4_tab_0_fs_decision_params_c_c4).GetValue(chromaDecisionOof);
+                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c1).Value
+                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_c_c1_tab_0_fs_decision_params_c_c1).GetValue(chromaDecisionOof);
+                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c2).Value
+                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_c_c2_tab_0_fs_decision_params_c_c2).GetValue(chromaDecisionOof);
+                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c3).Value
+                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_c_c3_tab_0_fs_decision_params_c_c3).GetValue(chromaDecisionOof);
+                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c4).Value
+                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_c_c4_tab_0_fs_decision_params_c_c4).GetValue(chromaDecisionOof);
             }
 
             // Saves even after an error so the ghost detection and decision changes persist.

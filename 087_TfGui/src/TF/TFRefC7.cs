@@ -47,7 +47,7 @@ namespace TF
         public override void LoadMCCImage()
         {
             // Lets the user pick chart captures, seeded with the chart images already loaded.
-            FileInfo[] fileInfos = MCCControll.GetFiles(m_tfModel.MacbethImages.ConvertAll<FileInfo>(image => image.FileObject as FileInfo), "Get MCC file", true);
+            FileInfo[] fileInfos = MCCControll.GetFiles(m_tfModel.MacbethImages.ConvertAll<FileInfo>(image => image.Frames.Location), "Get MCC file", true);
             if (fileInfos == null)
             {
                 System.Windows.MessageBox.Show(string.Format("Failed to load files for MCC in {0}", m_model.ModuleName));
@@ -95,7 +95,7 @@ namespace TF
         /// </summary>
         public override void LoadFlatImage()
         {
-            m_tfModel.SetFlatImage();
+            m_tfModel.SetFlatImage(false);
             ModelManager.PrintLog("TF Load Flat Image finished");
         }
 
@@ -110,13 +110,13 @@ namespace TF
                 return;
             }
 
-            // Looks for a separate ghost detection module in the full pipeline and falls back to
-            // MANR otherwise.
-            ISPBaseModel ghostDetection = m_tfCore.Scenario.GetPipeline(IspPipelines.Full)?.GetModule(IspModules.MN_GHOSTDET)?.Model;
+            // Looks for a separate ghost detection module in the IPE pipeline and falls back to
+            // ANR otherwise.
+            ISPBaseModel ghostDetection = m_tfCore.Scenario.GetPipeline(IspPipelines.IPE)?.GetModule(IspModules.MN_GHOSTDET)?.Model;
             if (ghostDetection == null)
             {
                 // New software doesn't have seperate ghost detection module.
-                ghostDetection = m_tfCore.Scenario.GetPipeline(IspPipelines.Full)?.GetModule(IspModules.MANR)?.Model;
+                ghostDetection = m_tfCore.Scenario.GetPipeline(IspPipelines.IPE)?.GetModule(IspModules.ANR)?.Model;
             }
 
             // The current enabled state is saved so it can be restored after autotune.

@@ -1,10 +1,9 @@
 using System.Windows;
 
-using RalnoZa.ParameterConfig;
+using static RalnoZa.ParameterConfig;
 
 using ChromatixFramework;
 
-using ChromatixFrameworkIPE.ChromatixIPEImage;
 using ChromatixFrameworkIPE.DCImages;
 
 using DataModel.Autotune;
@@ -41,10 +40,10 @@ namespace TF
             if (this.m_model != null)
             {
                 this.m_model.InitCore();
-                (((this.m_model.Block.GetISPBlock(SelectorGroup.Video, ISPBlockID.ANRTFAlgo))?.Model as ChromatixFrameworkIPE.ANRTF.ANRTFModel))?.InitCore();
+                (((this.m_model.Block.GetISPBlock(SelectorGroup.Video, ISPBlockID.ANR))?.Model as ChromatixFrameworkIPE.ANRTF.ANRTFModel))?.InitCore();
                 if (this.m_model.IspCore.IsMfnrBlend)
                 {
-                    ((this.m_model.Block.GetISPBlock(SelectorGroup.MF, ISPBlockID.MFNRTFAlgo))?.Model as ChromatixFrameworkIPE.ChromatixIPEModel)?.InitCore();
+                    ((this.m_model.Block.GetISPBlock(SelectorGroup.Preview, ISPBlockID.MF))?.Model as ChromatixFrameworkIPE.ChromatixIPEModel)?.InitCore();
                 }
 
                 ISPViewModel ispVM = this.m_model.IspVM;

@@ -42,6 +42,30 @@ namespace TfCore
 
         #endregion
 
+        /// <summary>
+        /// In still scenarios TF is saved with ANR (ANRISPModel.Save) and its trigger regions
+        /// follow those of the ANR module of the same pipeline: a split, delete or start/end edit
+        /// there is repeated here at the same tree path.
+        /// </summary>
+        public TFISPModel(ProjectItemModule module)
+            : base(module, new SimulatorDumpManagerTf(), new[] { DumpType.DiffAll, DumpType.Interm_TF_TUNING_BASIC, DumpType.Interm_TF_AUTOTUNE }, DumpType.DiffAll)
+        {
+            if (IsStill)
+            {
+                AnrModule = module.Pipeline.GetModule(IspModules.ANR);
+                var anrCore = AnrModule?.GetModuleData()?.Core;
+                if (anrCore == null)
+                {
+                    AnrModule = null;
+                    return;
+                }
+                anrCore.DeleteMod += Core_DeleteMod;
+                anrCore.SplitMod += Core_SplitMod;
+                anrCore.StartUpdate += Core_StartUpdate;
+                anrCore.EndUpdate += Core_EndUpdate;
+            }
+        }
+
         public override void Dispose()
         {
             base.Dispose();

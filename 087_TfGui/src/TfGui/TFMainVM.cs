@@ -8,7 +8,6 @@ using AnrTfGui;
 using DataModel.Xml;
 using DataViewModel.Modules;
 using TfCore;
-using WPFUtilities;
 
 namespace TfGui
 {
@@ -42,13 +41,13 @@ namespace TfGui
         /// <summary>
         /// A null from the view is stored as false.
         /// </summary>
-        public bool? FishEye { get => m_tfConfig.FishEye.Value; set { if (value != m_tfConfig.FishEye.Value) { m_tfConfig.FishEye.Value = value == true; OnPropertyChanged(); } } }
+        public bool? FishEye { get => m_tfConfig.FishEye.Value; set { if (value != m_tfConfig.FishEye.Value) { m_tfConfig.FishEye.Value = value == true; OnPropertyChanged(nameof(FishEye)); } } }
         /// <summary>
         /// Text that does not parse leaves the frame count unchanged, but still raises change so
         /// the view re-reads the stored count.
         /// </summary>
-        public string NumFramesCalibrate { get => m_tfCore.NumFramesCalibrate.ToString(); set { if (int.TryParse(value, out int res)) { m_tfCore.NumFramesCalibrate = res; } OnPropertyChanged(); } }
-        public bool? DisableRegistration { get => m_tfCore.DisableRegistration; set { m_tfCore.DisableRegistration = value == true; OnPropertyChanged(); } }
+        public string NumFramesCalibrate { get => m_tfCore.NumFramesCalibrate.ToString(); set { if (int.TryParse(value, out int res)) { m_tfCore.NumFramesCalibrate = res; } OnPropertyChanged(nameof(NumFramesCalibrate)); } }
+        public bool? DisableRegistration { get => m_tfCore.DisableRegistration; set { m_tfCore.DisableRegistration = value == true; OnPropertyChanged(nameof(DisableRegistration)); } }
 
         public TFMainVM(TFISPModel tfCore) : base(tfCore)
         {

@@ -42,7 +42,7 @@ namespace TfGui
         }
 
         /// <summary>
-        /// Returns null for a Threshold value other than Y, Cb or Cr. Callers must handle a null
+        /// Returns null for a Threshold value other than Y, U or V. Callers must handle a null
         /// slider.
         /// </summary>
         protected override XmlWrapperArrFix GetYSlider(Pass pass, Filter filter, Threshold threshold)
@@ -53,10 +53,10 @@ namespace TfGui
                 case Threshold.Y:
                     slider = GetTfRegionData(pass).noise_params_y_ytb_tab_0_noise_params_y_ytb;
                     break;
-                case Threshold.Cb:
+                case Threshold.U:
                     slider = GetTfRegionData(pass).noise_params_cb_ytb_tab_0_noise_params_cb_ytb;
                     break;
-                case Threshold.Cr:
+                case Threshold.V:
                     slider = GetTfRegionData(pass).noise_params_cr_ytb_tab_0_noise_params_cr_ytb;
                     break;
             }
@@ -71,10 +71,10 @@ namespace TfGui
                 case Threshold.Y:
                     slider = GetTfRegionData(pass).noise_params_y_ctb_tab_0_noise_params_y_ctb;
                     break;
-                case Threshold.Cb:
+                case Threshold.U:
                     slider = GetTfRegionData(pass).noise_params_cb_ctb_tab_0_noise_params_cb_ctb;
                     break;
-                case Threshold.Cr:
+                case Threshold.V:
                     slider = GetTfRegionData(pass).noise_params_cr_ctb_tab_0_noise_params_cr_ctb;
                     break;
             }
@@ -93,10 +93,10 @@ namespace TfGui
                 case Threshold.Y:
                     limit = GetTfReserveData(pass).noise_params_y_uv_limit;
                     break;
-                case Threshold.Cb:
+                case Threshold.U:
                     limit = GetTfReserveData(pass).noise_params_cb_uv_limit;
                     break;
-                case Threshold.Cr:
+                case Threshold.V:
                     limit = GetTfReserveData(pass).noise_params_cr_uv_limit;
                     break;
             }
@@ -237,7 +237,7 @@ namespace TfGui
 
 
         /// <summary>
-        /// Returns null for a Threshold value other than Y, Cb or Cr.
+        /// Returns null for a Threshold value other than Y, U or V.
         /// </summary>
         public XmlWrapperFix GetBottomLimit(Pass pass, Threshold threshold)
         {
@@ -247,10 +247,10 @@ namespace TfGui
                 case Threshold.Y:
                     limit = GetTfRegionData(pass).noise_params_y_bot_lim;
                     break;
-                case Threshold.Cb:
+                case Threshold.U:
                     limit = GetTfRegionData(pass).noise_params_cb_bot_lim;
                     break;
-                case Threshold.Cr:
+                case Threshold.V:
                     limit = GetTfRegionData(pass).noise_params_cr_bot_lim;
                     break;
             }
@@ -265,10 +265,10 @@ namespace TfGui
                 case Threshold.Y:
                     limit = GetTfRegionData(pass).noise_params_y_top_lim;
                     break;
-                case Threshold.Cb:
+                case Threshold.U:
                     limit = GetTfRegionData(pass).noise_params_cb_top_lim;
                     break;
-                case Threshold.Cr:
+                case Threshold.V:
                     limit = GetTfRegionData(pass).noise_params_cr_top_lim;
                     break;
             }

@@ -101,15 +101,15 @@ namespace TfGui
             // overlay from them.
             GenerateStatistics();
 
-            // The initial pass and threshold mirror the DC image view. SOFT and LUMA have no
-            // statistics view here and fall back to FULL.
+            // The initial pass and threshold mirror the DC image view. All and UV have no
+            // statistics view here and fall back to Y.
             m_viewModel.CurrPass = (Pass)(m_dcvm?.DCIndex ?? 0);
             // Clamped because the DC view's frame index can exceed the frames for which statistics
             // were collected; with no DC view it starts at the maximum.
             FrameIndex.Value = Math.Min(m_dcvm?.FrameIndex ?? int.MaxValue, FrameIndex.Maximum);
 
-            Threshold t = m_dcvm?.Show ?? Threshold.SOFT;
-            m_viewModel.CurrThreshold = t == Threshold.SOFT || t == Threshold.LUMA ? Threshold.FULL : t;
+            Threshold t = m_dcvm?.Show ?? Threshold.All;
+            m_viewModel.CurrThreshold = t == Threshold.All || t == Threshold.UV ? Threshold.Y : t;
             SetNewConfiguration();
             ColorPallete.Source = WPFUtilities.SourceFromBitmap(TF.Properties.Resources.uvPlane);
 
@@ -163,11 +163,11 @@ namespace TfGui
 
             Chart.ClearLines();
             Chart.ClearAnnotations();
-            ChartLine lineThresholds = Chart.AddLine(LineType.Vertical, QCColors.Blue, QCColors.Blue, "", MarkerType.Diamond, 2);
+            ChartLine lineThresholds = Chart.AddLine(LineType.Line, QCColors.Blue, QCColors.Blue, "", MarkerType.Diamond, 2);
             lineThresholds.AddPoints("Thr", xs, "", "Thr", false, true);
-            ChartLine l0 = Chart.AddLine(LineType.Vertical, QCColors.Red, QCColors.Red, "", MarkerType.None, 2);
+            ChartLine l0 = Chart.AddLine(LineType.Line, QCColors.Red, QCColors.Red, "", MarkerType.None, 2);
             l0.AddPoints("FS=0", Y_FS0s, "", "FS=0", false, true);
-            ChartLine lMax = Chart.AddLine(LineType.Vertical, QCColors.Maroon, QCColors.Maroon, "", MarkerType.None, 2);
+            ChartLine lMax = Chart.AddLine(LineType.Line, QCColors.Maroon, QCColors.Maroon, "", MarkerType.None, 2);
             lMax.AddPoints("FS=MAX", Y_FSMaxs, "", "FS = MAX", false, true);
 
             // The threshold and FS lines are drawn even when no statistics exist; only the POI
@@ -214,15 +214,15 @@ namespace TfGui
                 if (isPOIModeArea)
                 {
                     QCColors c = poi.Motion ? QCColors.LightGreen : QCColors.LightBlue;
-                    ChartLine chartLineMinMax = Chart.AddLine(LineType.Vertical, c, c, "", MarkerType.None, 4);
+                    ChartLine chartLineMinMax = Chart.AddLine(LineType.Line, c, c, "", MarkerType.None, 4);
                     chartLineMinMax.AddPoints("", new[] { avgY, avgY }, new[] {tfbfResults.Min - interYUV, tfbfResults.Max - interYUV}, "", "", false, true);
-                    ChartLine chartLineMedian = Chart.AddLine(LineType.Horizontal, c, c, "", MarkerType.Circle, 4);
+                    ChartLine chartLineMedian = Chart.AddLine(LineType.HorizontalScatter, c, c, "", MarkerType.Circle, 4);
                     chartLineMedian.AddPoints("", new[] { avgY }, new[] { tfbfResults.Median - interYUV }, "", "", false, true);
                 }
                 if (isPOIModePoing)
                 {
                     QCColors c = poi.Motion ? QCColors.Maroon : QCColors.Red;
-                    ChartLine chartLineAvg = Chart.AddLine(LineType.Horizontal, c, c, "", MarkerType.Circle, 4);
+                    ChartLine chartLineAvg = Chart.AddLine(LineType.HorizontalScatter, c, c, "", MarkerType.Circle, 4);
                     chartLineAvg.AddPoints("", new[] { avgY }, new[] { tfbfResults.Current - interYUV }, "", "", false, true);
                 }
                 // The label sits at the bottom of the min/max bar in area mode and at the current

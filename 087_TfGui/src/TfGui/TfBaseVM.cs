@@ -33,19 +33,19 @@ namespace TfGui
         #region MD Thresholds
 
         /// <summary>
-        /// MD thresholds are pinned to First, Middle and Last passes so all three sets show at
+        /// MD thresholds are pinned to the FULL, DC4 and DC16 passes so all three sets show at
         /// once, regardless of CurrPass.
         /// </summary>
-        public XmlWrapperArrFix MD1Luma => GetRegion(Pass.First).noise_params_y_ytb_tab_0_noise_params_y_ytb;
-        public XmlWrapperArrFix MD4Luma => GetRegion(Pass.Middle).noise_params_y_ytb_tab_0_noise_params_y_ytb;
-        public XmlWrapperArrFix MD16Luma => GetRegion(Pass.Last).noise_params_y_ytb_tab_0_noise_params_y_ytb;
+        public XmlWrapperArrFix MD1Luma => GetRegion(Pass.FULL).noise_params_y_ytb_tab_0_noise_params_y_ytb;
+        public XmlWrapperArrFix MD4Luma => GetRegion(Pass.DC4).noise_params_y_ytb_tab_0_noise_params_y_ytb;
+        public XmlWrapperArrFix MD16Luma => GetRegion(Pass.DC16).noise_params_y_ytb_tab_0_noise_params_y_ytb;
 
-        public XmlWrapperArrFix MD1ChromaCb => GetRegion(Pass.First).noise_params_cb_ytb_tab_0_noise_params_cb_ytb;
-        public XmlWrapperArrFix MD1ChromaCr => GetRegion(Pass.First).noise_params_cr_ytb_tab_0_noise_params_cr_ytb;
-        public XmlWrapperArrFix MD4ChromaCb => GetRegion(Pass.Middle).noise_params_cb_ytb_tab_0_noise_params_cb_ytb;
-        public XmlWrapperArrFix MD4ChromaCr => GetRegion(Pass.Middle).noise_params_cr_ytb_tab_0_noise_params_cr_ytb;
-        public XmlWrapperArrFix MD16ChromaCb => GetRegion(Pass.Last).noise_params_cb_ytb_tab_0_noise_params_cb_ytb;
-        public XmlWrapperArrFix MD16ChromaCr => GetRegion(Pass.Last).noise_params_cr_ytb_tab_0_noise_params_cr_ytb;
+        public XmlWrapperArrFix MD1ChromaCb => GetRegion(Pass.FULL).noise_params_cb_ytb_tab_0_noise_params_cb_ytb;
+        public XmlWrapperArrFix MD1ChromaCr => GetRegion(Pass.FULL).noise_params_cr_ytb_tab_0_noise_params_cr_ytb;
+        public XmlWrapperArrFix MD4ChromaCb => GetRegion(Pass.DC4).noise_params_cb_ytb_tab_0_noise_params_cb_ytb;
+        public XmlWrapperArrFix MD4ChromaCr => GetRegion(Pass.DC4).noise_params_cr_ytb_tab_0_noise_params_cr_ytb;
+        public XmlWrapperArrFix MD16ChromaCb => GetRegion(Pass.DC16).noise_params_cb_ytb_tab_0_noise_params_cb_ytb;
+        public XmlWrapperArrFix MD16ChromaCr => GetRegion(Pass.DC16).noise_params_cr_ytb_tab_0_noise_params_cr_ytb;
         #endregion MD Thresholds
 
         #endregion MD
@@ -58,8 +58,8 @@ namespace TfGui
         /// Inverts the stored disable flag; if ValueBool is null the result stays null rather than
         /// defaulting to enabled.
         /// </summary>
-        public bool? EnableLumaGhostDetection => !GetReserve(Pass.First).disable_luma_ghost_detection.ValueBool;
-        public bool? EnableChromaGhostDetection => !GetReserve(Pass.First).disable_chroma_ghost_detection.ValueBool;
+        public bool? EnableLumaGhostDetection => !GetReserve(Pass.FULL).disable_luma_ghost_detection.ValueBool;
+        public bool? EnableChromaGhostDetection => !GetReserve(Pass.FULL).disable_chroma_ghost_detection.ValueBool;
         /// <summary>
         /// Ghost detection flags are always read from the First pass reserve block, not the current
         /// pass.

@@ -8,7 +8,6 @@ using DataModel.Xml;
 using DataViewModel;
 using DataViewModel.Controls;
 using Microsoft.Win32;
-using ParameterControls;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,13 +25,13 @@ namespace TfGui
     /// <summary>
     /// View model for the multi-frame blend-factor page: it runs a full blend simulation over the
     /// captured frames, then turns the noise measured in a user-drawn rectangle into luma and
-    /// chroma constant blending factors for the MIN pass.
+    /// chroma constant blending factors for the FULL pass.
     /// </summary>
     public class TfBlendFactorMfVM : PassesVMTf
     {
         protected readonly TFISPModel m_tfModelIsp;
-        public XmlWrapperFix ConstantBlendingFactorYSlider => GetRegion(Pass.MIN).constant_blending_factor_y;
-        public XmlWrapperFix ConstantBlendingFactorCSlider => GetRegion(Pass.MIN).constant_blending_factor_c;
+        public XmlWrapperFix ConstantBlendingFactorYSlider => GetRegion(Pass.FULL).constant_blending_factor_y;
+        public XmlWrapperFix ConstantBlendingFactorCSlider => GetRegion(Pass.FULL).constant_blending_factor_c;
 
         public string OfY { get; private set; }
         public string OfC { get; private set; }
@@ -56,7 +55,7 @@ namespace TfGui
         private TFModel m_tfModel;
         bool m_draw;
 
-        public TfBlendFactorMfVM(TFModel model) : base(model.TfVM)
+        public TfBlendFactorMfVM(TFModel model) : base(model.TfVM, null)
         {
             m_tfModel = model;
             m_tfModelIsp = model.TfCore;
@@ -130,7 +129,7 @@ namespace TfGui
         public string BlendAll()
         {
             StringBuilder sb = new StringBuilder();
-            ProjectItemModule anrModule = m_tfModelIsp.Scenario.GetPipeline(IspPipelines.TF).GetModule(IspModules.ANR_MBNR);
+            ProjectItemModule anrModule = m_tfModelIsp.Scenario.GetPipeline(IspPipelines.IPE).GetModule(IspModules.ANR);
             // Blending needs ANR tuned for the same trigger region as TF; otherwise the ANR
             // statistics would belong to other parameters.
             if (anrModule.Model.TriggerKey != m_tfModelIsp.TriggerKey)
@@ -150,7 +149,7 @@ namespace TfGui
                 int inputLength = m_tfModelIsp.MfNumOfFrames + 1;
                 FileInfo[] inputFiles = DataViewModel.Controls.MCCControll.GetFiles(new FileInfo[0],
                         String.Format("MFNRBlendAll MCC files = {0}"
-                                      , inputLength));
+                                      , inputLength), false);
                 if (inputFiles != null)
                 {
                     if (inputFiles.Length != inputLength)
@@ -176,14 +175,14 @@ namespace TfGui
                         }
                         else
                         {
-                            var tfModule = m_tfModel.TfCore.Scenario.GetPipeline(IspPipelines.TF).GetModule(IspModules.TF10);
-                            ISPBaseModel anrModel = m_tfModel.TfCore.Scenario.GetPipeline(IspPipelines.TF).GetModule(IspModules.ANR_MBNR).Model;
-                            ISPBaseModel tfModel = m_tfModel.TfCore.Scenario.GetPipeline(IspPipelines.TF).GetModule(IspModules.TF10).Model;
+                            var tfModule = m_tfModel.TfCore.Scenario.GetPipeline(IspPipelines.IPE).GetModule(IspModules.TF);
+                            ISPBaseModel anrModel = m_tfModel.TfCore.Scenario.GetPipeline(IspPipelines.IPE).GetModule(IspModules.ANR).Model;
+                            ISPBaseModel tfModel = m_tfModel.TfCore.Scenario.GetPipeline(IspPipelines.IPE).GetModule(IspModules.TF).Model;
 
                             bool anrEnabled = anrModel.Enabled;
                             bool tfEnabled = tfModel.Enabled;
 
-                            // ANR and TF10 are switched off only while the blend-all simulation
+                            // ANR and TF are switched off only while the blend-all simulation
                             // runs, and their previous states are restored after it. An exception
                             // in between leaves them disabled.
                             anrModel.Enabled = false;
@@ -218,10 +217,10 @@ namespace TfGui
                             // The ANR run uses only two input frames and reuses the same target
                             // folder. Its failure is reported but does not abort, so the ANR
                             // frames may end up null.
-                            ProcessedResults resultsAnr = (tfModule?.Model as ChromatixIPEModel)
+                            ProcessedResults resultsAnr = m_tfModel
                                  ?.SetupAndRunSimulation(m_sourceImage, DumpType.PROCESSED,
-                                                         show: false,
-                                                         inputLength: 2,
+                                                         useDefaults: false,
+                                                         numOfFrames: 2,
                                                          targetFolder: targetFolder);
                             if (resultsAnr == null)
                             {
@@ -374,7 +373,7 @@ namespace TfGui
             m_tfModel.TfCore.MfModel.SaveBackup(null);
             m_tfModel.TfCore.MfModel.MfRegionData.top_0_num_of_frames.Value = image.Length;
             var results = m_tfModel.SetupAndRunSimulation(image, DumpType.All, false, image.Length, targetFolder);
-            m_tfModel.TfCore.MfModel.RestoreBackup(null);
+            m_tfModel.TfCore.MfModel.RestoreBackup();
             m_tfModel.TfCore.MfModel.MfRegionData.top_0_num_of_frames.Value = mfnumFrames;
             m_tfModel.IspCore.SetHistoryID(txnID);
 

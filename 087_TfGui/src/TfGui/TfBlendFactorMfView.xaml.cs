@@ -50,7 +50,7 @@ namespace TfGui
                 m_viewModel.IsEnabled = true;
                 m_tfVM.IsEnabled = true;
             }
-            ChromatixMain.Instance.UpdateMessage("TF MFNRBlendAll finished", UpdateMessageType.COMPLETE);
+            ChromatixMain.Instance.UpdateMessage("TF MFNRBlendAll finished");
         }
 
         private void SaveCropTf_Click(object sender, RoutedEventArgs e)

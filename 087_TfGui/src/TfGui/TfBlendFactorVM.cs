@@ -12,19 +12,19 @@ namespace TfGui
 		/// Each setting reads the luma or chroma field of the current pass, so it follows
 		/// CurrFilter and CurrPass on each access.
 		/// </summary>
-		public XmlWrapperFix A2Max => CurrFilter == ISPCode.Filter.Y
+		public XmlWrapperFix A2Max => CurrFilter == DataModel.ISPCode.Filter.LUMA
 			? GetRegion(CurrPass).a2_max_y : GetRegion(CurrPass).a2_max_c;
 
-		public XmlWrapperFix A2Slope => CurrFilter == ISPCode.Filter.Y
+		public XmlWrapperFix A2Slope => CurrFilter == DataModel.ISPCode.Filter.LUMA
 			? GetRegion(CurrPass).a2_slope_y : GetRegion(CurrPass).a2_slope_c;
 
-		public XmlWrapperFix A2Min => CurrFilter == ISPCode.Filter.Y
+		public XmlWrapperFix A2Min => CurrFilter == DataModel.ISPCode.Filter.LUMA
 			? GetRegion(CurrPass).a2_min_y : GetRegion(CurrPass).a2_min_c;
 
-		public XmlWrapperArrFix HFValues => CurrFilter == ISPCode.Filter.Y
+		public XmlWrapperArrFix HFValues => CurrFilter == DataModel.ISPCode.Filter.LUMA
 			? GetRegion(CurrPass).fs_to_a1_map_y_tab_0_fs_to_a1_map_y : GetRegion(CurrPass).fs_to_a1_map_c_tab_0_fs_to_a1_map_c;
 
-		public XmlWrapperArrFix LFValues => CurrFilter == ISPCode.Filter.Y
+		public XmlWrapperArrFix LFValues => CurrFilter == DataModel.ISPCode.Filter.LUMA
 			? GetRegion(CurrPass).fs_to_a4_map_y_tab_0_fs_to_a4_map_y : GetRegion(CurrPass).fs_to_a4_map_c_tab_0_fs_to_a4_map_c;
 
 		private bool m_sameBlendingFactor;

@@ -10,11 +10,8 @@ using ChromatixFrameworkIPE.SimulatorResults;
 using DataModel.Xml;
 using DataViewModel;
 using DataModel.Simulator;
-using ParameterControls;
-using ParameterSet.Interface;
 using DataModel.ProjectItems;
 using System.Windows.Markup;
-using QCColors = RalnoZa.QCColor;
 using DataViewModel.Controls;
 
 namespace TfGui
@@ -60,12 +57,12 @@ namespace TfGui
         {
             var pts = m_viewModel.Get2ChartSlidersValues();
             A2FsChart.ClearLines();
-            var tfA2 = A2FsChart.AddLine(LineType.Basic, QCColors.LightYellow, QCColors.LightYellow, string.Empty, MarkerType.Filled, 2.0, null);
+            var tfA2 = A2FsChart.AddLine(LineType.Line, QCColors.LightYellow, QCColors.LightYellow, string.Empty, MarkerType.Circle, 2.0, null);
             tfA2.AddPoints(string.Empty, pts, String.Empty, String.Empty, false, true);
 
             // The one-point Order0 line at (0, 0) anchors the zero baseline so Zoom100 keeps the
             // origin in view.
-            var baseLine0 = A2FsChart.AddLine(LineType.Order0, QCColor.Black, QCColor.Black, string.Empty,
+            var baseLine0 = A2FsChart.AddLine(LineType.Straight, QCColor.Black, QCColor.Black, string.Empty,
                                            MarkerType.None, 1, null);
             baseLine0.AddPoint(string.Empty, new PointD(0, 0), string.Empty, string.Empty, false, null, true);
             A2FsChart.Zoom100();
@@ -76,11 +73,11 @@ namespace TfGui
             var data = m_viewModel.GetHFSlidersValues();
             ChartHF.ClearLines();
 
-            var tf = ChartHF.AddLine(LineType.Basic, QCColors.LightYellow, QCColors.LightYellow, string.Empty,
-                                          MarkerType.Filled, 2.0, null);
+            var tf = ChartHF.AddLine(LineType.Line, QCColors.LightYellow, QCColors.LightYellow, string.Empty,
+                                          MarkerType.Circle, 2.0, null);
             tf.AddPoints(string.Empty, data, string.Empty, string.Empty, false, true);
 
-            var baseLine0 = ChartHF.AddLine(LineType.Order0, QCColor.Black, QCColor.Black, string.Empty,
+            var baseLine0 = ChartHF.AddLine(LineType.Straight, QCColor.Black, QCColor.Black, string.Empty,
                                             MarkerType.None, 1, null);
             baseLine0.AddPoint(string.Empty, new PointD(0, 0), string.Empty, string.Empty, false, null, true);
             ChartHF.Zoom100();
@@ -91,11 +88,11 @@ namespace TfGui
             var data = m_viewModel.GetLFSlidersValues();
             ChartLF.ClearLines();
 
-            var tf = ChartLF.AddLine(LineType.Basic, QCColors.LightYellow, QCColors.LightYellow, string.Empty,
-                                          MarkerType.Filled, 2.0, null);
+            var tf = ChartLF.AddLine(LineType.Line, QCColors.LightYellow, QCColors.LightYellow, string.Empty,
+                                          MarkerType.Circle, 2.0, null);
             tf.AddPoints(string.Empty, data, string.Empty, string.Empty, false, true);
 
-            var baseLine0 = ChartLF.AddLine(LineType.Order0, QCColor.Black, QCColor.Black, string.Empty,
+            var baseLine0 = ChartLF.AddLine(LineType.Straight, QCColor.Black, QCColor.Black, string.Empty,
                                             MarkerType.None, 1, null);
             baseLine0.AddPoint(string.Empty, new PointD(0, 0), string.Empty, string.Empty, false, null, true);
             ChartLF.Zoom100();

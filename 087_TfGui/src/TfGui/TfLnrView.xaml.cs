@@ -12,7 +12,6 @@ using TF;
 using TfCore;
 using AnrTfGui;
 using DataViewModel.Modules;
-using CommonUtilities;
 
 namespace TfGui
 {
@@ -212,9 +211,9 @@ namespace TfGui
 			Chart.ClearLines();
 			// Redraws the chart from scratch; ClearLines prevents curves from piling up on
 			// repeated calls.
-			ChartLine linear = Chart.AddLine(LineType.Linear,
+			ChartLine linear = Chart.AddLine(LineType.Line,
 				(QCColor)(QCColors)0xEE3224, (QCColor)(QCColors)0xEE3224, "",
-				MarkerType.CrossedCircle, 2, null, false);
+				MarkerType.Circle, 2, null, false);
 			linear.AddPoints("", LutSliders, "", "", false, true);
 			Chart.Zoom100();
 		}
@@ -273,7 +272,7 @@ namespace TfGui
 					// Setting CurrPass may raise PassChanged, which redraws the view on every
 					// iteration.
 					m_viewModel.CurrPass = pa;
-					foreach (Threshold th in new Threshold[] { Threshold.Y, Threshold.C })
+					foreach (Threshold th in new Threshold[] { Threshold.Y, Threshold.UV })
 					{
 						m_viewModel.CurrThreshold = th;
 						m_viewModel.SetYSlidersData(m_lutData);
@@ -348,7 +347,7 @@ namespace TfGui
 				case DataModel.ISPCode.Threshold.Y:
 					res = GetTfRegionData(pass).lnr_lut_y_tab_0_lnr_lut_y;
 					break;
-				case DataModel.ISPCode.Threshold.C:
+				case DataModel.ISPCode.Threshold.UV:
 					res = GetTfRegionData(pass).lnr_lut_c_tab_0_lnr_lut_c;
 					break;
 			}

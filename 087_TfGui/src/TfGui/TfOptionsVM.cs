@@ -113,9 +113,9 @@ namespace TfGui
         /// <summary>
         /// Pass P0 hides these three panels; every other pass shows them.
         /// </summary>
-        public Visibility PanelTransformRefinementVisibility => CurrPass == Pass.P0 ? Visibility.Collapsed : Visibility.Visible;
-        public Visibility PanelFilterStrengthVisibility => CurrPass == Pass.P0 ? Visibility.Collapsed : Visibility.Visible;
-        public Visibility PanelBlendingVisibility => CurrPass == Pass.P0 ? Visibility.Collapsed : Visibility.Visible;
+        public Visibility PanelTransformRefinementVisibility => CurrPass == Pass.FULL ? Visibility.Collapsed : Visibility.Visible;
+        public Visibility PanelFilterStrengthVisibility => CurrPass == Pass.FULL ? Visibility.Collapsed : Visibility.Visible;
+        public Visibility PanelBlendingVisibility => CurrPass == Pass.FULL ? Visibility.Collapsed : Visibility.Visible;
     }
 
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using System.Windows;
-using AnrTfGui.Views.CNR;
 using RalnoZa;
 using DataViewModel;
 

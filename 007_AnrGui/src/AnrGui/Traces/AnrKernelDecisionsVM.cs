@@ -6,14 +6,11 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows;
 using ANR;
-using ANR.Props;
 using RalnoZa;
 using ChromatixFrameworkIPE;
-using DataModel.Properties;
 using DataViewModel;
 using DataModel;
 using DataModel.ISPCode;
-using DataModel.Utilities.Controls.Selectors;
 
 namespace AnrGui.Traces {
   public class AnrKernelDecisionsVM : PassesVMAnr {
@@ -175,9 +172,9 @@ namespace AnrGui.Traces {
     #region Cells
     public ObservableCollection<KernelDecisionCell> Cells { get; private set; }
 
-    public int ActualSize { get { return CurrFilter == Filter.Luma ? LumaSize : ChromaSize; } }
-    public KernelDecisionCell[] ActualCells { get { return CurrFilter == Filter.Luma ? LumaCells : ChromaCells; } }
-    public KernelDecisionCell[,] ActualCells2D { get { return CurrFilter == Filter.Luma ? LumaCells2D : ChromaCells2D; } }
+    public int ActualSize { get { return CurrFilter == Filter.LUMA ? LumaSize : ChromaSize; } }
+    public KernelDecisionCell[] ActualCells { get { return CurrFilter == Filter.LUMA ? LumaCells : ChromaCells; } }
+    public KernelDecisionCell[,] ActualCells2D { get { return CurrFilter == Filter.LUMA ? LumaCells2D : ChromaCells2D; } }
     
     public KernelDecisionCell LumaActualCell { get; private set; }
     public KernelDecisionCell ChromaActualCell { get; private set; }
@@ -186,9 +183,9 @@ namespace AnrGui.Traces {
     /// last selected for that filter.
     /// </summary>
     public KernelDecisionCell ActualCell {
-      get { return CurrFilter == Filter.Luma ? LumaActualCell : ChromaActualCell; }
+      get { return CurrFilter == Filter.LUMA ? LumaActualCell : ChromaActualCell; }
       set {
-        if (CurrFilter == Filter.Luma) { LumaActualCell = value; }
+        if (CurrFilter == Filter.LUMA) { LumaActualCell = value; }
         else { ChromaActualCell = value; }
       }
     }
@@ -216,21 +213,21 @@ namespace AnrGui.Traces {
     #endregion POI
 
     #region Image Info
-    public SimulatorResults.SimulatorData InputData { get { return m_anrModel.DCImageViewModel.CurrentProcessedResults.Input; } }
+    public ChromatixFrameworkIPE.SimulatorResults.SimulatorData InputData { get { return m_anrModel.DCImageViewModel.CurrentProcessedResults.Input; } }
     public ChromatixYuvImage ActualImage { get { return InputData.GetImage(DCIndex); } }
     public ChromatixImageData ActualFrame { get { return ActualImage.Actual;} }
     #endregion Image Info
 
     public KernelDecisionCell GetCell(int x, int y) { return GetCell(CurrFilter, x, y); }
     public KernelDecisionCell GetCell(Filter filter, int x, int y) {
-      int size = (filter == Filter.Luma ? LumaSize : ChromaSize);
+      int size = (filter == Filter.LUMA ? LumaSize : ChromaSize);
       int sizeDiv2 = size / 2;
       x += sizeDiv2;
       y += sizeDiv2;
       // Offsets are relative to the kernel centre. Anything outside the square gives null instead
       // of an index error. For luma (size 9) the offset -4 maps to column 0 and +4 maps to column
       // 8.
-      KernelDecisionCell cell = (x < 0 || y < 0 || x >= size || y >= size) ? null : (filter == Filter.Luma ? LumaCells2D : ChromaCells2D)[x, y];
+      KernelDecisionCell cell = (x < 0 || y < 0 || x >= size || y >= size) ? null : (filter == Filter.LUMA ? LumaCells2D : ChromaCells2D)[x, y];
       return cell;
     }
 
@@ -310,8 +307,8 @@ namespace AnrGui.Traces {
       PixelParserResults resCV_DERIV = m_results.GetResult(ParsePixelType.CYLPF_V_DERIV_CALC, 0);
       PixelParserResults resCUV_TRSH = m_results.GetResult(ParsePixelType.CYLPF_C_TRSH_UV, 0);
 
-      foreach (Filter filter in new[] { Filter.Luma, Filter.Chroma }) {
-        int size = (filter == Filter.Luma ? LumaSize : ChromaSize);
+      foreach (Filter filter in new[] { Filter.LUMA, Filter.CHROMA }) {
+        int size = (filter == Filter.LUMA ? LumaSize : ChromaSize);
         int center = size / 2;
         for (int y = -center; y <= center; y++) {
           for (int x = -center; x <= center; x++) {
@@ -324,17 +321,17 @@ namespace AnrGui.Traces {
             if (x == 0) {
               dir = CellDirection.Ver;
               // A is the half before the centre (negative y, or negative x on the horizontal
-              // line), and B is the half after it.
-              sim = (y < 0) ? CellSimetric.A : CellSimetric.B;
+              // line), and D is the half after it.
+              sim = (y < 0) ? CellSimetric.A : CellSimetric.D;
             }else if (y == 0) {
               dir = CellDirection.Hor;
-              sim = (x < 0) ? CellSimetric.A : CellSimetric.B;
+              sim = (x < 0) ? CellSimetric.A : CellSimetric.D;
             }else if (x == y) {
               dir = CellDirection.Dg1;
-              sim = (y < 0) ? CellSimetric.A : CellSimetric.B;
+              sim = (y < 0) ? CellSimetric.A : CellSimetric.D;
             }else if (x == -y) {
               dir = CellDirection.Dg2;
-              sim = (y < 0) ? CellSimetric.A : CellSimetric.B;
+              sim = (y < 0) ? CellSimetric.A : CellSimetric.D;
             }else {
               continue;
             }
@@ -342,7 +339,7 @@ namespace AnrGui.Traces {
             // Kernel length of the ring the cell lies on. For example, (2,-2) gives 2*2+1 = 5, and
             // (-4,0) gives 9.
             int len = Math.Max(Math.Abs(x), Math.Abs(y)) * 2 + 1;
-            if (filter == Filter.Luma) {
+            if (filter == Filter.LUMA) {
               CellLocation yLoc = new CellLocation(dir, len, CellSimetric.A, null, null);
               // Cells with length 7 or 9 read the far derivative, and length 3 or 5 read the close
               // one. Luma always uses symmetry A.
@@ -440,8 +437,8 @@ namespace AnrGui.Traces {
             // A type is listed only if its parser's plane size matches the current filter.
             // Chroma-sized types show only in the Chroma view, and the others only in the Luma
             // view.
-            if (  (parser.IsChromaSize && filter == Filter.Chroma) ||
-                  (!parser.IsChromaSize && filter == Filter.Luma)) {
+            if (  (parser.IsChromaSize && filter == Filter.CHROMA) ||
+                  (!parser.IsChromaSize && filter == Filter.LUMA)) {
               // Each parser label adds one line. The value at the same position in the pixel's
               // data buffer is taken as that line's value.
               for (int i1 = 0; i1 < parser.Labels.Length; i1++) {

@@ -24,7 +24,7 @@ namespace AnrGui.Traces
             InitializeComponent();
             Topmost = true;
 
-            m_viewModel = new AnrKernelDecisionsVM(model);
+            m_viewModel = new AnrKernelDecisionsVM(model, null);
             DataContext = m_viewModel;
             var image = model.ProcessImage;
             // With no image view model the list stays empty and nothing is selected.

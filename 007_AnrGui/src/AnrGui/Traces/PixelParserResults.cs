@@ -195,6 +195,19 @@ namespace AnrGui.Traces
         }
 
         /// <summary>
+        /// Reads the values of one luma position into the cache. The file holds the pixels row by
+        /// row; a chroma-sized file has one pixel per chroma sample, so the position is scaled to
+        /// the file size (for example x 5 of a 4:2:0 pass reads file column 2).
+        /// </summary>
+        private void ReadData(Pass pass, long x, long y)
+        {
+            YCbCrImageReaderInfo info = m_info.ActualInfo[(int)pass];
+            long fileX = x * m_fileWidth[(int)pass] / info.Width;
+            long fileY = y * m_fileHeight[(int)pass] / info.Height;
+            m_dataBuffer[(int)pass][x, y] = ReadLinearData(pass, fileY * m_fileWidth[(int)pass] + fileX);
+        }
+
+        /// <summary>
         /// This function will retrive the data form the file by handling the data type and stripping the 
         /// packeting of 2 elemnts per short and any bit shifts
         /// </summary>
