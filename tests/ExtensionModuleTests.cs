@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using ChromatixExtension.Modules;
+using RalnoZa;
+using Xunit;
+
+namespace Tests
+{
+    public class ExtensionModuleTests
+    {
+        /// <summary>
+        /// The AF module's PD library job: the sensor's 2PD pattern is compiled and written into
+        /// the hardware pattern parameters.
+        /// </summary>
+        [Fact]
+        public void PdPatternCompilesIntoHardwarePatterns()
+        {
+            ErrorList errors = new ErrorList();
+            ParameterSet configuration = ParameterSet.GetDefault(ParameterConfig.Default);
+            Assert.True(configuration.Load(new[] { TestData.Path(Path.Combine("AF", "pdconfig.xml")) }));
+            AFPDLibPatternCompiler compiler = new AFPDLibPatternCompiler(new camxpdafconfig100(configuration));
+
+            compiler.Compile();
+
+            uint width, height;
+            compiler.GetOutputValues(out width, out height);
+            Assert.Equal(new uint[] { 8, 6 }, new[] { width, height });
+            Parameter library = ParameterFile.LoadXML(null, TestData.Path(Path.Combine("AF", "pdlib.xml")), null, errors, null)[0];
+            Assert.Empty(errors);
+            Assert.True(compiler.UpdateHWPatternParameters(library));
+            var patterns = new afpdlibelements900(library).PDLibTypeClass;
+            Assert.Equal(3u, (uint)patterns.hardwarePatternCount);
+            var separator = patterns.hardwarePattern[0].pixelSeparator;
+            Assert.Equal(new[] { 0u, 2u, 4u, 6u }, new[] { (uint)separator.L_map[0], (uint)separator.L_map[1], (uint)separator.L_map[2], (uint)separator.L_map[3] });
+            Assert.Equal(1u, (uint)separator.R_map[0]);
+        }
+
+        [Fact]
+        public void CommandLineAssistantQuotesPathsAndChecksImageExtensions()
+        {
+            Assert.Equal("\"C:\\a b\\awb.dll\"", CommandLineAssistant.TextBoxUserInputVerifier.CheckForSpaces(" C:\\a b\\awb.dll "));
+            CommandLineAssistant.TextBoxUserInputVerifier.Verify(new CommandLineAssistant.TextBoxArgs("img.JPEG", "JPEG Image", "jpg", "no image"));
+            Exception error = Assert.Throws<Exception>(() =>
+                CommandLineAssistant.TextBoxUserInputVerifier.Verify(new CommandLineAssistant.TextBoxArgs("img.png", "JPEG Image", "jpg", "no image")));
+            Assert.Equal("The file specified is not a .jpg file", error.Message);
+        }
+    }
+}
