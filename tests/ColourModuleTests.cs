@@ -36,6 +36,17 @@ namespace Tests
             Assert.Equal(new[] { 0, 756, 892, 1023 }, new[] { table[0], table[16], table[32], table[64] });
         }
 
+        [Fact]
+        public void Hdr10CurveReachesThePqCodeOfItsPeakLuminance()
+        {
+            GammaCurveModel model = new GammaCurveModel(false);
+            int[] table = new int[65];
+
+            model.MakeGammaTable(model.GenerateHDRCurve(1000).Data, table);
+
+            Assert.Equal(new[] { 0, 692, 769 }, new[] { table[0], table[32], table[64] });    // PQ(1000 nits) = 0.752
+        }
+
         static double[] LabToLinearSrgb(double* lab)
         {
             double fy = (lab[0] + 16) / 116, fx = fy + lab[1] / 500, fz = fy - lab[2] / 200;

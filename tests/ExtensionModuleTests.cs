@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Xml;
 using ChromatixExtension.Modules;
+using ChromatixExtension.Modules.InitialTuningV2;
 using RalnoZa;
 using Xunit;
 
@@ -43,6 +45,38 @@ namespace Tests
             Exception error = Assert.Throws<Exception>(() =>
                 CommandLineAssistant.TextBoxUserInputVerifier.Verify(new CommandLineAssistant.TextBoxArgs("img.png", "JPEG Image", "jpg", "no image")));
             Assert.Equal("The file specified is not a .jpg file", error.Message);
+        }
+    
+        /// <summary>
+        /// The AWB initial tuning's configuration data: generated from the module's tuning into
+        /// the version 1.0 template and parsed again.
+        /// </summary>
+        [Fact]
+        public void AwbConfigurationDataIsGeneratedAndParsedAgain()
+        {
+            ErrorList errors = new ErrorList();
+            Parameter awb = ParameterFile.LoadXML(null, TestData.Path(Path.Combine("AWB", "XML", "awb.xml")), null, errors, null)[0];
+            string file = Path.Combine(Path.GetTempPath(), "AwbConfig_" + Guid.NewGuid().ToString("N") + ".xml");
+            using (Stream template = typeof(ConfigDataGeneratorFactory).Assembly.GetManifestResourceStream(Constants.DefaultConfigurationFilePath))
+            using (Stream target = File.Create(file))
+                template.CopyTo(target);
+            try
+            {
+                IAWBInitialTuningV2ConfigDataGenerator generator = ConfigDataGeneratorFactory.GetInstance(file);
+                generator.GenerateDistanceData(awb);
+                generator.UpdateBaseLuxIndex(312f);
+
+                XmlDocument document = new XmlDocument();
+                document.Load(file);
+                IAWBInitialTuningV2Config parsed = ConfigDataParserFactory.GetInstance(document, awb);
+
+                Assert.Equal(312f, parsed.GetBaseLuxIndex());
+                Assert.Equal("1.275", document.SelectSingleNode("//distConfigData").FirstChild.InnerText);    // 0.95 * 1.5 - 0.3 * 0.5
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }

@@ -55,5 +55,34 @@ namespace Tests
             Assert.All(modules, module => Assert.True(File.Exists(Path.Combine(hostFolder, module)), module + " is not beside the host"));
             Assert.True(File.Exists(Path.Combine(hostFolder, "Simulator", "ChromatixSimulator.exe")));
         }
+    
+        /// <summary>
+        /// What the AutoTune cart's save does with each chosen XML: every parameter set of the
+        /// current scenario is offered the file, and the set it belongs to takes its values.
+        /// </summary>
+        [Fact]
+        public void CartXmlIsLoadedIntoTheScenariosParameterSet()
+        {
+            string root = TestData.CopyFolder("simproject");
+            try
+            {
+                ParameterScenario scenario = ParameterTreeStore.LoadParameterTree(root, null, "scenario.default").FindChildScenario("Default");
+                string chosen = Path.Combine(root, "chosen.xml");
+                File.WriteAllText(chosen, File.ReadAllText(Path.Combine(root, "Scenario.Default", "XML", "BPS", "demo_module.xml"))
+                    .Replace("../../../XSD/", "XSD/").Replace("<gain>3.5</gain>", "<gain>1.25</gain>"));
+
+                bool loaded = false;
+                foreach (ParameterSet set in scenario)
+                    loaded |= scenario.LoadXMLData(set.Selector, chosen, new ErrorList(), false);
+
+                Assert.True(loaded);
+                Parameter bps = Assert.Single(scenario.Parameters);
+                Assert.Equal(1.25f, Utilities.ConvertToFloat(bps.FromPath("demo_module").FromPath("gain").Value));
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
     }
 }

@@ -1,4 +1,10 @@
+using System;
+using System.IO;
+using System.Xml.Linq;
+using ANR;
+using AnrGui.Traces;
 using AnrGui.CNR;
+using DataModel.ISPCode;
 using RalnoZa;
 using Xunit;
 
@@ -24,6 +30,59 @@ namespace Tests
 
             // rows are painted in pairs from the even row: 300 and 400 of the first row are in range
             Assert.Equal(new byte[] { 0, 0, 255, 255, 0, 0, 255, 255 }, preview.GrayPixels);
+        }
+    
+        /// <summary>
+        /// A kernel-decision trace of the ANR simulation: per pixel one 16-bit value per label,
+        /// found through the trace results as the traces view reads them.
+        /// </summary>
+        [Fact]
+        public void AnrTraceValuesAreParsedPerPixelAndLabel()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "IpeModuleTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            try
+            {
+                PixelParser parser = SimulatorResultsAnr.Parsers[ParsePixelType.CYLPF_Y_DERIV_CLOSE_CALC];
+                int labels = parser.Labels.Length;
+                using (BinaryWriter writer = new BinaryWriter(File.Create(Path.Combine(root, "trace.stripe0.ref"))))
+                    for (int pixel = 0; pixel < 4 * 2; pixel++)
+                        for (int label = 0; label < labels; label++)
+                            writer.Write((short)(pixel * 100 + label));
+                XElement saved = new XElement("PixelParserResults",
+                    new XAttribute("ParseType", ParsePixelType.CYLPF_Y_DERIV_CLOSE_CALC), new XAttribute("FrameIndex", 0),
+                    new XElement("FilesPath", "trace.stripe0.ref"));
+                YCbCrDCImageReaderInfo info = new YCbCrDCImageReaderInfo(ImageDataFormat.YCbCr420, YCbCrImageReaderInfo.LayoutFormat.Semi_Planar, 4, 2, 10);
+
+                PixelParserResults traces = new PixelParserResults(info, saved, new SimulatorResultsAnr(), root);
+
+                int index = Array.IndexOf(parser.Labels, "HorD5_dA");
+                Assert.Equal(5, index);
+                Assert.Equal(7 * 100 + index, traces.GetDataBuffer(Pass.FULL, 3, 1)[index]);
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+    
+        [Fact]
+        public void EisBlurResultsAreReadPerGyroAxisAndFrame()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "blur_" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(file, new[] { "5.0, 0.0, 2.5", "4.5, 1.0" });
+            try
+            {
+                EisCore.BlurResults blur = new EisCore.BlurResults(file, 0.03f, 2, 6);
+
+                Assert.Equal(new System.Windows.Point(0, 5.0), blur.GyroPoints1[0]);
+                Assert.Equal(new System.Windows.Point(1, 1.0), blur.GyroPoints2[1]);
+                Assert.Equal(0.0, blur.GyroPoints3[1].Y);       // a missing column stays zero
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }
