@@ -80,7 +80,7 @@ namespace BPCBCC
             BPCBCCBlock module = m_model.Module as BPCBCCBlock;
 
             // Pipeline
-            if (module != null && module.Pipeline == ParameterConfig.SelectorGroup.VFE)
+            if (module != null && module.Pipeline == ParameterConfig.SelectorGroup.IFE)
             {
                 // When the block is part of the pipeline, the image loading and simulation buttons
                 // are hidden.

@@ -77,7 +77,7 @@ namespace Downscalar
                     ChromatixMain.Log("Disabled downscalar.");
                 }
 
-                SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.VFE);
+                SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.IFE);
                 config.ISPConfig.SetParamValue("ISPConfig.IFE.IFEMNDownScalerFullPath.lumaImgSizeChange", setting.LumaImgSizeChange.ToString());
             }
         }

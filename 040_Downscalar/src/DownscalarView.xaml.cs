@@ -103,7 +103,7 @@ namespace Downscalar
 
         /// <summary>
         /// Every slider handler follows the same three steps: update the project setting, write the
-        /// matching IFEMNDownScalerFullPath key in the IFE (VFE) simulator config, then save the
+        /// matching IFEMNDownScalerFullPath key in the IFE simulator config, then save the
         /// whole session. The (int) cast drops any fraction.
         /// </summary>
         private void textBoxOutLumaWidth_ValueChanged(object sender, EventArgs e)
@@ -111,7 +111,7 @@ namespace Downscalar
             ChromatixProject.ProjectSettings.ScalarSetting setting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
 
             setting.OutLumaWidth = (int)textBoxOutLumaWidth.Value;
-            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.VFE);
+            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.IFE);
             config.ISPConfig.SetParamValue("ISPConfig.IFE.IFEMNDownScalerFullPath.OutLumaWidth", setting.OutLumaWidth.ToString());
 
             SaveSession(Service.Session);
@@ -121,7 +121,7 @@ namespace Downscalar
             ChromatixProject.ProjectSettings.ScalarSetting setting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
 
             setting.OutLumaHeight = (int)textBoxOutLumaHeight.Value;
-            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.VFE);
+            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.IFE);
             config.ISPConfig.SetParamValue("ISPConfig.IFE.IFEMNDownScalerFullPath.OutLumaHeight", setting.OutLumaHeight.ToString());
 
             SaveSession(Service.Session);
@@ -131,7 +131,7 @@ namespace Downscalar
             ChromatixProject.ProjectSettings.ScalarSetting setting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
 
             setting.H_cnt_init = (int)textBoxh_cnt_init.Value;
-            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.VFE);
+            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.IFE);
             config.ISPConfig.SetParamValue("ISPConfig.IFE.IFEMNDownScalerFullPath.h_cnt_init", setting.H_cnt_init.ToString());
 
             SaveSession(Service.Session);
@@ -141,7 +141,7 @@ namespace Downscalar
             ChromatixProject.ProjectSettings.ScalarSetting setting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
 
             setting.V_cnt_init = (int)textBoxv_cnt_init.Value;
-            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.VFE);
+            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.IFE);
             config.ISPConfig.SetParamValue("ISPConfig.IFE.IFEMNDownScalerFullPath.v_cnt_init", setting.V_cnt_init.ToString());
 
             SaveSession(Service.Session);
@@ -151,7 +151,7 @@ namespace Downscalar
             ChromatixProject.ProjectSettings.ScalarSetting setting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
 
             setting.Rounding_option_h = (int)textBoxrounding_option_h.Value;
-            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.VFE);
+            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.IFE);
             config.ISPConfig.SetParamValue("ISPConfig.IFE.IFEMNDownScalerFullPath.rounding_option_h", setting.Rounding_option_h.ToString());
 
             SaveSession(Service.Session);
@@ -161,7 +161,7 @@ namespace Downscalar
             ChromatixProject.ProjectSettings.ScalarSetting setting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
 
             setting.Rounding_option_v = (int)textBoxrounding_option_v.Value;
-            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.VFE);
+            SimulationConfig config = Simulator.Instance.GetConfig(ParameterConfig.SelectorGroup.IFE);
             config.ISPConfig.SetParamValue("ISPConfig.IFE.IFEMNDownScalerFullPath.rounding_option_v", setting.Rounding_option_v.ToString());
 
             SaveSession(Service.Session);

@@ -170,37 +170,37 @@ namespace ChromatixFramework.ChromatixProject
                     foreach (ParameterSet set in parameterScenario)
                     {
                         // The enum name doubles as the configuration group key for most stages.
-                        // Device is the exception and uses "SW_Control".
+                        // SW_CONTROL is the exception and uses "SW_Control".
                         string group = set.Selector.Group.ToString();
                         SelectorGroup sel = set.Selector.Group;
                         PipelineConfig.Pipeline.Module[] modules = null;
 
                         // Single-frame path: each selector group fills slot 0 of exactly one
-                        // stage, except YUVImageQuality, which fills both NPS and PPS.
+                        // stage, except IPE, which fills both NPS and PPS.
                         if (!IsMFNRMode() && !IsMFSRMode())
                         {
                             switch (sel)
                             {
                                 case SelectorGroup.Globals:
                                     break;
-                                case SelectorGroup.VFELinear:
+                                case SelectorGroup.Preproc:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLinePreproc[0], sel);
                                     break;
-                                case SelectorGroup.VFE:
+                                case SelectorGroup.IFE:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineIFE[0], sel);
                                     break;
 
-                                case SelectorGroup.PreDemosaic:
+                                case SelectorGroup.BPS:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineBPS[0], sel);
                                     break;
-                                case SelectorGroup.PreDemosaicIPE:
+                                case SelectorGroup.IPEPreproc:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineIPEPreproc[0], sel);
                                     break;
-                                case SelectorGroup.YUVImageQuality:
+                                case SelectorGroup.IPE:
                                     // Any scenario whose full name contains "Video" or "Preview"
                                     // takes NPS and PPS from the "Video" mode instead of
                                     // strModeName.
@@ -222,22 +222,22 @@ namespace ChromatixFramework.ChromatixProject
                                         LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLinePPS[0], sel);
                                     }
                                     break;
-                                case SelectorGroup.PostDemosaic:
+                                case SelectorGroup.Postproc:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLinePostproc[0], sel);
                                     break;
 
-                                case SelectorGroup.Device:
+                                case SelectorGroup.SW_CONTROL:
                                     modules = configManager.GetModules(TargetName, strModeName, "SW_Control");
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineSettings[0], sel);
                                     break;
 
-                                case SelectorGroup.Exif:
+                                case SelectorGroup.TFE:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineTFE[0], sel);
                                     break;
 
-                                case SelectorGroup.Video:
+                                case SelectorGroup.OPE:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineOPE[0], sel);
                                     break;
@@ -255,12 +255,12 @@ namespace ChromatixFramework.ChromatixProject
                             if (IsMFSRMode()) ModeName = "MFSR";
                             switch (sel)
                             {
-                                case SelectorGroup.VFELinear:
+                                case SelectorGroup.Preproc:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLinePreproc[0], sel);
                                     break;
 
-                                case SelectorGroup.VFE:
+                                case SelectorGroup.IFE:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineIFE[0], sel);
                                     break;
@@ -268,7 +268,7 @@ namespace ChromatixFramework.ChromatixProject
                                 // The blend group goes into BPS slot 0 and the post-filter group
                                 // into slot 1. The multi-frame getters and GetPipelineList depend
                                 // on this exact split.
-                                case SelectorGroup.PreDemosaic:
+                                case SelectorGroup.BPS:
                                     modules = configManager.GetModules(TargetName, strModeName, ModeName + "_Blend_BPS");
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineBPS[0], sel);
                                     //Post Filtering BPS
@@ -276,7 +276,7 @@ namespace ChromatixFramework.ChromatixProject
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineBPS[1], sel);
                                     break;
 
-                                case SelectorGroup.PreDemosaicIPE:
+                                case SelectorGroup.IPEPreproc:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineIPEPreproc[0], sel);
                                     break;
@@ -284,7 +284,7 @@ namespace ChromatixFramework.ChromatixProject
                                 // Multi-frame mode fills no PPS slot 0, only slot 1 for
                                 // post-filtering. The blending pipeline therefore has no PPS
                                 // modules.
-                                case SelectorGroup.YUVImageQuality:
+                                case SelectorGroup.IPE:
                                     //Blending NPS
                                     modules = configManager.GetModules(TargetName, strModeName, ModeName + "_Blend_NPS");
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineNPS[0], sel);
@@ -296,22 +296,22 @@ namespace ChromatixFramework.ChromatixProject
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLinePPS[1], sel);
                                     break;
 
-                                case SelectorGroup.PostDemosaic:
+                                case SelectorGroup.Postproc:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLinePostproc[0], sel);
                                     break;
 
-                                case SelectorGroup.Device:
+                                case SelectorGroup.SW_CONTROL:
                                     modules = configManager.GetModules(TargetName, strModeName, "SW_Control");
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineSettings[0], sel);
                                     break;
 
-                                case SelectorGroup.Exif:
+                                case SelectorGroup.TFE:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineTFE[0], sel);
                                     break;
 
-                                case SelectorGroup.Video:
+                                case SelectorGroup.OPE:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineOPE[0], sel);
                                     break;
@@ -376,7 +376,7 @@ namespace ChromatixFramework.ChromatixProject
                     {
                         case SelectorGroup.Globals:
                             break;
-                        case SelectorGroup.VFELinear:
+                        case SelectorGroup.Preproc:
                             modules = GetPipelinePreprocModules(pipelineIdx);
                             if (modules != null)
                             {
@@ -387,7 +387,7 @@ namespace ChromatixFramework.ChromatixProject
                                 }
                             }
                             break;
-                        case SelectorGroup.VFE:
+                        case SelectorGroup.IFE:
                             modules = GetPipelineIFEModules(pipelineIdx);
                             if (modules != null)
                             {
@@ -398,7 +398,7 @@ namespace ChromatixFramework.ChromatixProject
                                 }
                             }
                             break;
-                        case SelectorGroup.PreDemosaic:
+                        case SelectorGroup.BPS:
                             modules = GetPipelineBPSModules(pipelineIdx);
                             if (modules != null)
                             {
@@ -409,7 +409,7 @@ namespace ChromatixFramework.ChromatixProject
                                 }
                             }
                             break;
-                        case SelectorGroup.PreDemosaicIPE:
+                        case SelectorGroup.IPEPreproc:
                             modules = GetPipelineIPEPreprocModules(pipelineIdx);
                             if (modules != null)
                             {
@@ -420,8 +420,8 @@ namespace ChromatixFramework.ChromatixProject
                                 }
                             }
                             break;
-                        // NPS and PPS modules both receive the same YUVImageQuality parameter set.
-                        case SelectorGroup.YUVImageQuality:
+                        // NPS and PPS modules both receive the same IPE parameter set.
+                        case SelectorGroup.IPE:
                             modules = GetPipelineNPSModules(pipelineIdx);
                             if (modules != null)
                             {
@@ -441,7 +441,7 @@ namespace ChromatixFramework.ChromatixProject
                                 }
                             }
                             break;
-                        case SelectorGroup.PostDemosaic:
+                        case SelectorGroup.Postproc:
                             modules = GetPipelinePostprocModules(pipelineIdx);
                             if (modules != null)
                             {
@@ -453,7 +453,7 @@ namespace ChromatixFramework.ChromatixProject
                             }
                             break;
 
-                        case SelectorGroup.Device:
+                        case SelectorGroup.SW_CONTROL:
                             modules = GetPipelineSettingModules(pipelineIdx);
                             if (modules != null)
                             {
@@ -465,7 +465,7 @@ namespace ChromatixFramework.ChromatixProject
                             }
                             break;
 
-                        case SelectorGroup.Exif:
+                        case SelectorGroup.TFE:
                             modules = GetPipelineTFEModules(pipelineIdx);
                             if (modules != null)
                             {
@@ -476,7 +476,7 @@ namespace ChromatixFramework.ChromatixProject
                                 }
                             }
                             break;
-                        case SelectorGroup.Video:
+                        case SelectorGroup.OPE:
                             modules = GetPipelineOPEModules(pipelineIdx);
                             if (modules != null)
                             {
@@ -932,35 +932,35 @@ namespace ChromatixFramework.ChromatixProject
             List<ISPBlockModule> list = new List<ISPBlockModule>();
             switch (pipeline)
             {
-                case SelectorGroup.VFELinear:
+                case SelectorGroup.Preproc:
                     foreach (ISPBlockModule module in m_PipeLinePreproc[0])
                     {
                         list.Add(module);
                     }
                     break;
 
-                case SelectorGroup.VFE:
+                case SelectorGroup.IFE:
                     foreach (ISPBlockModule module in m_PipeLineIFE[0])
                     {
                         list.Add(module);
                     }
                     break;
 
-                case SelectorGroup.PreDemosaic:
+                case SelectorGroup.BPS:
                     foreach (ISPBlockModule module in m_PipeLineBPS[0])
                     {
                         list.Add(module);
                     }
                     break;
 
-                case SelectorGroup.PreDemosaicIPE:
+                case SelectorGroup.IPEPreproc:
                     foreach (ISPBlockModule module in m_PipeLineIPEPreproc[0])
                     {
                         list.Add(module);
                     }
                     break;
 
-                case SelectorGroup.YUVImageQuality:
+                case SelectorGroup.IPE:
                     foreach (ISPBlockModule module in m_PipeLineNPS[0])
                     {
                         list.Add(module);
@@ -971,28 +971,28 @@ namespace ChromatixFramework.ChromatixProject
                     }
                     break;
 
-                case SelectorGroup.PostDemosaic:
+                case SelectorGroup.Postproc:
                     foreach (ISPBlockModule module in m_PipeLinePostproc[0])
                     {
                         list.Add(module);
                     }
                     break;
 
-                case SelectorGroup.Device:
+                case SelectorGroup.SW_CONTROL:
                     foreach (ISPBlockModule module in m_PipeLineSettings[0])
                     {
                         list.Add(module);
                     }
                     break;
 
-                case SelectorGroup.Exif:
+                case SelectorGroup.TFE:
                     foreach (ISPBlockModule module in m_PipeLineTFE[0])
                     {
                         list.Add(module);
                     }
                     break;
 
-                case SelectorGroup.Video:
+                case SelectorGroup.OPE:
                     foreach (ISPBlockModule module in m_PipeLineOPE[0])
                     {
                         list.Add(module);
@@ -1014,21 +1014,21 @@ namespace ChromatixFramework.ChromatixProject
             List<ISPBlockModule> list = new List<ISPBlockModule>();
             switch (pipeline)
             {
-                case SelectorGroup.VFE:
+                case SelectorGroup.IFE:
                     foreach (ISPBlockModule module in m_PipeLineIFE[1])
                     {
                         list.Add(module);
                     }
                     break;
 
-                case SelectorGroup.PreDemosaic:
+                case SelectorGroup.BPS:
                     foreach (ISPBlockModule module in m_PipeLineBPS[1])
                     {
                         list.Add(module);
                     }
                     break;
 
-                case SelectorGroup.YUVImageQuality:
+                case SelectorGroup.IPE:
                     foreach (ISPBlockModule module in m_PipeLineNPS[1])
                     {
                         list.Add(module);
@@ -1039,21 +1039,21 @@ namespace ChromatixFramework.ChromatixProject
                     }
                     break;
 
-                case SelectorGroup.Device:
+                case SelectorGroup.SW_CONTROL:
                     foreach (ISPBlockModule module in m_PipeLineSettings[1])
                     {
                         list.Add(module);
                     }
                     break;
 
-                case SelectorGroup.Exif:
+                case SelectorGroup.TFE:
                     foreach (ISPBlockModule module in m_PipeLineTFE[1])
                     {
                         list.Add(module);
                     }
                     break;
 
-                case SelectorGroup.Video:
+                case SelectorGroup.OPE:
                     foreach (ISPBlockModule module in m_PipeLineOPE[1])
                     {
                         list.Add(module);
@@ -1219,46 +1219,46 @@ namespace ChromatixFramework.ChromatixProject
                 if (scenario.MFNRBlend || scenario.MFSRBlend)
                 {
                     if (m_PipeLinePreproc[0].Count > 0)
-                        list.Add(SelectorGroup.VFELinear);
+                        list.Add(SelectorGroup.Preproc);
                     if (m_PipeLineBPS[0].Count > 0)
-                        list.Add(SelectorGroup.PreDemosaic);
+                        list.Add(SelectorGroup.BPS);
                     if (m_PipeLineIPEPreproc[0].Count > 0)
-                        list.Add(SelectorGroup.PreDemosaicIPE);
+                        list.Add(SelectorGroup.IPEPreproc);
                     if (m_PipeLineNPS[0].Count > 0)
-                        list.Add(SelectorGroup.YUVImageQuality);
+                        list.Add(SelectorGroup.IPE);
                 }
                 else
                 {
                     // The post-filtering view reads slot 1 for BPS, NPS and PPS, and slot 0 for
                     // IPE preproc and postproc, matching GetMFNRPostFilteringPipelineModules.
                     if (m_PipeLineBPS[1].Count > 0)
-                        list.Add(SelectorGroup.PreDemosaic);
+                        list.Add(SelectorGroup.BPS);
                     if (m_PipeLineIPEPreproc[0].Count > 0)
-                        list.Add(SelectorGroup.PreDemosaicIPE);
+                        list.Add(SelectorGroup.IPEPreproc);
                     if (m_PipeLineNPS[1].Count > 0 || m_PipeLinePPS[1].Count > 0)
-                        list.Add(SelectorGroup.YUVImageQuality);
+                        list.Add(SelectorGroup.IPE);
                     if (m_PipeLinePostproc[0].Count > 0)
-                        list.Add(SelectorGroup.PostDemosaic);
+                        list.Add(SelectorGroup.Postproc);
                 }
             }
             else
             {
                 if (m_PipeLinePreproc[0].Count > 0)
-                    list.Add(SelectorGroup.VFELinear);
+                    list.Add(SelectorGroup.Preproc);
                 if (m_PipeLineIFE[0].Count > 0)
-                    list.Add(SelectorGroup.VFE);
+                    list.Add(SelectorGroup.IFE);
                 if (m_PipeLineBPS[0].Count > 0)
-                    list.Add(SelectorGroup.PreDemosaic);
+                    list.Add(SelectorGroup.BPS);
                 if (m_PipeLineIPEPreproc[0].Count > 0)
-                    list.Add(SelectorGroup.PreDemosaicIPE);
+                    list.Add(SelectorGroup.IPEPreproc);
                 if (m_PipeLineNPS[0].Count > 0 || m_PipeLinePPS[0].Count > 0)
-                    list.Add(SelectorGroup.YUVImageQuality);
+                    list.Add(SelectorGroup.IPE);
                 if (m_PipeLinePostproc[0].Count > 0)
-                    list.Add(SelectorGroup.PostDemosaic);
+                    list.Add(SelectorGroup.Postproc);
                 if (m_PipeLineTFE[0].Count > 0)
-                    list.Add(SelectorGroup.Exif);
+                    list.Add(SelectorGroup.TFE);
                 if (m_PipeLineOPE[0].Count > 0)
-                    list.Add(SelectorGroup.Video);
+                    list.Add(SelectorGroup.OPE);
             }
             return list.ToArray();
         }

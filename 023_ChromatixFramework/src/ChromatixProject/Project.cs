@@ -1114,7 +1114,7 @@ namespace ChromatixFramework.ChromatixProject
                     {
                         foreach (ParameterSet ps in scenario.ParameterScenario)
                         {
-                            if (ps.Selector.Group == ParameterConfig.SelectorGroup.VFE)
+                            if (ps.Selector.Group == ParameterConfig.SelectorGroup.IFE)
                             {
                                 foreach (Parameter c in cache)
                                 {

@@ -496,7 +496,7 @@ namespace ChromatixFramework.ChromatixProject
                 // Non-PreDemosaic blocks are named "Scenario - Pipeline - DisplayName"; the
                 // scenario prefix appears only when the scenario has a sibling, for example
                 // "Preview - Pipeline - Module".
-                if (module  is IISPBlockModule && (module as IISPBlockModule).Pipeline != ParameterConfig.SelectorGroup.PreDemosaic)
+                if (module  is IISPBlockModule && (module as IISPBlockModule).Pipeline != ParameterConfig.SelectorGroup.BPS)
                 {
                     moduleName = "";
                     if (module.ScenarioName != null && m_project.GetScenarioSibling(m_scenario) != null)
