@@ -55,13 +55,16 @@ namespace Tests
         }
 
         [Fact]
-        public void CafScanFindsALogFieldAfterItsName()
+        public void CafScanFindReturnsTheFirstTokenFromStartThatBeginsWithTheName()
         {
-            string[] words = "af_fullsweep_srch_far_to_near Index 3 Focusval 1200 LensPosition 150".Split(' ');
+            // the tokens ParseLogFile makes of "grid(0) pd: 1.5, defocus(dac): -40" and a second grid
+            string[] words = "grid 0 pd 1.5 defocus dac -40 grid 1 pd 2.5 defocus dac -30".Split(' ');
             var algo = new CAFScan.CAFScanAlgo();
 
-            Assert.Equal(3, algo.Find(words, "focusval", 0));
-            Assert.Equal(-1, algo.Find(words, "Index", 2));
+            Assert.Equal(0, algo.Find(words, "grid", 0));      // the first match, not the last (7)
+            Assert.Equal(5, algo.Find(words, "DAC", 2));       // case ignored; its value follows it
+            Assert.Equal(9, algo.Find(words, "pd", 3));        // searched from start on
+            Assert.Equal(-1, algo.Find(words, "grid(0)", 0));  // a key holding a separator never matches
         }
 
         [Fact]

@@ -44,8 +44,8 @@ namespace AEScanTest
         }
 
         /// <summary>
-        /// Returns false only when the script is missing or cannot start. Every path after the
-        /// script exits returns true, even when no CSV was found.
+        /// Returns false when the script is missing, cannot start, or leaves no CSV (a script that
+        /// found no device), so the caller does not go on to parse a file that is not there.
         /// </summary>
         public bool RunBatchFile(int MTPtype , int CameraType, string androidPath , string windowPath)
         {
@@ -156,7 +156,7 @@ namespace AEScanTest
             else
             {
                 System.Windows.MessageBox.Show("CSV test result is not find.\n" + CurrentWorkingDirectory);
-                CSVread = true;
+                CSVread = false;
             }
 
             return CSVread;

@@ -34,11 +34,12 @@ namespace CAFScan
 
             string logFilepath = CAFScan.allLogFilepath[TEST_NAME];
             string[] searchFileTitlesName = { "CAF_SCAN_Fullsweep_start", "CAF_SCAN_Fullsweep_end" };
-            string[] assist_cmd = { "af_fullsweep_srch_far_to_near", "grid(0)" };
+            // ParseLogFile splits on "(" and ")", so "grid(0) ... defocus(dac): v" is read under "grid" and "dac".
+            string[] assist_cmd = { "af_fullsweep_srch_far_to_near", "grid" };
 
 
             string[] indexes = { "Index", "Focusval", "LensPosition"};
-            string[] indexes2 = { "pd", "defocus(dac)", "conf", "weight" };
+            string[] indexes2 = { "pd", "dac", "conf", "weight" };
 
             // create chart tab
             CAFScanAlgo.DataChart data = new CAFScanAlgo.DataChart(TEST_NAME, "Lens Position", "Focus Value", "Defocus Value");

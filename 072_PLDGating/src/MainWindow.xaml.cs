@@ -21,7 +21,7 @@ namespace PLDGating
 	{
 		private PLDGatingController m_controller = null;
 		private string m_SnapShotDriverInfoPath = null;
-		private SensorData m_SnapShotSensorData = null;
+		internal SensorData m_SnapShotSensorData = null;
 		private string m_ImageRoot = null;
 
 		public MainWindow()
@@ -113,8 +113,8 @@ namespace PLDGating
 			if (window.DialogResult != null && window.DialogResult.Value == true)
 			{
 				m_SnapShotSensorData = window.Data;
-				// Clearing the path empties the text box, yet Analyze reads its sensor file from
-				// that box, so the edited record is not what the analysis loads.
+				// Clearing the path empties the text box, which tells Analyze to take this edited
+				// record instead of a sensor file.
 				m_SnapShotDriverInfoPath = null;
 				textBoxSnapShotDriverInfo.Text = m_SnapShotDriverInfoPath;
 

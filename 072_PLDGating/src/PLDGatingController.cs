@@ -34,7 +34,8 @@ namespace PLDGating
 			m_allTests.Add(m_afrTest);
 			m_allTests.Add(m_antibandingTest);
 
-			// A single sensor record is reused across runs and reloaded from file on each Analyze.
+			// A single sensor record is reused across runs and reloaded on each Analyze, from the file
+			// or, after "Edit", from the edited record.
 			m_sensorData = new SensorData(false);
 		}
 
@@ -66,7 +67,12 @@ namespace PLDGating
 				{
 					new Exception(strSensorDataFilePath + "sensor info file cannot found");
 				}
-				if (!m_sensorData.FromFile(strSensorDataFilePath))
+				// After "Edit" the path box is empty and the window holds the edited record.
+				if (string.IsNullOrEmpty(strSensorDataFilePath) && mainView.m_SnapShotSensorData != null)
+				{
+					m_sensorData = mainView.m_SnapShotSensorData.TypedClone;
+				}
+				else if (!m_sensorData.FromFile(strSensorDataFilePath))
 				{
 					new Exception("Fail to load sensor info from " + strSensorDataFilePath);
 				}
@@ -135,8 +141,8 @@ namespace PLDGating
 		}
 
 		/// <summary>
-		/// The sensor values come from the last file load. If that load failed, the rows show
-		/// whatever the record already held.
+		/// The sensor values come from the last file load or edited record. If a load failed, the
+		/// rows show whatever the record already held.
 		/// </summary>
 		private void PrintSensorInfo(StreamWriter w)
 		{

@@ -1,0 +1,6 @@
+@echo off
+rem Stand-in for AECScanFFC.bat, the device script that AEScanTest's Run Test starts. The real script
+rem drives the camera of an attached device and leaves camera\AE_Scan.csv for AEScanTest to read.
+rem No device is reached here: it writes nothing and ends as a script that found no device.
+echo AECScanFFC.bat: no device attached.
+exit /b 1
