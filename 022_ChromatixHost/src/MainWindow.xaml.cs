@@ -925,7 +925,7 @@ namespace ChromatixHost
                 AddPipelineViews("Postproc", main.GetPipelineManager().GetPipelineModules(SelectorGroup.Postproc));
                 AddPipelineViews("STATS", main.GetPipelineManager().GetPipelineModules(SelectorGroup.STATS));
                 AddPipelineViews("TFE", main.GetPipelineManager().GetPipelineModules(SelectorGroup.TFE));
-                AddPipelineViews("OPT", main.GetPipelineManager().GetPipelineModules(SelectorGroup.OPE));
+                AddPipelineViews("OPE", main.GetPipelineManager().GetPipelineModules(SelectorGroup.OPE));
             }
         }
 

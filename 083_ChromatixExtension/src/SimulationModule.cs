@@ -6,8 +6,9 @@ namespace ChromatixExtension
     {
         public SimulationModule()
         {
-            // Registers one content view for the tool; the framework asks OnGetView for it.
-            this.Setup(ModuleType.Tool, "Simulation", "Simulation", null,
+            // Registers one content view, which the host docks as its Simulation tab; the framework
+            // asks OnGetView for it.
+            this.Setup(ModuleType.Window, "Simulation", "Simulation", null,
                        new ViewInfo[] { new ViewInfo("Simulation", "Simulation", ViewType.Content, null, true, false, "Simulation", true) },
                        null);
             CallbackMask = 0;
