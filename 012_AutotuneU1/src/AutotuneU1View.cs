@@ -209,10 +209,10 @@ namespace AutotuneU1
 
             foreach (KeyValuePair<string, string> entry in tagTag1)
             {
-                // These are top-level elements; absent ones are skipped and the first missing file
-                // stops the loop.
+                // These are top-level elements; absent or empty ones are skipped (the configuration
+                // leaves the fields of other targets empty) and the first missing file stops the loop.
                 XElement value = xml.Element(entry.Key);
-                if (value != null) { 
+                if (value != null && value.Value != "") { 
                     status = filePathErrorCheck(value.Value, entry.Value, extra_info);
                     if (!status) break;
                 }
@@ -357,7 +357,9 @@ namespace AutotuneU1
             ui2adapt.lightConditionID = (LuxSelect.SelectedIndex == 0)? 3 : LuxSelect.SelectedIndex;
             ui2adapt.rawImage = ImagePath.Text;
             ui2adapt.c7ProjBase = Service.Session.ProjectDirectory;
-            ui2adapt.c7SimDir = ChromatixMain.Instance.Project.GetCurrentScenarioSimulationDirectory();
+            // Simulate runs the BPS pipeline, which writes its configuration files into BPS\ of
+            // the run's folder.
+            ui2adapt.c7SimDir = Path.Combine(ChromatixMain.Instance.GetCurrentProjectScenario().Simulator.SimFolder, "BPS");
             ui2adapt.streamConfigXML = Path.Combine(ui2adapt.c7SimDir, "stream_config.xml");
             ui2adapt.metaConfigXML = MetaConfigFile.Text;
             ui2adapt.manualLoadXML = ManualDataFile.Text;

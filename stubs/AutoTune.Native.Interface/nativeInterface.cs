@@ -1,35 +1,63 @@
 // Stand-in for the outside native autotune engine's interface class (nativeInterface), which wraps
 // the C++ engine: chart patch detection and refinement, the tuning database query and the
-// adaptation (database build) run. This stand-in does no image analysis: detectPatches lays the
-// chart regions out on a plain grid computed from the image's size, refinePatchMarking crops the
-// dead-leaves region (on the second pass, the part inside the marked corners) out of the image,
-// a query finds no captures (no database engine stands behind it), and the adaptation run
-// completes at once.
+// adaptation (database build) run. What it does:
+//   detectPatches        lays the chart regions out on a plain grid computed from the image's size
+//                        (no chart is looked for);
+//   refinePatchMarking   crops the dead-leaves region (on the second pass, the part inside the
+//                        marked corners) out of the image;
+//   runAdaptation        writes the run's database into the work folder (TuningDatabase.cs): one
+//                        capture per delta XML of deltaXMLDir, each the raw image as it is (the
+//                        engine's simulation of the delta XMLs is not rebuilt, so the captures
+//                        agree in their pictures and metrics), with the patches of patchXML, four
+//                        pictures (edg, hct, lct, faces) and simple metrics measured on the
+//                        picture; it writes outputXMLFilename and treeXMLName, reports its
+//                        progress, and its progress text through native.dll's callback where that
+//                        library is loaded; the master database and an existing database to
+//                        adapt to are not read;
+//   queryNative          returns the captures of the opened database whose node in the query's
+//                        state lies below the query's node (all of that state when the query moves
+//                        to no later state or names no node), each with every capture of that
+//                        state as its scatter points.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Xml;
 
 namespace AutoTune.Native.Interface
 {
     public class nativeInterface
     {
-        private int errorStatus;
+        private volatile int errorStatus;
         private volatile int adaptationStatus;
         private List<nativeData> nativeDataList = new List<nativeData>();
         private List<List<nativeData>> scatterPoints = new List<List<nativeData>>();
+        private TuningDatabase database;
+        private queryData query;
+        private adaptationInputFromUI_Interface adaptationParam;
 
         /// <summary>
-        /// An empty path opens no database; a given path must be the database folder, otherwise
-        /// getAutotuneErrorStatus reports the failed read.
+        /// An empty path opens no database; a given path must be a folder holding a database that
+        /// runAdaptation wrote, otherwise getAutotuneErrorStatus reports the failed read.
         /// </summary>
         public nativeInterface(string databasePath)
         {
-            if (!string.IsNullOrEmpty(databasePath) && !Directory.Exists(databasePath))
+            if (!string.IsNullOrEmpty(databasePath))
             {
-                errorStatus = -1;
+                try
+                {
+                    database = Directory.Exists(databasePath) ? TuningDatabase.Load(databasePath) : null;
+                }
+                catch (Exception)
+                {
+                    database = null;
+                }
+                if (database == null)
+                {
+                    errorStatus = -1;
+                }
             }
         }
 
@@ -216,16 +244,40 @@ namespace AutoTune.Native.Interface
         /// </summary>
         public void SetQueryData(queryData data)
         {
+            query = data;
         }
 
         /// <summary>
-        /// Runs the query. No database engine stands behind this stand-in, so the result holds no
-        /// captures and no scatter points.
+        /// Runs the query: the captures of state currState whose node lies below the query's node
+        /// in the tree (their ancestor in state prevState is that node) when the query moves on
+        /// from an earlier state with a node chosen; otherwise every capture of currState. Each
+        /// capture found gets every capture of currState as its scatter points. Without a database
+        /// or for a state it does not hold, nothing is found.
         /// </summary>
         public void queryNative()
         {
             nativeDataList = new List<nativeData>();
             scatterPoints = new List<List<nativeData>>();
+            if (database == null || query == null || query.currState < 0 || query.currState >= database.States.Count)
+            {
+                return;
+            }
+            List<nativeData> state = database.States[query.currState];
+            bool below = query.node >= 0 && query.prevState >= 0 && query.prevState < query.currState;
+            foreach (nativeData capture in state)
+            {
+                long ancestor = capture.node;
+                for (int s = query.currState; below && s > query.prevState && ancestor >= 0; s--)
+                {
+                    long parent;
+                    ancestor = database.Parents[s].TryGetValue(ancestor, out parent) ? parent : -1;
+                }
+                if (!below || ancestor == query.node)
+                {
+                    nativeDataList.Add(capture);
+                    scatterPoints.Add(new List<nativeData>(state));
+                }
+            }
         }
 
         /// <summary>
@@ -247,20 +299,55 @@ namespace AutoTune.Native.Interface
 
         #region Adaptation
         /// <summary>
-        /// Sets the input of the next adaptation run; the progress starts again at 0.
+        /// Sets the input of the next adaptation run; the progress and the error status start
+        /// again at 0.
         /// </summary>
         public void setAdaptationParam(adaptationInputFromUI_Interface param)
         {
+            adaptationParam = param;
             adaptationStatus = 0;
+            errorStatus = 0;
         }
 
         /// <summary>
-        /// Runs the adaptation (the caller starts it on a worker thread). The stand-in builds no
-        /// database and reports completion at once.
+        /// Runs the adaptation (the caller starts it on a worker thread): writes the database of
+        /// the input into its work folder (see TuningDatabase.Build) with a log (logFileName)
+        /// of its progress. A failed run sets the progress and the error status to -1.
         /// </summary>
         public void runAdaptation()
         {
-            adaptationStatus = 100;
+            adaptationInputFromUI_Interface param = adaptationParam;
+            var log = new List<string>();
+            Action<int, string> progress = (percent, text) =>
+            {
+                log.Add(text);
+                Notify(text);
+                adaptationStatus = percent;
+            };
+            try
+            {
+                progress(0, "Building database in " + param.workDir);
+                TuningDatabase.Build(param, progress);
+                progress(100, "Database built: " + Path.Combine(param.workDir, param.outputXMLFilename));
+            }
+            catch (Exception ex)
+            {
+                log.Add("Error: " + ex.Message);
+                Notify("Database build failed: " + ex.Message);
+                errorStatus = -1;
+                adaptationStatus = -1;
+            }
+            try
+            {
+                if (param != null && !string.IsNullOrEmpty(param.logFileName) && Directory.Exists(param.workDir))
+                {
+                    File.WriteAllLines(Path.Combine(param.workDir, param.logFileName), log);
+                }
+            }
+            catch (IOException)
+            {
+                // The log is a by-product; the run's result stands without it.
+            }
         }
 
         /// <summary>
@@ -271,5 +358,31 @@ namespace AutoTune.Native.Interface
             return adaptationStatus;
         }
         #endregion Adaptation
+
+        #region Progress text
+        // native.dll (stubs/native) keeps the callback the Autotune view registers; its
+        // NotifyCallback hands a message to it. ENUM_CB_PRINT (2) shows the text as progress.
+        [DllImport("native.dll", CallingConvention = CallingConvention.Cdecl)]
+        private static extern void NotifyCallback(int callbackId, string textToDisplay);
+
+        private static bool s_noNativeLibrary;
+
+        private static void Notify(string text)
+        {
+            if (s_noNativeLibrary)
+            {
+                return;
+            }
+            try
+            {
+                NotifyCallback(2, text);
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException || ex is BadImageFormatException)
+            {
+                // Without native.dll there is no callback to report to.
+                s_noNativeLibrary = true;
+            }
+        }
+        #endregion Progress text
     }
 }

@@ -11,7 +11,9 @@
 //   others (ANR, TF ...)              ChromatixOutputXml_<pass>.xml: the input values unchanged,
 //                                     one file per pass (no tuning); ANR also gives LumaTrigger
 //                                     and ChromaTrigger: the standard deviation of the luma and
-//                                     of the chroma samples of the flat image's first frame
+//                                     of the chroma samples of the flat image's first frame, and,
+//                                     when the starter names a TF input (still models),
+//                                     ChromatixTfOutputXml_<pass>.xml from it the same way
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -45,8 +47,8 @@ namespace AutoTuneStandIn
                     case "LDC_OpenCVCalcMatrix": CalcMatrix(node, results); break;
                     case "LDC_GridCalc": GridCalc(node, results); break;
                     case "LDC_GridReverse": GridReverse(node, results); break;
-                    case "ANR": EchoChromatix(node); Triggers(node, results); break;
-                    default: EchoChromatix(node); break;
+                    case "ANR": EchoChromatix(node, "Chromatix"); EchoChromatix(node, "ChromatixTf"); Triggers(node, results); break;
+                    default: EchoChromatix(node, "Chromatix"); break;
                 }
             }
             catch (Exception ex)
@@ -83,17 +85,19 @@ namespace AutoTuneStandIn
         /// <summary>
         /// The input module XML with the current region put in its place; in every element that
         /// holds four passes (each a pass_trigger and a *_data child) pass file i keeps pass i only.
+        /// The files are named by the attributes &lt;prefix&gt;InputXml, &lt;prefix&gt;InputRegionXml
+        /// and &lt;prefix&gt;OutputXml.
         /// </summary>
-        private static void EchoChromatix(XElement node)
+        private static void EchoChromatix(XElement node, string prefix)
         {
-            string input = (string)node.Attribute("ChromatixInputXml");
-            string output = (string)node.Attribute("ChromatixOutputXml");
+            string input = (string)node.Attribute(prefix + "InputXml");
+            string output = (string)node.Attribute(prefix + "OutputXml");
             if (input == null || output == null || !File.Exists(InFolder(input)))
             {
                 return;
             }
             XDocument doc = XDocument.Load(InFolder(input));
-            string regionFile = (string)node.Attribute("ChromatixInputRegionXml");
+            string regionFile = (string)node.Attribute(prefix + "InputRegionXml");
             if (regionFile != null && File.Exists(InFolder(regionFile)))
             {
                 XElement region = XDocument.Load(InFolder(regionFile)).Root;

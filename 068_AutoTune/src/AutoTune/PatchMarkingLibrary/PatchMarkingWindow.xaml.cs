@@ -1591,6 +1591,7 @@ namespace AutoTune.PatchMarkingLibrary
                     // exists stays in use.
                     if(Path.Combine(rootFolder, "temp.xml") != basicXmlFile)
                     {
+                        Directory.CreateDirectory(rootFolder);
                         File.Copy(basicXmlFile, Path.Combine(rootFolder, "temp.xml"), true);
                     }
                 }
