@@ -226,7 +226,7 @@ namespace ChromatixFrameworkIPE.AutotuneConnection
             node = node.Element(rPath[j]);
           }
 
-          regionRoot.Add(node.Element(m_type.Model.RegionModName));
+          regionRoot.Add(node.Element(m_aRef.Model.RegionModName));
         }
         else
         {
