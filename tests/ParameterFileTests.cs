@@ -31,5 +31,28 @@ namespace Tests
             Assert.Empty(errors);
             Assert.Equal(4.25f, Utilities.ConvertToFloat(reloaded.FromPath("gain").Value));
         }
+
+        /// <summary>
+        /// What the parser's XML export writes for its inline (-n) and commented (-m) choices: a
+        /// parameter's attributes in its element or in a comment before it, the value the same.
+        /// </summary>
+        [Fact]
+        public void ModuleXmlWritesAttributesInlineOrInAComment()
+        {
+            string xsd = Path.Combine(m_folder, "XSD", "demo_module.xsd");
+            File.WriteAllText(xsd, File.ReadAllText(xsd).Replace("<xs:element name=\"gain\" type=\"xs:float\" default=\"1.0\"/>",
+                "<xs:element name=\"gain\" default=\"1.0\"><xs:complexType><xs:simpleContent><xs:extension base=\"xs:float\">" +
+                "<xs:attribute name=\"description\" type=\"xs:string\" default=\"Module gain\"/></xs:extension></xs:simpleContent></xs:complexType></xs:element>"));
+            Parameter module = Assert.Single(ParameterFile.LoadXML(null, Path.Combine(m_folder, "XML", "demo_module.xml"), null, new ErrorList(), null));
+
+            string inline = Path.Combine(m_folder, "XML", "inline.xml");
+            string commented = Path.Combine(m_folder, "XML", "commented.xml");
+            module.WriteXML(inline, true, (uint)ParameterData.AttributeBitmask.All);
+            module.WriteXML(commented, false, (uint)ParameterData.AttributeBitmask.All);
+
+            Assert.Contains("<gain description=\"Module gain\">2.5</gain>", File.ReadAllText(inline));
+            Assert.Contains("<!--  description=\"Module gain\" -->", File.ReadAllText(commented));
+            Assert.Contains("<gain>2.5</gain>", File.ReadAllText(commented));
+        }
     }
 }

@@ -1,11 +1,24 @@
-// Stand-in for the outside parameter parser program. It supports the tuning command only:
-//   ParameterParser "<output.bin>" p "<project root>" [-t"<tag>"] [-m"<module>"]...
-// It loads the module XML files of the project's root scenario (Scenario.Default\XML and its
-// group folders) with their schemas and writes them as a binary in the layout that ParameterSet's
-// ParameterBinaryFileFormat reads (version 2.0.0: 8-byte aligned fields, 32-character types, no
-// mode records; variable-size arrays and strings in entries of their own, pointed to by count and
-// id). Child scenarios, the -g and -n filters and the other commands are not supported. Run with
-// no arguments it prints its usage and version line, which is how the tool recognises a parser.
+// Stand-in for the outside parameter parser program. It takes the commands the project passes it:
+//   ParameterParser "<output.bin>" p [-s] "<project root>" [-t"<tag>"] [-gisp|-g3A] [-m"<module>"]... [-n"<node>"]...
+//   ParameterParser "<output.bin>" b "<XML folder>" [-i"<XSD folder>"] [-t"<tag>"] [-s]
+//   ParameterParser "<output folder>" x "<XSD folder>" [-b"<binary>"] [-s] -n|-m
+//   ParameterParser "<output folder>" x -x "<XML folder>" -i"<XSD folder>" [-b"<binary>"] [-s] -n|-m
+// p loads the module XML files of the project's root scenario (Scenario.Default\XML and its group
+// folders) with the schemas of its XSD folder, b those of an XML folder (its group folders too with
+// -s), and writes them as a binary in the layout that ParameterSet's ParameterBinaryFileFormat reads
+// (version 2.0.0: 8-byte aligned fields, 32-character types, one mode record per selector group
+// folder; variable-size arrays and strings in entries of their own, pointed to by count and id).
+// -g keeps the 3A group (the STATS and _3A folders) or the ISP groups (every other folder); -m keeps
+// the named modules. Child scenarios are not written, so the -n node filter is ignored.
+// x writes the modules of the XSD folder as XML files, with their values from the binary when -b
+// names one (then only the modules the binary holds); x -x writes the XML files of the XML folder
+// again in the form of their schemas, with the values of the binary when -b names one. Both read the
+// binary with ParameterBinaryFileFormat and write each selector group into a folder of its name with
+// ParameterFileExporter, the attributes inline (-n) or in comments (-m).
+// The C++ source, utility and makefile commands (s, u, m, m -u) belong to the outside parser's code
+// generator, which this stand-in does not have: it says so and writes nothing.
+// Run with no arguments it prints its usage and version line, which is how the tool recognises a parser;
+// from version 1.3.4 on the tool's command window offers the makefiles and the module and node filters.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,36 +48,103 @@ namespace ParameterParser
         }
 
         static readonly List<Entry> s_entries = new List<Entry>();
+        static readonly List<ParameterConfig.SelectorGroup> s_modes = new List<ParameterConfig.SelectorGroup>();
         static ParameterFileSymbolTable s_table;
 
         static int Main(string[] args)
         {
             if (args.Length == 0)
             {
-                Console.WriteLine("ParameterParser stand-in V1.0.0");
-                Console.WriteLine("Usage: ParameterParser <output.bin> p <project root> [-t<tag>] [-m<module>]...");
+                Console.WriteLine("ParameterParser stand-in V1.3.4");
+                Usage();
                 return 0;
             }
-            if (args.Length < 3 || args[1] != "p")
+            if (args.Length < 2)
             {
-                Console.WriteLine("Usage: ParameterParser <output.bin> p <project root> [-t<tag>] [-m<module>]...");
-                Console.WriteLine("Only the tuning command (p) is supported by this stand-in.");
+                Usage();
                 return 1;
             }
 
             string output = args[0];
-            string root = args[2];
-            string tag = "";
-            List<string> moduleFilter = new List<string>();
-            foreach (string option in args.Skip(3))
+            string[] options = args.Skip(2).ToArray();
+            switch (args[1])
             {
-                if (option.StartsWith("-t"))
-                    tag = option.Substring(2);
-                else if (option.StartsWith("-m"))
-                    moduleFilter.Add(option.Substring(2));
-                else
-                    Console.WriteLine("Option ignored by this stand-in: " + option);
+                case "p":
+                    return Tuning(output, options);
+                case "b":
+                    return Driver(output, options);
+                case "x":
+                    if (options.Length > 0 && options[0] == "-x")
+                        return WriteXML(output, options.Skip(1).ToArray(), true);
+                    return WriteXML(output, options, false);
+                case "s":
+                case "u":
+                case "m":
+                    string generated = args[1] == "s" ? "C++ parser source code" : args[1] == "u" ? "C++ parser utility code" :
+                        options.Contains("-u") ? "utility makefile" : "makefile";
+                    Console.WriteLine("The " + generated + " comes from the outside parser's code generator, which this stand-in does not have; nothing was written.");
+                    return 1;
+                default:
+                    Usage();
+                    return 1;
             }
+        }
+
+        static void Usage()
+        {
+            Console.WriteLine("Usage: ParameterParser <output.bin> p [-s] <project root> [-t<tag>] [-gisp|-g3A] [-m<module>]...");
+            Console.WriteLine("       ParameterParser <output.bin> b <XML folder> [-i<XSD folder>] [-t<tag>] [-s]");
+            Console.WriteLine("       ParameterParser <output folder> x <XSD folder> [-b<binary>] [-s] -n|-m");
+            Console.WriteLine("       ParameterParser <output folder> x -x <XML folder> -i<XSD folder> [-b<binary>] [-s] -n|-m");
+        }
+
+        /// <summary>
+        /// The first argument that is not an option.
+        /// </summary>
+        static string Operand(string[] options)
+        {
+            return options.FirstOrDefault(x => !x.StartsWith("-"));
+        }
+
+        /// <summary>
+        /// The values of an option written as the option letters followed by the value (-t"tag").
+        /// </summary>
+        static string[] Values(string[] options, string option)
+        {
+            return options.Where(x => x.StartsWith(option) && x.Length > option.Length).Select(x => x.Substring(option.Length)).ToArray();
+        }
+
+        /// <summary>
+        /// The selector group a file's folder below root names (root\BPS\a.xml: BPS); None for a
+        /// file in root itself or in a folder that names no group.
+        /// </summary>
+        static ParameterConfig.SelectorGroup GroupOf(string root, string file)
+        {
+            string relative = file.Substring(root.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+            string[] parts = relative.Split(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+            string name = parts.Length > 1 ? Enum.GetNames(typeof(ParameterConfig.SelectorGroup)).FirstOrDefault(x => Utilities.StringCompare(x, parts[0])) : null;
+            return name == null ? ParameterConfig.SelectorGroup.None : (ParameterConfig.SelectorGroup)Enum.Parse(typeof(ParameterConfig.SelectorGroup), name);
+        }
+
+        /// <summary>
+        /// Tuning binary of the project's root scenario.
+        /// </summary>
+        static int Tuning(string output, string[] options)
+        {
+            string root = Operand(options);
+            string group = Values(options, "-g").LastOrDefault();
+            if (root == null || !Directory.Exists(root))
+            {
+                Console.WriteLine("Error: no project folder " + root);
+                return 1;
+            }
+            if (group != null && !Utilities.StringCompare(group, "isp") && !Utilities.StringCompare(group, "3A"))
+            {
+                Console.WriteLine("Error: unknown group " + group + " (isp or 3A)");
+                return 1;
+            }
+            if (Values(options, "-n").Length > 0)
+                Console.WriteLine("Node filter ignored by this stand-in: only the root scenario is written");
 
             string xmlDir = Path.Combine(root, "Scenario.Default", "XML");
             if (!Directory.Exists(xmlDir))
@@ -72,29 +152,154 @@ namespace ParameterParser
                 Console.WriteLine("Error: no scenario XML folder " + xmlDir);
                 return 1;
             }
+            Func<ParameterConfig.SelectorGroup, bool> inGroup = x => group == null ||
+                ((x == ParameterConfig.SelectorGroup.STATS || x == ParameterConfig.SelectorGroup._3A) == Utilities.StringCompare(group, "3A"));
+            string[] files = Directory.GetFiles(xmlDir, "*.xml", SearchOption.AllDirectories).Where(x => inGroup(GroupOf(xmlDir, x))).ToArray();
+            return WriteBinary(output, xmlDir, files, Path.Combine(root, "XSD"), Values(options, "-t").LastOrDefault() ?? "", Values(options, "-m"));
+        }
 
+        /// <summary>
+        /// Driver/config binary of the XML files of a folder.
+        /// </summary>
+        static int Driver(string output, string[] options)
+        {
+            string xmlDir = Operand(options);
+            if (xmlDir == null || !Directory.Exists(xmlDir))
+            {
+                Console.WriteLine("Error: no XML folder " + xmlDir);
+                return 1;
+            }
+            string[] files = Directory.GetFiles(xmlDir, "*.xml", options.Contains("-s") ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly);
+            return WriteBinary(output, xmlDir, files, Values(options, "-i").LastOrDefault(), Values(options, "-t").LastOrDefault() ?? "", new string[0]);
+        }
+
+        static int WriteBinary(string output, string xmlDir, string[] files, string xsdPath, string tag, string[] moduleFilter)
+        {
             s_table = new ParameterFileSymbolTable(FileVersion, "ParameterParser", tag);
             ErrorList errors = new ErrorList();
-            foreach (string file in Directory.GetFiles(xmlDir, "*.xml", SearchOption.AllDirectories).OrderBy(x => x))
+            foreach (string file in files.OrderBy(x => x))
             {
-                Parameter[] modules = ParameterFile.LoadXML(null, file, Path.Combine(root, "XSD"), errors, null);
+                Parameter[] modules = ParameterFile.LoadXML(null, file, xsdPath, errors, null);
                 if (modules == null)
                     continue;
+                ParameterConfig.SelectorGroup group = GroupOf(xmlDir, file);
                 foreach (Parameter module in modules)
                 {
-                    if (moduleFilter.Count > 0 && !moduleFilter.Any(x => Utilities.StringCompare(x, module.Name)))
+                    if (moduleFilter.Length > 0 && !moduleFilter.Any(x => Utilities.StringCompare(x, module.Name)))
                         continue;
-                    Entry entry = NewEntry(s_table.GetType(module.Name), module.Version, 0);
+                    Entry entry = NewEntry(s_table.GetType(module.Name), module.Version, ModeOf(group));
                     Write(module, entry, false);
-                    Console.WriteLine("Added " + module.Name + " " + module.Version.ToString());
+                    Console.WriteLine("Added " + module.Name + " " + module.Version.ToString() + (group == ParameterConfig.SelectorGroup.None ? "" : " (" + group + ")"));
                 }
             }
             foreach (ErrorEntry error in errors)
                 Console.WriteLine(error.Type.ToString() + ": " + error.File + ": " + error.Name + ": " + error.Message);
 
             WriteFile(output, tag);
-            Console.WriteLine("Wrote " + output + " (" + s_entries.Count(x => x.ModeID == 0) + " modules)");
+            Console.WriteLine("Wrote " + output + " (" + s_entries.Count(x => x.ModeID != ParameterFileSymbolTableEntry.NON_MODULE_PARENT_ID) + " modules)");
             return 0;
+        }
+
+        /// <summary>
+        /// The id of the mode record of a selector group of the root scenario (0, the root itself,
+        /// for no group).
+        /// </summary>
+        static uint ModeOf(ParameterConfig.SelectorGroup group)
+        {
+            if (group == ParameterConfig.SelectorGroup.None)
+                return ModeEntries.DEFAULT_ID;
+            if (!s_modes.Contains(group))
+                s_modes.Add(group);
+            return (uint)s_modes.IndexOf(group) + 1;
+        }
+
+        /// <summary>
+        /// XML files of the modules of an XSD folder (x) or of the modules of an XML folder (x -x),
+        /// with the values of a binary when one is named.
+        /// </summary>
+        static int WriteXML(string output, string[] options, bool update)
+        {
+            string source = Operand(options);
+            string xsdPath = update ? Values(options, "-i").LastOrDefault() : source;
+            string binary = Values(options, "-b").LastOrDefault();
+            bool subDirs = options.Contains("-s");
+            if (source == null || !Directory.Exists(source))
+            {
+                Console.WriteLine("Error: no " + (update ? "XML" : "XSD") + " folder " + source);
+                return 1;
+            }
+            if (binary != null && !File.Exists(binary))
+            {
+                Console.WriteLine("Error: no binary file " + binary);
+                return 1;
+            }
+
+            ParameterConfig config = ParameterConfig.GetConfig(xsdPath ?? source, null);
+            ParameterScenario scenario = new ParameterScenarioNode(config, null);
+            if (update)
+            {
+                foreach (string file in Directory.GetFiles(source, "*.xml", subDirs ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly).OrderBy(x => x))
+                {
+                    ParameterSet set = scenario.GetSet(new ParameterSelector(config, 0, 0, (uint)GroupOf(source, file)), true);
+                    set.Load(new string[] { file }, false, xsdPath, true, false, null, false, (uint)ParameterFile.FileType.Binary);
+                }
+            }
+            else
+            {
+                scenario.Load(config, new string[] { source }, subDirs, null, true, false, null, false,
+                    (uint)(ParameterFile.FileType.Basic | ParameterFile.FileType.Combined));
+            }
+            if (scenario.AllModulesCount == 0)
+            {
+                Console.WriteLine("Error: no modules in " + source);
+                return 1;
+            }
+
+            if (binary != null)
+            {
+                ParameterBinaryFileFormat reader = new ParameterBinaryFileFormat(config);
+                bool read = reader.Read(binary, scenario);
+                // Entries that only hold the data a module points to have no definition of their own
+                ParameterBinaryFileFormat.ModuleSymbolInfo[] modules = reader.ReadModuleInfo(binary) ?? new ParameterBinaryFileFormat.ModuleSymbolInfo[0];
+                foreach (ErrorEntry error in reader.Errors)
+                    if (error.Type != ErrorEntry.ErrorType.Warning || modules.Any(x => x.TypeName == error.Name))
+                        Console.WriteLine(error.Type.ToString() + ": " + error.Name + ": " + error.Message);
+                if (!read)
+                {
+                    Console.WriteLine("Error: no module of " + binary + " has a definition in " + (xsdPath ?? source));
+                    return 1;
+                }
+                Console.WriteLine("Read " + binary + " (" + scenario.BinaryTool + " " + scenario.BinaryVersion.ToString() + ")");
+            }
+
+            // Without a binary every module is written; with one, x writes only the modules that
+            // the binary made local and x -x every module of its XML files
+            bool inline = !options.Contains("-m");
+            foreach (ParameterSet set in scenario)
+            {
+                Parameter[] modules = (binary == null || update) ? set.AllModules : set.LocalModules;
+                string dir = output;
+                if (set.Selector.Group != ParameterConfig.SelectorGroup.None)
+                    dir = Path.Combine(output, set.Selector.Group.ToString());
+                if (modules.Length == 0)
+                    continue;
+                Directory.CreateDirectory(dir);
+                if (!ParameterFileExporter.ExportXML(modules.GroupBy(x => x.Name).Select(x => x.First()).ToArray(), dir, inline,
+                    (uint)ParameterData.AttributeBitmask.All, null, new ConsoleProgress()))
+                    return 1;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Shows the exporter's progress messages (the files it writes, its errors).
+        /// </summary>
+        class ConsoleProgress : IProgress
+        {
+            public void UpdateProgress(string[] messages, int progress) { foreach (string message in messages) Console.WriteLine(message); }
+            public void UpdateProgress(string message, int progress) { Console.WriteLine(message); }
+            public void UpdateProgress(int progress) { }
+            public void UpdateProgress(string message, IProgressMessageType type = IProgressMessageType.Text) { Console.WriteLine(message); }
         }
 
         static Entry NewEntry(string type, VersionStruct version, uint modeID)
@@ -176,7 +381,8 @@ namespace ParameterParser
         }
 
         /// <summary>
-        /// Header (version, tool, tag, mode count, entry count), the symbol table, then the data.
+        /// Header (version, tool, tag, mode count, entry count), the mode records, the symbol table,
+        /// then the data.
         /// </summary>
         static void WriteFile(string file, string tag)
         {
@@ -188,8 +394,20 @@ namespace ParameterParser
                 put(Payload.ToBuffer(FileVersion.Patch, 1));
                 put(Payload.ToBuffer("ParameterParser", TypeLength, Alignment, true));
                 put(Payload.ToBuffer(tag, TypeLength, Alignment, true));
-                put(Payload.ToBuffer(0u, Alignment));
+                put(Payload.ToBuffer((uint)s_modes.Count, Alignment));
                 put(Payload.ToBuffer((uint)s_entries.Count, Alignment));
+
+                // Mode records: each group is another group of the root scenario (mode and
+                // sub-mode 0), a child of the root mode, with no link
+                for (int i = 0; i < s_modes.Count; i++)
+                {
+                    put(Payload.ToBuffer((uint)i + 1, Alignment));
+                    put(Payload.ToBuffer((ushort)0, 1));
+                    put(Payload.ToBuffer((ushort)0, 1));
+                    put(Payload.ToBuffer((uint)s_modes[i], 1));
+                    put(Payload.ToBuffer(ModeEntries.DEFAULT_ID, Alignment));
+                    put(Payload.ToBuffer(ModeEntries.NO_NODE_ID, Alignment));
+                }
 
                 uint dataStart = 0;
                 foreach (Entry entry in s_entries)

@@ -512,7 +512,7 @@ namespace ChromatixHost
             {
                 // The parser writes BINARY_NAME as a relative name. Run_Process sets the working
                 // directory to ROOT_DIR, which is where the push commands look for the file.
-                string args = " " + BINARY_NAME + " p -s " + Project_Location.Text;
+                string args = " " + BINARY_NAME + " p -s \"" + Project_Location.Text + "\"";
                 // The same binary is pushed to both the 32-bit and 64-bit library folders,
                 // matching the two paths that remove_bin deletes.
                 string PUSH_BIN = "/c adb push " + BINARY_NAME + " /vendor/lib/camera";
