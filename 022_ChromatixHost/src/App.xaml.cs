@@ -72,6 +72,11 @@ namespace ChromatixHost
             // Dispatcher exceptions are marked handled in ShowUnhandledException, so a failure on
             // the UI thread shows a message box instead of ending the process.
             System.Windows.Application.Current.DispatcherUnhandledException += AppDispatcherUnhandledException;
+
+            // The theme's fonts, brushes and styles join the application's resources before any
+            // window or control looks them up.
+            RALNOZA.WPF.Controls.Themes.ThemeManager.Init();
+            RALNOZA.WPF.Controls.Themes.ThemeManager.Instance.SetActiveTheme("Default");
             
             int argCount = Environment.GetCommandLineArgs().Length;
             if (argCount > 1)
