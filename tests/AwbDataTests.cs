@@ -67,5 +67,32 @@ namespace Tests
             Triad last = Assert.Single(mesh.Triangles);
             Assert.All(new[] { last.a, last.b, last.c }, i => Assert.InRange(i, 0, mesh.Points.Length - 1));
         }
+
+        /// <summary>
+        /// The zone types the AWB plot reads from zoneType (0, 1, 2) are the shapes the chart draws
+        /// and moves: the CCT zone, the triangle and the rectangle.
+        /// </summary>
+        [Fact]
+        public void ZoneTypesOfTheZoneConfigurationAreTheShapesTheChartDraws()
+        {
+            Parameter zone = LoadAwbTuning().Find("zone");
+            ColorZone cct = new ColorZoneData(zone, null, ColorZone.ZoneType.CIRCULAR).Zones[2];
+            ColorZone triangle = new ColorZoneData(zone, null, ColorZone.ZoneType.ELLIPTICAL).Zones[0];
+            ColorZoneData rectangles = new ColorZoneData(zone, null, ColorZone.ZoneType.RECTANGULAR);
+            ColorZone rectangle = rectangles.Zones[1];
+
+            Assert.Equal(ColorZone.ZoneType.VectorBased, cct.Type);
+            Assert.Equal(6500, cct.Point1.BG);                      // the second CCT of the zone
+            Assert.Equal(ColorZone.ZoneType.Triangle, triangle.Type);
+            Assert.Equal(ColorZone.ZoneType.Rectangle, rectangle.Type);
+            Assert.Equal(0.6, rectangle.Point1.RG, 6);              // corners ordered upper left, lower right
+            Assert.Equal(0.5, rectangle.Point1.BG, 6);
+
+            rectangles.MovePoint(rectangle, 2, 0.75, 0.45, true);  // the lower right corner
+
+            Parameter corner = zone["triggerData"][1]["triggerData"]["vertex"][1];
+            Assert.Equal(0.75, corner["rg"].DoubleValue, 6);
+            Assert.Equal(0.45, corner["bg"].DoubleValue, 6);
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Xml.Linq;
 using ANR;
 using AnrGui.Traces;
@@ -66,6 +67,24 @@ namespace Tests
             }
         }
     
+        /// <summary>
+        /// The chroma derivative traces tag the two halves of a chroma kernel u and d, as the base
+        /// functions' chroma set and the kernel decisions read them; the luma cells keep a.
+        /// </summary>
+        [Fact]
+        public void ChromaKernelHalvesAreTaggedAsTheChromaDerivativeSetReadsThem()
+        {
+            PixelParser parser = SimulatorResultsAnr.Parsers[ParsePixelType.CYLPF_U_DERIV_CALC];
+            string[] chroma = parser.SetOfDerivativesCLPF().Select(i => parser.Labels[i]).ToArray();
+            string[] luma = parser.SetOfDerivativesYLPF().Select(i => parser.Labels[i]).ToArray();
+
+            Assert.Equal(16, chroma.Length);                        // kernels 3 and 5, both halves, four directions
+            Assert.Contains(new CellLocation(CellDirection.Hor, 3, CellSimetric.U).Name, chroma);
+            Assert.Contains(new CellLocation(CellDirection.Hor, 3, CellSimetric.D).Name, chroma);
+            Assert.Equal(8, luma.Length);
+            Assert.All(luma, label => Assert.EndsWith("_dA", label));
+        }
+
         [Fact]
         public void EisBlurResultsAreReadPerGyroAxisAndFrame()
         {

@@ -90,22 +90,62 @@ namespace ChromatixExtension
             if (awb != null)
             {
                 Add("Initial Tuning", awb.Find("refPtV1"), p => CreateInitialTuning());
-                Add("AWB Plot", awb.Find("refPtV1"), p => new AWBPlot(awb, SceneAnalyzerVersion));
+                // The plot draws the reference points, the triangle mesh, the distance weights and
+                // the dual camera custom reference points.
+                Parameter customRefPt = awb.Find("dualcamSyncV1") != null ? awb["dualcamSyncV1"].Find("customRefPt") : null;
+                bool plotData = awb.Find("triglGAV1") != null && awb.Find("SFDistWVV1") != null && customRefPt != null && customRefPt.Find("refPt") != null;
+                Add("AWB Plot", plotData ? awb.Find("refPtV1") : null, p => new AWBPlot(awb, SceneAnalyzerVersion));
                 Add("Reference Points", awb.Find("refPtV1"), p => new AWBReferencePoints(p));
                 Add("Custom Reference Points", awb.Find("custRefPtV1"), p => new AWBCustomReferencePoints(p));
                 Add("Triangle Gain Adjust", awb.Find("triglGAV1"), p => new TriangleGainAdjust(p));
-                Add("Distance Weight", awb.Find("SFDistWVV1"), p => new DistanceWeight(p));
+                Add("Distance Weight", awb.Find("SFDistWVV1"), p =>
+                {
+                    DistanceWeight panel = new DistanceWeight(p);
+                    panel.DistanceWeightVectorChanged += weights => ShowOnPlot(plot => plot.DistanceWeights = weights);
+                    return panel;
+                });
                 Add("Illuminant Weight", awb.Find("SFIlluWVV1"), p => new IlluminantWeight(p));
                 Add("Stats Screening", awb.Find("SFStatScrV1"), p => new AWBStatsScreening(p));
-                Add("Misleading Colour Zone", awb.Find("SFMLCZV1"), p => new MisleadingColourZone(p));
-                Add("Misleading Colour Zone V2", awb.Find("SFMLCZV2"), p => new AWBMisleadingColourZoneV2(p));
+                Add("Misleading Colour Zone", awb.Find("SFMLCZV1"), p =>
+                {
+                    MisleadingColourZone panel = new MisleadingColourZone(p);
+                    panel.MisleadingColorZoneIndexChanged += index => ShowOnPlot(plot => plot.MisleadingColorZoneIndex = index);
+                    panel.DetectionZoneIndexChanged += index => ShowOnPlot(plot => plot.DetectionZoneIndex = index);
+                    return panel;
+                });
+                Add("Misleading Colour Zone V2", awb.Find("SFMLCZV2"), p =>
+                {
+                    AWBMisleadingColourZoneV2 panel = new AWBMisleadingColourZoneV2(p);
+                    panel.MisleadingColorZoneIndexChanged += index => ShowOnPlot(plot => plot.MisleadingColorZoneV2Index = index);
+                    panel.DetectionZoneIndexChanged += index => ShowOnPlot(plot => plot.DetectionZoneV2Index = index);
+                    return panel;
+                });
                 Add("Advanced Gray World", awb.Find("SAAGWV1"), p => new AdvancedGrayWorld(p));
 
                 Parameter sceneAnalyzers = SceneAnalyzerVersion == 1 ? awb.Find("SAGenV1DataArray") : awb.Find("SAGenV2DataArray");
                 Parameter sceneAnalyzerData = sceneAnalyzers != null ? sceneAnalyzers.Find(SceneAnalyzerVersion == 1 ? "SAGenV1Data" : "SAGenV2Data") : null;
                 for (int i = 0; sceneAnalyzerData != null && i < sceneAnalyzerData.Count; i++)
                 {
-                    Add(string.Format("{0} #{1}", AWBCommon.SceneAnalyzerVersions[SceneAnalyzerVersion - 1], i), sceneAnalyzerData[i], p => new AWBSceneAnalyzer(p, SceneAnalyzerVersion));
+                    // The plot reads the zones and the target point of this scene analyzer, in its version.
+                    int sceneAnalyzerIndex = i;
+                    int version = SceneAnalyzerVersion;
+                    Add(string.Format("{0} #{1}", AWBCommon.SceneAnalyzerVersions[SceneAnalyzerVersion - 1], i), sceneAnalyzerData[i], p =>
+                    {
+                        AWBSceneAnalyzer panel = new AWBSceneAnalyzer(p, version);
+                        panel.SADetectionZoneIndexChanged += index => ShowOnPlot(plot =>
+                        {
+                            plot.SceneAnalyzerActiveVersion = version;
+                            plot.SceneAnalyzerIndex = sceneAnalyzerIndex;
+                            plot.SADetectionZoneIndex = index;
+                        });
+                        panel.SATargetPointIndexChanged += index => ShowOnPlot(plot =>
+                        {
+                            plot.SceneAnalyzerActiveVersion = version;
+                            plot.SceneAnalyzerIndex = sceneAnalyzerIndex;
+                            plot.SATargetPointIndex = index;
+                        });
+                        return panel;
+                    });
                 }
 
                 Add("Decision Aggregator", FindBlockWith(awb, "weightSARanking"), p => new DecisionAggregator(p));
@@ -193,6 +233,19 @@ namespace ChromatixExtension
             {
                 m_ParameterDataGrid.Parameter = parameter;
                 Service.ShowControl(null, "AWB Tree View", m_ParameterDataGrid, false);
+            }
+        }
+
+        /// <summary>
+        /// Hands a panel's selection (zone, scene analyzer zone or target point, user distance
+        /// weights) to the AWB plot when the plot is open.
+        /// </summary>
+        private void ShowOnPlot(Action<AWBPlot> show)
+        {
+            Control plot;
+            if (m_OpenedModules.TryGetValue("AWB Plot", out plot))
+            {
+                show((AWBPlot)plot);
             }
         }
     }

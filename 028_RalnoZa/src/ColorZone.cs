@@ -29,11 +29,12 @@ namespace RalnoZa
             Rectangle,
 
             /// <summary>
-            /// Zone types of the zoneType parameter (0, 1, 2) of the newer zone configurations
+            /// Zone types of the zoneType parameter (0, 1, 2) of the newer zone configurations,
+            /// in the order of the types above: the CCT zone, the triangle and the rectangle
             /// </summary>
-            CIRCULAR,
-            ELLIPTICAL,
-            RECTANGULAR,
+            CIRCULAR = CCT,
+            ELLIPTICAL = Triangle,
+            RECTANGULAR = Rectangle,
 
             /// <summary>
             /// The chart's name for the CCT zone type: Point1 holds two CCTs

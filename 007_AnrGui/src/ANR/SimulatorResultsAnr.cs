@@ -23,17 +23,18 @@ namespace ANR
         /// kernel cells look them up (CellLocation.Name, e.g. "VerD3_dA"); the files of chroma
         /// traces have the chroma plane size. Each label's filtering index
         /// "format_source_scaling_kernel_channel_dtl" gives its kernel length and channel
-        /// (the cell side: a, d) for the base-function derivative sets.
+        /// (the cell side) for the base-function derivative sets: a for the luma cells, u and d
+        /// for the two halves of a chroma kernel.
         /// </summary>
         public static Dictionary<ParsePixelType, PixelParser> Parsers { get; } = new[]
         {
             Parser(ParsePixelType.CYLPF_Y_DERIV_CLOSE_CALC, false, Cells(null, null, new[] { 3, 5 }, CellSimetric.A)),
             Parser(ParsePixelType.CYLPF_Y_DERIV_FAR_CALC, false, Cells(null, null, new[] { 7, 9 }, CellSimetric.A)),
             Parser(ParsePixelType.cylpf_y_trsh_y, false, Cells(null, null, new[] { 3, 5, 7 }, CellSimetric.A)),
-            Parser(ParsePixelType.CYLPF_U_DERIV_CALC, true, Cells(null, null, new[] { 3, 5, 7 }, CellSimetric.A, CellSimetric.D)),
-            Parser(ParsePixelType.CYLPF_V_DERIV_CALC, true, Cells(null, null, new[] { 3, 5, 7 }, CellSimetric.A, CellSimetric.D)),
+            Parser(ParsePixelType.CYLPF_U_DERIV_CALC, true, Cells(null, null, new[] { 3, 5, 7 }, CellSimetric.A, CellSimetric.U, CellSimetric.D)),
+            Parser(ParsePixelType.CYLPF_V_DERIV_CALC, true, Cells(null, null, new[] { 3, 5, 7 }, CellSimetric.A, CellSimetric.U, CellSimetric.D)),
             Parser(ParsePixelType.cylpf_y_trsh_uv, true, Cells("_YUT", null, new[] { 3, 5 }, CellSimetric.A).Concat(Cells("_YVT", null, new[] { 3, 5 }, CellSimetric.A)).ToArray()),
-            Parser(ParsePixelType.CYLPF_DERIV_SUM_CALC, true, Cells(null, "[0]", new[] { 3, 5 }, CellSimetric.A, CellSimetric.D).Concat(Cells(null, null, new[] { 7, 9 }, CellSimetric.A, CellSimetric.D)).ToArray()),
+            Parser(ParsePixelType.CYLPF_DERIV_SUM_CALC, true, Cells(null, "[0]", new[] { 3, 5 }, CellSimetric.U, CellSimetric.D).Concat(Cells(null, null, new[] { 7, 9 }, CellSimetric.U, CellSimetric.D)).ToArray()),
             Parser(ParsePixelType.CYLPF_C_TRSH_Y, true, Cells(null, null, new[] { 3, 5, 7, 9 }, CellSimetric.A)),
             Parser(ParsePixelType.CYLPF_C_TRSH_UV, true, Cells("_CUT", null, new[] { 3, 5, 7 }, CellSimetric.A).Concat(Cells("_CVT", null, new[] { 3, 5, 7 }, CellSimetric.A)).ToArray()),
             new PixelParser(ParsePixelType.CYLPF_AVG_Y, "ipu_cylpf_avg_y", 1, 8, null, true, "YAvgThr") { DataType = typeof(byte) },

@@ -44,6 +44,10 @@ namespace TfGui
 
 		private void ViewModel_PassChanged(DataModel.ISPCode.Pass pass)
 		{
+			// The rows are rebuilt from the new pass's parameters, filtered by the search text.
+			PassesStackPanel.Children.Clear();
+			m_viewModel.InitVMData(PassesStackPanel);
+			m_viewModel.Search(SearchTextBox.Text);
 			// Re-fit the height because each pass can list a different number of parameters.
 			SizeToContent = SizeToContent.Height;
 		}

@@ -320,18 +320,18 @@ namespace AnrGui.Traces {
             CellSimetric sim;
             if (x == 0) {
               dir = CellDirection.Ver;
-              // A is the half before the centre (negative y, or negative x on the horizontal
+              // U is the half before the centre (negative y, or negative x on the horizontal
               // line), and D is the half after it.
-              sim = (y < 0) ? CellSimetric.A : CellSimetric.D;
+              sim = (y < 0) ? CellSimetric.U : CellSimetric.D;
             }else if (y == 0) {
               dir = CellDirection.Hor;
-              sim = (x < 0) ? CellSimetric.A : CellSimetric.D;
+              sim = (x < 0) ? CellSimetric.U : CellSimetric.D;
             }else if (x == y) {
               dir = CellDirection.Dg1;
-              sim = (y < 0) ? CellSimetric.A : CellSimetric.D;
+              sim = (y < 0) ? CellSimetric.U : CellSimetric.D;
             }else if (x == -y) {
               dir = CellDirection.Dg2;
-              sim = (y < 0) ? CellSimetric.A : CellSimetric.D;
+              sim = (y < 0) ? CellSimetric.U : CellSimetric.D;
             }else {
               continue;
             }
@@ -355,7 +355,7 @@ namespace AnrGui.Traces {
                                                   new ResultData(resYUV_TRSH, new CellLocation(dir, len, CellSimetric.A, "_YVT", null))));
               }
             }else {
-              // Chroma keeps the A/B side in the derivative location, but its thresholds always
+              // Chroma keeps the U/D side in the derivative location, but its thresholds always
               // use A.
               CellLocation cLoc = new CellLocation(dir, len, sim, null, null);
               // Only length 3 and 5 cells get the derivative-sum decisions, and each gets two of
