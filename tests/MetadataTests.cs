@@ -1,6 +1,10 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Text;
+using ChromatixFramework.AWBSimulation;
 using RalnoZa;
 using Xunit;
 
@@ -12,7 +16,8 @@ namespace Tests
 
         public void Dispose()
         {
-            Directory.Delete(m_config, true);
+            if (Directory.Exists(m_config))
+                Directory.Delete(m_config, true);
         }
 
         /// <summary>
@@ -38,6 +43,40 @@ namespace Tests
             return block;
         }
 
+        /// <summary>
+        /// A "SPECTRA" block with the shipped definitions' types AWB Point (0x41: two floats) and AWB
+        /// Decision (0x4D: a point and a float CCT), the section AWB CurFrameDecision (0x000A) of
+        /// three decisions and then AWB LuxIndex (0x0003, a float).
+        /// </summary>
+        static byte[] AwbDecisionBlock()
+        {
+            MemoryStream stream = new MemoryStream();
+            BinaryWriter writer = new BinaryWriter(stream);
+            writer.Write(SpectraBlock("SPECTRA"));
+            const ushort Float = 0x10;
+            foreach (ushort[] type in new[] { new ushort[] { 0x41, Float, Float }, new ushort[] { 0x4D, 0x41, Float } })
+            {
+                writer.Write(type[0]); writer.Write((ushort)1); writer.Write((uint)(type.Length - 1));
+                for (int field = 1; field < type.Length; field++)
+                {
+                    writer.Write((byte)(field - 1)); writer.Write(type[field]); writer.Write((ushort)1);
+                }
+            }
+            writer.Write((ushort)0x000A); writer.Write((ushort)0x4D); writer.Write(3u);
+            foreach (float value in new[] { 0.60f, 0.72f, 4500f, 0.58f, 0.71f, 4800f, 0.55f, 0.70f, 4900f })
+                writer.Write(value);
+            writer.Write((ushort)0x0003); writer.Write(Float); writer.Write(1u); writer.Write(321.5f);
+            byte[] block = stream.ToArray();
+            BitConverter.GetBytes((uint)block.Length).CopyTo(block, 8);
+            return block;
+        }
+
+        static void LoadShippedDefinitions()
+        {
+            MetadataManager.Instance.Load(new[] { Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MetadataTests).Assembly.Location),
+                                                  "..", "..", "..", "..", "022_ChromatixHost", "bin", "Debug", "net48", "3AConfig")) });
+        }
+
         [Fact]
         public void LoadedConfigurationNamesTheTagsOfAParsedBlock()
         {
@@ -55,6 +94,77 @@ namespace Tests
             Assert.NotNull(metadata);
             Assert.Equal(345, metadata.Find("ExposureIndex").IntValue);
             Assert.Equal("On", metadata.Find("FlashMode").Text);
+        }
+
+        /// <summary>
+        /// The AWB decision a camera records, named by the definitions the host ships in 3AConfig,
+        /// read the way the JPEG simulation takes its source white balance.
+        /// </summary>
+        [Fact]
+        public void ShippedDefinitionsNameTheAwbDecisionSection()
+        {
+            LoadShippedDefinitions();
+
+            IMetadata metadata = MetadataManager.Instance.Parse(AwbDecisionBlock());
+
+            MetadataObject decision = Array.Find(metadata.Sections, x => x.Name == "AWB CurFrameDecision");
+            Assert.Equal(3, decision.Count);
+            Assert.Equal(0.55f, float.Parse(decision[2]["Point"]["R/G Ratio"].Value.ToString()));
+            Assert.Equal(4800f, float.Parse(decision[1]["CCT"].Value.ToString()));
+        }
+
+        /// <summary>
+        /// A JPEG whose metadata block continues over three application segments, each after the
+        /// first starting with the block tag again: the image loader yields the whole block.
+        /// </summary>
+        [Fact]
+        public void JpegMetadataOverSeveralSegmentsIsReadWhole()
+        {
+            LoadShippedDefinitions();
+            MemoryStream jpeg = new MemoryStream();
+            using (Bitmap bitmap = new Bitmap(8, 8))
+                bitmap.Save(jpeg, ImageFormat.Jpeg);
+            byte[] block = AwbDecisionBlock();
+            MemoryStream file = new MemoryStream();
+            file.Write(jpeg.ToArray(), 0, 2);
+            for (int start = 0; start < block.Length; start += 40)
+            {
+                byte[] payload = (start > 0 ? Encoding.ASCII.GetBytes("SPECTRA\0") : new byte[0]).Concat(block.Skip(start).Take(40)).ToArray();
+                file.Write(new byte[] { 0xFF, 0xE7, (byte)((payload.Length + 2) >> 8), (byte)(payload.Length + 2) }, 0, 4);
+                file.Write(payload, 0, payload.Length);
+            }
+            file.Write(jpeg.ToArray(), 2, (int)jpeg.Length - 2);
+            Directory.CreateDirectory(m_config);
+            string path = Path.Combine(m_config, "three segments.jpg");
+            File.WriteAllBytes(path, file.ToArray());
+
+            IMetadata metadata = ChromatixImage.Load(path, null, ImageDataFormat.RawImage, true).GetFirstChromatixImageData().Metadata;
+
+            Assert.Equal(321.5f, Array.Find(metadata.Sections, x => x.Name == "AWB LuxIndex").FloatValue);
+        }
+
+        /// <summary>
+        /// The AWB simulation's debug data, an XML metadata document, as the info dump reads it;
+        /// the root's Format names the AWB statistics formats.
+        /// </summary>
+        [Fact]
+        public void AwbDebugDataXmlIsReadByTheInfoDump()
+        {
+            string decision = "<Item><Field Name=\"Point\"><Field Name=\"R/G Ratio\" Value=\"0.55\"/><Field Name=\"B/G Ratio\" Value=\"0.7\"/></Field>" +
+                              "<Field Name=\"CCT\" Value=\"4900\"/></Item>";
+            string document = "<XMLMetadata Format=\"{0}\"><Section Name=\"AWB LuxIndex\" Value=\"321.5\"/>" +
+                              "<Section Name=\"AWB CurFrameDecision\">" + decision + decision + decision + "</Section>" +
+                              "<Section Name=\"AWB TriangleGainAdjust\"><Field Name=\"Adjusted Gain\"><Field Name=\"Red\" Value=\"1.818\"/>" +
+                              "<Field Name=\"Green\" Value=\"1\"/><Field Name=\"Blue\" Value=\"1.429\"/></Field><Field Name=\"Triangle Index\" Value=\"4\"/></Section></XMLMetadata>";
+            AWBInfoDumpHelper dump = new AWBInfoDumpHelper { AWBDebugData = Encoding.UTF8.GetBytes(string.Format(document, "XML")) };
+
+            string text = dump.GetAWBInfoDisplayText();
+
+            Assert.Contains("Lux Index:                    " + 321.5f, text);
+            Assert.Contains("After Gain Adjust:            " + 0.55f.ToString().PadRight(10) + 0.7f.ToString().PadRight(10) + 4900f, text);
+            Assert.Contains("Adjust Gain:                  " + 1.818f.ToString().PadRight(10) + 1f.ToString().PadRight(10) + 1.429f, text);
+            Assert.Contains("Triangle Index:               4", text);
+            Assert.Equal(MetadataFormat.AWBBayerGridStats, MetadataManager.Instance.Parse(Encoding.UTF8.GetBytes(string.Format(document, "AWBBayerGridStats"))).Format);
         }
     }
 }

@@ -978,7 +978,7 @@ namespace ChromatixHost
                             "      -bin <tuned project file>           : tuned project binary file \n" +
                             "      -jpg <jpg file>                     : jpg file contains 3A debug data\n" +
                             "      -scenario <scenario folder>         : project scenario folder \n" +
-                            "      -inputMeta <input metadata file>    : input metadata file, this used as meta template file\n" +
+                            "      -simCfg  <simulation config file>   : input jpg simulation configuration file \n" +
                             "      -outputFolder <output folder>       : output folder\n" +
                             "-------------------------------------------\n" +
                             "    -GenSimXML                            : generate combined xml files used for simulation \n" +

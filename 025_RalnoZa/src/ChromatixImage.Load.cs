@@ -418,45 +418,12 @@ namespace RalnoZa
             ChromatixImageData data = new ChromatixImageData(image, width, height, 8, dataFormat, r, g, b);
             if (fileFormat == ImageFileFormat.Jpg)
             {
-                foreach (byte[] segment in JpegApplicationSegments(bytes))
-                {
-                    data.SetMetadata(segment);
-                    if (data.Metadata != null)
-                    {
-                        break;
-                    }
-                }
+                // The parsers walk the application segments of the whole file themselves and join
+                // a block that continues over several segments.
+                data.SetMetadata(bytes);
             }
             image.AddImage(data, -1);
             return image;
-        }
-
-        /// <summary>
-        /// The payloads of the APP1 to APP15 segments before the scan of a JPEG file.
-        /// </summary>
-        private static IEnumerable<byte[]> JpegApplicationSegments(byte[] bytes)
-        {
-            int offset = 2;
-            while (offset + 4 <= bytes.Length && bytes[offset] == 0xFF)
-            {
-                byte marker = bytes[offset + 1];
-                if (marker == 0xD9 || marker == 0xDA)
-                {
-                    yield break;
-                }
-                int length = (bytes[offset + 2] << 8) | bytes[offset + 3];
-                if (length < 2 || offset + 2 + length > bytes.Length)
-                {
-                    yield break;
-                }
-                if (marker >= 0xE1 && marker <= 0xEF)
-                {
-                    byte[] payload = new byte[length - 2];
-                    Array.Copy(bytes, offset + 4, payload, 0, payload.Length);
-                    yield return payload;
-                }
-                offset += 2 + length;
-            }
         }
 
         #endregion

@@ -8,8 +8,8 @@ namespace RalnoZa
         Legacy = 0,
         Spectra,
         /// <summary>
-        /// Formats AWB reads (its simulation debug data, AWB stats and Bayer grid stats images);
-        /// no parser here produces them yet.
+        /// Formats AWB reads (its simulation debug data, AWB stats and Bayer grid stats images),
+        /// all produced by XMLMetadata.
         /// </summary>
         XML,
         AWBStats,

@@ -142,6 +142,8 @@ namespace RalnoZa
             m_metadataDisplayList = new List<MetadataDisplay>();
             // Added first so Spectra always gets the first chance in both Parse overloads.
             m_metadataList.Add(m_spectra);
+            // XML documents need no definitions to load, so their parser is always there.
+            m_metadataList.Add(new XMLMetadata());
         }
 
         /// <summary>

@@ -1,10 +1,13 @@
 // Stand-in for the outside AWB simulation wrapper (AWBSimulationWrapper, AWBSimulationWrapperFactory),
 // which loads a native AWB algorithm DLL and runs it on an image's statistics. This stand-in runs a
 // plain grey-world estimate on the Bayer grid statistics instead, blended with any customized SA
-// decisions, and reports gains and a colour temperature.
+// decisions, and reports gains and a colour temperature; its debug data is the XML metadata document
+// (060 XMLMetadata) of what it computed.
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Xml.Linq;
 
 namespace AWBSimulationWrapper
 {
@@ -37,6 +40,7 @@ namespace AWBSimulationWrapper
         private string m_tuningFile;
         private StatsBayerGrid m_stats;
         private AWBAlgoCustomizedSAInformation m_customizedSA;
+        private AWBAlgoExposureInformation m_exposure;
         private AWBSimulationOutput m_output;
         private byte[] m_debugData;
         private string m_error;
@@ -48,7 +52,7 @@ namespace AWBSimulationWrapper
 
         public void SetAWBDLLPath(string path) { m_awbDllPath = path; }
         public void SetTuningDataFilePath(string path) { m_tuningFile = path; }
-        public void SetExposureInformation(object exposureInformation) { }
+        public void SetExposureInformation(object exposureInformation) { m_exposure = exposureInformation as AWBAlgoExposureInformation; }
         public void SetAWBBGStatsInformation(StatsBayerGrid stats) { m_stats = stats; }
         public void SetFaceInformation(StatsFaceInformation faceInformation) { }
         public void SetStatsWindowInformation(StatsWindowInfo windowInfo) { }
@@ -93,6 +97,7 @@ namespace AWBSimulationWrapper
                 return 2;
             }
             double rg = r / g, bg = b / g, weight = 1.0;
+            double greyRg = rg, greyBg = bg;
 
             // Customized SA decisions pull the decision point by their weight times confidence
             if (m_customizedSA != null)
@@ -127,7 +132,7 @@ namespace AWBSimulationWrapper
             text.AppendLine("Decision R/G: " + rg.ToString("F4") + " B/G: " + bg.ToString("F4"));
             text.AppendLine("Gains: " + m_output.rGain.ToString("F4") + " " + m_output.gGain.ToString("F4") + " " + m_output.bGain.ToString("F4"));
             text.AppendLine("CCT: " + m_output.cct);
-            m_debugData = Encoding.UTF8.GetBytes(text.ToString());
+            m_debugData = DebugData(greyRg, greyBg, rg, bg, saturation, used);
 
             if (m_logFile != null)
             {
@@ -135,6 +140,53 @@ namespace AWBSimulationWrapper
             }
             m_error = null;
             return 0;
+        }
+
+        /// <summary>
+        /// The debug data sections the framework reads, from this run: the grey-world point
+        /// (simple average) and the point after the customized SA weighting (weighted average,
+        /// also the frame's decision), the confidence as the share of usable regions, the gains
+        /// (no triangle: index -1) and the screening thresholds (no dark threshold).
+        /// </summary>
+        private byte[] DebugData(double greyRg, double greyBg, double rg, double bg, double saturation, int used)
+        {
+            XElement decision = new XElement("Item", Point("Point", rg, bg), Value("Field", "CCT", m_output.cct));
+            XElement root = new XElement("XMLMetadata", new XAttribute("Format", "XML"),
+                new XElement("Section", new XAttribute("Name", "AWB SubSampleData"), Value("Field", "SubSampled Stats Count", m_stats.channelData.Length)),
+                new XElement("Section", new XAttribute("Name", "AWB StatsScreenData"),
+                    Field("Dark Threshold", Value("Field", "Red", 0), Value("Field", "Green", 0), Value("Field", "Blue", 0)),
+                    Field("Saturation Threshold", Value("Field", "Red", saturation), Value("Field", "Green", saturation), Value("Field", "Blue", saturation))),
+                new XElement("Section", new XAttribute("Name", "AWB AGWData"),
+                    Point("Simple Average Point", greyRg, greyBg), Value("Field", "Simple Average CCT", EstimateCCT(greyRg, 1.0, greyBg)),
+                    Point("Weighted Average Point", rg, bg), Value("Field", "Weighted Average CCT", m_output.cct),
+                    Field("Confidence Value", Value("Field", "Confidence Value", (double)used / m_stats.channelData.Length),
+                          Field("Control Value", Value("Item", null, used), Value("Item", null, m_stats.channelData.Length)))),
+                new XElement("Section", new XAttribute("Name", "AWB CurFrameDecision"), decision, new XElement(decision), new XElement(decision)),
+                new XElement("Section", new XAttribute("Name", "AWB TriangleGainAdjust"),
+                    Field("Adjusted Gain", Value("Field", "Red", m_output.rGain), Value("Field", "Green", m_output.gGain), Value("Field", "Blue", m_output.bGain)),
+                    Value("Field", "Triangle Index", -1)));
+            if (m_exposure != null)
+                root.AddFirst(Value("Section", "AWB LuxIndex", m_exposure.luxIndex));
+            return Encoding.UTF8.GetBytes(root.ToString());
+        }
+
+        private static XElement Field(string name, params object[] content)
+        {
+            return new XElement("Field", new XAttribute("Name", name), content);
+        }
+
+        private static XElement Point(string name, double rg, double bg)
+        {
+            return Field(name, Value("Field", "R/G Ratio", rg), Value("Field", "B/G Ratio", bg));
+        }
+
+        private static XElement Value(string element, string name, double value)
+        {
+            XElement e = new XElement(element);
+            if (name != null)
+                e.Add(new XAttribute("Name", name));
+            e.Add(new XAttribute("Value", value.ToString("R", CultureInfo.InvariantCulture)));
+            return e;
         }
 
         /// <summary>

@@ -3,6 +3,7 @@
 //   ChromatixSimulator <spectracamsim_config.xml>           run the pipeline on the input image
 //   ChromatixSimulator -regdump <spectracamsim_config.xml>  dump the pipeline's colour registers
 //   ChromatixSimulator -metaparseall <image.jpg>            dump the colour state of a JPEG
+// (the JPEG's metadata is read with the metadata definitions of the 3AConfig folder beside it)
 // It reads the files the framework writes (the top configuration, stream_config.xml,
 // meta_config.xml, dump_config.xml and the tuning XML of each pipeline) by element name, and writes
 // the files the framework then looks for. Its pipeline is plain: 2x2 demosaic of the Bayer input,
@@ -18,6 +19,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
+using RalnoZa;
 
 namespace ChromatixSimulator
 {
@@ -417,9 +419,13 @@ namespace ChromatixSimulator
         }
 
         /// <summary>
-        /// Next to the JPEG: name_CfgOut_PPS_Offline_0_Unpacked.txt (the JPEG's colour state: no
-        /// matrix, sRGB gamma) and name_meta.xml (neutral gains, the CCT of the image's mean
-        /// colour, the sensor gain from the EXIF ISO speed, single-exposure ratios).
+        /// Next to the JPEG: name_CfgOut_PPS_Offline_0_Unpacked.txt (the JPEG's colour state: its
+        /// gains, no matrix, sRGB gamma) and name_meta.xml (the white balance and lux index, the
+        /// sensor gain from the EXIF ISO speed, single-exposure ratios). The white balance is the
+        /// AWB decision of the image's metadata (gains from the point after gain adjust, the CCT
+        /// after temporal convergence) when it has one, else the gains that make the image's mean
+        /// colour grey and the CCT of that colour; the lux index is the metadata's (AWB, else
+        /// AEC), else that of the mean brightness at the sensor gain, in steps of 3% exposure.
         /// </summary>
         static int ParseJpeg(string file)
         {
@@ -445,13 +451,29 @@ namespace ChromatixSimulator
             }
 
             ColourState state = new ColourState { CCT = Cct(mean[0], mean[1], mean[2]) };
+            double luma = 0.2126 * mean[0] + 0.7152 * mean[1] + 0.0722 * mean[2];
+            state.Gains = new[] { mean[1] / Math.Max(mean[0], 1e-6), 1, mean[1] / Math.Max(mean[2], 1e-6) };
+            state.Lux = Math.Log((iso / 100.0) / Math.Max(luma, 1e-6)) / Math.Log(1.03);
+
+            MetadataManager.Instance.Load(new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "3AConfig") });
+            IMetadata metadata = MetadataManager.Instance.Parse(File.ReadAllBytes(file));
+            MetadataObject decision = metadata?.Find("AWB CurFrameDecision");
+            if (decision != null && decision.Count >= 3)
+            {
+                state.Gains = new[] { 1 / Utilities.ConvertToDouble(decision[2].Find("Point.R/G Ratio").Value), 1,
+                                      1 / Utilities.ConvertToDouble(decision[2].Find("Point.B/G Ratio").Value) };
+                state.CCT = Utilities.ConvertToDouble(decision[1].Find("CCT").Value);
+            }
+            MetadataObject lux = metadata?.Find("AWB LuxIndex") ?? metadata?.Find("AEC Metering.Lux Index");
+            if (lux != null)
+                state.Lux = Utilities.ConvertToDouble(lux.Value);
             state.WriteRegisters(Path.Combine(folder, name + "_CfgOut_PPS_Offline_0_Unpacked.txt"), file);
 
             string[,] fields =
             {
-                { "CCT", Text(Math.Round(state.CCT)) }, { "LuxIdx", "0" }, { "Gain", Text(iso / 100.0) }, { "digitalGain", "1" },
+                { "CCT", Text(Math.Round(state.CCT)) }, { "LuxIdx", Text(state.Lux) }, { "Gain", Text(iso / 100.0) }, { "digitalGain", "1" },
                 { "ExpSensitivityRatio", "1" }, { "ExpTimeRatio", "1" }, { "DrcGain", "1" }, { "LensPosition", "0" },
-                { "HDRMode", "0" }, { "gain_r", "1" }, { "gain_g", "1" }, { "gain_b", "1" }, { "HDRZrecSel", "0" },
+                { "HDRMode", "0" }, { "gain_r", Text(state.Gains[0]) }, { "gain_g", Text(state.Gains[1]) }, { "gain_b", Text(state.Gains[2]) }, { "HDRZrecSel", "0" },
                 { "HDRZrecPattern", "0" }, { "HDRZrecFirstRBExp", "0" }, { "LEDSensitivity", "0" }, { "NumOfLed", "0" },
                 { "Led1IdxRatio", "0" }, { "Led2IdxRatio", "0" }
             };

@@ -88,7 +88,7 @@ namespace ChromatixFramework.AWBSimulation
                 // AWBDebugData.
                 Metadata = MetadataManager.Instance.Parse(AWBDebugData);
 
-                if (null != Metadata && MetadataFormat.Spectra == Metadata.Format && null != Metadata.Sections)
+                if (null != Metadata && MetadataFormat.XML == Metadata.Format && null != Metadata.Sections)
                 {
                     // The order of these calls fixes the order of the sections in the report. Each
                     // call appends to the same string.

@@ -97,7 +97,7 @@ namespace ChromatixFramework.Simulation
                     return bResult;
                 }
 
-                bResult = simulator.RunSimulator(SimulationProcess.ProcessName.JPGParseArgAll + destinationFile, m_Target, m_SensorType);
+                bResult = simulator.RunSimulator(SimulationProcess.ProcessName.JPGParseArgAll + "\"" + destinationFile + "\"", m_Target, m_SensorType);
                 if (bResult)
                 {
                     string DestinationPathTemp = Path.GetDirectoryName(destinationFile);
@@ -225,7 +225,7 @@ namespace ChromatixFramework.Simulation
             SimulationProcess simulator = new SimulationProcess();
             Simulator sim = ChromatixMain.Instance.GetCurrentProjectScenario().Simulator;
             SimulationConfig simConfig = sim.GetConfig(RalnoZa.ParameterConfig.SelectorGroup._3A);
-            string dumpCommand = "-regdump " + simConfig.TopConfig.GetFileName(sim.PipelineFolder);
+            string dumpCommand = "-regdump \"" + simConfig.TopConfig.GetFileName(sim.PipelineFolder) + "\"";
 
             simulator.Init(dumpCommand);
             return simulator.RunSimulator(dumpCommand, m_Target, m_SensorType);

@@ -405,16 +405,17 @@ metaInData.Led2IdxRatio;
 
 
             SimulationProcess simProcess = new SimulationProcess();
-            string arg = "-regdump " + simConfig.TopConfig.GetFileName(tempFolder);
+            string arg = "-regdump \"" + simConfig.TopConfig.GetFileName(tempFolder) + "\"";
             simProcess.Init(arg);
             // The run result is kept, but it is overwritten by false below if no unique output
             // file is found.
             bSuccess = simProcess.RunSimulator(arg, m_Target, m_SensorType);
 
             stopTimer.Start();
-            // Exactly one matching file must be present. If an earlier run left a second match in
-            // sim.OutputFolder, the step counts as failed.
-            string[] results = Directory.GetFiles(sim.OutputFolder, "*.*").Where(file => file.Contains("Data") && file.Contains("triggerout.txt")).ToArray<string>();
+            // Exactly one file of the image (the top configuration's image) must match, so the files
+            // earlier images left in sim.OutputFolder are not taken.
+            string imageName = Path.GetFileNameWithoutExtension(simConfig.TopConfig.GetParam("SpectraCamSimConfig.InputSetting.ImageFile").Value.ToString());
+            string[] results = Directory.GetFiles(sim.OutputFolder, "*.*").Where(file => Path.GetFileName(file).Contains(imageName) && Path.GetFileName(file).Contains("Data") && file.Contains("triggerout.txt")).ToArray<string>();
 
             string tuningDataFile = null;
 

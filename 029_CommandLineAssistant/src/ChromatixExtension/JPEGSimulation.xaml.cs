@@ -410,13 +410,12 @@ namespace ChromatixExtension
             // concatenates as an empty string, which leaves its flag with no value.
             string sensorType = CommandLineAssistantCommonData.Instance.SensorType;
             string isp = CommandLineAssistantCommonData.Instance.ISP;
-            // Only the DLL, bin, JPEG and input-folder paths go through CheckForSpaces. Scenario,
-            // simCfg and output folder are inserted as entered.
+            // Every path goes through CheckForSpaces, which quotes a path holding a space.
             string awbDll = TextBoxUserInputVerifier.CheckForSpaces(textBoxAWBDLL.Text);
             string binFile = TextBoxUserInputVerifier.CheckForSpaces(textBoxBinFile.Text);
-            string scenario = textBoxScenario.Text;
-            string simCfgFile = labelSimulationCfgFile.Content as string;
-            string outputFolder = textBoxOutput.Text;
+            string scenario = TextBoxUserInputVerifier.CheckForSpaces(textBoxScenario.Text);
+            string simCfgFile = TextBoxUserInputVerifier.CheckForSpaces(labelSimulationCfgFile.Content as string);
+            string outputFolder = TextBoxUserInputVerifier.CheckForSpaces(textBoxOutput.Text);
             
 
             if (IsModeMultiImage)

@@ -274,8 +274,8 @@ namespace CommandLineAssistant
             string awbDLL = TextBoxUserInputVerifier.CheckForSpaces(textBoxAWBDLL.Text);
             string binFile = TextBoxUserInputVerifier.CheckForSpaces(textBoxBinFile.Text);
             string jpeg = TextBoxUserInputVerifier.CheckForSpaces(textBoxJPEG.Text);
-            // Unlike the first three paths, the meta paths are neither trimmed nor quoted. A space
-            // in either path splits that argument on the command line.
+            // The meta paths and the config file are quoted where the command is put together, as
+            // the output folder is taken from the unquoted output path.
             string metaTemplate = textBoxMetaTemplate.Text;
             string metaOutput = textBoxOutputMeta.Text;
             // The config file is written before the arguments are assembled, so it exists on disk
@@ -287,9 +287,9 @@ namespace CommandLineAssistant
                 + " " + "-awbdll" + " " + awbDLL
                 + " " + "-bin" + " " + binFile
                 + " " + "-jpg" + " " + jpeg
-                + " " + "-inputMeta" + " " + metaTemplate
-                + " " + "-outputMeta" + " " + metaOutput
-                + " " + "-simCfg" + " " + simulationCfg;
+                + " " + "-inputMeta" + " " + TextBoxUserInputVerifier.CheckForSpaces(metaTemplate)
+                + " " + "-outputMeta" + " " + TextBoxUserInputVerifier.CheckForSpaces(metaOutput)
+                + " " + "-simCfg" + " " + TextBoxUserInputVerifier.CheckForSpaces(simulationCfg);
             // Subscribers read CommandLineArgs from the sender. The event args passed are null.
             CommandLineArgsGenerated?.Invoke(this, null);
         }

@@ -289,17 +289,16 @@ namespace CommandLineAssistant.JPEGSimulationDebugMode
         {
             string sensorType = ChromatixExtension.CommandLineAssistantCommonData.Instance.SensorType;
             string isp = ChromatixExtension.CommandLineAssistantCommonData.Instance.ISP;
-            string jpegFilePath = textBoxJPEG.Text;
-            string jpegConfigFilePath = textBoxJPGConfig.Text;
-            string projectConfigFilePath = textBoxProjectConfig.Text;
-            string inputMetaFilePath = textBoxInputMeta.Text;
-            string targetMetaFilePath = textBoxTargetMeta.Text;
-            string outputFolder = textBoxOutput.Text;
-            string simulationConfigFilePath = labelSimulationCfgFile.Content as string;
+            string jpegFilePath = TextBoxUserInputVerifier.CheckForSpaces(textBoxJPEG.Text);
+            string jpegConfigFilePath = TextBoxUserInputVerifier.CheckForSpaces(textBoxJPGConfig.Text);
+            string projectConfigFilePath = TextBoxUserInputVerifier.CheckForSpaces(textBoxProjectConfig.Text);
+            string inputMetaFilePath = TextBoxUserInputVerifier.CheckForSpaces(textBoxInputMeta.Text);
+            string targetMetaFilePath = TextBoxUserInputVerifier.CheckForSpaces(textBoxTargetMeta.Text);
+            string outputFolder = TextBoxUserInputVerifier.CheckForSpaces(textBoxOutput.Text);
+            string simulationConfigFilePath = TextBoxUserInputVerifier.CheckForSpaces(labelSimulationCfgFile.Content as string);
 
-            // Arguments are joined with single spaces and no quoting, so a path containing spaces
-            // splits into several arguments on the resulting command line. The order of switches
-            // here is what the tuning executable receives.
+            // Arguments are joined with single spaces; a path holding a space is quoted. The order
+            // of switches here is what the tuning executable receives.
             CommandLineArgs = ChromatixMain.GetAppPath() +
                               @"\Chromatix.exe" +
                               " -JPGSim" +

@@ -168,16 +168,16 @@ namespace CommandLineAssistant.JPEGSimulationDebugMode
             // command line is assembled.
             string simulationConfigFilePath = GenerateJPEGSimulationConfigFile(outputCfgFilePath);
 
-            // No quoting is added, so paths that contain spaces break the argument list.
+            // Paths holding a space are quoted, so each stays one argument.
             CommandLineArgs = ChromatixMain.GetAppPath() +
                               @"\Chromatix.exe" +
                               " -ProjCfg" +
                               " -SensorType " + sensorType +
                               " -Target " + isp +
-                              " -scenario " + scenarioFolderPath +
-                              " -inputMeta " + inputMetaFilePath +
-                              " -OutputCfg " + outputCfgFilePath +
-                              " -simCfg " + simulationConfigFilePath;
+                              " -scenario " + TextBoxUserInputVerifier.CheckForSpaces(scenarioFolderPath) +
+                              " -inputMeta " + TextBoxUserInputVerifier.CheckForSpaces(inputMetaFilePath) +
+                              " -OutputCfg " + TextBoxUserInputVerifier.CheckForSpaces(outputCfgFilePath) +
+                              " -simCfg " + TextBoxUserInputVerifier.CheckForSpaces(simulationConfigFilePath);
 
             CommandLineArgsGenerated?.Invoke(this, null);
         }
