@@ -299,6 +299,8 @@ namespace ChromatixHost
                     EditScenario.IsEnabled = !value && main.Project != null;
                     EditSettings.IsEnabled = !value && main.Project != null;
                     EditScenarioButton.IsEnabled = !value && main.Project != null;
+                    ImportXMLButton.IsEnabled = !value && main.Project != null;
+                    ExportXMLButton.IsEnabled = !value && main.Project != null;
                     EditSettingsButton.IsEnabled = !value && main.Project != null;
                     CleanSimulationData.IsEnabled = !value && main.Project != null;
                     CleanSimulationButton.IsEnabled = !value && main.Project != null;
@@ -1710,8 +1712,15 @@ namespace ChromatixHost
             if (folder.ShowDialog())
             {
                 Cursor = Cursors.Wait;
-                main.SaveAsProject(folder.Directory);
+                bool saved = main.SaveAsProject(folder.Directory);
                 Cursor = null;
+                // As after Update Project, the project at the new root is loaded from disk, so
+                // the views and modules work on it rather than on the unloaded one.
+                if (saved)
+                {
+                    Thread t = new Thread(new ParameterizedThreadStart(LoadProject));
+                    t.Start(folder.Directory);
+                }
             }
         }
 
@@ -2299,12 +2308,25 @@ namespace ChromatixHost
             }
         }
 
+        /// <summary>
+        /// XML is imported into a scenario from the Scenario window's Import XML box.
+        /// </summary>
         private void ImportXMLButton_Click(object sender, RoutedEventArgs e)
         {
+            EditScenario_Click(sender, e);
         }
 
+        /// <summary>
+        /// The current scenario is exported through the Parameter Viewer's export dialog.
+        /// </summary>
         private void ExportXMLButton_Click(object sender, RoutedEventArgs e)
         {
+            ChromatixMain main = ChromatixMain.Instance;
+            System.Reflection.AssemblyName assemblyName = System.Reflection.Assembly.GetEntryAssembly().GetName();
+            ParameterExportDialog dialog = new ParameterExportDialog(assemblyName.Name + " V." + assemblyName.Version);
+            dialog.Owner = this;
+            dialog.Scenario = main.Project.CurrentProjectScenario.ParameterScenario;
+            dialog.ShowDialog();
         }
 
         /// <summary>

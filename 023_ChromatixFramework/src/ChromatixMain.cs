@@ -288,14 +288,20 @@ namespace ChromatixFramework
         }
 
         /// <summary>
-        /// Only the root path changes. All other arguments are null or false.
+        /// Only the root path changes. All other arguments are null or false. The project made at
+        /// the new root replaces the old one, which the update unloads; the result tells whether
+        /// a new project was made (not when the root is the current one).
         /// </summary>
-        public void SaveAsProject(string path)
+        public bool SaveAsProject(string path)
         {
+            ChromatixFramework.ChromatixProject.Project project = null;
             if (m_Project != null)
             {
-                m_Project.UpdateProject(path, null, false, null, false, null, false, null, null, null, null, null, false, ModuleManager.Instance, ModuleManager.Instance);
+                project = m_Project.UpdateProject(path, null, false, null, false, null, false, null, null, null, null, null, false, ModuleManager.Instance, ModuleManager.Instance);
+                if (project != null)
+                    m_Project = project;
             }
+            return project != null;
         }
 
         /// <summary>

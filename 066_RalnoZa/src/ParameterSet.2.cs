@@ -238,6 +238,9 @@ namespace RalnoZa
             }
             else
             {
+                // Data still queued for this set is read first, so its sync with the parent
+                // cannot later overwrite what is read here.
+                DelayLoad();
                 try
                 {
                     IEnumerable<string> searchXMLData = null;

@@ -717,9 +717,9 @@ namespace ChromatixFramework.ChromatixProject
                         }
                     }
 
-                    // A copied XML folder happens after the selector export. A linked XML folder
-                    // is never copied.
-                    if (!XmlIsLink)
+                    // A copied XML folder happens after the selector export. A linked XML folder,
+                    // or none given (XSD initial values), is never copied.
+                    if (!XmlIsLink && !string.IsNullOrWhiteSpace(srcXmlPath))
                         CopyDirectory(srcXmlPath, XMLPath, true);
 
                     //Update project scenario with XML
@@ -902,7 +902,7 @@ namespace ChromatixFramework.ChromatixProject
                     XmlIsLink,
                     !string.IsNullOrWhiteSpace(srcPresetsPath) ? srcPresetsPath : this.PresetsDirectory,
                     PresetsIsLink,
-                    !string.IsNullOrWhiteSpace(targetName) ? targetName : targetName,
+                    !string.IsNullOrWhiteSpace(targetName) ? targetName : this.TargetName,
                     !string.IsNullOrWhiteSpace(ispName) ? ispName : this.ISPName,
                     this.SensorType,
                     sensorPath,
@@ -2557,15 +2557,15 @@ namespace ChromatixFramework.ChromatixProject
 
         public ValueStoreInfo[] GetRestorePointInfo(string scenario, IChromatixModule module)
         {
-            // Modules that are not ISP blocks and global points are matched under the Shared
-            // pipeline name.
-            string pipeline = ParameterConfig.SelectorGroup.Shared.ToString();
+            // Modules that are not ISP blocks and global points are matched under the None
+            // pipeline name they are created with.
+            string pipeline = ParameterConfig.SelectorGroup.None.ToString();
             List<ValueStoreInfo> list = new List<ValueStoreInfo>();
             if (module != null)
             {
                 if (module is IISPBlockModule)
                     pipeline = (module as IISPBlockModule).Pipeline.ToString();
-                list = m_restorePointInfo.FindAll(delegate(ValueStoreInfo x) { return x.Scenario == module.ScenarioFullName && x.Module == module.DisplayName && x.Pipeline == pipeline; });
+                list = m_restorePointInfo.FindAll(delegate(ValueStoreInfo x) { return x.Scenario == module.ScenarioFullName && x.Module == module.ModuleName && x.Pipeline == pipeline; });
             }
             else
                 list = m_restorePointInfo.FindAll(delegate(ValueStoreInfo x) { return x.Scenario == scenario && x.Module == "Global" && x.Pipeline == pipeline; });
@@ -2615,7 +2615,7 @@ namespace ChromatixFramework.ChromatixProject
                 }
                 if (scenario.ParameterScenario.FindLocal(module.ModuleParameter) != null)
                 {
-                    if (pipeline != ParameterConfig.SelectorGroup.Shared)
+                    if (pipeline != ParameterConfig.SelectorGroup.None)
                         progress.UpdateProgress("Saving parameters for " + pipeline.ToString() + " Module: " + module.DisplayName, 0);
                     else
                         progress.UpdateProgress("Saving parameters for Module: " + module.DisplayName, 0);
@@ -2652,14 +2652,14 @@ namespace ChromatixFramework.ChromatixProject
                 }
                 else
                 {
-                    // Files without a pipeline field, or with an unknown one, fall back to Shared.
-                    ParameterConfig.SelectorGroup r = ParameterConfig.SelectorGroup.Shared;
+                    // Files without a pipeline field, or with an unknown one, fall back to None.
+                    ParameterConfig.SelectorGroup r = ParameterConfig.SelectorGroup.None;
                     Enum.TryParse<ParameterConfig.SelectorGroup>(valueStore.Info.Pipeline, out r);
                     IChromatixModule module = ModuleManager.Instance.FindModule(valueStore.Info.Module, r, valueStore.Info.Scenario);
                     if (module != null && module.ModuleParameter != null)
                     {
-                        string[] names = valueStore.GetCategories(module.ScenarioFullName, null, module.DisplayName);
-                        if (r != ParameterConfig.SelectorGroup.Shared)
+                        string[] names = valueStore.GetCategories(module.ScenarioFullName, null, ModuleName(module));
+                        if (r != ParameterConfig.SelectorGroup.None)
                             progress.UpdateProgress("Loading parameters for " + r.ToString() + " Module: " + module.DisplayName, 0);
                         else
                             progress.UpdateProgress("Loading parameters for Module: " + module.DisplayName, 0);

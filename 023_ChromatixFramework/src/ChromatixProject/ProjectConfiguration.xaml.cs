@@ -623,8 +623,8 @@ namespace ChromatixFramework.ChromatixProject
             // time.
             if (m_project == null)
             {
-                // TargetName is never saved, while Grid_Loaded reads it to preselect the target;
-                // only ISPName and the other values here are stored.
+                // TargetName is saved beside ISPName; Grid_Loaded reads it to preselect the target.
+                RalnoZa.Settings.Instance.SetValue(null, null, null, m_ProjectConfig, "TargetName", TargetName);
                 RalnoZa.Settings.Instance.SetValue(null, null, null, m_ProjectConfig, "ISPName", ISPName);                
                 RalnoZa.Settings.Instance.SetValue(null, null, null, m_ProjectConfig, "ProjectRoot", this.ProjectRoot);
                 RalnoZa.Settings.Instance.SetValue(null, null, null, m_ProjectConfig, "XSDPath", this.XSDPath);
