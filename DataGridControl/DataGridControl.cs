@@ -6,13 +6,14 @@ using System.Windows.Data;
 namespace RalnoZa
 {
     /// <summary>
-    /// A grid of numbers the user can edit, one cell per element of a 2D array.
+    /// A grid that shows numbers, one cell per element of a 2D array; its cells are not edited.
     /// </summary>
     public class DataGridControl : DataGrid
     {
         public DataGridControl()
         {
             AutoGenerateColumns = false;
+            IsReadOnly = true;
             CanUserAddRows = false;
             CanUserDeleteRows = false;
             CanUserSortColumns = false;
@@ -31,8 +32,6 @@ namespace RalnoZa
 
             Style textStyle = new Style(typeof(TextBlock));
             textStyle.Setters.Add(new Setter(TextBlock.TextAlignmentProperty, alignment));
-            Style editStyle = new Style(typeof(TextBox));
-            editStyle.Setters.Add(new Setter(TextBox.TextAlignmentProperty, alignment));
 
             DataTable table = new DataTable();
             Columns.Clear();
@@ -45,8 +44,7 @@ namespace RalnoZa
                     Header = j,
                     Binding = new Binding(name),
                     Width = new DataGridLength(columnWidth),
-                    ElementStyle = textStyle,
-                    EditingElementStyle = editStyle
+                    ElementStyle = textStyle
                 });
             }
 

@@ -209,9 +209,10 @@ namespace RalnoZa
                     {
                         AddColumn("Structure", parameter.DisplayName, DataGridLengthUnitType.Auto, ColumnType.Data);
 
-                        // The column count is read from the first inner row, parameter[0][0]. Rows
-                        // with more elements than this get no extra columns.
-                        for (int i = 0; i < parameter[0][0].Count; i++)
+                        // The column count is read from the first inner row, parameter[0][0][0],
+                        // the array inside the element's single-member structure. Rows with more
+                        // elements than this get no extra columns.
+                        for (int i = 0; i < parameter[0][0][0].Count; i++)
                         {
                             AddColumn(i.ToString(), i.ToString(), DataGridLengthUnitType.Auto, ColumnType.Object);
                         }
@@ -276,7 +277,12 @@ namespace RalnoZa
 
                         default:
                             {
-                                column.CellTemplateSelector = new HeaderValueTemplateSelector();
+                                // The cell presents the Parameter of its own column, so every cell
+                                // of a two-dimensional table gets the editor of its own element.
+                                FrameworkElementFactory cell = new FrameworkElementFactory(typeof(ContentPresenter));
+                                cell.SetBinding(ContentPresenter.ContentProperty, new System.Windows.Data.Binding(name));
+                                cell.SetValue(ContentPresenter.ContentTemplateSelectorProperty, new HeaderValueTemplateSelector());
+                                column.CellTemplate = new DataTemplate { VisualTree = cell };
                             }
                             break;
                     }
@@ -323,7 +329,7 @@ namespace RalnoZa
                     {
                         foreach (Parameter item in parameter)
                         {
-                            AddDimension2Row(item[0]);
+                            AddDimension2Row(item[0][0]);
                         }                        
                     }
                     else if (parameters.Length == 1 && (parameter.IsArray || parameter.Type == ParameterData.ObjectType.Structure))
@@ -414,7 +420,7 @@ namespace RalnoZa
             List<object> array  = new List<object>();
             ParameterDataSet.HeaderDataGridTableRow row = m_dataSet.HeaderDataGridTable.NewHeaderDataGridTableRow();
 
-            array.Add(param.Parent.Index.ToString());
+            array.Add(param.Parent.Parent.Index.ToString());
 
             foreach (Parameter child in param)
             {
@@ -638,8 +644,7 @@ namespace RalnoZa
     public class HeaderValueTemplateSelector : DataTemplateSelector
     {
         /// <summary>
-        /// Picks the editor for the Value cell. The Parameter sits in cell 2 without an Add column
-        /// and in cell 3 with one, which is why both cells are checked.
+        /// Picks the editor for one cell from the Parameter that the cell presents.
         /// </summary>
         public override DataTemplate SelectTemplate(object item, DependencyObject container)
         {
@@ -647,50 +652,38 @@ namespace RalnoZa
 
             FrameworkElement element = container as FrameworkElement;
 
-            DataRowView view = item as DataRowView;
-
             Object parent = (container as ContentPresenter).Parent;
 
-            if (element != null && view != null)
+            if (element != null)
             {
-                ParameterDataSet.HeaderDataGridTableRow row = view.Row as ParameterDataSet.HeaderDataGridTableRow;
-
                 // Default to blank 
                 template = element.FindResource("EmptyTemplate") as DataTemplate;
 
-                if (row != null)
+                Parameter param = item as Parameter;
+
+                if (param != null)
                 {
-                    Parameter param = row[2] as Parameter;
-
-                    if (param == null)
+                    // Arrays get a "..." button whose Tag is the Parameter. Button_Click
+                    // passes that Parameter on through ButtonClicked.
+                    if (param.IsArray || param.Type == ParameterData.ObjectType.Structure)
                     {
-                        param = row[3] as Parameter;
+                        template = element.FindResource("ButtonTemplate") as DataTemplate;
                     }
-
-                    if (param != null)
+                    else if (param.Type == ParameterData.ObjectType.Enum)
                     {
-                        // Arrays get a "..." button whose Tag is the Parameter. Button_Click
-                        // passes that Parameter on through ButtonClicked.
-                        if (param.IsArray || param.Type == ParameterData.ObjectType.Structure)
-                        {
-                            template = element.FindResource("ButtonTemplate") as DataTemplate;
-                        }
-                        else if (param.Type == ParameterData.ObjectType.Enum)
-                        {
-                            template = element.FindResource("EnumTemplate") as DataTemplate;
-                        }
-                        else if (param.Type == ParameterData.ObjectType.String)
-                        {
-                            template = element.FindResource("StringTemplate") as DataTemplate;
-                        }
-                        else if (param.Type == ParameterData.ObjectType.Boolean)
-                        {
-                            template = element.FindResource("BooleanTemplate") as DataTemplate;
-                        }
-                        else if (param.IsNumeric)
-                        {
-                            template = element.FindResource("NumericTemplateNoSpinnerOrSlider") as DataTemplate;
-                        }
+                        template = element.FindResource("EnumTemplate") as DataTemplate;
+                    }
+                    else if (param.Type == ParameterData.ObjectType.String)
+                    {
+                        template = element.FindResource("StringTemplate") as DataTemplate;
+                    }
+                    else if (param.Type == ParameterData.ObjectType.Boolean)
+                    {
+                        template = element.FindResource("BooleanTemplate") as DataTemplate;
+                    }
+                    else if (param.IsNumeric)
+                    {
+                        template = element.FindResource("NumericTemplateNoSpinnerOrSlider") as DataTemplate;
                     }
                 }
             }

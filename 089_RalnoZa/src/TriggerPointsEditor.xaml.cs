@@ -309,10 +309,15 @@ namespace RalnoZa
             if (sender != null)
             {
                 TriggerPointsControl node = sender as TriggerPointsControl;
-                // Row and Column are the control's position in the displayed grid and are used
-                // directly as indices into m_TriggerNodeList.
+                // Row and Column are the control's position in the displayed grid; they index
+                // m_TriggerNodeList once the collapsed view's column is mapped to the region layer.
                 int nRow = node.Row;
                 int nColumn = node.Column;
+
+                // When collapsed in tuning mode the grid shows only the region layer in display
+                // column 0, so the real layer index must be used for the lookup.
+                if (this.m_IsTuningMode && !m_Expanded)
+                    nColumn = this.m_NumOfColumns;
 
                 //this is the layer of nodes that are direct children of the trigger
                 //Normally, the index of the node will be one less than the index of
@@ -323,13 +328,18 @@ namespace RalnoZa
                 // Rows are counted across the whole layer, but the insert needs the position
                 // inside the parent's own child list; for example row 5 can be child 1 of its
                 // parent.
-                TriggerNode ParentNode = (m_TriggerNodeList[nColumn])[nRow].ParentNode;
+                // A region tile stands for its trigger structure, so the array is edited at the
+                // structure's position.
+                TriggerNode triggerNode = (m_TriggerNodeList[nColumn])[nRow];
+                if (nColumn == this.m_NumOfColumns)
+                    triggerNode = triggerNode.ParentNode;
+                TriggerNode ParentNode = triggerNode.ParentNode;
 
                 //in case the current node is the root then we wont have the parent node 
                 //so check if its not null before finding the child index
                 if (ParentNode != null)
                 {
-                    childIndex = ParentNode.ChildNodes.IndexOf((m_TriggerNodeList[nColumn])[nRow]);
+                    childIndex = ParentNode.ChildNodes.IndexOf(triggerNode);
                 }
 
                 Parameter parameter = (m_TriggerNodeList[nColumn])[nRow].Data;
@@ -368,19 +378,29 @@ namespace RalnoZa
                 int nRow = node.Row;
                 int nColumn = node.Column;
 
+                // When collapsed in tuning mode the grid shows only the region layer in display
+                // column 0, so the real layer index must be used for the lookup.
+                if (this.m_IsTuningMode && !m_Expanded)
+                    nColumn = this.m_NumOfColumns;
+
                 //this is the layer of nodes that are direct children of the trigger
                 //Normally, the index of the node will be one less than the index of
                 //the node at the root level, as there will be an extra margin
                 //but if the node is to the right of any other node that has children
                 //then the child index and the current index will differ 
                 int childIndex = nRow;
-                TriggerNode ParentNode = (m_TriggerNodeList[nColumn])[nRow].ParentNode;
+                // A region tile stands for its trigger structure, so the array is edited at the
+                // structure's position.
+                TriggerNode triggerNode = (m_TriggerNodeList[nColumn])[nRow];
+                if (nColumn == this.m_NumOfColumns)
+                    triggerNode = triggerNode.ParentNode;
+                TriggerNode ParentNode = triggerNode.ParentNode;
 
                 //in case the current node is the root then we wont have the parent node 
                 //so check if its not null before finding the child index
                 if (ParentNode != null)
                 {
-                    childIndex = ParentNode.ChildNodes.IndexOf((m_TriggerNodeList[nColumn])[nRow]);
+                    childIndex = ParentNode.ChildNodes.IndexOf(triggerNode);
                 }
 
                 Parameter parameter = (m_TriggerNodeList[nColumn])[nRow].Data;
@@ -411,19 +431,29 @@ namespace RalnoZa
                 int nRow = node.Row;
                 int nColumn = node.Column;
 
+                // When collapsed in tuning mode the grid shows only the region layer in display
+                // column 0, so the real layer index must be used for the lookup.
+                if (this.m_IsTuningMode && !m_Expanded)
+                    nColumn = this.m_NumOfColumns;
+
                 //this is the layer of nodes that are direct children of the trigger
                 //Normally, the index of the node will be one less than the index of
                 //the node at the root level, as there will be an extra margin
                 //but if the node is to the right of any other node that has children
                 //then the child index and the current index will differ 
                 int childIndex = nRow;
-                TriggerNode ParentNode = (m_TriggerNodeList[nColumn])[nRow].ParentNode;
+                // A region tile stands for its trigger structure, so the array is edited at the
+                // structure's position.
+                TriggerNode triggerNode = (m_TriggerNodeList[nColumn])[nRow];
+                if (nColumn == this.m_NumOfColumns)
+                    triggerNode = triggerNode.ParentNode;
+                TriggerNode ParentNode = triggerNode.ParentNode;
 
                 //in case the current node is the root then we wont have the parent node 
                 //so check if its not null before finding the child index
                 if (ParentNode != null)
                 {
-                    childIndex = ParentNode.ChildNodes.IndexOf((m_TriggerNodeList[nColumn])[nRow]);
+                    childIndex = ParentNode.ChildNodes.IndexOf(triggerNode);
                 }
 
                 Parameter parameter = (m_TriggerNodeList[nColumn])[nRow].Data;
