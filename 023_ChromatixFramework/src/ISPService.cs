@@ -448,7 +448,8 @@ namespace ChromatixFramework
                 image.AddImage(width, height, bpp, format, ch0, ch1, ch2);
                 image.FilePath = filename;
             }
-            else if (format >= ImageDataFormat.RAW_IMG_BAYER && format <= ImageDataFormat.RAW_IMG_YUV420_NV61)
+            else if (format == ImageDataFormat.RAW_IMG_BAYER ||
+                     (format >= ImageDataFormat.RAW_IMG_8BIT_YUV && format <= ImageDataFormat.RAW_IMG_YUV420_NV61))
             {
                 SensorData runningData = (SensorData)ChromatixMain.Instance.GetCurrentSensor().Clone();
                 runningData.BPP = bpp;

@@ -43,8 +43,9 @@ namespace RalnoZa
         /// PGM file by its own header; a YUV file (or any file when format is a luma-chroma
         /// format) with the sensor's width, height and bit depth and the layout format names; any
         /// other file as a raw Bayer frame laid out as the sensor says (full size, crop margins,
-        /// BPP, Pack, Stride, Pattern), the format supplying only a bit depth the sensor leaves at
-        /// 0 and a pattern it leaves Unknown. Bytes past a raw frame are read as its metadata.
+        /// BPP, Pack, Stride, Pattern), the format supplying a bit depth the sensor leaves at 0, a
+        /// pattern it leaves Unknown and the packing it names (see RawLayout). Bytes past a raw
+        /// frame are read as its metadata.
         /// With useGui a missing sensor layout or YUV layout is asked for in a dialog; without it
         /// the saved sensor settings are used. Null when the file cannot be read.
         /// </summary>
@@ -189,7 +190,8 @@ namespace RalnoZa
         /// <summary>
         /// A copy of the sensor layout for reading a raw frame (a new object, so that nothing
         /// changed on it reaches the sensor's saved settings), the format filling in a bit depth of
-        /// 0 and an Unknown pattern.
+        /// 0 and an Unknown pattern, and a format that names a packing (MIPI, packed, 16-bit)
+        /// giving the packing.
         /// </summary>
         private static SensorData RawLayout(SensorData sensor, ImageDataFormat format)
         {
@@ -220,6 +222,23 @@ namespace RalnoZa
             if (layout.Pattern == BayerPattern.Unknown)
             {
                 layout.Pattern = FormatPattern(format);
+            }
+            switch (format)
+            {
+                case ImageDataFormat.Bayer_MIPI:
+                case ImageDataFormat.BayerMipi10:
+                case ImageDataFormat.Mipi_Application_12bit:
+                case ImageDataFormat.BayerMipiByteInterleaved:
+                    layout.Pack = PackFormat.Mipi;
+                    break;
+                case ImageDataFormat.RawPacked:
+                    layout.Pack = PackFormat.Packed;
+                    break;
+                case ImageDataFormat.Bayer16:
+                case ImageDataFormat.Bayer_16bits:
+                case ImageDataFormat.unpacked:
+                    layout.Pack = PackFormat.Unpacked;
+                    break;
             }
             return layout;
         }

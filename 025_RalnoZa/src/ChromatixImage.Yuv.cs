@@ -14,8 +14,8 @@ namespace RalnoZa
         /// the samples sit in the top bits of 16-bit words, and for packed 4:2:2 and 4:4:4 files
         /// the order of the samples of a pixel pair (or pixel).
         /// </summary>
-        private static void GetYuvLayout(ImageDataFormat format, out ImageDataFormat subsampling, out YCbCrImageReaderInfo.LayoutFormat layout,
-                                         out int bits, out bool msbAligned, out string packedOrder)
+        internal static void GetYuvLayout(ImageDataFormat format, out ImageDataFormat subsampling, out YCbCrImageReaderInfo.LayoutFormat layout,
+                                          out int bits, out bool msbAligned, out string packedOrder)
         {
             subsampling = ImageDataFormat.YCbCr420;
             layout = YCbCrImageReaderInfo.LayoutFormat.Semi_Planar;
@@ -119,23 +119,29 @@ namespace RalnoZa
                 case ImageDataFormat.BIN:
                 case ImageDataFormat.YCBCR_IMG_YUYV:
                 case ImageDataFormat.RAW_IMG_8BIT_YUV:
+                    subsampling = ImageDataFormat.YCbCr422;
                     packedOrder = "YUYV";
                     break;
                 case ImageDataFormat.YuYvPd10:
+                    subsampling = ImageDataFormat.YCbCr422;
                     packedOrder = "YUYV";
                     bits = 10;
                     break;
                 case ImageDataFormat.Yuv422_UYVY:
                 case ImageDataFormat.YCBCR_IMG_UYVY:
+                    subsampling = ImageDataFormat.YCbCr422;
                     packedOrder = "UYVY";
                     break;
                 case ImageDataFormat.YVYU:
+                    subsampling = ImageDataFormat.YCbCr422;
                     packedOrder = "YVYU";
                     break;
                 case ImageDataFormat.CRYCBY:
+                    subsampling = ImageDataFormat.YCbCr422;
                     packedOrder = "VYUY";
                     break;
                 case ImageDataFormat.YCBCR_IMG_VUYA:
+                    subsampling = ImageDataFormat.YCbCr444;
                     packedOrder = "VUYA";
                     break;
                 case ImageDataFormat.YUV:
@@ -150,11 +156,30 @@ namespace RalnoZa
 
         /// <summary>
         /// Reads a luma-chroma file of the sensor's width and height (or, without a sensor, of the
-        /// saved YUV settings). With useGui the layout is confirmed in the image format dialog
-        /// when no sensor gives the size or the format names no layout.
+        /// saved YUV settings). With Auto an extension that names a layout (.nv12, .nv21, .p010,
+        /// .uyvy, .yuyv) gives the format. With useGui the layout is confirmed in the image format
+        /// dialog when no sensor gives the size or the format names no layout.
         /// </summary>
         private static ChromatixImage ReadYuv(string file, SensorData sensor, ImageDataFormat format, bool useGui, ref bool handled)
         {
+            switch (format == ImageDataFormat.Auto ? Path.GetExtension(file).ToLowerInvariant() : null)
+            {
+                case ".nv12":
+                    format = ImageDataFormat.NV12;
+                    break;
+                case ".nv21":
+                    format = ImageDataFormat.NV21;
+                    break;
+                case ".p010":
+                    format = ImageDataFormat.YCbCr420P010;
+                    break;
+                case ".uyvy":
+                    format = ImageDataFormat.Yuv422_UYVY;
+                    break;
+                case ".yuyv":
+                    format = ImageDataFormat.YUYV;
+                    break;
+            }
             ImageDataFormat subsampling;
             YCbCrImageReaderInfo.LayoutFormat layout;
             int bits;

@@ -209,6 +209,7 @@ namespace RalnoZa
                 case ".plain":
                     return ImageFileFormat.Raw;
                 case ".bmp":
+                case ".png":
                     return ImageFileFormat.BMP;
                 case ".jpg":
                 case ".jpeg":
@@ -243,7 +244,8 @@ namespace RalnoZa
             {
                 return ImageFileFormat.Unknown;
             }
-            if (header[0] == 'B' && header[1] == 'M')
+            if ((header[0] == 'B' && header[1] == 'M') ||
+                (header[0] == 0x89 && header[1] == 'P' && header[2] == 'N' && header[3] == 'G'))
             {
                 return ImageFileFormat.BMP;
             }
@@ -266,7 +268,7 @@ namespace RalnoZa
         private static readonly KeyValuePair<ImageFileFormat, string[]>[] s_filters =
         {
             new KeyValuePair<ImageFileFormat, string[]>(ImageFileFormat.Raw, new[] { "Raw Bayer images", "*.raw", "*.bayer", "*.mipi", "*.packed", "*.unpacked", "*.plain" }),
-            new KeyValuePair<ImageFileFormat, string[]>(ImageFileFormat.BMP, new[] { "Bitmaps", "*.bmp" }),
+            new KeyValuePair<ImageFileFormat, string[]>(ImageFileFormat.BMP, new[] { "Bitmaps", "*.bmp", "*.png" }),
             new KeyValuePair<ImageFileFormat, string[]>(ImageFileFormat.Jpg, new[] { "JPEG images", "*.jpg", "*.jpeg" }),
             new KeyValuePair<ImageFileFormat, string[]>(ImageFileFormat.Yuv, new[] { "YUV images", "*.yuv", "*.nv12", "*.nv21", "*.p010", "*.uyvy", "*.yuyv" }),
             new KeyValuePair<ImageFileFormat, string[]>(ImageFileFormat.DNG, new[] { "DNG images", "*.dng", "*.tif", "*.tiff" }),

@@ -115,9 +115,17 @@ namespace RalnoZa
                     buffer = nbuffer;
                 }
 
+                // The format name gives the chroma order (and for P010 and the like, samples in the
+                // top bits of their words); names of no order read Cb first.
+                ImageDataFormat order;
+                YCbCrImageReaderInfo.LayoutFormat namedLayout;
+                int namedBits;
+                bool namedMsb;
+                string packedOrder;
+                GetYuvLayout(info.Format, out order, out namedLayout, out namedBits, out namedMsb, out packedOrder);
                 ushort mask = (ushort)((1U << info.BppContainer) - 1);
                 int shift = 0;
-                if (info.MSBAligned)
+                if (info.MSBAligned || namedMsb)
                 {
                     shift = 16 - info.Bpp;
                 }
@@ -125,7 +133,7 @@ namespace RalnoZa
                 switch (YuvInfo.PixelLayoutFormat)
                 {
                     case YCbCrImageReaderInfo.LayoutFormat.Planar:
-                        switch (info.Format)
+                        switch (order)
                         {
                             case ImageDataFormat.YCrCb:
                             case ImageDataFormat.YCrCb420:
@@ -134,6 +142,7 @@ namespace RalnoZa
                             case ImageDataFormat.YCrCb444:
                                 ReadYCrCbPlanarImage(buffer, y16, cr16, cb16, yItemsToRead, crcbItemsToRead, mask, shift);
                                 break;
+                            default:
                             case ImageDataFormat.YCbCr:
                             case ImageDataFormat.YCbCr420:
                             case ImageDataFormat.YCbCr422:
@@ -144,7 +153,7 @@ namespace RalnoZa
                         }
                         break;
                     case YCbCrImageReaderInfo.LayoutFormat.Semi_Planar:
-                        switch (info.Format)
+                        switch (order)
                         {
                             case ImageDataFormat.YCrCb:
                             case ImageDataFormat.YCrCb420:
@@ -153,6 +162,7 @@ namespace RalnoZa
                             case ImageDataFormat.YCrCb444:
                                 ReadCrCbSemiPlanarImage(buffer, y16, cr16, cb16, yItemsToRead, crcbItemsToRead, mask, shift);
                                 break;
+                            default:
                             case ImageDataFormat.YCbCr:
                             case ImageDataFormat.YCbCr420:
                             case ImageDataFormat.YCbCr422:

@@ -76,7 +76,7 @@ namespace RalnoZa
             ushort compression = IFD.GetValue(DNGTagDescription.IDs.Compression, (ushort)1);
             IFD.GetValue(DNGTagDescription.IDs.PlanarConfiguration, (ushort)1);
             ushort interp = IFD.GetValue(DNGTagDescription.IDs.PhotometricInterpretation, (ushort)0);
-            ushort maxValue = (ushort)(IFD.GetValue(DNGTagDescription.IDs.WhiteLevel, (uint)0xFFFF) - 1);
+            ushort maxValue = (ushort)IFD.GetValue(DNGTagDescription.IDs.WhiteLevel, (uint)0xFFFF);
             DNGIFD bpsIFD = IFD.Get(DNGTagDescription.IDs.BitsPerSample);
             DNGIFD stripOffsetsIFD = IFD.Get(DNGTagDescription.IDs.StripOffsets);
             IFD.Get(DNGTagDescription.IDs.RowPerStrip);

@@ -416,12 +416,10 @@ namespace RalnoZa
             bool currBigEndian = bigEndian;
 
             // Inline data is read from the offset field at its element position, for example Short
-            // index 1 at field position + 2. It is read as little endian whatever the file byte
-            // order is.
+            // index 1 at field position + 2, in the file's byte order.
             if (DataSize <= 4)
             {
                 currOffset = (int)(m_offsetPosition + (index * ElementSize));
-                currBigEndian = false;
             }
 
             switch (Type)

@@ -5,7 +5,8 @@ namespace RalnoZa
     /// <summary>
     /// Kind of image file. The values are flags so that a file dialog can offer several kinds at
     /// once; GetFileFormat returns a single kind. Raw is a headerless Bayer mosaic (which some
-    /// callers name Bmp, "Bayer map"), BMP a Windows bitmap.
+    /// callers name Bmp, "Bayer map"), BMP a Windows bitmap or PNG. Image is what a test image
+    /// is read from: a JPEG or a YUV file.
     /// </summary>
     [Flags]
     public enum ImageFileFormat
@@ -49,7 +50,7 @@ namespace RalnoZa
         RAW_IMG_YUV422_2_PLANE_CH1CH2_FORMAT = 0x0800,
         RAW_IMG_YUV422_2_PLANE_CH2CH1_FORMAT = 0x1000,
         YUV_8BIT_STRIPED_FORMAT = 0x2000,
-        Image = BMP | Jpg | Yuv,
+        Image = Jpg | Yuv,
         All = 0x3FFF,
         Auto = All
     }

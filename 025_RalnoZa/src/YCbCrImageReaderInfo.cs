@@ -200,7 +200,9 @@ namespace RalnoZa
 
         /// <summary>
         /// 422 H1V2 halves only the width and 420 halves both, rounding up, so 1921 gives 961.
-        /// Formats not listed keep full-size chroma.
+        /// Other names take the subsampling the loader reads them with (ChromatixImage.GetYuvLayout:
+        /// NV12, NV21 and P010 4:2:0, YCbCr_422 and YUYV 4:2:2, ...); the 4:4:4 and 4:4:0 names
+        /// and YUV keep full-size chroma.
         /// </summary>
         public static Size GetChromaWidthHeight(int width, int height, ImageDataFormat format)
         {
@@ -223,6 +225,18 @@ namespace RalnoZa
                 case ImageDataFormat.YCrCb420:
                     width = ((width + 1) / 2);
                     height = ((height + 1) / 2);
+                    break;
+                default:
+                    ImageDataFormat named;
+                    LayoutFormat layout;
+                    int bits;
+                    bool msbAligned;
+                    string packedOrder;
+                    ChromatixImage.GetYuvLayout(format, out named, out layout, out bits, out msbAligned, out packedOrder);
+                    if (named != format && named != ImageDataFormat.Undefined)
+                    {
+                        return GetChromaWidthHeight(width, height, named);
+                    }
                     break;
             }
             return new Size(width, height);

@@ -809,8 +809,12 @@ namespace RalnoZa
             }
             else if (m_moveAction == MouseMoveAction.Changing)
             {
-                // Committing a marker drag publishes the edited rectangles as the image ROIs.
-                ImageData.ROIs = m_multiRectMarkers;
+                // Committing a drag of the ROI markers publishes the edited rectangles as the
+                // image ROIs.
+                if (m_markerType == ImageMarkerType.ROI)
+                {
+                    ImageData.ROIs = m_multiRectMarkers;
+                }
                 SendMarkerChangedEvent();
             }
 
