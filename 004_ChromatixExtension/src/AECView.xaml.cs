@@ -636,15 +636,15 @@ namespace ChromatixExtension
             {
                 m_AECInitialTuning.ISP = Service.ISP;
 
-                // LSC is looked up in Preview first and falls back to Snapshot. ABF and BPC come
-                // from Snapshot only.
-                ISPBlockModule lscModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.Preview, ISPBlockID.LSC);
-                ISPBlockModule abfModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.Snapshot, ISPBlockID.ABF);
-                ISPBlockModule bpcModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.Snapshot, ISPBlockID.BPC);
+                // LSC is looked up in IFE first and falls back to BPS. ABF comes from BPS, BPC from
+                // IFE, the pipeline that holds it.
+                ISPBlockModule lscModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.IFE, ISPBlockID.LSC);
+                ISPBlockModule abfModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.BPS, ISPBlockID.ABF);
+                ISPBlockModule bpcModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.IFE, ISPBlockID.BPC);
 
                 if (lscModule == null)
                 {
-                    lscModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.Snapshot, ISPBlockID.LSC);
+                    lscModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.BPS, ISPBlockID.LSC);
                 }
 
                 // A module not found leaves the panel's earlier value in place.

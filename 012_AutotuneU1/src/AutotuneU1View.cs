@@ -500,9 +500,10 @@ namespace AutotuneU1
             if (image != null)
             {
                 Simulator simulator = ChromatixMain.Instance.GetCurrentProjectScenario().Simulator;
-                // Preview and snapshot both get the same meta configuration.
-                simulator.GetConfig(ParameterConfig.SelectorGroup.Preview).MetaConfig.ReadXML(MetaConfigFile.Text);
-                simulator.GetConfig(ParameterConfig.SelectorGroup.Snapshot).MetaConfig.ReadXML(MetaConfigFile.Text);
+                // BPS and IPE, the pipelines the run below goes through, get the same meta
+                // configuration.
+                simulator.GetConfig(ParameterConfig.SelectorGroup.BPS).MetaConfig.ReadXML(MetaConfigFile.Text);
+                simulator.GetConfig(ParameterConfig.SelectorGroup.IPE).MetaConfig.ReadXML(MetaConfigFile.Text);
                 ChromatixImage result = simulator.RunPipelineTree("BPS", true, image, false);
                 this.Service.ShowImage(null, result);
 

@@ -146,8 +146,8 @@ namespace ChromatixExtension
             if (Service.ISP != null)
             {
                 // The chart images are run through lens shading correction before measuring.
-                ISPBlockModule lscModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.Preview, ISPBlockID.LSC)
-                    ?? Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.Snapshot, ISPBlockID.LSC);
+                ISPBlockModule lscModule = Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.IFE, ISPBlockID.LSC)
+                    ?? Service.ISP.GetNonePostFilterISPModule(ParameterConfig.SelectorGroup.BPS, ISPBlockID.LSC);
                 if (lscModule != null)
                 {
                     initialTuning.LSCModule = lscModule;

@@ -372,10 +372,10 @@ namespace ChromatixFramework
             ChromatixImage output = null;
             ModuleUtilities utility = new ModuleUtilities(this.ScenarioName);
 
-            // A Video-pipeline CC block is simulated through the Gamma block of the same pipeline,
+            // An IFE CC block is simulated through the Gamma block of the same pipeline,
             // so the run, the output format, bpp and pack format, and the displayed result all
             // come from Gamma; without Gamma the simulation is abandoned.
-            if (this.Property.ID == ISPBlockID.CC && this.Pipeline == RalnoZa.ParameterConfig.SelectorGroup.Video)
+            if (this.Property.ID == ISPBlockID.CC && this.Pipeline == RalnoZa.ParameterConfig.SelectorGroup.IFE)
             {
                 inputModule = GetISPBlock(this.Pipeline, ISPBlockID.Gamma);
                 if (inputModule != null)

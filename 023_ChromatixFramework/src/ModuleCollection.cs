@@ -152,7 +152,7 @@ namespace ChromatixFramework
                 {
                     if (Module.ModuleName.ToLower() == sModuleName.ToLower())
                     {
-                        if (pipeline == ParameterConfig.SelectorGroup.Unknown || !(Module is IISPBlockModule) || (Module as IISPBlockModule).Pipeline == pipeline)
+                        if (pipeline == ParameterConfig.SelectorGroup.None || !(Module is IISPBlockModule) || (Module as IISPBlockModule).Pipeline == pipeline)
                         {
                             foundModule = Module;
                             break;
@@ -178,7 +178,7 @@ namespace ChromatixFramework
                     if (p_Module.ModuleName.ToLower() == sModuleName.ToLower())
                     {
                         // If not one of our pipeline modules
-                        if ((pipeline == ParameterConfig.SelectorGroup.Unknown || !(p_Module is IISPBlockModule) ||
+                        if ((pipeline == ParameterConfig.SelectorGroup.None || !(p_Module is IISPBlockModule) ||
                         (p_Module as IISPBlockModule).Pipeline == pipeline))
                         {
                             if (p_Module.ScenarioFullName == scenarioFullName)

@@ -165,12 +165,12 @@ namespace ChromatixFramework
                     dumpNameList.Add("BLACK");
                     break;
                 case "Demux":
-                    if(simulationModule.Pipeline == ParameterConfig.SelectorGroup.Video)
+                    if(simulationModule.Pipeline == ParameterConfig.SelectorGroup.IFE)
                     {
                         dumpNameList.Add("DEMUX");
                         break;
                     }
-                    if (simulationModule.Pipeline == ParameterConfig.SelectorGroup.Preview)
+                    if (simulationModule.Pipeline == ParameterConfig.SelectorGroup.BPS)
                     {
                         dumpNameList.Add("DEMUX13");
                         dumpNameList.Add("DEMUX_YUV");
@@ -181,7 +181,7 @@ namespace ChromatixFramework
                     dumpNameList.Add("ROLLOFF");
                     break;
                 case "ABF":
-                    if (simulationModule.Pipeline == ParameterConfig.SelectorGroup.Video)
+                    if (simulationModule.Pipeline == ParameterConfig.SelectorGroup.IFE)
                     {
                         dumpNameList.Add("ABF");
                     }
@@ -227,12 +227,12 @@ namespace ChromatixFramework
                     dumpNameList.Add("GIC_V30");
                     break;
                 case "Gamma":
-                    if (simulationModule.Pipeline == ParameterConfig.SelectorGroup.Preview)
+                    if (simulationModule.Pipeline == ParameterConfig.SelectorGroup.BPS)
                     {
                         dumpNameList.Add("GLUT64");
                         break;
                     }
-                    if (simulationModule.Pipeline == ParameterConfig.SelectorGroup.Snapshot)
+                    if (simulationModule.Pipeline == ParameterConfig.SelectorGroup.IPE)
                     {
                         dumpNameList.Add("GLUT256");
                         break;

@@ -10,7 +10,7 @@ namespace ChromatixFramework
 {
     /// <summary>
     /// Holds the ISP parameter tree for one simulation run and writes it out as isp_config.xml. The
-    /// parent config decides which pipeline (for example YUV) applies.
+    /// parent config decides which pipeline (for example IFE) applies.
     /// </summary>
     public class SimulationISPConfig
     {
@@ -92,7 +92,7 @@ namespace ChromatixFramework
         }
 
         /// <summary>
-        /// The IFE down-scaler fields are copied only for the YUV pipeline. In other pipelines the
+        /// The IFE down-scaler fields are copied only for the IFE pipeline. In other pipelines the
         /// values already in the tree stay unchanged.
         /// </summary>
         private void InitIFEScalarInfo()
@@ -102,7 +102,7 @@ namespace ChromatixFramework
                 var scalarSetting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
 
                 Parameter child = m_ispParam.FromPath("ISPConfig.IFE.IFEMNDownScalerFullPath", false);
-                if (child != null && (m_parentConfig.Pipeline == ParameterConfig.SelectorGroup.YUV) )
+                if (child != null && (m_parentConfig.Pipeline == ParameterConfig.SelectorGroup.IFE) )
                 {
                     child.Find("lumaImgSizeChange").Value = scalarSetting.LumaImgSizeChange;
                     child.Find("OutLumaWidth").Value = scalarSetting.OutLumaWidth;
@@ -171,7 +171,7 @@ namespace ChromatixFramework
             if (ChromatixMain.Instance.Project != null)
             {
                  ChromatixProject.ProjectSettings.ScalarSetting scalarSetting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
-                if (!scalarSetting.ImageScaled && scalarSetting.LumaImgSizeChange == 1 &&  (m_parentConfig.Pipeline == ParameterConfig.SelectorGroup.YUV) )
+                if (!scalarSetting.ImageScaled && scalarSetting.LumaImgSizeChange == 1 &&  (m_parentConfig.Pipeline == ParameterConfig.SelectorGroup.IFE) )
                 {
                     scalarSetting.ImageScaled = true;
 

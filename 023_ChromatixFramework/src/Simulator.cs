@@ -614,9 +614,9 @@ namespace ChromatixFramework
                         this.PipelineXMLFolder = Path.Combine(this.PipelineFolder, "XML");
                     }
 
-                    // The ORIGINAL group gets no XML file; every other set is exported as
+                    // The set of no group (None) gets no XML file; every other set is exported as
                     // "<group>.xml".
-                    if (set.Selector.Group != ParameterConfig.SelectorGroup.ORIGINAL)
+                    if (set.Selector.Group != ParameterConfig.SelectorGroup.None)
                     {
                         String moduleName = set.Selector.Group.ToString() + ".xml";
                         String xmlname = Path.Combine(this.PipelineXMLFolder, moduleName);
@@ -671,7 +671,7 @@ namespace ChromatixFramework
             // PipelineFolder, so it must already exist.
             this.GenerateOnTargetBat();
 
-            if (pipeline != ParameterConfig.SelectorGroup.ORIGINAL)
+            if (pipeline != ParameterConfig.SelectorGroup.None)
             {
                 config.GenerateXML(this);
             }
@@ -1584,8 +1584,6 @@ namespace ChromatixFramework
                 case ParameterConfig.SelectorGroup.STATS:
                     break;
                 case ParameterConfig.SelectorGroup.Preproc:
-                    break;
-                case ParameterConfig.SelectorGroup.HVX:
                     break;
                 default:
                     break;

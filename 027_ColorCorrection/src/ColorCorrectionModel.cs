@@ -57,9 +57,9 @@ namespace ColorCorrection
                 // Bit depth depends on both the pipeline and the block version. Any pipeline not
                 // listed falls to the message below and keeps the depth set by the block
                 // constructor.
-                if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.Video)
+                if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.IFE)
                 {
-                    // For VIDEO, versions 1.2 and 1.3 use 14 bits. For SNAPSHOT, only 1.3 does.
+                    // For IFE, versions 1.2 and 1.3 use 14 bits. For BPS, only 1.3 does.
                     if((m_Major == 1 && m_Minor == 2) ||
                         ((m_Major == 1)  && (m_Minor == 3)))
                     {
@@ -67,7 +67,7 @@ namespace ColorCorrection
                         colorCorrectBlock.OutputBpp = 14;
                     }
                 }
-                else if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.Snapshot)
+                else if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.BPS)
                 {
                     if ((m_Major == 1) && (m_Minor == 3))
                     {
@@ -75,7 +75,7 @@ namespace ColorCorrection
                         colorCorrectBlock.OutputBpp = 14;
                     }
                 }
-                else if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.Preview)
+                else if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.IPE)
                 {
                     if ((m_Major == 1) && (m_Minor == 3))
                     {
@@ -83,7 +83,7 @@ namespace ColorCorrection
                         colorCorrectBlock.OutputBpp = 12;
                     }
                 }
-                else if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.Snapshot)
+                else if (colorCorrectBlock.Pipeline == ParameterConfig.SelectorGroup.BPS)
                 {
                     if ((m_Major == 1) && (m_Minor == 3))
                     {
@@ -245,9 +245,9 @@ namespace ColorCorrection
         public bool GetGammaTable(int RegionIdx, ref int[] r, ref int[] g, ref int[] b)
         {
             ColorCorrectionBlock cc_cblock = this.Module as ColorCorrectionBlock;
-            // The gamma tables always come from the PREVIEW pipeline, whatever pipeline this block
-            // runs in.
-            ISPBlockModule m_Gamma = cc_cblock.GetISPBlock(ParameterConfig.SelectorGroup.Preview, ISPBlockID.Gamma);
+            // The gamma tables come from the gamma block of the pipeline this block runs in (IFE,
+            // BPS or IPE), the gamma that follows this colour correction.
+            ISPBlockModule m_Gamma = cc_cblock.GetISPBlock(cc_cblock.Pipeline, ISPBlockID.Gamma);
 
             if (m_Gamma != null)
             {

@@ -572,8 +572,8 @@ namespace ColorCorrection
 
             // get consumer gamma block
             ColorCorrectionBlock cc_Block = m_model.Module as ColorCorrectionBlock;
-            // The gamma region list always comes from the gamma block of the Preview pipeline, the one GetGammaTable reads.
-            ISPBlockModule gamma_isp = cc_Block.GetISPBlock(ParameterConfig.SelectorGroup.Preview, ISPBlockID.Gamma);
+            // The gamma region list comes from the gamma block of this block's own pipeline, the one GetGammaTable reads.
+            ISPBlockModule gamma_isp = cc_Block.GetISPBlock(cc_Block.Pipeline, ISPBlockID.Gamma);
             comboBoxGamma.Items.Clear();
             if (gamma_isp != null)
             {
@@ -1094,8 +1094,8 @@ namespace ColorCorrection
 
             // Only these two pipelines have their simulated output passed through the gamma
             // preview here. Other pipelines run the simulation without showing a result.
-            if (cc_Block.Pipeline == ParameterConfig.SelectorGroup.Preview ||
-                cc_Block.Pipeline == ParameterConfig.SelectorGroup.Snapshot)
+            if (cc_Block.Pipeline == ParameterConfig.SelectorGroup.IPE ||
+                cc_Block.Pipeline == ParameterConfig.SelectorGroup.BPS)
             {
                 ChromatixImage outImage = ProcessImage(imageIn, false);
                 ModuleManager.Instance.ShowImage(null, outImage, ImageMarkerType.Clear, true, true);
@@ -1241,11 +1241,11 @@ namespace ColorCorrection
         {
             // get consumer gamma block
             ColorCorrectionBlock cc_Block = m_model.Module as ColorCorrectionBlock;
-            IChromatixModule gamma_isp = cc_Block.GetISPBlock(ParameterConfig.SelectorGroup.Preview, ISPBlockID.Gamma);
+            IChromatixModule gamma_isp = cc_Block.GetISPBlock(cc_Block.Pipeline, ISPBlockID.Gamma);
             if (gamma_isp != null)
             {
-                // Opens the gamma block's first view. The Preview gamma block is the same one
-                // that supplies the gamma region list.
+                // Opens the gamma block's first view. The gamma block of this block's pipeline is
+                // the same one that supplies the gamma region list.
                 ModuleManager.Instance.ShowView((ChromatixModule)gamma_isp, gamma_isp.Views[0]);
             }
         }

@@ -73,34 +73,9 @@ namespace RalnoZa
             TFE,
             OPE,
             Invalid,
-            // Groups the framework (023) names: pipelines and groups of the earlier targets, the
-            // stats and sensor groups, and the shared/vendor nodes of a project. They follow
-            // Invalid so that the values above keep their numbers.
-            Shared,
-            VendorNode,
-            Globals,
-            Auto,
-            Video,
-            Preview,
-            Snapshot,
-            Sensor,
-            system,
-            _3A,
-            BG,
-            BE,
-            BF,
-            DEMOSAIC,
-            BPC,
-            GRID,
-            LSC,
-            SENSOR,
-            JPEG,
-            YUV,
-            ORIGINAL,
-            HVX,
-            Scaler,
-            Unknown,
-            ALL
+            // The 3A group the framework (023) names for the "3a" XML and XSD files of a project;
+            // it follows Invalid so that the values above keep their numbers.
+            _3A
         };
         
         public class EntryType

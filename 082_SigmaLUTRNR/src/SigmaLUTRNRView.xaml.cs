@@ -135,6 +135,8 @@ namespace SigmaLUTRNR
 			bool previewImageFileLoadFailed = false;
 			switch (m_ispModule.Property.ID)
 			{
+				case ISPBlockID.ABF:
+				case ISPBlockID.HNR:
 				case ISPBlockID.RNR:
 					// load the preview image
 					ISPBlockModule BLSM = m_ispModule.GetISPBlock(m_ispModule.Pipeline, ISPBlockID.BLS);

@@ -24,7 +24,6 @@ public partial class  SkinColorView : ChromatixView
     public SkinColorView()
     {
         this.InitializeComponent();
-        m_scenario = new RalnoZa.ParameterScenarioNode(Service.Session.ParameterConfig, null, uint.MaxValue, null, false);
         m_ModuleUtilBlock = null;
         m_imageA = null;
         m_imageD65 = null;
@@ -52,6 +51,8 @@ public partial class  SkinColorView : ChromatixView
 
     public override void OnCreate()
     {
+        // Service is set only once the view is made, so the scenario is made here.
+        m_scenario = new RalnoZa.ParameterScenarioNode(Service.Session.ParameterConfig, null, uint.MaxValue, null, false);
         Load();
     }
 

@@ -28,10 +28,10 @@ namespace ANR
                 m_model.InitCore();
                 // The TF and, in MFNR Blend, the MF block cores are initialised before the view
                 // model is bound, because this model reads them.
-                (m_model.Block.GetISPBlock(SelectorGroup.Video, ISPBlockID.TF).Model as ANRTFModel).InitCore();
+                (m_model.Block.GetISPBlock(m_model.Block.Pipeline, ISPBlockID.TF).Model as ANRTFModel).InitCore();
                 if (m_model.IspCore.IsMfnrBlend)
                 {
-                    (m_model.Block.GetISPBlock(SelectorGroup.Preview, ISPBlockID.MF).Model as ChromatixIPEModel).InitCore();
+                    (m_model.Block.GetISPBlock(SelectorGroup.SW_CONTROL, ISPBlockID.MF)?.Model as ChromatixIPEModel)?.InitCore();
                 }
                 ISPViewModel vm = m_model.IspVM;
                 Config.DataContext = vm;

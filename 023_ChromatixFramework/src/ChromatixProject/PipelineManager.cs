@@ -181,8 +181,6 @@ namespace ChromatixFramework.ChromatixProject
                         {
                             switch (sel)
                             {
-                                case SelectorGroup.Globals:
-                                    break;
                                 case SelectorGroup.Preproc:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLinePreproc[0], sel);
@@ -240,9 +238,6 @@ namespace ChromatixFramework.ChromatixProject
                                 case SelectorGroup.OPE:
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineOPE[0], sel);
-                                    break;
-
-                                case SelectorGroup.Auto:
                                     break;
                             }
                         }
@@ -315,9 +310,6 @@ namespace ChromatixFramework.ChromatixProject
                                     modules = configManager.GetModules(TargetName, strModeName, group);
                                     LoadPipelineDLLs(modules, ModuleType.PipelineExtension, m_PipeLineOPE[0], sel);
                                     break;
-                                case SelectorGroup.Globals:
-                                case SelectorGroup.Auto:
-                                    break;
                             }
                         }
                     }
@@ -374,8 +366,6 @@ namespace ChromatixFramework.ChromatixProject
                     SelectorGroup isp = set.Selector.Group;
                     switch (isp)
                     {
-                        case SelectorGroup.Globals:
-                            break;
                         case SelectorGroup.Preproc:
                             modules = GetPipelinePreprocModules(pipelineIdx);
                             if (modules != null)
@@ -486,8 +476,6 @@ namespace ChromatixFramework.ChromatixProject
                                     SetParameterToTuningBlock(module, set);
                                 }
                             }
-                            break;
-                        case SelectorGroup.Auto:
                             break;
                     }
                 }
@@ -925,7 +913,7 @@ namespace ChromatixFramework.ChromatixProject
         #endregion
         /// <summary>
         /// Returns only slot 0 for the given group. In multi-frame mode that is the blending
-        /// pipeline. Globals, Auto and unknown groups give an empty array.
+        /// pipeline. Other groups give an empty array.
         /// </summary>
         public ISPBlockModule[] GetPipelineModules(SelectorGroup pipeline)
         {
@@ -998,8 +986,6 @@ namespace ChromatixFramework.ChromatixProject
                         list.Add(module);
                     }
                     break;
-                case SelectorGroup.Globals:
-                case SelectorGroup.Auto:
                 default:
                     break;
             }
@@ -1059,8 +1045,6 @@ namespace ChromatixFramework.ChromatixProject
                         list.Add(module);
                     }
                     break;
-                case SelectorGroup.Globals:
-                case SelectorGroup.Auto:
                 default:
                     break;
             }

@@ -141,9 +141,9 @@ namespace ChromatixFramework.ChromatixProject
                     foreach (ParameterSet pset in thisScenario.ParameterScenario)
                     {
                         string dir = p;
-                        // Shared modules go straight into the XML folder. Every other selector
-                        // group gets a subfolder named after the group, for example XML\VFE.
-                        if (pset.Selector.Group != ParameterConfig.SelectorGroup.Shared)
+                        // Modules of no group (None) go straight into the XML folder. Every other
+                        // selector group gets a subfolder named after the group, for example XML\IFE.
+                        if (pset.Selector.Group != ParameterConfig.SelectorGroup.None)
                             dir = System.IO.Path.Combine(dir, pset.Selector.Group.ToString());
                         // Only locally overridden modules are written. A scenario with no local
                         // modules gets no group folder.
@@ -614,7 +614,7 @@ namespace ChromatixFramework.ChromatixProject
                     {
                         ErrorList errors = validate ? new ErrorList() : null;
                         // Sample XML is read per selector group subfolder of the source, for
-                        // example srcXml\VFE. Each file is offered to every parameter set of the
+                        // example srcXml\IFE. Each file is offered to every parameter set of the
                         // root.
                         foreach (string s in Enum.GetNames(typeof(ParameterConfig.SelectorGroup)))
                         {
@@ -697,8 +697,9 @@ namespace ChromatixFramework.ChromatixProject
 
                         foreach (ParameterConfig.SelectorGroup g in Enum.GetValues(typeof(ParameterConfig.SelectorGroup)))
                         {
-                            // VendorNode and Shared get no selector folder under the root XML.
-                            if (g == ParameterConfig.SelectorGroup.VendorNode || g == ParameterConfig.SelectorGroup.Shared)
+                            // None (the sets of no group) and Invalid get no selector folder under
+                            // the root XML.
+                            if (g == ParameterConfig.SelectorGroup.Invalid || g == ParameterConfig.SelectorGroup.None)
                                 continue;
                             ParameterSelector s = new ParameterSelector(m_parameterConfig, defaultSet.DefaultSet.Selector.Mode, defaultSet.DefaultSet.Selector.SubMode, g);
                             ParameterSet ps = set.GetSet(s, true, false);
@@ -727,7 +728,7 @@ namespace ChromatixFramework.ChromatixProject
                     foreach (ParameterSet pset in m_rootPrjScenario.ParameterScenario)
                     {
                         string p = GetXMLDirectory(m_rootPrjScenario);
-                        if (pset.Selector.Group != ParameterConfig.SelectorGroup.Shared)
+                        if (pset.Selector.Group != ParameterConfig.SelectorGroup.None)
                             p = System.IO.Path.Combine(p, pset.Selector.Group.ToString());
                         SafeCreateDirectory(p);
                         if (ParameterFileExporter.ExportXML(pset.AllModules, p, GlobalSettings.XMLAttributesInline, GlobalSettings.XMLAttributesFlags, null, progress) == false)
@@ -1098,7 +1099,7 @@ namespace ChromatixFramework.ChromatixProject
                     List<Parameter> cache = new List<Parameter>();
                     foreach (ParameterSet ps in scenario.ParameterScenario)
                     {
-                        if (ps.Selector.Group == ParameterConfig.SelectorGroup.Sensor)
+                        if (ps.Selector.Group == ParameterConfig.SelectorGroup.IPE)
                         {
                             foreach (Parameter p2 in ps.LocalModules)
                             {
@@ -1144,7 +1145,7 @@ namespace ChromatixFramework.ChromatixProject
                     string dir = p;
                     if (dir != null)
                     {
-                        if (pset.Selector.Group != ParameterConfig.SelectorGroup.Shared)
+                        if (pset.Selector.Group != ParameterConfig.SelectorGroup.None)
                             dir = System.IO.Path.Combine(dir, pset.Selector.Group.ToString());
 
                         // Normal saves skip sets never loaded, so their files on disk stay as they
@@ -2557,9 +2558,9 @@ namespace ChromatixFramework.ChromatixProject
 
         public ValueStoreInfo[] GetRestorePointInfo(string scenario, IChromatixModule module)
         {
-            // Modules that are not ISP blocks and global points are matched under the Shared
+            // Modules that are not ISP blocks and global points are matched under the None
             // pipeline name.
-            string pipeline = ParameterConfig.SelectorGroup.Shared.ToString();
+            string pipeline = ParameterConfig.SelectorGroup.None.ToString();
             List<ValueStoreInfo> list = new List<ValueStoreInfo>();
             if (module != null)
             {
@@ -2615,7 +2616,7 @@ namespace ChromatixFramework.ChromatixProject
                 }
                 if (scenario.ParameterScenario.FindLocal(module.ModuleParameter) != null)
                 {
-                    if (pipeline != ParameterConfig.SelectorGroup.Shared)
+                    if (pipeline != ParameterConfig.SelectorGroup.None)
                         progress.UpdateProgress("Saving parameters for " + pipeline.ToString() + " Module: " + module.DisplayName, 0);
                     else
                         progress.UpdateProgress("Saving parameters for Module: " + module.DisplayName, 0);
@@ -2652,14 +2653,15 @@ namespace ChromatixFramework.ChromatixProject
                 }
                 else
                 {
-                    // Files without a pipeline field, or with an unknown one, fall back to Shared.
-                    ParameterConfig.SelectorGroup r = ParameterConfig.SelectorGroup.Shared;
+                    // Files without a pipeline field, or with an unknown one, fall back to None,
+                    // which FindModule matches in any pipeline.
+                    ParameterConfig.SelectorGroup r = ParameterConfig.SelectorGroup.None;
                     Enum.TryParse<ParameterConfig.SelectorGroup>(valueStore.Info.Pipeline, out r);
                     IChromatixModule module = ModuleManager.Instance.FindModule(valueStore.Info.Module, r, valueStore.Info.Scenario);
                     if (module != null && module.ModuleParameter != null)
                     {
                         string[] names = valueStore.GetCategories(module.ScenarioFullName, null, module.DisplayName);
-                        if (r != ParameterConfig.SelectorGroup.Shared)
+                        if (r != ParameterConfig.SelectorGroup.None)
                             progress.UpdateProgress("Loading parameters for " + r.ToString() + " Module: " + module.DisplayName, 0);
                         else
                             progress.UpdateProgress("Loading parameters for Module: " + module.DisplayName, 0);

@@ -286,15 +286,15 @@ namespace ChromatixFramework.ChromatixProject
             // pipelineName is not used, so every pipeline gets the same groups.
             List<ParameterConfig.SelectorGroup> pipeline = new List<ParameterConfig.SelectorGroup>();
 
-            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.BG);
-            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.BE);
-            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.BF);
-            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.DEMOSAIC);
-            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.BPC);
-            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.GRID);
-            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.LSC);
-            AddToPipeline(pipeline, ParameterConfig.SelectorGroup._3A);
-            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.SENSOR);
+            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.Preproc);
+            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.BPS);
+            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.IFE);
+            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.IPEPreproc);
+            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.IPE);
+            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.Postproc);
+            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.SW_CONTROL);
+            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.TFE);
+            AddToPipeline(pipeline, ParameterConfig.SelectorGroup.OPE);
             AddToPipeline(pipeline, ParameterConfig.SelectorGroup.STATS);
 
             return pipeline;
@@ -429,8 +429,8 @@ namespace ChromatixFramework.ChromatixProject
 
                 // load data from files
                 string xmlFile = Path.Combine(XMLPath, set.ToString());
-                // Data files sit in a subfolder named after the group enum, for example "_3A" or
-                // "LSC".
+                // Data files sit in a subfolder named after the group enum, for example "IFE" or
+                // "STATS".
                 if (Directory.Exists(xmlFile))
                 {
                     foreach (string fileName in Directory.GetFiles(xmlFile, "*.xml", SearchOption.TopDirectoryOnly))
@@ -915,7 +915,7 @@ namespace ChromatixFramework.ChromatixProject
         {
             get
             {
-                return ParameterSelector != null ? ParameterSelector.Group : ParameterConfig.SelectorGroup.ALL;
+                return ParameterSelector != null ? ParameterSelector.Group : ParameterConfig.SelectorGroup.None;
             }
         }
 

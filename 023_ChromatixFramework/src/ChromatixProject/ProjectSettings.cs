@@ -289,7 +289,7 @@ namespace ChromatixFramework.ChromatixProject
         public mf10_swClass GetMFObject()
         {
             // Returns null when the scenario has at most one parameter set, or when no
-            // system-group set holds mf10_sw.
+            // SW_CONTROL set holds mf10_sw.
             mf10_swClass _result = null;
             ProjectScenario currentProjectScenario = ChromatixMain.Instance.GetCurrentProjectScenario();
             if (currentProjectScenario != null && currentProjectScenario.ParameterScenario != null)
@@ -300,7 +300,7 @@ namespace ChromatixFramework.ChromatixProject
                 {
                     foreach (RalnoZa.ParameterSet paramset in parameterScenario)
                     {
-                        if (paramset.Selector.Group == RalnoZa.ParameterConfig.SelectorGroup.system)
+                        if (paramset.Selector.Group == RalnoZa.ParameterConfig.SelectorGroup.SW_CONTROL)
                         {
                             try
                             {
@@ -309,7 +309,7 @@ namespace ChromatixFramework.ChromatixProject
                                 {
                                     _result = new mf10_swClass(paramset);
                                 }
-                                // Only the first system-group set is examined; the loop stops
+                                // Only the first SW_CONTROL set is examined; the loop stops
                                 // there even if mf10_sw was not found.
                                 break;
                             }
@@ -334,7 +334,7 @@ namespace ChromatixFramework.ChromatixProject
         /// <returns></returns>
         public Parameter GetMFParameter(ProjectScenario projectScenario)
         {
-            // Same search rules as GetMFObject: the first system-group set decides, and errors are
+            // Same search rules as GetMFObject: the first SW_CONTROL set decides, and errors are
             // shown and give null.
             Parameter mfparam = null;
             if (projectScenario != null && projectScenario.ParameterScenario != null)
@@ -344,7 +344,7 @@ namespace ChromatixFramework.ChromatixProject
                 {
                     foreach (RalnoZa.ParameterSet paramset in parameterScenario)
                     {
-                        if (paramset.Selector.Group == RalnoZa.ParameterConfig.SelectorGroup.system)
+                        if (paramset.Selector.Group == RalnoZa.ParameterConfig.SelectorGroup.SW_CONTROL)
                         {
                             try
                             {

@@ -217,14 +217,14 @@ namespace ChromatixFramework.Simulation
         }
 
         /// <summary>
-        /// This builds the register dump of the current scenario's 3A top config through the
+        /// This builds the register dump of the current scenario's IPE top config through the
         /// simulator.
         /// </summary>
         public bool GenerateProjectConfig()
         {
             SimulationProcess simulator = new SimulationProcess();
             Simulator sim = ChromatixMain.Instance.GetCurrentProjectScenario().Simulator;
-            SimulationConfig simConfig = sim.GetConfig(RalnoZa.ParameterConfig.SelectorGroup._3A);
+            SimulationConfig simConfig = sim.GetConfig(RalnoZa.ParameterConfig.SelectorGroup.IPE);
             string dumpCommand = "-regdump " + simConfig.TopConfig.GetFileName(sim.PipelineFolder);
 
             simulator.Init(dumpCommand);

@@ -178,7 +178,7 @@ namespace ChromatixFramework.Simulation
         {
             bool bSuccess = false;
 
-            SimulationConfig simCfg = ChromatixMain.Instance.GetCurrentProjectScenario().Simulator.GetConfig(ParameterConfig.SelectorGroup.JPEG);
+            SimulationConfig simCfg = ChromatixMain.Instance.GetCurrentProjectScenario().Simulator.GetConfig(ParameterConfig.SelectorGroup.IPE);
 
             if (simCfg != null)
             {
@@ -287,7 +287,7 @@ metaInData.Led2IdxRatio;
 
             Simulator sim = new Simulator(m_paramConfig);
             sim.InitJpegSim(m_Target, m_SensorType);
-            SimulationConfig simConfig = sim.GetConfig(ParameterConfig.SelectorGroup.JPEG);
+            SimulationConfig simConfig = sim.GetConfig(ParameterConfig.SelectorGroup.IPE);
 
 			simConfig.TopConfig.SetPipeline(Simulator.PipelineType.PPS);
             simConfig.TopConfig.IsJpegMeta = true;

@@ -54,7 +54,7 @@ namespace ChromatixFramework.Simulation
                     {
                         // Hidden blocks and scaler blocks never get an entry, so SetDump and
                         // IsDumpEnabled find nothing for them.
-                        if (!module.Visible || module.Pipeline == RalnoZa.ParameterConfig.SelectorGroup.Scaler) continue;
+                        if (!module.Visible || module.Property.ID == ISPBlockID.Downscalar) continue;
 
                         // GetModuleDumpConfig returns a fresh object when no name matches, so
                         // Contains is false and a new entry is added; a block whose name is

@@ -10,13 +10,13 @@ namespace EIS
 {
 
     /// <summary>
-    /// Registers under the LDC block ID, so the framework hosts this plug-in where an LDC block
-    /// would go.
+    /// Registers under the EIS block ID, so its module is named EIS, the name of its parameter
+    /// (eis..._sw) and of its loader in the data model.
     /// </summary>
     public class EISBlock : ISPIPEBlockModule
     {
         public EISBlock()
-            : base(ISPBlockID.LDC, new EISModel(), null)
+            : base(ISPBlockID.EIS, new EISModel(), null)
         {
         }
 
@@ -66,9 +66,9 @@ namespace EIS
         /// </summary>
         public override void PostInit()
         {
-            // May be null if no ICA block exists in the video group; callers of IcaBlock must
+            // May be null if no ICA block exists in the IPE group; callers of IcaBlock must
             // allow for that.
-            IcaBlock = base.Block.GetISPBlock(SelectorGroup.Video, ISPBlockID.ICA);
+            IcaBlock = base.Block.GetISPBlock(SelectorGroup.IPE, ISPBlockID.ICA);
 
             // Overwrite the reference class for LDC-7
             base.IspVM.IspRef = new EISRefC7(this);

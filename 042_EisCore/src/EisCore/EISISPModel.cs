@@ -65,12 +65,12 @@ namespace EisCore
         protected EISISPModel(ProjectItemModule module)
             : base(module, new SimulatorDumpManagerEis(), new[] { DumpType.ReservedRegisters }, DumpType.ReservedRegisters)
         {
-            // The ICA module is the IDCGTM module of the pre-pipe; this is null when that pipeline
+            // The ICA module is the ICA module of the IPE pipeline; this is null when that pipeline
             // or module is absent, and IcaModel then throws.
-            IcaModule = Scenario.GetPipeline(IspPipelines.PrePipe)?.GetModule(IspModules.IDCGTM);
+            IcaModule = Scenario.GetPipeline(IspPipelines.IPE)?.GetModule(IspModules.ICA);
             // A root scenario is its own top module; other scenarios use the EIS module of the
-            // root's illumination pipeline.
-            EisTopModule = Scenario.ScenarioType == ProjectItemData.ScenarioTypes.Default ? module : Scenario.Root.Default.GetPipeline(IspPipelines.Illumination)?.GetModule(IspModules.EIS);
+            // root's SW_CONTROL pipeline.
+            EisTopModule = Scenario.ScenarioType == ProjectItemData.ScenarioTypes.Default ? module : Scenario.Root.Default.GetPipeline(IspPipelines.SW_CONTROL)?.GetModule(IspModules.EIS);
         }
 
         #endregion

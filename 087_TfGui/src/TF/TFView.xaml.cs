@@ -40,10 +40,10 @@ namespace TF
             if (this.m_model != null)
             {
                 this.m_model.InitCore();
-                (((this.m_model.Block.GetISPBlock(SelectorGroup.Video, ISPBlockID.ANR))?.Model as ChromatixFrameworkIPE.ANRTF.ANRTFModel))?.InitCore();
+                (((this.m_model.Block.GetISPBlock(this.m_model.Block.Pipeline, ISPBlockID.ANR))?.Model as ChromatixFrameworkIPE.ANRTF.ANRTFModel))?.InitCore();
                 if (this.m_model.IspCore.IsMfnrBlend)
                 {
-                    ((this.m_model.Block.GetISPBlock(SelectorGroup.Preview, ISPBlockID.MF))?.Model as ChromatixFrameworkIPE.ChromatixIPEModel)?.InitCore();
+                    ((this.m_model.Block.GetISPBlock(SelectorGroup.SW_CONTROL, ISPBlockID.MF))?.Model as ChromatixFrameworkIPE.ChromatixIPEModel)?.InitCore();
                 }
 
                 ISPViewModel ispVM = this.m_model.IspVM;
