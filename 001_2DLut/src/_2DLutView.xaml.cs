@@ -981,6 +981,7 @@ namespace _2DLut
 
                 if (m_model.Data.RegionData.Image != null)
                 {
+                    m_model.Data.RegionData.PreviewImage = m_model.Data.RegionData.Image;
                     Service.ShowImage(Module, m_model.Data.RegionData.Image, ImageMarkerType.PointOfInterest, null, true);
                 }
             }

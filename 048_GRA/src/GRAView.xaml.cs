@@ -241,6 +241,7 @@ namespace GRA
                 // Ignore embedded BPP, as we use this module's setting.
                 image.ConvertToBPP(bpp);
                 m_GRAModel.Data.RegionData.Image = image;
+                blk.SetupAndRunSimulation(image, m_GRAModel.Data.RegionData.RegionParameter, true);
             }
 
         }
@@ -256,6 +257,7 @@ namespace GRA
                 UInt16 bpp = (UInt16)blk.InputBpp;
                 image.ConvertToBPP(bpp);
                 m_GRAModel.Data.RegionData.Image = image;
+                blk.SetupAndRunSimulation(image, m_GRAModel.Data.RegionData.RegionParameter, true);
             }
         }
 

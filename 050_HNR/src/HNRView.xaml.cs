@@ -572,16 +572,15 @@ namespace HNR
         }
 
         /// <summary>
-        /// Returns 0 decimals for SigmaLUT and SigmaLUT_2D parameters, and -1 for everything else,
-        /// including null.
+        /// Returns 0 decimals for integer parameters, and -1 for everything else, including null.
         /// </summary>
         private int YDecimals(Parameter parameter)
         {
             int nYDecimals = -1;
             if (parameter != null)
             {
-                if ("SigmaLUT" == parameter.Type.ToString() ||
-                    "SigmaLUT_2D" == parameter.Type.ToString())
+                if (ParameterData.ObjectType.Int == parameter.Type ||
+                    ParameterData.ObjectType.UInt == parameter.Type)
                 {
                     nYDecimals = 0;
                 }

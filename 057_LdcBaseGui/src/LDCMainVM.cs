@@ -340,6 +340,7 @@ namespace LdcBaseGui
           // The value must be a valid index into CalibratePatternArr.
           LdcConfig.Calibrate_Pattern.Value = CalibratePatternArr[value].ID.ToString();
           OnPropertyChanged(nameof(CalibratePatternIndex));
+          OnPropertyChanged(nameof(CalibratePattern));
         }
       }
     }

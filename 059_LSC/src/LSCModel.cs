@@ -83,12 +83,12 @@ namespace LSC
 
         public Parameter[] GetCoreTriggerRegions()
         {
-            return GetTriggerRegions("lsc34_rgn_data");
+            return GetTriggerRegions(m_Major == 4 && m_Minor == 0 ? "lsc40_rgn_data" : "lsc34_rgn_data");
         }
 
         public Parameter[] GetGoldenTriggerRegions()
         {
-            return GetTriggerRegions("lsc34_golden_rgn_data");
+            return GetTriggerRegions(m_Major == 4 && m_Minor == 0 ? "lsc40_golden_rgn_data" : "lsc34_golden_rgn_data");
         }
 
         public LSCBase LSCRegionBaseData

@@ -7,8 +7,10 @@
 // meta_config.xml, dump_config.xml and the tuning XML of each pipeline) by element name, and writes
 // the files the framework then looks for. Its pipeline is plain: 2x2 demosaic of the Bayer input,
 // the white-balance gains of meta_config.xml, the first colour matrix (c_tab) and gamma tables
-// (table) found in the tuning XML, and RGB to YCbCr 4:2:0. Module dumps hold the input mosaic and
-// the mosaic after the gains; YUV input is passed through.
+// (table) found in the tuning XML, and RGB to YCbCr 4:2:0, resampled to the luma size of the IFE
+// down-scaler (IFE/IFEMNDownScalerFullPath of the ISP configuration) when its lumaImgSizeChange is
+// set; its phase and rounding fields are not used. Module dumps hold the input mosaic and the mosaic
+// after the gains; YUV input is passed through.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -222,6 +224,7 @@ namespace ChromatixSimulator
 
             double[] y, cb, cr;
             ToYCbCr(balanced, width, height, bpp, pattern, state, out y, out cb, out cr);
+            DownScale(Load(Find(top, "ISPConfig")), width, height, ref y, ref cb, ref cr);
             if (bps)
                 WriteP010Planar(Path.Combine(outFolder, prefix + "0_bpsout_10_FULL.yuv"), y, cb, cr);
             if (ife)
@@ -340,6 +343,43 @@ namespace ChromatixSimulator
                             y[(2 * cy + dy) * width + 2 * cx + dx] = Math.Max(0, Math.Min(1, luma));
                 }
             }
+        }
+
+        /// <summary>
+        /// The IFE down-scaler: with lumaImgSizeChange set, luma goes to OutLumaWidth x
+        /// OutLumaHeight and chroma to half that, each output sample the mean of the input samples
+        /// it covers.
+        /// </summary>
+        static void DownScale(XDocument isp, int width, int height, ref double[] y, ref double[] cb, ref double[] cr)
+        {
+            XElement scaler = isp?.Descendants().FirstOrDefault(x => x.Name.LocalName == "IFEMNDownScalerFullPath");
+            XDocument node = scaler == null ? null : new XDocument(scaler);
+            int outWidth = (int)Number(node, "OutLumaWidth", 0), outHeight = (int)Number(node, "OutLumaHeight", 0);
+            if (Number(node, "lumaImgSizeChange", 0) <= 0 || outWidth < 2 || outHeight < 2)
+                return;
+            y = Resample(y, width, height, outWidth, outHeight);
+            cb = Resample(cb, width / 2, height / 2, outWidth / 2, outHeight / 2);
+            cr = Resample(cr, width / 2, height / 2, outWidth / 2, outHeight / 2);
+            Console.WriteLine("IFE down-scaler: " + width + "x" + height + " to " + outWidth + "x" + outHeight);
+        }
+
+        static double[] Resample(double[] plane, int width, int height, int outWidth, int outHeight)
+        {
+            double[] result = new double[outWidth * outHeight];
+            for (int oy = 0; oy < outHeight; oy++)
+            {
+                int y0 = oy * height / outHeight, y1 = Math.Max(y0 + 1, (oy + 1) * height / outHeight);
+                for (int ox = 0; ox < outWidth; ox++)
+                {
+                    int x0 = ox * width / outWidth, x1 = Math.Max(x0 + 1, (ox + 1) * width / outWidth);
+                    double sum = 0;
+                    for (int sy = y0; sy < y1; sy++)
+                        for (int sx = x0; sx < x1; sx++)
+                            sum += plane[sy * width + sx];
+                    result[oy * outWidth + ox] = sum / ((y1 - y0) * (x1 - x0));
+                }
+            }
+            return result;
         }
 
         /// <summary>

@@ -202,15 +202,15 @@ namespace ChromatixFramework.Simulation
 
         private void WritePipeline(XElement writer)
         {
-            // Element order in the file follows this array; a pipeline not named here never gets
-            // written.
+            // Element order in the file follows this array, then every other pipeline a module
+            // runs in (TFE, OPE, Preproc ...), so each module's entry has its pipeline's element.
             string[] pipelines = { "BPS", "IFE", "IPE", "Settings" };
 
             PipelineManager pipelinemgr = ChromatixMain.Instance.GetPipelineManager();
             if (pipelinemgr != null)
             {
                 ISPBlockModule[] modules = pipelinemgr.GetAllModules();
-                foreach (string pipeline in pipelines)
+                foreach (string pipeline in pipelines.Union(modules.Select(m => m.Pipeline.ToString()), StringComparer.OrdinalIgnoreCase))
                 {
                     XElement x = new XElement(pipeline, string.Empty);
                     writer.Add(x);

@@ -141,6 +141,11 @@ namespace EisGui
         /// </summary>
         public Visibility ShowEis110 => m_eisCore.ModuleData != null && m_eisCore.ModuleData.ModuleVersion <= new Version(1, 1, 0) ? Visibility.Collapsed : Visibility.Visible;
         public Visibility ShowEis120 => m_eisCore.ModuleData != null && m_eisCore.ModuleData.ModuleVersion > new Version(1, 1, 0) ? Visibility.Visible : Visibility.Collapsed;
+        /// <summary>
+        /// Blur estimation reads the blur-masking members, which layouts without them (1.0.0)
+        /// return as null.
+        /// </summary>
+        public Visibility ShowEstimateBlur => m_eisCore.blur_masking_0_exposure_time_th != null ? Visibility.Visible : Visibility.Collapsed;
 
         public bool? LDCICAValid
         {
