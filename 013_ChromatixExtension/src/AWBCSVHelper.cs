@@ -158,7 +158,7 @@ namespace ChromatixExtension
         private void ProcessAWBDebugData(IMetadata metadata)
         {
             if (metadata != null &&
-                MetadataFormat.Spectra == metadata.Format &&
+                MetadataFormat.XML == metadata.Format &&
                 metadata.Sections != null)
             {
                 // Reset to an empty string because the Add helpers append nothing while Output is

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 
 namespace RalnoZa
 {
@@ -67,9 +68,10 @@ namespace RalnoZa
         }
 
         /// <summary>
-        /// The module entries of a binary file, parents' entries before their children's (entries
-        /// that only hold data a module points to, with mode id NON_MODULE_PARENT_ID, are left
-        /// out); null when the file cannot be read or its version is not supported (see Errors).
+        /// The entries of a binary file's symbol table, parents' entries before their children's:
+        /// the modules and the objects they point to (optional and variable-size structures, with
+        /// mode id NON_MODULE_PARENT_ID, named after the object); null when the file cannot be read
+        /// or its version is not supported (see Errors).
         /// </summary>
         public ModuleSymbolInfo[] ReadModuleInfo(string file)
         {
@@ -92,8 +94,7 @@ namespace RalnoZa
         private static void AddModuleInfo(ModeEntries mode, System.Collections.Generic.List<ModuleSymbolInfo> modules)
         {
             foreach (ParameterFileSymbolTableEntry entry in mode.Entries)
-                if (entry.ModeID != ParameterFileSymbolTableEntry.NON_MODULE_PARENT_ID)
-                    modules.Add(new ModuleSymbolInfo { TypeName = entry.Type });
+                modules.Add(new ModuleSymbolInfo { TypeName = entry.Type });
             foreach (ModeEntries child in mode.Children)
                 AddModuleInfo(child, modules);
         }
@@ -138,7 +139,8 @@ namespace RalnoZa
         private int ReadMode(ParameterFileSymbolTable table, ModeEntries mode, Parameter[] definitions, IProgress progress)
         {
             int count = 0;
-            foreach (ParameterFileSymbolTableEntry entry in mode.Entries)
+            // Entries that only hold the data a module points to are read through that module
+            foreach (ParameterFileSymbolTableEntry entry in mode.Entries.Where(x => x.ModeID != ParameterFileSymbolTableEntry.NON_MODULE_PARENT_ID))
             {
                 Parameter definition = Array.Find(definitions, x => (table.GetType(x.Name) == entry.Type) && (x.Version == entry.Version));
                 if (definition == null)

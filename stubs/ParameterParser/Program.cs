@@ -7,7 +7,8 @@
 // folders) with the schemas of its XSD folder, b those of an XML folder (its group folders too with
 // -s), and writes them as a binary in the layout that ParameterSet's ParameterBinaryFileFormat reads
 // (version 2.0.0: 8-byte aligned fields, 32-character types, one mode record per selector group
-// folder; variable-size arrays and strings in entries of their own, pointed to by count and id).
+// folder; variable-size arrays and strings in entries of their own, pointed to by count and id; the
+// named structures inside a module as symbols without data).
 // -g keeps the 3A group (the STATS and _3A folders) or the ISP groups (every other folder); -m keeps
 // the named modules. Child scenarios are not written, so the -n node filter is ignored.
 // x writes the modules of the XSD folder as XML files, with their values from the binary when -b
@@ -259,11 +260,8 @@ namespace ParameterParser
             {
                 ParameterBinaryFileFormat reader = new ParameterBinaryFileFormat(config);
                 bool read = reader.Read(binary, scenario);
-                // Entries that only hold the data a module points to have no definition of their own
-                ParameterBinaryFileFormat.ModuleSymbolInfo[] modules = reader.ReadModuleInfo(binary) ?? new ParameterBinaryFileFormat.ModuleSymbolInfo[0];
                 foreach (ErrorEntry error in reader.Errors)
-                    if (error.Type != ErrorEntry.ErrorType.Warning || modules.Any(x => x.TypeName == error.Name))
-                        Console.WriteLine(error.Type.ToString() + ": " + error.Name + ": " + error.Message);
+                    Console.WriteLine(error.Type.ToString() + ": " + error.Name + ": " + error.Message);
                 if (!read)
                 {
                     Console.WriteLine("Error: no module of " + binary + " has a definition in " + (xsdPath ?? source));
@@ -341,6 +339,10 @@ namespace ParameterParser
             }
             else if (p.IsArray || p.IsStructure)
             {
+                // Each named structure inside a module is listed in the symbol table too (no data of
+                // its own; it is read inline), so a binary can be checked for the objects it holds
+                if (p.IsStructure && !p.IsArrayElement && p.Parent != null)
+                    NewEntry(s_table.GetType(p.Name), new VersionStruct(0, 0, 0), ParameterFileSymbolTableEntry.NON_MODULE_PARENT_ID);
                 uint size = ParameterData.GetObjectSize(p.Type);
                 int length = (int)(size * (uint)p.Children.Length);
                 bool packedElements = p.IsArray && !p.IsEnum && size > 0;
