@@ -48,8 +48,6 @@ namespace DataModel.ISPCode
         DSX,
         CVP,
         LENR,
-        // Named by the EIS core as the pre-pipe module that holds the ICA grids.
-        IDCGTM,
         // Named by the TF calibration as a separate ghost-detection module of newer targets
         // (looked up first; without it the ANR module is used).
         MN_GHOSTDET
