@@ -62,5 +62,48 @@ namespace Tests
                 Directory.Delete(project, true);
             }
         }
+
+        /// <summary>
+        /// ICA's file in a scenario is named as the framework exports it, "ica20_ipe_module1.xml";
+        /// the model the ICA loader makes reads its grid-valid flags from that file.
+        /// </summary>
+        [Fact]
+        public void IcaModelReadsTheModule1FileOfItsScenario()
+        {
+            typeof(ModelManager).GetField("<AppPath>k__BackingField", BindingFlags.Static | BindingFlags.NonPublic)
+                .SetValue(null, Path.GetDirectoryName(typeof(DataModelTests).Assembly.Location));
+            string project = Path.Combine(Path.GetTempPath(), "IcaProject_" + Guid.NewGuid().ToString("N"));
+            string xsd = Path.Combine(project, "XSD", "IPE"), sensor = Path.Combine(project, "Scenario.Default", "Sensor.0");
+            Directory.CreateDirectory(xsd);
+            Directory.CreateDirectory(Path.Combine(project, "XML"));
+            Directory.CreateDirectory(Path.Combine(sensor, "XML", "IPE"));
+            File.Copy(TestData.Path("DataModelProject/Scenario.Default/Sensor.0/sensorData.xml"), Path.Combine(sensor, "sensorData.xml"));
+            File.WriteAllText(Path.Combine(project, "project.txt"), "ISPName=Spectra480\nCurrentProjectScenarioName=Default|Sensor.0\n");
+            const string schema = @"<xs:schema xmlns:xs=""http://www.w3.org/2001/XMLSchema"">";
+            File.WriteAllText(Path.Combine(xsd, "ipe_pipeline.xsd"), schema + @"<xs:include schemaLocation=""ica_2_0_0.xsd"" /></xs:schema>");
+            File.WriteAllText(Path.Combine(xsd, "ica_2_0_0.xsd"), schema + @"<xs:element name=""ica20_ipe_module1""><xs:complexType><xs:sequence>
+                <xs:element name=""module_version""><xs:complexType><xs:attribute name=""major_revision"" type=""xs:int"" />
+                  <xs:attribute name=""minor_revision"" type=""xs:int"" /><xs:attribute name=""incr_revision"" type=""xs:int"" /></xs:complexType></xs:element>
+                <xs:element name=""chromatix_ica20_reserve""><xs:complexType><xs:sequence>
+                  <xs:element name=""distorted_input_to_undistorted_ldc_grid_valid"" type=""xs:int"" />
+                  <xs:element name=""undistorted_to_lens_distorted_output_ld_grid_valid"" type=""xs:int"" />
+                </xs:sequence></xs:complexType></xs:element></xs:sequence></xs:complexType></xs:element></xs:schema>");
+            File.WriteAllText(Path.Combine(sensor, "XML", "IPE", "ica20_ipe_module1.xml"), @"<ica20_ipe_module1>
+                <module_version major_revision=""2"" minor_revision=""0"" incr_revision=""0"" /><chromatix_ica20_reserve>
+                <distorted_input_to_undistorted_ldc_grid_valid>1</distorted_input_to_undistorted_ldc_grid_valid>
+                <undistorted_to_lens_distorted_output_ld_grid_valid>1</undistorted_to_lens_distorted_output_ld_grid_valid>
+                </chromatix_ica20_reserve></ica20_ipe_module1>");
+            try
+            {
+                ModelManager.OpenProject(new FileInfo(Path.Combine(project, "project.txt")));
+                var ica = ModelManager.Root.FindScenario().GetPipeline(IspPipelines.IPE).GetModule(IspModules.ICA);
+
+                Assert.True(((IcaCore.ICAISPModel)ica.Model).ICAValid);
+            }
+            finally
+            {
+                Directory.Delete(project, true);
+            }
+        }
     }
 }
