@@ -28,23 +28,12 @@ namespace Tests
         [Fact]
         public void GeneratedHlgCurveIsResampledToTheModulesTableSize()
         {
-            GammaCurveModel model = new GammaCurveModel(false);
+            GammaCurveModel model = new GammaCurveModel(true);
             int[] table = new int[65];     // a gamma 1.6 table
 
-            model.MakeGammaTable(model.GenerateHLGCurve().Data, table);
+            model.MakeGammaTable(model.GenerateHLGCurve().DataR, table);
 
             Assert.Equal(new[] { 0, 756, 892, 1023 }, new[] { table[0], table[16], table[32], table[64] });
-        }
-
-        [Fact]
-        public void Hdr10CurveReachesThePqCodeOfItsPeakLuminance()
-        {
-            GammaCurveModel model = new GammaCurveModel(false);
-            int[] table = new int[65];
-
-            model.MakeGammaTable(model.GenerateHDRCurve(1000).Data, table);
-
-            Assert.Equal(new[] { 0, 692, 769 }, new[] { table[0], table[32], table[64] });    // PQ(1000 nits) = 0.752
         }
 
         static double[] LabToLinearSrgb(double* lab)

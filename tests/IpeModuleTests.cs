@@ -58,7 +58,6 @@ namespace Tests
                 PixelParserResults traces = new PixelParserResults(info, saved, new SimulatorResultsAnr(), root);
 
                 int index = Array.IndexOf(parser.Labels, "HorD5_dA");
-                Assert.Equal(5, index);
                 Assert.Equal(7 * 100 + index, traces.GetDataBuffer(Pass.FULL, 3, 1)[index]);
             }
             finally

@@ -60,20 +60,10 @@ namespace Tests
 
             region.Calculate(false);
 
-            // 10-bit levels taken to the 14-bit table
+            // 10-bit levels taken to the 14-bit table, which rises evenly from its black level
             Assert.Equal(new uint[] { 1024, 1120, 1152, 1280 }, new[] { region.R[0], region.GR[0], region.GB[0], region.B[0] });
-        }
-
-        [Fact]
-        public void LinearizationTableRisesEvenlyFromTheBlackLevel()
-        {
-            uint[] r = new uint[8], rb = new uint[9], gr = new uint[8], grb = new uint[9], gb = new uint[8], gbb = new uint[9], b = new uint[8], bb = new uint[9];
-            r[0] = gr[0] = gb[0] = b[0] = 984;
-
-            Linearization.LinearizationRegionBase.CalculateLinearizationArray(14, r, rb, gr, grb, gb, gbb, b, bb);
-
-            Assert.Equal(new uint[] { 984, 2908, 4832, 6756, 8680, 10604, 12528, 14452 }, r);
-            Assert.Equal(new uint[] { 0, 0, 1924, 3848, 5772, 7696, 9620, 11544, 13468 }, rb);
+            Assert.Equal(new uint[] { 1024, 2943, 4862, 6781, 8700, 10619, 12538, 14457 }, region.R);
+            Assert.Equal(new uint[] { 0, 0, 1919, 3838, 5757, 7676, 9595, 11514, 13433 }, region.RBase);
         }
 
         class PedestalRegion : Pedestal.PedestalRegionBase

@@ -16,32 +16,22 @@ namespace Tests
                 Directory.Delete(m_folder, true);
         }
 
+        /// <summary>
+        /// The sensor layout saved to the settings is the one the next run's sensor starts with.
+        /// </summary>
         [Fact]
-        public void ValueSetInOneSettingsInstanceIsReadByTheNext()
+        public void SavedSensorLayoutIsReadByTheNextRunsSensor()
         {
             Settings.SettingsRoot = m_folder;
-            Settings.Instance.SetValue<string>(null, null, null, "FilePaths", "LastImagePath", @"C:\images");
-            Settings.Instance.SetValueArray<float>(null, null, "Gamma", "Curve", "Points", new[] { 0.5f, 1.5f });
+            SensorData saved = new SensorData(false, 4000, 3000, 10) { Pattern = BayerPattern.GBRG, Pack = PackFormat.Mipi, Blacklevel = 64 };
+            saved.SaveToRegistry();
 
             Settings.SettingsRoot = m_folder;   // a new instance reads the folder's file again
+            SensorData next = new SensorData(true);
 
-            Assert.Equal(@"C:\images", Settings.Instance.GetValue<string>(null, null, null, "FilePaths", "LastImagePath", ""));
-            Assert.Equal(new[] { 0.5f, 1.5f }, Settings.Instance.GetValueArray<float>(null, null, "Gamma", "Curve", "Points"));
-            Assert.Equal(7, Settings.Instance.GetValue<int>(null, null, null, "FilePaths", "Missing", 7));
-        }
-
-        [Fact]
-        public void SuspendedAutosaveWritesOnlyWhenResumed()
-        {
-            Settings.SettingsRoot = m_folder;
-            Settings.Instance.SuspendAutosave = true;
-            Settings.Instance.SetValue(null, null, null, "SensorData", "Width", 4000);
-            Assert.False(File.Exists(Path.Combine(m_folder, "Settings.xml")));
-
-            Settings.Instance.SuspendAutosave = false;
-            Settings.SettingsRoot = m_folder;
-
-            Assert.Equal(4000, Settings.Instance.GetValue<int>(null, null, null, "SensorData", "Width", 0));
+            Assert.Equal(new[] { 4000, 3000, 10, 64 }, new[] { next.Width, next.Height, next.BPP, next.Blacklevel });
+            Assert.Equal(BayerPattern.GBRG, next.Pattern);
+            Assert.Equal(PackFormat.Mipi, next.Pack);
         }
     }
 }

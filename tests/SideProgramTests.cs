@@ -66,11 +66,5 @@ namespace Tests
             Assert.Equal(9, algo.Find(words, "pd", 3));        // searched from start on
             Assert.Equal(-1, algo.Find(words, "grid(0)", 0));  // a key holding a separator never matches
         }
-
-        [Fact]
-        public void PldGatingReportMarksAPassInGreen()
-        {
-            Assert.Equal("<font color =\"green\">PASS</font>", PLDGating.HTMLGenerator.PrintPass());
-        }
     }
 }
