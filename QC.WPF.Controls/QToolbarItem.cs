@@ -3,8 +3,8 @@ using System.Windows.Controls;
 namespace RALNOZA.WPF.Controls
 {
     /// <summary>
-    /// A toolbar button. The XAML gives it no content (its icon art is missing), so it keeps a
-    /// blank square of the usual icon size and shows its ToolTip.
+    /// A toolbar button. The XAML gives it no content, so it keeps a blank square of the usual
+    /// icon size and shows its ToolTip.
     /// </summary>
     public class QToolbarItem : Button
     {

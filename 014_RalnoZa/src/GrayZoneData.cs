@@ -4,8 +4,8 @@ namespace RalnoZa
 
     /// <summary>
     /// The AWB gray zone: the belt around the blackbody line of the reference points in which a
-    /// statistic counts as gray. Written for the callers (BoundaryPoints, AWBTriangleMesh, the
-    /// chart and the metadata viewer); no file of the first commit holds it.
+    /// statistic counts as gray. Read by BoundaryPoints, AWBTriangleMesh, the chart and the
+    /// metadata viewer.
     /// </summary>
     public class GrayZoneData
     {

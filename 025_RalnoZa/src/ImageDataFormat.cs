@@ -5,7 +5,7 @@ namespace RalnoZa
     /// the pipeline hold: Bayer mosaics sort below zero, file-decoded images take 1 to 4, RGB
     /// planes 5 to 9 (ImageData reads code 5 as "the saved RGB choice"), three separate channel
     /// planes 10, and the luma-chroma formats 11 and up (ImageData reads 11 and 12 as "the saved
-    /// YUV choice"). Names that the callers spell differently for the same thing share a code.
+    /// YUV choice"). Several names for the same layout share a code.
     /// For a Bayer format the sensor data gives the pattern, bit depth and packing; a name that
     /// says MIPI, packed or 16-bit only overrides the packing.
     /// </summary>

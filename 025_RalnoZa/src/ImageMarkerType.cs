@@ -3,8 +3,8 @@ namespace RalnoZa
     /// <summary>
     /// Marker an image viewer draws over the image. The first fifteen codes are the markers that
     /// ChromatixImageData keeps (in the order of the viewer's marker menu); MacbethCustom is 14,
-    /// the width of the digital chart that the viewer compares it with. Names the callers spell
-    /// differently for the same marker share a code.
+    /// the width of the digital chart that the viewer compares it with. Several names for the same
+    /// marker share a code.
     /// </summary>
     public enum ImageMarkerType
     {

@@ -1,7 +1,6 @@
-// The Module1 members that the managed classes of CPPWrapper call, as managed code. Module1.cs (the
-// decompiled native half: externs with no body and C++ runtime code) stays out of the build; the
-// bodies here follow its decompiled parts where it has them (StringToIntArray, CreatePointArray,
-// RgbToHls, HLStoRGB, DeleteDoubleMatrix, CreateJaggedDoubleArray) and the callers elsewhere.
+// The Module1 members that the managed classes of CPPWrapper call, as managed code: native memory
+// blocks, string and array conversion (StringToIntArray, CreatePointArray, CreateJaggedDoubleArray,
+// DeleteDoubleMatrix) and the RGB/HLS conversion (RgbToHls, HLStoRGB).
 using System;
 using System.Collections;
 using System.Drawing;

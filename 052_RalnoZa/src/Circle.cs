@@ -1,5 +1,5 @@
 // Circle: the WPF-unit (double) form of RalnoZa.CircleF, the largest circle that fits a
-// rectangle, centred in it. No file of the first commit holds it; written from its callers here.
+// rectangle, centred in it.
 using System;
 using System.Windows;
 

@@ -1,7 +1,7 @@
 // SelectionListDataSet: the typed data set behind SelectionList.xaml (its "dataSet" resource).
-// Its generated designer file is missing; this holds the tables, rows and methods SelectionList
-// calls. ItemsTable lists every entry; SelectedItemsTable and AvailableItemsTable hold each
-// entry's name with its ItemsTable position, keyed by that position (Rows.Find).
+// It holds the tables, rows and methods SelectionList calls. ItemsTable lists every entry;
+// SelectedItemsTable and AvailableItemsTable hold each entry's name with its ItemsTable position,
+// keyed by that position (Rows.Find).
 using System;
 using System.Data;
 

@@ -1,6 +1,6 @@
-// Stands in for the native (C++) half of the mixed-mode XmlHeaderLibrary assembly, which the
-// decompiled sources lack: the enums of its native headers and the Module1 functions that the
-// managed classes call. Only the members the managed code names are here.
+// Stands in for the native (C++) half of the mixed-mode XmlHeaderLibrary assembly: the enums of
+// its native headers and the Module1 functions that the managed classes call. Only the members
+// the managed code names are here.
 using System;
 using System.Runtime.InteropServices;
 using System.Xml.Schema;

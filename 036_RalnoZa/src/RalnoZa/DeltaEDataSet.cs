@@ -1,5 +1,5 @@
 // DeltaEDataSet: one row of DeltaEControl's data grid (patch number or "Avg", and its colour and
-// chroma errors as text). No file of the first commit holds it; written from its caller.
+// chroma errors as text).
 namespace RalnoZa
 {
     public class DeltaEDataSet

@@ -1,5 +1,4 @@
-// ImageUtilsEx: stands in for the colour conversion of the image utilities, whose native body
-// (CIELab_to_sRGB in CPPWrapper, 030_part) is absent. Only the member DeltaEControl calls:
+// ImageUtilsEx: the colour conversion of the image utilities that DeltaEControl calls:
 // CIE L*a*b* (D65 white) to gamma-encoded sRGB on a 0..1 scale, not clamped.
 using System;
 

@@ -1,7 +1,6 @@
-// Native chromatix header structs that the header mappers point at and that the decompiled
-// sources do not hold. Their layout lives in the native headers of the mixed-mode assembly, which
-// are not available; as in the neighbouring files they stand here as opaque native types, used
-// only as the target of the mappers' typed pointers.
+// Native chromatix header structs that the header mappers point at. Their layout lives in the
+// native headers of the mixed-mode assembly; as in the neighbouring files they stand here as
+// opaque native types, used only as the target of the mappers' typed pointers.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 

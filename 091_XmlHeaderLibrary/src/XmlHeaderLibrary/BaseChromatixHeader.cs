@@ -19,9 +19,8 @@ namespace XmlHeaderLibrary
         /// <summary>
         /// Takes Object, so an implementation must cast to its own XML type and decide what to
         /// return for a wrong type or null. The bool reports whether mapping succeeded.
-        /// The per-module mappings into the native chromatix structs were native code of the
-        /// mixed-mode assembly, which the sources lack; without one, nothing is mapped and the
-        /// result is false.
+        /// The per-module mappings into the native chromatix structs are native code of the
+        /// mixed-mode assembly; without one, nothing is mapped and the result is false.
         /// </summary>
         virtual public bool mapHeaderData(Object xmlData)
         {

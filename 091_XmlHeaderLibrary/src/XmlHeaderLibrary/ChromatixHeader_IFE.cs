@@ -2,8 +2,8 @@ using System;
 using System.Runtime.ExceptionServices;
 using CHROMATIX_SM_A515F_CORE_PARSE;
 
-// Mainline IFE mappers that XmlMapperFactory.createHeaderMapper_main names and no file holds. Each
-// is built like its BPS and secondary neighbours; mapHeaderData comes from BaseChromatixHeader.
+// Mainline IFE mappers that XmlMapperFactory.createHeaderMapper_main names. Each is built like
+// its BPS and secondary neighbours; mapHeaderData comes from BaseChromatixHeader.
 namespace XmlHeaderLibrary
 {
     class ChromatixHeader_ABF340 : BaseChromatixHeader

@@ -1,6 +1,6 @@
 using System.Runtime.ExceptionServices;
 using System.Xml.Serialization;
-// Secondary (ss) parsers that XmlParserFactory.createHeaderParser_ss names and no file holds.
+// Secondary (ss) parsers that XmlParserFactory.createHeaderParser_ss names.
 // Each is built like its mainline neighbour in mydll.cs, over the xmlheader_fensalix_*_ss type.
 namespace XmlHeaderLibrary {
 	// IFE

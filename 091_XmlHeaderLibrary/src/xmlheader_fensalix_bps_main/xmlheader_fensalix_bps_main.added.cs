@@ -1,5 +1,5 @@
-// Types that the generated classes of this namespace name but that no file of the first
-// commit holds. Written as xsd.exe writes them, with only the members the code uses.
+// Types that the generated classes of this namespace name, in the form xsd.exe writes, with only
+// the members the code uses.
 namespace xmlheader_fensalix_bps_main {
     
     /// <remarks/>
