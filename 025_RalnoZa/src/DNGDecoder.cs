@@ -139,7 +139,7 @@ namespace RalnoZa
                 switch (interp)
                 {
                     case (ushort)DNGTagDescription.PhotometricInterpretation.RGB:
-                        DecodeRGB(buf, (int)width, (int)height, bitsPerSample);
+                        DecodeRGB(buf, (int)width, (int)height, bitsPerSample, bigEndian);
                         break;
                     case (ushort)DNGTagDescription.PhotometricInterpretation.ColorFilterArray:
                         DecodeCFA(buf, (int)width, (int)height, bitsPerSample, bigEndian, maxValue);
@@ -199,14 +199,14 @@ namespace RalnoZa
             return data;
         }
 
-        void DecodeRGB(byte[] buffer, int width, int height, int[] bitsPerSample)
+        void DecodeRGB(byte[] buffer, int width, int height, int[] bitsPerSample, bool bigEndian)
         {
             int bpp = 0;
             foreach (int i in bitsPerSample)
             {
                 bpp += i;
             }
-            Image = new ChromatixImageData(null, width, height, bpp, true, false, buffer);
+            Image = new ChromatixImageData(null, width, height, bpp, true, bigEndian, buffer);
         }
 
         void DecodeCFA(byte[] buffer, int width, int height, int[] bitsPerSample, bool bigEndian, ushort mask)

@@ -20,8 +20,10 @@ namespace RalnoZa
       {
          InitializeComponent();
          m_ignoreSelection = false;
-         m_loaded = false;
-         m_context = null;
+         // The context comes from the XAML, so it is there from InitializeComponent on, before the
+         // list has ever been shown.
+         m_context = DataContext as ImageListDataContext;
+         m_context.Parent = ImageList;
          m_manager = manager;
          m_manager.WindowClosed += new DockingManager.ContentEventHandler(Dock_WindowClosed);
          m_manager.SelectionChanged += new DockingManager.ContentEventHandler(Dock_SelectionChanged);
@@ -57,8 +59,6 @@ namespace RalnoZa
                   host2.Selected = false;
                }
                m_selected = host;
-               // m_context is assigned only in ImageList_Loaded, so setting Selected before the
-               // list has loaded dereferences null here.
                SelectedRow = (m_context.Find(host) as ImageListDataGridRow);
                if (host != null)
                {
@@ -481,7 +481,6 @@ namespace RalnoZa
       private ImageHost m_selected = null;
       private DockingManager m_manager = null;
       private ImageListDataContext m_context = null;
-      private Boolean m_loaded = false;
       private ImageListDataGridRow m_textClicked = null;
       private String m_originalName;
 
@@ -792,14 +791,6 @@ namespace RalnoZa
 
       private void ImageList_Loaded(object sender, RoutedEventArgs e)
       {
-         if (!m_loaded)
-         {
-            // The context is taken once, on the first Loaded, because Loaded may fire again when
-            // the control is re-parented. DataContext must then be an ImageListDataContext.
-            m_context = DataContext as ImageListDataContext;
-            m_context.Parent = ImageList;
-            m_loaded = true;
-         }
          UpdateImageListColumnWidths();
       }
 
