@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using AWBSimulationWrapper;
 using DelaunayTriangulator;
 using RalnoZa;
 using Xunit;
@@ -93,6 +95,36 @@ namespace Tests
             Parameter corner = zone["triggerData"][1]["triggerData"]["vertex"][1];
             Assert.Equal(0.75, corner["rg"].DoubleValue, 6);
             Assert.Equal(0.45, corner["bg"].DoubleValue, 6);
+        }
+
+        /// <summary>
+        /// The multi-image off-target simulation's CSV row for a made cool grid (two regions, no
+        /// flash, as the framework passes it) from the AWB simulation's debug data: values, not an
+        /// error, the LED-off CCT being the frame's own decision.
+        /// </summary>
+        [Fact]
+        public void OffTargetSimulationRowOfAFrameWithoutFlashHoldsItsValues()
+        {
+            StatsBayerGrid grid = new StatsBayerGrid { bitDepth = 10, channelData = new StatsBayerGridChannelInfo[2] };
+            for (uint i = 0; i < 2; i++)
+                grid.channelData[i] = new StatsBayerGridChannelInfo { RSum = 4160 * (i + 1), GRSum = 6400 * (i + 1), GBSum = 6400 * (i + 1), BSum = 5280 * (i + 1), RCount = 16, GRCount = 16, GBCount = 16, BCount = 16 };
+            var wrapper = AWBSimulationWrapperFactory.CreateAWBSimulationWrapper(TestData.Path(Path.Combine("AWB", "XML", "awb.xml")), null);
+            wrapper.SetExposureInformation(new AWBAlgoExposureInformation { luxIndex = 250 });
+            wrapper.SetAWBBGStatsInformation(grid);
+            wrapper.SetFlashInformation((AWBAlgoFlashType)int.MaxValue, new AWBAlgoFlashInformation(), new AWBAlgoFlashInformation());
+            wrapper.SetFlashAWBSimulationInfo(new AWBFlashSimulationInfo());
+            Assert.Equal(0u, wrapper.RunAWBSimulation());
+
+            string csv = Path.Combine(Path.GetTempPath(), "AwbOffTarget_" + Guid.NewGuid().ToString("N") + ".csv");
+            Type helperType = typeof(ChromatixExtension.AWBModule).Assembly.GetType("ChromatixExtension.AWBCSVHelper");
+            object helper = Activator.CreateInstance(helperType, csv);
+            helperType.GetProperty("FileName").SetValue(helper, "cool");
+            helperType.GetProperty("SimulationOutput").SetValue(helper, wrapper.GetSimulationOutput());
+            helperType.GetProperty("AWBDebugData").SetValue(helper, MetadataManager.Instance.Parse(wrapper.GetAWBDebugData()));
+            helperType.GetMethod("Close").Invoke(helper, null);
+
+            string[] row = File.ReadAllLines(csv)[2].Split(',');
+            Assert.Equal(((float)wrapper.GetSimulationOutput().cct).ToString("0.0000"), row[15]);   // LED OFF CCT
         }
     }
 }

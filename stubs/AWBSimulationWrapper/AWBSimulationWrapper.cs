@@ -41,6 +41,8 @@ namespace AWBSimulationWrapper
         private StatsBayerGrid m_stats;
         private AWBAlgoCustomizedSAInformation m_customizedSA;
         private AWBAlgoExposureInformation m_exposure;
+        private AWBAlgoFlashInformation m_flash;
+        private AWBFlashSimulationInfo m_flashSimulation;
         private AWBSimulationOutput m_output;
         private byte[] m_debugData;
         private string m_error;
@@ -56,8 +58,8 @@ namespace AWBSimulationWrapper
         public void SetAWBBGStatsInformation(StatsBayerGrid stats) { m_stats = stats; }
         public void SetFaceInformation(StatsFaceInformation faceInformation) { }
         public void SetStatsWindowInformation(StatsWindowInfo windowInfo) { }
-        public void SetFlashInformation(AWBAlgoFlashType type, AWBAlgoFlashInformation flash, AWBAlgoFlashInformation torch) { }
-        public void SetFlashAWBSimulationInfo(AWBFlashSimulationInfo info) { }
+        public void SetFlashInformation(AWBAlgoFlashType type, AWBAlgoFlashInformation flash, AWBAlgoFlashInformation torch) { m_flash = flash; }
+        public void SetFlashAWBSimulationInfo(AWBFlashSimulationInfo info) { m_flashSimulation = info; }
         public void SetOTPCalibrationData(AWBPoint[] calibration) { }
         public void SetExternalTriggerData(AWBAlgoExternalInformation data) { }
         public void SetCustomizedSAData(AWBAlgoCustomizedSAInformation data) { m_customizedSA = data; }
@@ -146,11 +148,15 @@ namespace AWBSimulationWrapper
         /// The debug data sections the framework reads, from this run: the grey-world point
         /// (simple average) and the point after the customized SA weighting (weighted average,
         /// also the frame's decision), the confidence as the share of usable regions, the gains
-        /// (no triangle: index -1) and the screening thresholds (no dark threshold).
+        /// (no triangle: index -1), the screening thresholds (no dark threshold) and the flash data:
+        /// K2 as the reciprocal of the LED influence ratio given (infinite when no flash fired) and
+        /// the LED-off point, the captured one when the LED fired, else this frame's decision.
         /// </summary>
         private byte[] DebugData(double greyRg, double greyBg, double rg, double bg, double saturation, int used)
         {
             XElement decision = new XElement("Item", Point("Point", rg, bg), Value("Field", "CCT", m_output.cct));
+            double ledInfluence = m_flash != null ? m_flash.LEDInfluenceRatio : 0;
+            bool flashFired = ledInfluence > 0 && m_flashSimulation != null;
             XElement root = new XElement("XMLMetadata", new XAttribute("Format", "XML"),
                 new XElement("Section", new XAttribute("Name", "AWB SubSampleData"), Value("Field", "SubSampled Stats Count", m_stats.channelData.Length)),
                 new XElement("Section", new XAttribute("Name", "AWB StatsScreenData"),
@@ -164,7 +170,11 @@ namespace AWBSimulationWrapper
                 new XElement("Section", new XAttribute("Name", "AWB CurFrameDecision"), decision, new XElement(decision), new XElement(decision)),
                 new XElement("Section", new XAttribute("Name", "AWB TriangleGainAdjust"),
                     Field("Adjusted Gain", Value("Field", "Red", m_output.rGain), Value("Field", "Green", m_output.gGain), Value("Field", "Blue", m_output.bGain)),
-                    Value("Field", "Triangle Index", -1)));
+                    Value("Field", "Triangle Index", -1)),
+                new XElement("Section", new XAttribute("Name", "AWB FlashData"),
+                    Value("Field", "K2", 1.0 / ledInfluence),
+                    Field("LED Off Point", flashFired ? Point("Point", m_flashSimulation.LEDOffPoint.rg, m_flashSimulation.LEDOffPoint.bg) : Point("Point", rg, bg),
+                          Value("Field", "CCT", flashFired ? m_flashSimulation.LEDOffCCT : m_output.cct))));
             if (m_exposure != null)
                 root.AddFirst(Value("Section", "AWB LuxIndex", m_exposure.luxIndex));
             return Encoding.UTF8.GetBytes(root.ToString());

@@ -481,7 +481,7 @@ namespace ChromatixExtension.Modules
                 if (misleadingColorZoneV2 != null)
                 {
                     ColorZoneData misColorZoneData = new ColorZoneData(misleadingColorZoneV2, DistanceWeights, misColorZoneType);
-                    m_MisleadingColorZoneLine = chart.AddColorZone(misColorZoneData, QCColor.Black, "Misleading Color Zones", null);
+                    m_MisleadingColorZoneLine = chart.AddColorZone(misColorZoneData, QCColor.Black, "Misleading Color Zones V2", null);
                     // Index 0 is the first zone within this zone line.
                     int[] index = { 0 }; // Select the first zone
                     chart.SelectColorZones(m_MisleadingColorZoneLine, index);
@@ -514,7 +514,7 @@ namespace ChromatixExtension.Modules
                 if (detectionZoneV2 != null)
                 {
                     ColorZoneData detColorZoneData = new ColorZoneData(detectionZoneV2, DistanceWeights, detColorZoneType);
-                    m_DetectionZoneLine = chart.AddColorZone(detColorZoneData, QCColor.Black, "Detection Zones", null);
+                    m_DetectionZoneLine = chart.AddColorZone(detColorZoneData, QCColor.Black, "Detection Zones V2", null);
                 }
             }
         }
@@ -745,6 +745,18 @@ namespace ChromatixExtension.Modules
             {
                 chart.RemoveLine(chart.GetLine("Detection Zones"));
                 PlotMisleadingColorDetectionZone(chart);
+            }
+
+            if (chart.GetLine("Misleading Color Zones V2") != null)
+            {
+                chart.RemoveLine(chart.GetLine("Misleading Color Zones V2"));
+                PlotMisleadingColorZoneV2(chart);
+            }
+
+            if (chart.GetLine("Detection Zones V2") != null)
+            {
+                chart.RemoveLine(chart.GetLine("Detection Zones V2"));
+                PlotMisleadingColorV2DetectionZone(chart);
             }
 
             if (chart.GetLine("SA Detection Zones") != null)
