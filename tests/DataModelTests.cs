@@ -64,11 +64,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// ICA's file in a scenario is named as the framework exports it, "ica20_ipe_module1.xml";
-        /// the model the ICA loader makes reads its grid-valid flags from that file.
+        /// ICA's file in a scenario is named as the framework exports it, by the module's version:
+        /// "ica30_ipe_module1.xml" for ICA 3.0; the model the ICA loader makes reads its grid-valid
+        /// flags from that file.
         /// </summary>
         [Fact]
-        public void IcaModelReadsTheModule1FileOfItsScenario()
+        public void IcaModelReadsTheModule1FileOfItsVersion()
         {
             typeof(ModelManager).GetField("<AppPath>k__BackingField", BindingFlags.Static | BindingFlags.NonPublic)
                 .SetValue(null, Path.GetDirectoryName(typeof(DataModelTests).Assembly.Location));
@@ -80,19 +81,17 @@ namespace Tests
             File.Copy(TestData.Path("DataModelProject/Scenario.Default/Sensor.0/sensorData.xml"), Path.Combine(sensor, "sensorData.xml"));
             File.WriteAllText(Path.Combine(project, "project.txt"), "ISPName=Spectra480\nCurrentProjectScenarioName=Default|Sensor.0\n");
             const string schema = @"<xs:schema xmlns:xs=""http://www.w3.org/2001/XMLSchema"">";
-            File.WriteAllText(Path.Combine(xsd, "ipe_pipeline.xsd"), schema + @"<xs:include schemaLocation=""ica_2_0_0.xsd"" /></xs:schema>");
-            File.WriteAllText(Path.Combine(xsd, "ica_2_0_0.xsd"), schema + @"<xs:element name=""ica20_ipe_module1""><xs:complexType><xs:sequence>
+            File.WriteAllText(Path.Combine(xsd, "ipe_pipeline.xsd"), schema + @"<xs:include schemaLocation=""ica_3_0_0.xsd"" /></xs:schema>");
+            File.WriteAllText(Path.Combine(xsd, "ica_3_0_0.xsd"), schema + @"<xs:element name=""ica30_ipe_module1""><xs:complexType><xs:sequence>
                 <xs:element name=""module_version""><xs:complexType><xs:attribute name=""major_revision"" type=""xs:int"" />
                   <xs:attribute name=""minor_revision"" type=""xs:int"" /><xs:attribute name=""incr_revision"" type=""xs:int"" /></xs:complexType></xs:element>
-                <xs:element name=""chromatix_ica20_reserve""><xs:complexType><xs:sequence>
-                  <xs:element name=""distorted_input_to_undistorted_ldc_grid_valid"" type=""xs:int"" />
-                  <xs:element name=""undistorted_to_lens_distorted_output_ld_grid_valid"" type=""xs:int"" />
+                <xs:element name=""chromatix_ica30_reserve""><xs:complexType><xs:sequence>
+                  <xs:element name=""ld_i2u_grid_valid"" type=""xs:int"" /><xs:element name=""ld_u2i_grid_valid"" type=""xs:int"" />
                 </xs:sequence></xs:complexType></xs:element></xs:sequence></xs:complexType></xs:element></xs:schema>");
-            File.WriteAllText(Path.Combine(sensor, "XML", "IPE", "ica20_ipe_module1.xml"), @"<ica20_ipe_module1>
-                <module_version major_revision=""2"" minor_revision=""0"" incr_revision=""0"" /><chromatix_ica20_reserve>
-                <distorted_input_to_undistorted_ldc_grid_valid>1</distorted_input_to_undistorted_ldc_grid_valid>
-                <undistorted_to_lens_distorted_output_ld_grid_valid>1</undistorted_to_lens_distorted_output_ld_grid_valid>
-                </chromatix_ica20_reserve></ica20_ipe_module1>");
+            File.WriteAllText(Path.Combine(sensor, "XML", "IPE", "ica30_ipe_module1.xml"), @"<ica30_ipe_module1>
+                <module_version major_revision=""3"" minor_revision=""0"" incr_revision=""0"" /><chromatix_ica30_reserve>
+                <ld_i2u_grid_valid>1</ld_i2u_grid_valid><ld_u2i_grid_valid>1</ld_u2i_grid_valid>
+                </chromatix_ica30_reserve></ica30_ipe_module1>");
             try
             {
                 ModelManager.OpenProject(new FileInfo(Path.Combine(project, "project.txt")));

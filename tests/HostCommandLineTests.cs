@@ -52,7 +52,8 @@ namespace Tests
 
         /// <summary>
         /// The build makes the exe under the name the command-line assistant's commands use, and
-        /// puts beside it the splash picture and the help pages the topic mapping names.
+        /// puts beside it the splash picture and the help pages the topic mapping names, which maps
+        /// the topic the EIS tab asks for.
         /// </summary>
         [Fact]
         public void BuildShipsTheExeSplashAndHelpPages()
@@ -61,6 +62,7 @@ namespace Tests
             Assert.True(File.Exists(Path.Combine(HostFolder, "ChromatixSplash.png")));
             string[][] topics = File.ReadAllLines(Path.Combine(HostFolder, "Help", "HelpDocMapping.csv")).Select(l => l.Split(',')).ToArray();
             Assert.Contains(topics, t => t[0] == "AWB");
+            Assert.Contains(topics, t => t[0] == ISPBlockID.EIS + ".html");   // as ISPBlockModule names its view's topic
             Assert.All(topics, t => Assert.True(File.Exists(Path.Combine(HostFolder, "Help",
                 new[] { "AEC", "AF", "AWB" }.Contains(t[0]) ? "3A User Guide" : "ISP User Guide", t[1])), t[0]));
             Assert.Equal(6, Directory.GetFiles(Path.Combine(HostFolder, "Help", "CAFScanHelp"), "*.html").Length);

@@ -224,13 +224,13 @@ namespace ChromatixHost
                                 Console.WriteLine("\r\n");
                                 
                                 byte[] debugData = awbSimulation.AWBDebugData;
-                                // Debug data is written next to the output meta file and named
-                                // after the JPEG plus a timestamp, for example
-                                // frame_dbgData_<time>.mtd, so earlier dumps are never
-                                // overwritten.
+                                // Debug data is written next to the output meta file (the JPEG
+                                // when none is given) and named after the JPEG plus a
+                                // timestamp, for example frame_dbgData_<time>.mtd, so earlier
+                                // dumps are never overwritten.
                                 if (debugData.Length > 0)
                                 {
-                                    string logFolder = Path.GetDirectoryName(outputMetaFile);
+                                    string logFolder = Path.GetDirectoryName(outputMetaFile ?? JPGFile);
                                     string outputFileName = Path.Combine(logFolder, Path.GetFileNameWithoutExtension(JPGFile));
                                     outputFileName = outputFileName + "_dbgData_" + ChromatixFramework.ChromatixMain.GetCurrentTimeString("_") + ".mtd";
 

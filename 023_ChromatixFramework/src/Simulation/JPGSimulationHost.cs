@@ -412,10 +412,10 @@ metaInData.Led2IdxRatio;
             bSuccess = simProcess.RunSimulator(arg, m_Target, m_SensorType);
 
             stopTimer.Start();
-            // Exactly one file of the image (the top configuration's image) must match, so the files
-            // earlier images left in sim.OutputFolder are not taken.
+            // Exactly one file of the image (the top configuration's image, "<image>_Data...") must
+            // match, so the files earlier images left in sim.OutputFolder are not taken.
             string imageName = Path.GetFileNameWithoutExtension(simConfig.TopConfig.GetParam("SpectraCamSimConfig.InputSetting.ImageFile").Value.ToString());
-            string[] results = Directory.GetFiles(sim.OutputFolder, "*.*").Where(file => Path.GetFileName(file).Contains(imageName) && Path.GetFileName(file).Contains("Data") && file.Contains("triggerout.txt")).ToArray<string>();
+            string[] results = Directory.GetFiles(sim.OutputFolder, "*.*").Where(file => Path.GetFileName(file).StartsWith(imageName + "_Data") && file.Contains("triggerout.txt")).ToArray<string>();
 
             string tuningDataFile = null;
 

@@ -116,9 +116,10 @@ namespace DataModel.Modules
 
                 XmlWrapper module = xpipeline[@"Module", "Name", Name];
                 // When no Module entry overrides it, the XML name is derived: ABC 1.2 in pipeline
-                // "ipe" gives "abc12_ipe.xml".
+                // "ipe" gives "abc12_ipe.xml". A Module entry's name takes the major and minor
+                // version for {0} and {1}.
                 XML = module != null 
-                    ? module.Attribute(@"XML")
+                    ? string.Format(module.Attribute(@"XML"), Version.Major, Version.Minor)
                     : $@"{Name.ToLower()}{Version.Major}{Version.Minor}_{pipelineShortName}.xml";
             }
 
