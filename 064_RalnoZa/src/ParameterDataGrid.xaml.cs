@@ -617,9 +617,8 @@ namespace RalnoZa
     {
         public override DataTemplate SelectTemplate(object item, DependencyObject container)
         {
-            // A "-" button needs an AddRemoveData in cell 0 and a Parameter in cell 3. That is the
-            // Value cell when an Add column is present. The placeholder row has null in cell 3 and
-            // gets no button.
+            // A "-" button needs an AddRemoveData in the Remove cell and a Parameter in the Value
+            // cell. The placeholder row has null there and gets no button.
             ParameterDataSet.HeaderDataGridTableRow row = (item as DataRowView).Row as ParameterDataSet.HeaderDataGridTableRow;
 
             FrameworkElement element = container as FrameworkElement;
@@ -628,8 +627,8 @@ namespace RalnoZa
 
             if (row != null)
             {
-                AddRemoveData data = row[0] as AddRemoveData;
-                Parameter parameter = row[3] as Parameter;
+                AddRemoveData data = row["Remove"] as AddRemoveData;
+                Parameter parameter = row["Value"] as Parameter;
 
                 if (data != null && parameter != null)
                 {

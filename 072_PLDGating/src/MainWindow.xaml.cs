@@ -141,7 +141,8 @@ namespace PLDGating
 			{
 				m_ImageRoot = dlg.Directory;
 				textBoxImageRoot.Text = dlg.Directory;
-				if (File.Exists(textBoxSnapShotDriverInfo.Text))
+				// An empty path box with a record is the edited data Analyze takes.
+				if (File.Exists(textBoxSnapShotDriverInfo.Text) || (string.IsNullOrEmpty(textBoxSnapShotDriverInfo.Text) && m_SnapShotSensorData != null))
 				{
 					buttonReport.IsEnabled = true;
 				}

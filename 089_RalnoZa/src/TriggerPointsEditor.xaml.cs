@@ -758,6 +758,9 @@ namespace RalnoZa
                 {
                     int row = this.m_SelectedTriggerNode.Row;
                     int column = this.m_SelectedTriggerNode.Column;
+                    // When collapsed in tuning mode display column 0 is the region layer.
+                    if (this.m_IsTuningMode && !m_Expanded)
+                        column = this.m_NumOfColumns;
 
                     m_SourceParameterForCopy = GetParameterForTriggerNode(this.m_TriggerNodeList[column][row]);
                 }
@@ -771,6 +774,8 @@ namespace RalnoZa
                         //get the parameter for the selected trigger node
                         int row = this.m_SelectedTriggerNode.Row;
                         int column = this.m_SelectedTriggerNode.Column;
+                        if (this.m_IsTuningMode && !m_Expanded)
+                            column = this.m_NumOfColumns;
 
                         Parameter destinationParameterForCopy = GetParameterForTriggerNode(this.m_TriggerNodeList[column][row]);
 
