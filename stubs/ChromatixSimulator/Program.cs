@@ -11,7 +11,13 @@
 // (table) found in the tuning XML, and RGB to YCbCr 4:2:0, resampled to the luma size of the IFE
 // down-scaler (IFE/IFEMNDownScalerFullPath of the ISP configuration) when its lumaImgSizeChange is
 // set; its phase and rounding fields are not used. Module dumps hold the input mosaic and the mosaic
-// after the gains; YUV input is passed through.
+// after the gains, at the input's size, not the down-scaler's (the framework shows them at the
+// sensor's); YUV input is passed through as the IPE output, its luma plane the input and output of
+// the dumps. The stage outputs are named after the pipelines RunPipeline (hex) runs: ifeout (0x01),
+// bpsout (0x02), ipeout (0x04, 0x08, 0x0c), preprocout (0x0f), bpsout and ipeout (0x00) and both
+// of a sum (0x0d, 0x0e); the framework runs the pipelines of no value of their own (TFE, OPE, ...)
+// with the BPS value, so that output is named after the folder the framework writes the pipeline's
+// files into (tfeout).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -197,18 +203,15 @@ namespace ChromatixSimulator
             int format = (int)Number(top, "ImageFormat", 0);
             string outFolder = Find(top, "OutputFolder") ?? Path.GetDirectoryName(configFile);
             string prefix = Find(top, "OutputPrefix") ?? Path.GetFileNameWithoutExtension(image);
-            int run = (int)Number(top, "RunPipeline", 0);
+            // written in hex by the framework (0x0c)
+            string runText = Find(top, "RunPipeline") ?? "0";
+            int run = runText.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? Convert.ToInt32(runText, 16) : (int)Number(top, "RunPipeline", 0);
             Directory.CreateDirectory(outFolder);
             Console.WriteLine("Simulating " + image + ", pipeline " + run);
 
-            bool bps = run == 0 || (run & 2) != 0, ife = (run & 1) != 0, ipe = run == 0 || (run & 12) != 0;
-            if (format != 0)
-            {
-                // YUV or P010 input: passed through as the IPE output
-                File.Copy(image, Path.Combine(outFolder, prefix + "0_ipeout_pps_display_10_FULL.yuv"), true);
-                Console.WriteLine("YUV input passed through");
-                return 0;
-            }
+            bool preproc = run == 15;
+            bool bps = run == 0 || (run & 2) != 0, ife = !preproc && (run & 1) != 0, ipe = run == 0 || !preproc && (run & 12) != 0;
+            string stage = preproc ? "preproc" : run == 2 ? Path.GetFileName(Path.GetDirectoryName(Path.GetFullPath(configFile))).ToLowerInvariant() : "bps";
 
             XDocument stream = Load(Find(top, "StreamConfig"));
             int width = (int)Number(stream, "Width", 0);
@@ -219,6 +222,16 @@ namespace ChromatixSimulator
             if (width <= 0 || height <= 0)
                 throw new InvalidDataException("stream configuration gives no image size");
 
+            if (format != 0)
+            {
+                // YUV or P010 input: passed through as the IPE output, its luma plane dumped
+                ushort[] luma = ReadLuma(image, width, height, bpp, Number(stream, "yuvformattype", 2) == 0);
+                WriteDumps(Load(Find(top, "DataStoreFile")), outFolder, prefix, luma, luma);
+                File.Copy(image, Path.Combine(outFolder, prefix + "0_ipeout_pps_display_10_FULL.yuv"), true);
+                Console.WriteLine("YUV input passed through");
+                return 0;
+            }
+
             ushort[] mosaic = ReadMosaic(image, width, height, bpp, pack);
             ColourState state = ReadColourState(top);
             ushort[] balanced = ApplyGains(mosaic, width, height, bpp, pattern, state.Gains);
@@ -228,7 +241,7 @@ namespace ChromatixSimulator
             ToYCbCr(balanced, width, height, bpp, pattern, state, out y, out cb, out cr);
             DownScale(Load(Find(top, "ISPConfig")), width, height, ref y, ref cb, ref cr);
             if (bps)
-                WriteP010Planar(Path.Combine(outFolder, prefix + "0_bpsout_10_FULL.yuv"), y, cb, cr);
+                WriteP010Planar(Path.Combine(outFolder, prefix + "0_" + stage + "out_10_FULL.yuv"), y, cb, cr);
             if (ife)
                 WriteP010Planar(Path.Combine(outFolder, prefix + "0_ifeout_10_FULL_0.yuv"), y, cb, cr);
             if (ipe)
@@ -274,6 +287,19 @@ namespace ChromatixSimulator
                 }
             }
             return mosaic;
+        }
+
+        /// <summary>
+        /// The luma plane of a YUV frame: bytes up to 8 bits, else 16-bit words, the samples in
+        /// their top bits in the planar P010 layout (yuvformattype 0) of the BPS and IFE outputs.
+        /// </summary>
+        static ushort[] ReadLuma(string file, int width, int height, int bpp, bool msb)
+        {
+            byte[] data = File.ReadAllBytes(file);
+            ushort[] luma = new ushort[width * height];
+            for (int i = 0; i < luma.Length; i++)
+                luma[i] = bpp > 8 ? (ushort)(BitConverter.ToUInt16(data, 2 * i) >> (msb ? 16 - bpp : 0)) : data[i];
+            return luma;
         }
 
         /// <summary>
