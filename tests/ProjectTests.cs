@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
+using ChromatixFramework;
 using RalnoZa;
 using Xunit;
 
@@ -60,6 +62,51 @@ namespace Tests
             Assert.True(read);
             Assert.Equal(7.25f, Gain(sensor));
             Assert.Equal(3.5f, Gain(tree));
+        }
+
+        /// <summary>
+        /// New Project takes each group's top-level schema by the name the shipped configuration
+        /// gives it; Open finds the same files (STATS in its 3A schema).
+        /// </summary>
+        [Fact]
+        public void ProjectLaidOutAsTheShippedConfigurationNamesOpensWithItsGroups()
+        {
+            XDocument shipped = XDocument.Load(Path.Combine(HostFolder, "ChromatixConfig.xml"));
+            shipped.Descendants("pipelines").Remove();     // its module lists resolve through a WPF type
+            shipped.Save(Path.Combine(m_root, "config.xml"));
+            ConfigManager.Initialize(Path.Combine(m_root, "config.xml"), Path.Combine(HostFolder, "ChromatixOptions.xml"));
+            string xsd = Path.Combine(m_root, "XSD"), pipeline = File.ReadAllText(Path.Combine(xsd, "demo_bps.xsd"));
+            File.Delete(Path.Combine(xsd, "demo_bps.xsd"));
+            ParameterConfig.SelectorGroup[] groups = { ParameterConfig.SelectorGroup.BPS, ParameterConfig.SelectorGroup.STATS };
+            foreach (ParameterConfig.SelectorGroup group in groups)
+            {
+                string file = Path.Combine(xsd, ConfigManager.Instance.GetTargetCfg("kona", "Bayer").GetTopLevelXSDFile(group.ToString()));
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllText(file, pipeline.Replace("demo_bps", "top_" + group).Replace("\"demo_module.xsd", "\"../demo_module.xsd"));
+            }
+
+            ParameterScenario tree = ParameterTreeStore.LoadParameterTree(m_root, null, null, false);
+            Assert.All(groups, group => Assert.NotEmpty(tree.GetSet(group).AllModules));
+        }
+
+        /// <summary>
+        /// The multi-frame use cases are tuning modes of the shipped mode schema.
+        /// </summary>
+        [Fact]
+        public void MfnrProjectOpensWithItsMfnrBlendScenario()
+        {
+            string project = TestData.CopyFolder("MfnrProject");
+            try
+            {
+                File.Copy(Path.Combine(HostFolder, ParameterConfig.CONFIG_NAME), Path.Combine(project, ParameterConfig.CONFIG_NAME));
+                ParameterScenario tree = ParameterTreeStore.LoadParameterTree(project, null, null, false);
+
+                Assert.Equal("MFNRBlend", tree.FindChildScenario("Sensor.0|Usecase.MFNRBlend").Name);
+            }
+            finally
+            {
+                Directory.Delete(project, true);
+            }
         }
     }
 }

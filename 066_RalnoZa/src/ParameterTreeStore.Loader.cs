@@ -100,6 +100,7 @@ namespace RalnoZa
         // If found more than one file with specific file name search for
         // newest specific version of the file, we prefix the extra verion
         // by a underscore followed by actual version number.
+        // "<name>_pipeline" is the name the configurations give a group's top-level schema.
         public static string FindFile(string filename, string dir, string ispName)
         {
             string newest = null;
@@ -113,7 +114,7 @@ namespace RalnoZa
             foreach (string path in paths)
             {
                 string name = Path.GetFileNameWithoutExtension(path.ToLower());
-                if (name.EndsWith(filename))
+                if (name.EndsWith(filename) || name == filename + "_pipeline")
                 {
                     newest = path;
                 }

@@ -3,14 +3,15 @@
 //   ParameterParser "<output.bin>" b "<XML folder>" [-i"<XSD folder>"] [-t"<tag>"] [-s]
 //   ParameterParser "<output folder>" x "<XSD folder>" [-b"<binary>"] [-s] -n|-m
 //   ParameterParser "<output folder>" x -x "<XML folder>" -i"<XSD folder>" [-b"<binary>"] [-s] -n|-m
-// p loads the module XML files of the project's root scenario (Scenario.Default\XML and its group
-// folders) with the schemas of its XSD folder, b those of an XML folder (its group folders too with
-// -s), and writes them as a binary in the layout that ParameterSet's ParameterBinaryFileFormat reads
-// (version 2.0.0: 8-byte aligned fields, 32-character types, one mode record per selector group
-// folder; variable-size arrays and strings in entries of their own, pointed to by count and id; the
-// named structures inside a module as symbols without data).
+// p loads the project's scenario tree as the tool opens it (ParameterTreeStore), b the module XML files
+// of an XML folder (its group folders too with -s), and writes them as a binary in the layout that
+// ParameterSet's ParameterBinaryFileFormat reads (version 2.0.0: 8-byte aligned fields, 32-character
+// types, one mode record per child scenario and per selector group of a scenario; variable-size
+// arrays and strings in entries of their own, pointed to by count and id; the named structures
+// inside a module as symbols without data). p writes every module of the root scenario and, under
+// each child scenario's record, the modules that scenario sets itself; links are not written.
 // -g keeps the 3A group (the STATS and _3A folders) or the ISP groups (every other folder); -m keeps
-// the named modules. Child scenarios are not written, so the -n node filter is ignored.
+// the named modules; -n keeps the modules of the named scenario nodes (their selector paths).
 // x writes the modules of the XSD folder as XML files, with their values from the binary when -b
 // names one (then only the modules the binary holds); x -x writes the XML files of the XML folder
 // again in the form of their schemas, with the values of the binary when -b names one. Both read the
@@ -49,7 +50,7 @@ namespace ParameterParser
         }
 
         static readonly List<Entry> s_entries = new List<Entry>();
-        static readonly List<ParameterConfig.SelectorGroup> s_modes = new List<ParameterConfig.SelectorGroup>();
+        static readonly List<ModeEntries> s_modes = new List<ModeEntries>();
         static ParameterFileSymbolTable s_table;
 
         static int Main(string[] args)
@@ -93,7 +94,7 @@ namespace ParameterParser
 
         static void Usage()
         {
-            Console.WriteLine("Usage: ParameterParser <output.bin> p [-s] <project root> [-t<tag>] [-gisp|-g3A] [-m<module>]...");
+            Console.WriteLine("Usage: ParameterParser <output.bin> p [-s] <project root> [-t<tag>] [-gisp|-g3A] [-m<module>]... [-n<node>]...");
             Console.WriteLine("       ParameterParser <output.bin> b <XML folder> [-i<XSD folder>] [-t<tag>] [-s]");
             Console.WriteLine("       ParameterParser <output folder> x <XSD folder> [-b<binary>] [-s] -n|-m");
             Console.WriteLine("       ParameterParser <output folder> x -x <XML folder> -i<XSD folder> [-b<binary>] [-s] -n|-m");
@@ -128,7 +129,7 @@ namespace ParameterParser
         }
 
         /// <summary>
-        /// Tuning binary of the project's root scenario.
+        /// Tuning binary of the project's scenario tree.
         /// </summary>
         static int Tuning(string output, string[] options)
         {
@@ -144,8 +145,6 @@ namespace ParameterParser
                 Console.WriteLine("Error: unknown group " + group + " (isp or 3A)");
                 return 1;
             }
-            if (Values(options, "-n").Length > 0)
-                Console.WriteLine("Node filter ignored by this stand-in: only the root scenario is written");
 
             string xmlDir = Path.Combine(root, "Scenario.Default", "XML");
             if (!Directory.Exists(xmlDir))
@@ -153,10 +152,48 @@ namespace ParameterParser
                 Console.WriteLine("Error: no scenario XML folder " + xmlDir);
                 return 1;
             }
+            ParameterScenario tree = ParameterTreeStore.LoadParameterTree(root, null, null, false);
+            if (tree == null)
+            {
+                Console.WriteLine("Error: no schemas of the default scenario in " + Path.Combine(root, "XSD"));
+                return 1;
+            }
             Func<ParameterConfig.SelectorGroup, bool> inGroup = x => group == null ||
                 ((x == ParameterConfig.SelectorGroup.STATS || x == ParameterConfig.SelectorGroup._3A) == Utilities.StringCompare(group, "3A"));
-            string[] files = Directory.GetFiles(xmlDir, "*.xml", SearchOption.AllDirectories).Where(x => inGroup(GroupOf(xmlDir, x))).ToArray();
-            return WriteBinary(output, xmlDir, files, Path.Combine(root, "XSD"), Values(options, "-t").LastOrDefault() ?? "", Values(options, "-m"));
+            string tag = Values(options, "-t").LastOrDefault() ?? "";
+            s_table = new ParameterFileSymbolTable(FileVersion, "ParameterParser", tag);
+            WriteScenario(tree, s_table.RootMode, inGroup, Values(options, "-m"), Values(options, "-n"));
+            WriteFile(output, tag);
+            Console.WriteLine("Wrote " + output + " (" + s_entries.Count(x => x.ModeID != ParameterFileSymbolTableEntry.NON_MODULE_PARENT_ID) + " modules)");
+            return 0;
+        }
+
+        /// <summary>
+        /// The scenario's own modules (all of the root's) under the record of their group, then
+        /// each child scenario under a record of its own below this one.
+        /// </summary>
+        static void WriteScenario(ParameterScenario scenario, ModeEntries mode, Func<ParameterConfig.SelectorGroup, bool> inGroup, string[] moduleFilter, string[] nodes)
+        {
+            foreach (ParameterSet set in scenario)
+            {
+                if (!inGroup(set.Selector.Group) || (nodes.Length > 0 && !nodes.Contains(scenario.SelectorPath)))
+                    continue;
+                foreach (Parameter module in set.LocalModules)
+                {
+                    if (moduleFilter.Length > 0 && !moduleFilter.Any(x => Utilities.StringCompare(x, module.Name)))
+                        continue;
+                    Entry entry = NewEntry(s_table.GetType(module.Name), module.Version, ModeOf(mode, set.Selector.Group).ModeID);
+                    Write(module, entry, false);
+                    Console.WriteLine("Added " + module.Name + " " + module.Version.ToString() + " (" + scenario.SelectorPath + "|" + set.Selector.Group + ")");
+                }
+            }
+            foreach (ParameterScenario child in scenario.Children.Where(x => !x.IsLink))
+            {
+                ModeEntries childMode = new ModeEntries(s_table, mode, (uint)s_modes.Count + 1, (ushort)child.Selector.Mode.Value,
+                    (ushort)child.Selector.SubMode.Value, (uint)ParameterConfig.SelectorGroup.None);
+                s_modes.Add(childMode);
+                WriteScenario(child, childMode, inGroup, moduleFilter, nodes);
+            }
         }
 
         /// <summary>
@@ -188,7 +225,7 @@ namespace ParameterParser
                 {
                     if (moduleFilter.Length > 0 && !moduleFilter.Any(x => Utilities.StringCompare(x, module.Name)))
                         continue;
-                    Entry entry = NewEntry(s_table.GetType(module.Name), module.Version, ModeOf(group));
+                    Entry entry = NewEntry(s_table.GetType(module.Name), module.Version, ModeOf(s_table.RootMode, group).ModeID);
                     Write(module, entry, false);
                     Console.WriteLine("Added " + module.Name + " " + module.Version.ToString() + (group == ParameterConfig.SelectorGroup.None ? "" : " (" + group + ")"));
                 }
@@ -202,16 +239,20 @@ namespace ParameterParser
         }
 
         /// <summary>
-        /// The id of the mode record of a selector group of the root scenario (0, the root itself,
-        /// for no group).
+        /// The mode record of a selector group of a scenario: a child of the scenario's record with
+        /// its mode and sub-mode; the scenario's record itself for no group.
         /// </summary>
-        static uint ModeOf(ParameterConfig.SelectorGroup group)
+        static ModeEntries ModeOf(ModeEntries scenario, ParameterConfig.SelectorGroup group)
         {
             if (group == ParameterConfig.SelectorGroup.None)
-                return ModeEntries.DEFAULT_ID;
-            if (!s_modes.Contains(group))
-                s_modes.Add(group);
-            return (uint)s_modes.IndexOf(group) + 1;
+                return scenario;
+            ModeEntries mode = s_modes.Find(x => x.Parent == scenario && x.Group == (uint)group);
+            if (mode == null)
+            {
+                mode = new ModeEntries(s_table, scenario, (uint)s_modes.Count + 1, scenario.Mode, scenario.SubMode, (uint)group);
+                s_modes.Add(mode);
+            }
+            return mode;
         }
 
         /// <summary>
@@ -239,10 +280,12 @@ namespace ParameterParser
             ParameterScenario scenario = new ParameterScenarioNode(config, null);
             if (update)
             {
-                foreach (string file in Directory.GetFiles(source, "*.xml", subDirs ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly).OrderBy(x => x))
+                // Each group's files in one load: a set loaded again subscribes its modules again
+                foreach (IGrouping<ParameterConfig.SelectorGroup, string> files in Directory.GetFiles(source, "*.xml",
+                    subDirs ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly).OrderBy(x => x).GroupBy(x => GroupOf(source, x)))
                 {
-                    ParameterSet set = scenario.GetSet(new ParameterSelector(config, 0, 0, (uint)GroupOf(source, file)), true);
-                    set.Load(new string[] { file }, false, xsdPath, true, false, null, false, (uint)ParameterFile.FileType.Binary);
+                    ParameterSet set = scenario.GetSet(new ParameterSelector(config, 0, 0, (uint)files.Key), true);
+                    set.Load(files.ToArray(), false, xsdPath, true, false, null, false, (uint)ParameterFile.FileType.Binary);
                 }
             }
             else
@@ -399,16 +442,16 @@ namespace ParameterParser
                 put(Payload.ToBuffer((uint)s_modes.Count, Alignment));
                 put(Payload.ToBuffer((uint)s_entries.Count, Alignment));
 
-                // Mode records: each group is another group of the root scenario (mode and
-                // sub-mode 0), a child of the root mode, with no link
-                for (int i = 0; i < s_modes.Count; i++)
+                // Mode records, parents before their children: a group record has the mode and
+                // sub-mode of its scenario's record, under it; no record is a link
+                foreach (ModeEntries mode in s_modes)
                 {
-                    put(Payload.ToBuffer((uint)i + 1, Alignment));
-                    put(Payload.ToBuffer((ushort)0, 1));
-                    put(Payload.ToBuffer((ushort)0, 1));
-                    put(Payload.ToBuffer((uint)s_modes[i], 1));
-                    put(Payload.ToBuffer(ModeEntries.DEFAULT_ID, Alignment));
-                    put(Payload.ToBuffer(ModeEntries.NO_NODE_ID, Alignment));
+                    put(Payload.ToBuffer(mode.ModeID, Alignment));
+                    put(Payload.ToBuffer(mode.Mode, 1));
+                    put(Payload.ToBuffer(mode.SubMode, 1));
+                    put(Payload.ToBuffer(mode.Group, 1));
+                    put(Payload.ToBuffer(mode.ParentID, Alignment));
+                    put(Payload.ToBuffer(mode.LinkID, Alignment));
                 }
 
                 uint dataStart = 0;
