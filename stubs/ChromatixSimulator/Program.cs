@@ -12,12 +12,12 @@
 // down-scaler (IFE/IFEMNDownScalerFullPath of the ISP configuration) when its lumaImgSizeChange is
 // set; its phase and rounding fields are not used. Module dumps hold the input mosaic and the mosaic
 // after the gains, at the input's size, not the down-scaler's (the framework shows them at the
-// sensor's); YUV input is passed through as the IPE output, its luma plane the input and output of
-// the dumps. The stage outputs are named after the pipelines RunPipeline (hex) runs: ifeout (0x01),
-// bpsout (0x02), ipeout (0x04, 0x08, 0x0c), preprocout (0x0f), bpsout and ipeout (0x00) and both
-// of a sum (0x0d, 0x0e); the framework runs the pipelines of no value of their own (TFE, OPE, ...)
-// with the BPS value, so that output is named after the folder the framework writes the pipeline's
-// files into (tfeout).
+// sensor's); YUV input is read in the layout its yuvformattype names, its luma plane the input and
+// output of the dumps. The stage outputs, planar P010 but the IPE's (Y, then interleaved Cb/Cr), are
+// named after the pipelines RunPipeline (hex) runs: ifeout (0x01), bpsout (0x02), ipeout (0x04,
+// 0x08, 0x0c), preprocout (0x0f), bpsout and ipeout (0x00) and both of a sum (0x0d, 0x0e); the
+// framework runs the pipelines of no value of their own (TFE, OPE, ...) with the BPS value, so that
+// output is named after the folder the framework writes the pipeline's files into (tfeout).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -222,24 +222,23 @@ namespace ChromatixSimulator
             if (width <= 0 || height <= 0)
                 throw new InvalidDataException("stream configuration gives no image size");
 
+            double[] y, cb, cr;
             if (format != 0)
             {
-                // YUV or P010 input: passed through as the IPE output, its luma plane dumped
-                ushort[] luma = ReadLuma(image, width, height, bpp, Number(stream, "yuvformattype", 2) == 0);
+                // YUV or P010 input, read in its own layout; its luma samples are the dumps'
+                ushort[] luma = ReadYuv(image, width, height, bpp, (int)Number(stream, "yuvformattype", 1), out y, out cb, out cr);
                 WriteDumps(Load(Find(top, "DataStoreFile")), outFolder, prefix, luma, luma);
-                File.Copy(image, Path.Combine(outFolder, prefix + "0_ipeout_pps_display_10_FULL.yuv"), true);
-                Console.WriteLine("YUV input passed through");
-                return 0;
             }
+            else
+            {
+                ushort[] mosaic = ReadMosaic(image, width, height, bpp, pack);
+                ColourState state = ReadColourState(top);
+                ushort[] balanced = ApplyGains(mosaic, width, height, bpp, pattern, state.Gains);
+                WriteDumps(Load(Find(top, "DataStoreFile")), outFolder, prefix, mosaic, balanced);
 
-            ushort[] mosaic = ReadMosaic(image, width, height, bpp, pack);
-            ColourState state = ReadColourState(top);
-            ushort[] balanced = ApplyGains(mosaic, width, height, bpp, pattern, state.Gains);
-            WriteDumps(Load(Find(top, "DataStoreFile")), outFolder, prefix, mosaic, balanced);
-
-            double[] y, cb, cr;
-            ToYCbCr(balanced, width, height, bpp, pattern, state, out y, out cb, out cr);
-            DownScale(Load(Find(top, "ISPConfig")), width, height, ref y, ref cb, ref cr);
+                ToYCbCr(balanced, width, height, bpp, pattern, state, out y, out cb, out cr);
+                DownScale(Load(Find(top, "ISPConfig")), width, height, ref y, ref cb, ref cr);
+            }
             if (bps)
                 WriteP010Planar(Path.Combine(outFolder, prefix + "0_" + stage + "out_10_FULL.yuv"), y, cb, cr);
             if (ife)
@@ -290,15 +289,31 @@ namespace ChromatixSimulator
         }
 
         /// <summary>
-        /// The luma plane of a YUV frame: bytes up to 8 bits, else 16-bit words, the samples in
-        /// their top bits in the planar P010 layout (yuvformattype 0) of the BPS and IFE outputs.
+        /// A YUV 4:2:0 frame in the layout its yuvformattype names: planes Y, Cb, Cr (0, the planar
+        /// P010 of the BPS and IFE outputs, samples in the top bits of 16-bit words), or Y, then
+        /// interleaved Cb/Cr (1) or Cr/Cb (2) as the IPE output, samples in the low bits; bytes up
+        /// to 8 bits. Gives the planes in 0..1 and returns the luma samples.
         /// </summary>
-        static ushort[] ReadLuma(string file, int width, int height, int bpp, bool msb)
+        static ushort[] ReadYuv(string file, int width, int height, int bpp, int layout, out double[] y, out double[] cb, out double[] cr)
         {
             byte[] data = File.ReadAllBytes(file);
-            ushort[] luma = new ushort[width * height];
-            for (int i = 0; i < luma.Length; i++)
-                luma[i] = bpp > 8 ? (ushort)(BitConverter.ToUInt16(data, 2 * i) >> (msb ? 16 - bpp : 0)) : data[i];
+            double max = (1 << bpp) - 1;
+            int count = width * height, chroma = (width / 2) * (height / 2);
+            Func<int, int> sample = i => bpp > 8 ? BitConverter.ToUInt16(data, 2 * i) >> (layout == 0 ? 16 - bpp : 0) : data[i];
+            ushort[] luma = new ushort[count];
+            y = new double[count];
+            cb = new double[chroma];
+            cr = new double[chroma];
+            for (int i = 0; i < count; i++)
+            {
+                luma[i] = (ushort)sample(i);
+                y[i] = luma[i] / max;
+            }
+            for (int i = 0; i < chroma; i++)
+            {
+                cb[i] = sample(layout == 0 ? count + i : count + 2 * i + (layout == 2 ? 1 : 0)) / max;
+                cr[i] = sample(layout == 0 ? count + chroma + i : count + 2 * i + (layout == 2 ? 0 : 1)) / max;
+            }
             return luma;
         }
 

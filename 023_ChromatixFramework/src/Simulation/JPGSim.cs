@@ -103,11 +103,10 @@ namespace ChromatixFramework.Simulation
                     string DestinationPathTemp = Path.GetDirectoryName(destinationFile);
                     string fileName = Path.GetFileNameWithoutExtension(destinationFile);
 
-                    // Matching is by substring on the full path. Leftover dumps from an earlier
-                    // run of an image whose name contains this name would give more than one
-                    // match, and that counts as a failure.
+                    // Only this image's files ("<image>_..."), so the files earlier images left in
+                    // the folder are not taken.
                     string[] fileEntries = Directory.GetFiles(DestinationPathTemp, "*.*")
-                        .Where(file => file.Contains(fileName) && file.Contains("CfgOut_PPS_Offline_0_Unpacked")).ToArray();
+                        .Where(file => Path.GetFileName(file).StartsWith(fileName + "_CfgOut_PPS_Offline_0_Unpacked")).ToArray();
                     if (fileEntries.Length == 1)
                     {
                         m_JPGPPSDump = fileEntries[0];
@@ -122,7 +121,7 @@ namespace ChromatixFramework.Simulation
                     // If only the PPS dump was missing, this result replaces the earlier false.
                     // Error still keeps its message.
                     string[] configFileEntries = Directory.GetFiles(DestinationPathTemp, "*.*")
-                        .Where(file => file.Contains(fileName) && file.Contains("_meta.xml")).ToArray();
+                        .Where(file => Path.GetFileName(file).StartsWith(fileName + "_meta.xml")).ToArray();
                     if (configFileEntries.Length == 1)
                     {
                         m_JPGMetaConfigDump = configFileEntries[0];
