@@ -46,19 +46,21 @@ namespace _3DChartCtrl
             new UIPropertyMetadata(null, ModelChanged));
 
         /// <summary>
-        /// There is no change callback here, so a new Data is drawn only when SurfaceBrush next
-        /// changes.
+        /// A change callback redraws the chart when Data is assigned or replaced.
         /// </summary>
         public static DependencyProperty DataProperty = DependencyProperty.Register("Data", typeof(Data),
-            typeof(Renvoza3DChart));
+            typeof(Renvoza3DChart),
+            new UIPropertyMetadata(null, ModelChanged));
 
         /// <summary>
-        /// Refreshes the state of the chart when the surface brush changes.
+        /// Refreshes the state of the chart when the surface brush or data changes.
         /// </summary>
         private static void ModelChanged(DependencyObject d,
             DependencyPropertyChangedEventArgs e)
         {
             var renvoza3DChart = (Renvoza3DChart)d;
+            // A cleared Data keeps the last chart, since ChartController ends the program on null.
+            if (e.Property == DataProperty && e.NewValue == null) return;
             renvoza3DChart.Refresh();
         }
 
