@@ -325,7 +325,7 @@ namespace ABF
                     chartRadialEdgeSoftness.YMaxType = RalnoZa.MinMaxType.Constant;
                     chartNoiseStdLUT.ClearLines();
                     ChartLine line = chartNoiseStdLUT.AddLine(LineType.Line, (QCColors)0x3253DC, QCColors.Transparent, "Noise Std LUT", MarkerType.Circle, 2, null, false);
-                    line.AddPoints(null, null, m_model.ABFRegionBaseData.GetNoiseStdLut(), null, null, false, m_model.ABFRegionBaseData.GetActFacLut().Count, true);
+                    line.AddPoints(null, null, m_model.ABFRegionBaseData.GetNoiseStdLut(), null, null, false, m_model.ABFRegionBaseData.GetNoiseStdLut().Count, true);
                     line.XEditable = false;
                     line.YEditable = true;
 
