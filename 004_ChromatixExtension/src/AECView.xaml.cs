@@ -46,6 +46,11 @@ namespace ChromatixExtension
         /// </summary>
         private bool m_IsLuxEnabled;
 
+        /// <summary>
+        /// True while Parse3AAECData shows the loaded flag and value in the lux controls.
+        /// </summary>
+        private bool m_IsLoadingScenario;
+
         public AECView()
         {
             InitializeComponent();
@@ -250,12 +255,16 @@ namespace ChromatixExtension
                             this.AECParameterTreeDataGrid.Parameters = m_AECParameter.Children;
 
                             // Assigning IsChecked raises Checked or Unchecked when the value
-                            // changes, so checkboxLuxIndexEable_Checked runs here. It runs before
-                            // expIndexZero is rebound on the next line. If this unchecks the box,
-                            // the handler writes false and the slider's current value into every
-                            // scenario.
-                            this.checkboxLuxIndexEable.IsChecked = m_AECParameter[@"Metering"][@"mtrLumaCalc"][@"indexCalc"][@"enableLuxIndexComp"].BooleanValue;
+                            // changes, and rebinding expIndexZero raises ValueChanged. While
+                            // m_IsLoadingScenario is set both handlers return at once, so loading
+                            // writes nothing into the scenarios.
+                            bool luxEnabled = m_AECParameter[@"Metering"][@"mtrLumaCalc"][@"indexCalc"][@"enableLuxIndexComp"].BooleanValue;
+                            m_IsLoadingScenario = true;
+                            this.checkboxLuxIndexEable.IsChecked = luxEnabled;
                             this.expIndexZero.Parameter = m_AECParameter[@"Metering"][@"mtrLumaCalc"][@"indexCalc"][@"refSensitivityForExpIndexZero"];
+                            m_IsLoadingScenario = false;
+                            m_IsLuxEnabled = luxEnabled && Service.Session.CurrentProjectScenario.Name == "Default";
+                            this.expIndexZero.IsEnabled = m_IsLuxEnabled;
                         }
                         else
                         {
@@ -566,6 +575,11 @@ namespace ChromatixExtension
 
         private void checkboxLuxIndexEable_Checked(object sender, RoutedEventArgs e)
         {
+            if (m_IsLoadingScenario)
+            {
+                return;
+            }
+
             if (this.checkboxLuxIndexEable.IsChecked == true)
             {
                 //if current senario is not 'Default' then uncheck enableLuxIndexComp check box
@@ -604,7 +618,7 @@ namespace ChromatixExtension
         {
             // Slider changes are written only while lux compensation is on, so moving it with the
             // box unchecked edits nothing.
-            if (m_IsLuxEnabled)
+            if (m_IsLuxEnabled && !m_IsLoadingScenario)
             {
                 var ps = Service.Session.CurrentProjectScenario.ParameterScenario;
                 if (ps != null)
