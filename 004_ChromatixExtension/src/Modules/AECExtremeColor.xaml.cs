@@ -87,8 +87,8 @@ namespace ChromatixExtension.Modules
                 ChromatixMain.Log("[Error] AEC XSDs not detected.");
                 throw new Exception("Error: AEC XSDs not detected.");
             }
-            // Mark4BG is passed first and lands in the Mark4RG parameter of updateMCCData.
-            updateMCCData(Mark4BG, Mark4RG, patchStats);
+            // The chart marks are passed in the order updateMCCData expects.
+            updateMCCData(Mark4RG, Mark4BG, patchStats);
         }
 
         public void updateMCCData(float Mark4RG, float Mark4BG, float[][] patchStats)
@@ -984,7 +984,7 @@ namespace ChromatixExtension.Modules
                 float hTH = m_ExtremeColorBTH.FloatValue * (1 + m_ExtremeColorBTH_IntPct.FloatValue);
                 // The main blue line is moved with its flags set differently from the low and high
                 // lines.
-                ExtremeColorPlot.MoveCurrentLine(Bth_Line, false, true, 0, 2, 0, m_ExtremeColorBTH.FloatValue);
+                ExtremeColorPlot.MoveCurrentLine(Bth_Line, true, true, 0, 2, 0, m_ExtremeColorBTH.FloatValue);
                 ExtremeColorPlot.MoveCurrentLine(BthLow_Line, true, false, 0, 2, 0, lTH);
                 ExtremeColorPlot.MoveCurrentLine(BthHigh_Line, true, false, 0, 2, 0, hTH);
 
