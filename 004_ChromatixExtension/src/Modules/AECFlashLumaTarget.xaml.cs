@@ -188,6 +188,8 @@ namespace ChromatixExtension.Modules
         {
             ChartPoint point = sender as ChartPoint;
             string pointID = point.Title as string;
+            if (m_FlashTriggers == null)
+                return;
            
 
             // update the trigger value
