@@ -407,10 +407,11 @@ namespace ChromatixExtension.Modules
             }//try
             catch (Exception ex)
             {
-                // Exceptions, such as the dialog being cancelled, are shown to the user but do not
-                // set bReturn to false. In that case the caller still runs the ISO 100 gain
+                // Exceptions, such as the dialog being cancelled, are shown to the user and set
+                // bReturn to false. In that case the caller skips the ISO 100 gain
                 // calculation.
                 MessageBox.Show(ex.Message, ex.InnerException != null ? ex.InnerException.Message : string.Empty);
+                bReturn = false;
             }           
 
             return bReturn;
@@ -541,8 +542,12 @@ namespace ChromatixExtension.Modules
             // infinity. With exposure 1, gain 2, m_GValue 0.5 and realEV100 16.68, the result is
             // (1*2/0.5)/16.68 ≈ 0.24.
             double ISO100_gain = ((real_texp * gainused * 1.0) / m_GValue) / realEV100;   
-            // Throws if the slider has no Parameter, which happens when the constructor got no
+            // Skipped if the slider has no Parameter, which happens when the constructor got no
             // Arbitration data or after clearAECInitalTunig.
+            if (ISO100Gain.Parameter == null)
+            {
+                return;
+            }
             ISO100Gain.Parameter.Value = ISO100_gain;
 
             ChromatixMain.Log("[INFO] ISO 100 Gain is updated.");
