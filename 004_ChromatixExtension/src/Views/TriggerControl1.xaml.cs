@@ -91,7 +91,7 @@ namespace ChromatixExtension.Views
                 {
                     this.textBlockDisplayText.Text = m_Parameter.DisplayName;
                     this.parameterUpDownSlider.Parameter = m_Parameter;
-                    this.textBlockDisplayValue.Text = AECCommon.PrettyPrint(this.parameterUpDownSlider.Parameter.Name);
+                    this.textBlockDisplayValue.Text = AECCommon.PrettyPrint(this.parameterUpDownSlider.Parameter.Text);
 
               }
             }
