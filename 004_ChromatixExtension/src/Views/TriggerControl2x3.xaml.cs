@@ -53,7 +53,8 @@ namespace ChromatixExtension.Views
                 // The first child must hold three groups of two values, and each group becomes one
                 // group box with two label and slider pairs. Other shapes leave the previous
                 // display in place.
-                if (3 == m_Parameter[0].Count)
+                if (m_Parameter.Count > 0 && 3 == m_Parameter[0].Count
+                    && m_Parameter[0][0].Count >= 2 && m_Parameter[0][1].Count >= 2 && m_Parameter[0][2].Count >= 2)
                 {
                     Parameter parameter = m_Parameter[0];
 
