@@ -168,7 +168,7 @@ namespace AEScanTest
         /// </summary>
         private void buttonLoadFile_Click(object sender, RoutedEventArgs e)
         {
-            m_FileLoaded = true;
+            m_FileLoaded = false;
 
             m_PlotList.Clear();
             m_PlotStrings.Clear();
@@ -200,6 +200,7 @@ namespace AEScanTest
                         // m_PlotStrings stays empty and Report refuses to run.
                         if (ParsingOK)
                         {
+                            m_FileLoaded = true;
                             m_AEScan.AnalysisData(m_AEScan.Data);
 
                         }
@@ -573,6 +574,7 @@ namespace AEScanTest
                 }
                 else//Error
                 {
+                    m_FileLoaded = false;
                     System.Windows.Forms.MessageBox.Show("Error in parsing data csv file.");
                     StatusLabel.Content = "Wrong file format or data is missing in the file.";
                     return;
