@@ -380,6 +380,7 @@ namespace ChromatixExtension
         {
             // Returns early for the -1 set in the constructor and in Parse3AAECData.
             if (listViewTuningModules.SelectedIndex == -1) { return; }
+            if (Service.Session == null || Service.Session.CurrentProjectScenario == null) { return; }
 
             //Get the current 3A parameter
             var ps = Service.Session.CurrentProjectScenario.ParameterScenario;

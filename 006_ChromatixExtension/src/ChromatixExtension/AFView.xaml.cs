@@ -321,6 +321,10 @@ namespace ChromatixExtension
                 }
 
                 /* Refreshing AF data after load new session */
+                if (Service.Session == null || Service.Session.CurrentProjectScenario == null)
+                {
+                    return;
+                }
                 ParameterScenario ps = Service.Session.CurrentProjectScenario.ParameterScenario;
                     
                 ChromatixMain.Log("current scenario: " + ps.FullName);
@@ -372,6 +376,10 @@ namespace ChromatixExtension
             }
 
             /* Refreshing AF data after load new session */
+            if (Service.Session == null || Service.Session.CurrentProjectScenario == null)
+            {
+                return;
+            }
             ParameterScenario ps = Service.Session.CurrentProjectScenario.ParameterScenario;
             // The AF node is looked up again from the current session on every selection, so a new
             // panel is built from the scenario in use now, not the one present at the last reload.
