@@ -8,6 +8,7 @@ namespace AnrGui
     using DataModel.ISPCode;
     using DataModel.Xml;
     using System;
+    using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
     using Windows = System.Windows;
@@ -51,9 +52,9 @@ namespace AnrGui
                     ImageView.Init(m_viewModel.CnrModel, image);
                     m_anrInImage = new ScalableImage(image);
 
-                    // Every step is null-conditional, but indexing [0] still throws if
-                    // ProcessedResultsList is empty.
-                    image = (model as ChromatixIPEModel).DCImageViewModel?.ProcessedResultsList[0]?.Output?.GetImage(0)?.First;
+                    // Every step is null-conditional, and an empty ProcessedResultsList
+                    // yields no processed image.
+                    image = (model as ChromatixIPEModel).DCImageViewModel?.ProcessedResultsList?.FirstOrDefault()?.Output?.GetImage(0)?.First;
                     if (image != null)
                     {
                         m_anrOutImage = new ScalableImage(image);
