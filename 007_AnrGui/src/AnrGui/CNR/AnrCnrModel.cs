@@ -154,10 +154,12 @@ namespace AnrGui.CNR
     public void InvalidRadius() => Invalid(ViewMode.RADIUS_BINARY, ViewMode.TOTAL_BINARY, ViewMode.RADIUS_WEIGHT, ViewMode.TOTAL_WEIGHT, ViewMode.COLOR_IDS_MAP);
 
     /// <summary>
-    /// Saturation thresholds affect only the saturation binary and weight previews. Total and
-    /// colour-id previews are tied to IsSatMode instead.
+    /// Saturation thresholds affect the saturation binary and weight previews, and also the total
+    /// and colour-id previews while IsSatMode is set.
     /// </summary>
-    public void InvalidSat() => Invalid(ViewMode.SAT_BINARY, ViewMode.SAT_WEIGHT);
+    public void InvalidSat() => Invalid(this.m_isSatMode
+      ? new[] { ViewMode.SAT_BINARY, ViewMode.SAT_WEIGHT, ViewMode.TOTAL_BINARY, ViewMode.TOTAL_WEIGHT, ViewMode.COLOR_IDS_MAP }
+      : new[] { ViewMode.SAT_BINARY, ViewMode.SAT_WEIGHT });
     /// <summary>
     /// The transition ratio and boundary weight change only the weighted previews and the colour-id
     /// map. Binary previews do not depend on them.
