@@ -235,6 +235,8 @@ namespace AnrGui
 
         private void ImageBox_MouseMove(object sender, MouseEventArgs e)
         {
+            if (ImageData == null || InFrame == null) return;
+
             // Recomputed on every move because zoom or pan may have changed the margins.
             CalculateOffsetAndRatio();
             var mousePos = GetImagePoint();
