@@ -294,6 +294,7 @@ namespace AnrGui.Traces {
       }
     }
     private void SetDecision() {
+      if (m_results == null) { return; }
       PixelParserResults resYDerivC = m_results.GetResult(ParsePixelType.CYLPF_Y_DERIV_CLOSE_CALC, 0);
       PixelParserResults resYDerivF = m_results.GetResult(ParsePixelType.CYLPF_Y_DERIV_FAR_CALC, 0);
       PixelParserResults resYY_TRSH = m_results.GetResult(ParsePixelType.cylpf_y_trsh_y, 0);
@@ -416,7 +417,7 @@ namespace AnrGui.Traces {
       TraceDataLines.Clear();
       // Without a point of interest, no trace lines or pass-dependent decisions are computed. Only
       // the cells' argument-less CalcDecision and the redraw below still run.
-      POI poi = m_anrModel.DCImageViewModel?.GetDCRect(PoiId, (YCbCrImageReaderInfo)m_results.Info);
+      POI poi = m_results == null ? null : m_anrModel.DCImageViewModel?.GetDCRect(PoiId, (YCbCrImageReaderInfo)m_results.Info);
       if (poi != null) {
         // The pass is taken from the image index, not from the pass selector.
         Pass pass = (Pass)DCIndex;
@@ -480,7 +481,7 @@ namespace AnrGui.Traces {
       SetCells();
     }
     public void DrawCells(KernelDecisionCell[,] cells) {
-      POI poi = m_anrModel.DCImageViewModel?.GetDCRect(PoiId, (YCbCrImageReaderInfo)m_results.Info);
+      POI poi = m_results == null ? null : m_anrModel.DCImageViewModel?.GetDCRect(PoiId, (YCbCrImageReaderInfo)m_results.Info);
       if (poi != null) {
         YCbCrDCImageReaderInfo info = new YCbCrDCImageReaderInfo(ActualImage.YuvInfo);
         ChromatixImageData img = ActualFrame;
