@@ -57,8 +57,7 @@ namespace AnrGui.Traces
 
         private void UpdateTracesPanel()
         {
-            // Builds buttons for the current pass only; a later pass change only recolours them
-            // and does not rebuild them.
+            // Builds buttons for the current pass only; a later pass change rebuilds them.
             foreach (Trace trace in m_tracesDict[(int)TracesVM.CurrPass])
             {
                 Label label = new Label
@@ -148,6 +147,9 @@ namespace AnrGui.Traces
                 .OfType<Button>()
                 .ToList()
                 .ForEach((button) => button.Foreground = Brushes.Tomato);
+
+            PanelTracesButtons.Children.Clear();
+            UpdateTracesPanel();
 
             CanvasTrace.Background = new ImageBrush();
         }
