@@ -50,15 +50,28 @@ namespace AnrGui.Traces
                     break;
             }
 
-            // The elements are always copied as signed bytes. For 16-bit types the array holds
-            // half as many entries as bytes, so BlockCopy of the full byte length overruns it
-            // whenever the length exceeds that half.
-            sbyte[] arr2 = new sbyte[arr.Length / bytesPerElem];
+            // The bytes are also copied as signed bytes. 16-bit elements are assembled from two
+            // bytes each, and unsigned types are widened without sign extension.
+            sbyte[] arr2 = new sbyte[arr.Length];
             Buffer.BlockCopy(arr, 0, arr2, 0, arr.Length);
-            int[] newArr = new int[arr2.Length];
+            int[] newArr = new int[arr.Length / bytesPerElem];
             for (int i = 0; i < newArr.Length; i++)
             {
-                newArr[i] = arr2[i];
+                switch (type)
+                {
+                    case ElementType.UINT8:
+                        newArr[i] = arr[i];
+                        break;
+                    case ElementType.INT16:
+                        newArr[i] = BitConverter.ToInt16(arr, i * 2);
+                        break;
+                    case ElementType.UINT16:
+                        newArr[i] = BitConverter.ToUInt16(arr, i * 2);
+                        break;
+                    default:
+                        newArr[i] = arr2[i];
+                        break;
+                }
             }
             return newArr;
         }
