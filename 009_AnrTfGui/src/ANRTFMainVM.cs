@@ -55,13 +55,13 @@ namespace AnrTfGui
 
             /// <summary>
             /// The three steps run in a fixed order: CalibratePre sets up with NumFramesCalibrate,
-            /// the ref then calibrates, and CalibratePost runs last. Unlike the other calls, the
-            /// ref call has no null check, so a ref that is not an ANRTFRef throws here.
+            /// the ref then calibrates, and CalibratePost runs last. Like the other calls, the
+            /// ref call is null-conditional, so a ref that is not an ANRTFRef skips that step.
             /// </summary>
             protected override void RunISPCommand()
             {
                 (m_vm.Model as ANRTFISPModel)?.CalibratePre((m_vm.Model as ANRTFISPModel).NumFramesCalibrate);
-                (m_vm.IspRef as ANRTFRef).Calibrate();
+                (m_vm.IspRef as ANRTFRef)?.Calibrate();
                 (m_vm.Model as ANRTFISPModel)?.CalibratePost();
             }
         }
