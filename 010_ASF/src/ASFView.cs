@@ -219,6 +219,7 @@ namespace ASF
                 this.ChartLUTActivity.RemoveLine(this.m_splineActivity);
                 this.ChartLUTSharp.RemoveLine(this.m_splineSharpNess);
                 this.m_splineActivity = null;
+                clickPtIdx = -1;
                 this.m_splineSharpNess = null;
 
                 this.m_splineDetail = null;
@@ -375,8 +376,9 @@ namespace ASF
                 PopulateLUTs();
                 PopulateMisc();
 
-                // Index 0 makes the halo chart show the skin gain LUT for the new region. If the
-                // index is already 0, no SelectionChanged fires and the old chart stays.
+                // Index 0 makes the halo chart show the skin gain LUT for the new region. The
+                // index is cleared first so that SelectionChanged fires even if it was already 0.
+                this.comboBoxHalo.SelectedIndex = -1;
                 this.comboBoxHalo.SelectedIndex = 0;
                 // Both loaders are called directly to refresh the radial text boxes and sliders
                 // from the newly selected region.
@@ -629,6 +631,7 @@ namespace ASF
             {
                 this.ChartLUTActivity.RemoveLine(this.m_splineActivity);
                 this.m_splineActivity = null;
+                clickPtIdx = -1;
             }
 
             ParameterBase parameterbase = m_model.ParameterBase;
