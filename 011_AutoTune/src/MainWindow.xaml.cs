@@ -170,6 +170,9 @@ namespace AutoTune
             // Highlights every point whose tag carries this node ID on all three plots; points
             // added outside ResetPlot would have no PointStore tag and fail the cast.
             ignorePointSelected = true;
+            // ResetPlot clears and refills the lines, so it runs while ignorePointSelected is
+            // set and before the points are highlighted.
+            ResetPlot();
                 foreach (ChartPoint srp in scatterLine1.Points)
                 {
                     if (nodeId == (srp.Tag as PointStore).ID)
@@ -195,9 +198,6 @@ namespace AutoTune
 
             NodeID.Content = nodeId.ToString();
 
-            // ResetPlot clears and refills the lines, so it runs while ignorePointSelected is
-            // still set.
-            ResetPlot();
             ignorePointSelected = false;
         }
 
@@ -467,6 +467,10 @@ namespace AutoTune
                 ListView listView = sender as ListView;
                 ListViewItem listViewItem =
                     FindAnchestor<ListViewItem>((DependencyObject)e.OriginalSource);
+                if (listViewItem == null)
+                {
+                    return;
+                }
 
                 Photo photo = (Photo)listView.ItemContainerGenerator.ItemFromContainer(listViewItem);
 
@@ -481,6 +485,16 @@ namespace AutoTune
 
             if (e.Data.GetDataPresent("myFormat") && sender != e.Source)
             {
+                Photo data = e.Data.GetData("myFormat") as Photo;
+                ListView target = sender as ListView;
+                if (target.ItemsSource is PhotoCollection)
+                {
+                    (target.ItemsSource as PhotoCollection).Add(data);
+                }
+                else
+                {
+                    target.Items.Add(data);
+                }
             }
             else
             {
@@ -494,9 +508,7 @@ namespace AutoTune
         {
             if (e.Data.GetDataPresent("myFormat"))
             {
-                Photo data = e.Data.GetData("myFormat") as Photo;
-
-                (sender as ListView).Items.Add(data);
+                e.Effects = DragDropEffects.Move;
             }
         }
 
