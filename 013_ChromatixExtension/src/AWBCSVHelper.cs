@@ -1,5 +1,6 @@
 using RalnoZa;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using AWBSimulationWrapper;
@@ -291,6 +292,10 @@ namespace ChromatixExtension
                         Add(SimulationOutput.bGain);
                         Add(",");
                     }
+                    else
+                    {
+                        Add(",,,,");
+                    }
                     #endregion
 
                     #region Parse AWB FlashData
@@ -352,7 +357,7 @@ namespace ChromatixExtension
 
         /// <summary>
         /// All Add helpers append nothing while Output is null. Numbers get four decimals in the
-        /// current culture.
+        /// invariant culture.
         /// </summary>
         private void Add(string text)
         {
@@ -366,7 +371,7 @@ namespace ChromatixExtension
         {
             if (Output != null)
             {
-                Output = Output + number.ToString("0.0000") + ",";
+                Output = Output + number.ToString("0.0000", CultureInfo.InvariantCulture) + ",";
             }
         }
 
@@ -375,7 +380,7 @@ namespace ChromatixExtension
             if (Output != null)
             {
                 // Both values share one cell, separated by a space, e.g. "(0.5123 0.6210),".
-                Output = Output + "(" + a.ToString("0.0000") + " " + b.ToString("0.0000") + "),";
+                Output = Output + "(" + a.ToString("0.0000", CultureInfo.InvariantCulture) + " " + b.ToString("0.0000", CultureInfo.InvariantCulture) + "),";
             }
         }
 
@@ -383,7 +388,7 @@ namespace ChromatixExtension
         {
             if (Output != null)
             {
-                Output = Output + "(" + a.ToString("0.0000") + " " + b.ToString("0.0000") + " " + c.ToString("0.0000") + "),";
+                Output = Output + "(" + a.ToString("0.0000", CultureInfo.InvariantCulture) + " " + b.ToString("0.0000", CultureInfo.InvariantCulture) + " " + c.ToString("0.0000", CultureInfo.InvariantCulture) + "),";
             }
         }
 
