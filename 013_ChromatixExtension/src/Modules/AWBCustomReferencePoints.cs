@@ -231,6 +231,8 @@ namespace ChromatixExtension.Modules
             PopulateListView();
             listviewReferencePoints.UnselectAll();
             ListViewIndex = -1;
+            CustomReferencePointForCopy = -1;
+            buttonPaste.IsEnabled = false;
         }
 
         /// <summary>

@@ -206,6 +206,7 @@ namespace ChromatixExtension.Modules
 
             listViewDetectionZones.UnselectAll();
             DetectionZonesListViewIndex = -1;
+            DetectionZoneForCopy = -1;
         }
 
         private void ConfidenceLevelsParameter_ArrayCountChanged(object sender, RalnoZa.Parameter parameter, int index, bool add)
@@ -216,6 +217,7 @@ namespace ChromatixExtension.Modules
 
             listViewConfidenceLevels.UnselectAll();
             ConfidenceLevelsListViewIndex = -1;
+            ConfidenceLevelForCopy = -1;
         }
 
         /// <summary>
