@@ -378,12 +378,12 @@ namespace ChromatixExtension.Modules
                 chartDWV.YMaxType = MinMaxType.AutoCalc;
 
                 chartDWV.XMin = 0;
-                // Assumes at least one point, since Last and Max throw on an empty list. The axis
-                // ends a tenth past the last x: last 200 gives 220. Y uses the largest value: max
-                // 1.5 gives 1.65.
-                chartDWV.XMax = (xValues.Last() + (xValues.Last() / 10));
+                // Left as they are with no points, since Last and Max throw on an empty list. The
+                // axis ends a tenth past the last x: last 200 gives 220. Y uses the largest value:
+                // max 1.5 gives 1.65.
+                if (xValues.Count > 0) chartDWV.XMax = (xValues.Last() + (xValues.Last() / 10));
                 chartDWV.YMin = 0;
-                chartDWV.YMax = (yValues.Max() + (yValues.Max() / 10));
+                if (yValues.Count > 0) chartDWV.YMax = (yValues.Max() + (yValues.Max() / 10));
 
                 line.AddPoints(null, xValues.ToArray(), yValues.ToArray(), "Distance", "Data", false, true);
 
@@ -427,11 +427,11 @@ namespace ChromatixExtension.Modules
                 chartInterpolation.YMaxType = MinMaxType.AutoCalc;
 
                 chartInterpolation.XMin = 0;
-                // Needs at least one point. Last x 400 gives an axis end of 440; max y 2.0 gives
-                // 2.2.
-                chartInterpolation.XMax = (xValues.Last() + (xValues.Last() / 10));
+                // Left as they are with no points. Last x 400 gives an axis end of 440; max y 2.0
+                // gives 2.2.
+                if (xValues.Count > 0) chartInterpolation.XMax = (xValues.Last() + (xValues.Last() / 10));
                 chartInterpolation.YMin = 0;
-                chartInterpolation.YMax = (yValues.Max() + (yValues.Max() / 10));
+                if (yValues.Count > 0) chartInterpolation.YMax = (yValues.Max() + (yValues.Max() / 10));
 
                 line.AddPoints(null, xValues.ToArray(), yValues.ToArray(), "Lux Index", "Data", false, true);
 

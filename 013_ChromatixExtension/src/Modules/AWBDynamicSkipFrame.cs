@@ -86,8 +86,6 @@ namespace ChromatixExtension.Modules
                         }
                     }
 
-                    // With no collected points, Last() and Max() below throw
-                    // InvalidOperationException.
                     var line = chartDynamicSkipFrame.AddLine(LineType.Line, QCColors.Blue, QCColors.None, "Plot", MarkerType.Circle, 3, null, false);
 
                 line.YEditable = false;
@@ -100,12 +98,13 @@ namespace ChromatixExtension.Modules
                 chartDynamicSkipFrame.YMaxType = MinMaxType.AutoCalc;
                 chartDynamicSkipFrame.XMin = 0;
                 // Adds 10% margin past the last trigger point. For example, a last point of 200
-                // gives an XMax of 220. The X axis always starts at 0.
-                chartDynamicSkipFrame.XMax = triggerData.Last() + (triggerData.Last() / 10);
+                // gives an XMax of 220. The X axis always starts at 0. With no collected points
+                // the maxima are left as they are.
+                if (triggerData.Count > 0) chartDynamicSkipFrame.XMax = triggerData.Last() + (triggerData.Last() / 10);
                 chartDynamicSkipFrame.YMin = 0;
                 // Adds 10% headroom over the largest data value. For example, a maximum of 4 gives
                 // a YMax of 4.4. A maximum of 0 gives a zero-height range.
-                chartDynamicSkipFrame.YMax = dataData.Max() + (dataData.Max() / 10);
+                if (dataData.Count > 0) chartDynamicSkipFrame.YMax = dataData.Max() + (dataData.Max() / 10);
                 line.AddPoints(null, triggerData.ToArray(), dataData.ToArray(), "Trigger", "Data", false, true);
                 chartDynamicSkipFrame.Zoom100();
             }

@@ -167,11 +167,11 @@ namespace ChromatixExtension.Modules
 
                 chartWV.XMin = 0;
                 // The axes get 10% headroom; a last x of 50 gives XMax 55. X uses the last point
-                // rather than the largest, so rows are expected in ascending order. At least one
-                // point is required, because Last and Max throw on an empty list.
-                chartWV.XMax = x.Last() + x.Last() / 10;
+                // rather than the largest, so rows are expected in ascending order. With no points
+                // the maxima are left as they are, because Last and Max throw on an empty list.
+                if (x.Count > 0) chartWV.XMax = x.Last() + x.Last() / 10;
                 chartWV.YMin = 0;
-                chartWV.YMax = y.Max() + y.Max() / 10;
+                if (y.Count > 0) chartWV.YMax = y.Max() + y.Max() / 10;
                 line.AddPoints(null, x.ToArray(), y.ToArray(), "Distance", "Data", false, true);
 
                 chartWV.Zoom100();
@@ -216,9 +216,9 @@ namespace ChromatixExtension.Modules
                 chartWVInt.XMin = 0;
                 // The same 10% headroom and ascending-order expectation apply here; a last lux
                 // index of 300 gives XMax 330.
-                chartWVInt.XMax = x.Last() + x.Last() / 10;
+                if (x.Count > 0) chartWVInt.XMax = x.Last() + x.Last() / 10;
                 chartWVInt.YMin = 0;
-                chartWVInt.YMax = y.Max() + y.Max() / 10;
+                if (y.Count > 0) chartWVInt.YMax = y.Max() + y.Max() / 10;
                 line.AddPoints(null, x.ToArray(), y.ToArray(), "Lux Index", "Data", false, true);
 
                 chartWVInt.Zoom100();
