@@ -425,6 +425,8 @@ namespace ChromatixExtension.Modules
 
             // Unselect last selected ListView Item
             this.listviewDetectionZones.UnselectAll();
+            DetectionZoneForCopy = -1;
+            this.buttonPasteDetectionZone.IsEnabled = false;
             // Adding or removing zones can shift or invalidate the old index, so the selection is
             // dropped instead of being kept.
             this.DetectionZoneListViewIndex = -1;
@@ -444,6 +446,8 @@ namespace ChromatixExtension.Modules
 
             // Unselect last selected ListView Item
             this.listviewMLCZones.UnselectAll();
+            MisleadingColourZoneForCopy = -1;
+            this.buttonPasteMLCZ.IsEnabled = false;
             // Adding or removing zones can shift or invalidate the old index, so the selection is
             // dropped instead of being kept.
             this.MLCZonesListViewIndex = -1;
@@ -506,7 +510,7 @@ namespace ChromatixExtension.Modules
         {
             MessageBoxResult result = MessageBox.Show("This will replace all the data in the selected item. Do you want to continue?", "Warning", MessageBoxButton.YesNo, MessageBoxImage.Warning);
 
-            if (MessageBoxResult.Yes == result)
+            if (MessageBoxResult.Yes == result && MLCZonesListViewIndex >= 0)
             {
                 // The selected zone is the target and the stored zone is the source. The refresh
                 // raises MisleadingColorZoneIndexChanged, so listeners see the pasted data before
@@ -537,7 +541,7 @@ namespace ChromatixExtension.Modules
         {
             MessageBoxResult result = MessageBox.Show("This will replace all the data in the selected item. Do you want to continue?", "Warning", MessageBoxButton.YesNo, MessageBoxImage.Warning);
 
-            if (MessageBoxResult.Yes == result)
+            if (MessageBoxResult.Yes == result && DetectionZoneListViewIndex >= 0)
             {
                 // The selected zone is the target and the stored zone is the source. The refresh
                 // raises DetectionZoneIndexChanged before the selection is cleared below.
