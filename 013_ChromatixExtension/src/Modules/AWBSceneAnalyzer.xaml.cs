@@ -243,6 +243,10 @@ namespace ChromatixExtension.Modules
                     buttonPasteDetectionZone.IsEnabled = false;
                 }
             }
+            else
+            {
+                buttonPasteDetectionZone.IsEnabled = false;
+            }
         }
 
         /// <summary>
@@ -268,6 +272,10 @@ namespace ChromatixExtension.Modules
                 {
                     buttonPasteConfidenceLevel.IsEnabled = false;
                 }
+            }
+            else
+            {
+                buttonPasteConfidenceLevel.IsEnabled = false;
             }
         }
 
