@@ -122,8 +122,8 @@ namespace ChromatixExtension.Modules
                         }
                     }
 
-                    // The line is created even when no points were collected. In that case First()
-                    // and Last() below throw InvalidOperationException.
+                    // The line is created even when no points were collected. In that case the X
+                    // range is left to autoscale.
                     var line = chart.AddLine(LineType.Line, QCColors.Blue, QCColors.None, "Plot", MarkerType.Circle, 3, null, false);
 
                 // The Y values come from the data entries, so they are not dragged on the chart.
@@ -138,8 +138,11 @@ namespace ChromatixExtension.Modules
 
                 // The X range spans the first to the last collected trigger point in collection
                 // order. It assumes the points are stored in ascending order.
-                chart.XMin = triggerData.First();
-                chart.XMax = triggerData.Last();
+                if (triggerData.Count > 0)
+                {
+                    chart.XMin = triggerData.First();
+                    chart.XMax = triggerData.Last();
+                }
                 chart.YMin = 0;
                 // Y is fixed to 0 to 1.1, leaving headroom above a full confidence of 1.
                 chart.YMax = 1.1;
