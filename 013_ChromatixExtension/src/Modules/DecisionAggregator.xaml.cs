@@ -256,8 +256,11 @@ namespace ChromatixExtension.Modules
                 chartSARanking.XMin = 0.0;
                 // The x axis runs to 10% past the last trigger point, which is the last one added,
                 // not necessarily the largest. For example, a last x of 50 gives an XMax of 55.
-                // Last() throws when no points were collected.
-                chartSARanking.XMax = x.Last() + x.Last() / 10.0f;
+                // When no points were collected, XMax keeps its current value.
+                if (x.Count > 0)
+                {
+                    chartSARanking.XMax = x.Last() + x.Last() / 10.0f;
+                }
                 chartSARanking.YMin = 0.0;
                 chartSARanking.YMax = 1.1;
 
