@@ -445,10 +445,10 @@ namespace ChromatixExtension.Modules.DistanceWeight
                 }
                 else if (m_DistanceWeightParameter["triggerData"].Count - 1 == luxIndexIndex)
                 {
-                    if (cct > luxIndexEnd)
+                    if (luxIndex > luxIndexEnd)
                     {
 
-                        Tuple<List<float>, List<float>> lastRegion = GetCCTTriggers(m_DistanceWeightParameter["triggerData"][m_DistanceWeightParameter["triggerData"].Count - 1]);
+                        Tuple<List<float>, List<float>> lastRegion = GetCCTTriggers(m_DistanceWeightParameter["triggerData"][m_DistanceWeightParameter["triggerData"].Count - 1]["triggerData"], cct);
                         data = lastRegion.Item1;
                         WeightVector = lastRegion.Item2;
                     }
