@@ -165,13 +165,13 @@ namespace ChromatixExtension.Modules.FaceAssistAWB
                 chart.YMinType = MinMaxType.Constant;
                 chart.YMaxType = MinMaxType.Constant;
                 chart.XMin = 0;
-                // Max throws on an empty sequence, so a selection with no trigger points would
-                // fail here. The 10% headroom keeps the last point off the edge; for example, a
+                // Max throws on an empty sequence, so a selection with no trigger points falls
+                // back to 0 here. The 10% headroom keeps the last point off the edge; for example, a
                 // largest x of 50 gives an axis maximum of 55.
-                chart.XMax = xValues.Max() * 1.1;
+                chart.XMax = xValues.DefaultIfEmpty().Max() * 1.1;
                 chart.YMin = 0;
                 // A largest data value of 0 makes the y range zero-width.
-                chart.YMax = yValues.Max() * 1.1;
+                chart.YMax = yValues.DefaultIfEmpty().Max() * 1.1;
 
                 // Add points to chart
                 line.AddPoints(null, xValues.ToArray(), yValues.ToArray(), "Trigger", "Data", false, true);

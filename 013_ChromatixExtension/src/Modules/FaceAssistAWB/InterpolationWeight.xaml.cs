@@ -122,11 +122,11 @@ namespace ChromatixExtension.Modules.FaceAssistAWB
                 chart.YMinType = MinMaxType.Constant;
                 chart.YMaxType = MinMaxType.Constant;
                 chart.XMin = 0;
-                // Axes start at zero and run 10% past the largest value. Max throws when no entry
-                // supplied a point.
-                chart.XMax = x.Max() * 1.1;
+                // Axes start at zero and run 10% past the largest value. They stay at zero when no
+                // entry supplied a point.
+                chart.XMax = x.DefaultIfEmpty().Max() * 1.1;
                 chart.YMin = 0;
-                chart.YMax = y.Max() * 1.1;
+                chart.YMax = y.DefaultIfEmpty().Max() * 1.1;
                 line1.AddPoints(null, x.ToArray(), y.ToArray(), "Trigger", "Data", false, true);
                 chart.Zoom100();
             }
