@@ -581,15 +581,14 @@ namespace ChromatixExtension.Modules
                 chartGains.YMinType = MinMaxType.AutoCalc;
                 chartGains.YMaxType = MinMaxType.AutoCalc;
                 chartGains.XMin = 0;
-                // Max needs at least one collected point, so the selected trigger must hold an
-                // entry with both triggerPt and triggerData. The axis ends 10% past the largest
-                // CCT: 5000 gives 5500.
-                chartGains.XMax = (double)triggerPointsCCT.Max() * 1.1;
+                // The axis ends 10% past the largest CCT: 5000 gives 5500. It stays at zero when
+                // no entry holds both triggerPt and triggerData.
+                chartGains.XMax = (double)triggerPointsCCT.DefaultIfEmpty().Max() * 1.1;
                 chartGains.YMin = 0;
                 // The Y axis ends 10% above the larger of the red and blue maxima: red peaking at
                 // 1.5 and blue at 2.0 give 2.2.
-                chartGains.YMax = ((double)triggerPointsBlueGain.Max() > (double)triggerPointsRedGain.Max()) ?
-                    (double)triggerPointsBlueGain.Max() * 1.1 : (double)triggerPointsRedGain.Max() * 1.1;
+                chartGains.YMax = ((double)triggerPointsBlueGain.DefaultIfEmpty().Max() > (double)triggerPointsRedGain.DefaultIfEmpty().Max()) ?
+                    (double)triggerPointsBlueGain.DefaultIfEmpty().Max() * 1.1 : (double)triggerPointsRedGain.DefaultIfEmpty().Max() * 1.1;
                 redLine.AddPoints(null, triggerPointsCCT.ToArray(), triggerPointsRedGain.ToArray(), "CCT", "Red Gain", false, true);
                 blueLine.AddPoints(null, triggerPointsCCT.ToArray(), triggerPointsBlueGain.ToArray(), "CCT", "Blue Gain", false, true);
                 chartGains.Zoom100();

@@ -141,11 +141,11 @@ namespace ChromatixExtension.Modules.FaceAssistAWB
                 chart.YMaxType = MinMaxType.Constant;
                 chart.XMin = 0;
                 // Axes start at zero and run 10% past the largest value. For example, a largest
-                // CCT of 7500 gives an x limit of 8250. Max throws if no points were found.
-                chart.XMax = x.Max() * 1.1;
+                // CCT of 7500 gives an x limit of 8250. They stay at zero if no points were found.
+                chart.XMax = x.DefaultIfEmpty().Max() * 1.1;
                 chart.YMin = 0;
                 // Both lines share one y axis, so its limit follows whichever ratio is larger.
-                chart.YMax = (y2.Max() > y1.Max()) ? y2.Max() * 1.1 : y1.Max() * 1.1;
+                chart.YMax = (y2.DefaultIfEmpty().Max() > y1.DefaultIfEmpty().Max()) ? y2.DefaultIfEmpty().Max() * 1.1 : y1.DefaultIfEmpty().Max() * 1.1;
                 line1.AddPoints(null, x.ToArray(), y1.ToArray(), "CCT", "R\\G", false, true);
                 line2.AddPoints(null, x.ToArray(), y2.ToArray(), "CCT", "B\\G", false, true);
                 chart.Zoom100();

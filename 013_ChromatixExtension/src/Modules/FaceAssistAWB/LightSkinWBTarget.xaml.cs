@@ -131,12 +131,12 @@ namespace ChromatixExtension.Modules.FaceAssistAWB
                 chart.YMinType = MinMaxType.Constant;
                 chart.YMaxType = MinMaxType.Constant;
                 chart.XMin = 0;
-                // Axes start at zero and run 10% past the largest value. Max throws if no points
-                // were found.
-                chart.XMax = x.Max() * 1.1;
+                // Axes start at zero and run 10% past the largest value. They stay at zero if no
+                // points were found.
+                chart.XMax = x.DefaultIfEmpty().Max() * 1.1;
                 chart.YMin = 0;
                 // Both lines share one y axis, so its limit follows whichever ratio is larger.
-                chart.YMax = (y2.Max() > y1.Max()) ? y2.Max() * 1.1 : y1.Max() * 1.1;
+                chart.YMax = (y2.DefaultIfEmpty().Max() > y1.DefaultIfEmpty().Max()) ? y2.DefaultIfEmpty().Max() * 1.1 : y1.DefaultIfEmpty().Max() * 1.1;
                 line1.AddPoints(null, x.ToArray(), y1.ToArray(), "CCT", "R\\G", false, true);
                 line2.AddPoints(null, x.ToArray(), y2.ToArray(), "CCT", "B\\G", false, true);
                 chart.Zoom100();
