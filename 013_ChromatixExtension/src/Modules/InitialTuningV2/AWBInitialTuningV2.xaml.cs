@@ -22,6 +22,8 @@ namespace ChromatixExtension.Modules.InitialTuningV2
         private System.Windows.Rect[] m_SGMarkers;
         private ImageData[] m_ImageData;
         private ISPBlockModule m_LSCModule;
+        private volatile bool m_ParsingFailed;
+        private volatile bool m_FOVExtractionFailed;
 
         #region Constructors
         public AWBInitialTuningV2(Parameter parameter, IChromatixService service)
@@ -185,6 +187,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
         /// </summary>
         private void buttonCalculate_Click(object sender, RoutedEventArgs e)
         {
+            bool threadsStarted = false;
             try
             {
                 buttonCalculate.IsEnabled = false;
@@ -198,6 +201,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                 // ParseSGChartImages sets it. Creating it later could leave the computation thread
                 // waiting on an old or null event.
                 AllImagesFOVExtractionDoneEvent = new AutoResetEvent(false);
+                m_ParsingFailed = false;
                 // Must run before the threads, since PerformComputations calls into Compute, which
                 // is built here. On failure it throws, so no thread is started.
                 ParseConfigurationDataFile();
@@ -212,15 +216,19 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                 // Will wait on the above operations and then perform AWB initial tuning computations
                 Thread thread = new Thread(PerformComputations);
                 thread.Start();
+                threadsStarted = true;
             }
             catch
             {
                 MessageBox.Show("Initial Tuning is terminated", "Error");
             }
 
-            // Re-enabled as soon as the threads are launched, not when they finish. The worker
-            // paths set it again on failure.
-            buttonCalculate.IsEnabled = true;
+            // Re-enabled here only when no thread was started; otherwise the threads set it again
+            // when they finish.
+            if (!threadsStarted)
+            {
+                buttonCalculate.IsEnabled = true;
+            }
         }
 
         private void textBox_TextChanged(object sender, TextChangedEventArgs e)
@@ -530,7 +538,8 @@ namespace ChromatixExtension.Modules.InitialTuningV2
             }
             else
             {
-                throw new Exception("Error encountered while parsing FOV data from an SG chart image");
+                m_FOVExtractionFailed = true;
+                SingleImageFOVExtractionDoneEvent.Set();
             }
         }
         #endregion
@@ -1021,6 +1030,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                         if (markers.Length == 140)
                         {
                             // Start calculating average RG and BG for 140 patches - offload to worker thread
+                            m_FOVExtractionFailed = false;
                             SingleImageFOVExtractionDoneEvent = new AutoResetEvent(false);
                             List<object> list = new List<object>();
                             list.Add(markers);
@@ -1031,6 +1041,10 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                                 Service.WorkerStart(this, 3, list, true)));
 
                             SingleImageFOVExtractionDoneEvent.WaitOne();
+                            if (m_FOVExtractionFailed)
+                            {
+                                throw new Exception(string.Format("Error encountered while processing {0} image", imageData.Description));
+                            }
                         }
                         else
                         {
@@ -1048,6 +1062,10 @@ namespace ChromatixExtension.Modules.InitialTuningV2
             }
             catch (Exception ex)
             {
+                // Releases the computation thread, which then stops without computing.
+                m_ParsingFailed = true;
+                AllImagesFOVExtractionDoneEvent.Set();
+
                 Application.Current.Dispatcher.Invoke(new Action(() =>
                     MessageBox.Show(ex.Message, "Error")));
 
@@ -1069,6 +1087,10 @@ namespace ChromatixExtension.Modules.InitialTuningV2
             {
                 // Wait till RG, BG extraction is done
                 AllImagesFOVExtractionDoneEvent?.WaitOne();
+                if (m_ParsingFailed)
+                {
+                    return;
+                }
 
                 // Set the dependencies for module execution
                 SetDependenciesInComputationModule();
@@ -1098,6 +1120,9 @@ namespace ChromatixExtension.Modules.InitialTuningV2
 
                 Application.Current.Dispatcher.Invoke(new Action(() =>
                 MessageBox.Show("Initial Tuning is now complete", "Success")));
+
+                Application.Current.Dispatcher.Invoke(new Action(() =>
+                    buttonCalculate.IsEnabled = true));
             }
             catch (Exception ex)
             {

@@ -30,6 +30,10 @@ namespace ChromatixExtension.Modules.InitialTuningV2
 
         private ImageData[] m_ImageData;
 
+        private volatile bool m_ParsingFailed;
+
+        private volatile bool m_FOVExtractionFailed;
+
         public ConfigDataGenerator()
         {
             InitializeComponent();
@@ -112,6 +116,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
         private void buttonGenerate_Click(object sender, RoutedEventArgs e)
         {
             this.buttonGenerate.IsEnabled = false;
+            bool threadsStarted = false;
 
             try
             {
@@ -131,10 +136,11 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                 }
 
                 AllImagesFOVExtractionDoneEvent = new AutoResetEvent(false);
+                this.m_ParsingFailed = false;
 
                 // Both branches start a parsing thread and a waiting thread and return right away.
-                // The finally block below therefore re-enables the button before the background
-                // work has finished.
+                // The finally block below re-enables the button only when no background work was
+                // started; otherwise the background threads re-enable it when they finish.
                 if (true == this.radiobuttonNew.IsChecked)
                 {
                     // The default file has to exist on disk before the generator factory opens
@@ -152,6 +158,10 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                         try
                         {
                             this.AllImagesFOVExtractionDoneEvent.WaitOne();
+                            if (this.m_ParsingFailed)
+                            {
+                                return;
+                            }
 
                             IAWBInitialTuningV2ConfigDataGenerator generator = ConfigDataGeneratorFactory.GetInstance(this.ConfigDataFilePath);
                             generator.UpdateProjectPath(ChromatixMain.Instance.Project.ProjectRoot);
@@ -178,6 +188,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                                 // modally on the UI thread.
                                 this.LaunchPointConfigDataEditor();
                                 MessageBox.Show("A new configuration data file has been generated", "Success");
+                                this.buttonGenerate.IsEnabled = true;
                             }));
                         }
                         catch (Exception ex)
@@ -185,10 +196,12 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                             Application.Current.Dispatcher.Invoke(new Action(delegate ()
                             {
                                 MessageBox.Show(ex.Message, "Error");
+                                this.buttonGenerate.IsEnabled = true;
                             }));
                         }
                     }));
                     T2.Start();
+                    threadsStarted = true;
                 }
                 else if (true == this.radiobuttonEdit.IsChecked)
                 {
@@ -202,6 +215,10 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                         try
                         {
                             this.AllImagesFOVExtractionDoneEvent.WaitOne();
+                            if (this.m_ParsingFailed)
+                            {
+                                return;
+                            }
 
                             IAWBInitialTuningV2ConfigDataGenerator generator = ConfigDataGeneratorFactory.GetInstance(this.ConfigDataFilePath);
                             generator.GenerateSourceData(this.m_ImageData);
@@ -223,6 +240,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                         }
                     }));
                     T2.Start();
+                    threadsStarted = true;
                 }
             }
             catch (ApplicationException)
@@ -236,7 +254,10 @@ namespace ChromatixExtension.Modules.InitialTuningV2
             }
             finally
             {
-                this.buttonGenerate.IsEnabled = true;
+                if (!threadsStarted)
+                {
+                    this.buttonGenerate.IsEnabled = true;
+                }
             }
         }
         #endregion
@@ -721,7 +742,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, ex.InnerException.Message);
+                MessageBox.Show(ex.Message, ex.InnerException?.Message ?? "Error");
                 sanityCheckResult = false;
             }
 
@@ -866,13 +887,14 @@ namespace ChromatixExtension.Modules.InitialTuningV2
 
                         Rect[] Markers = inputImage.GetFirstChromatixImageData().Macbeth;
                         // 140 matches the 14 x 10 grid that SetMarkersForSGChartImages sets up.
-                        // Any other count aborts the run before AllImagesFOVExtractionDoneEvent is
-                        // set, which leaves the generator thread waiting.
+                        // Any other count aborts the run, and the catch below then releases the
+                        // generator thread.
                         if (140 == Markers.Length)
                         {
                             // A fresh event is created for each image before the worker starts, so
                             // a Set left over from the previous image cannot release this wait
                             // early.
+                            this.m_FOVExtractionFailed = false;
                             this.SingleImageFOVExtractionDoneEvent = new AutoResetEvent(false);
 
                             List<object> args = new List<object>();
@@ -891,9 +913,13 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                             }));
 
                             // Blocks this background thread until Worker_DoneFunction reports
-                            // success, so the images are processed one at a time and m_ImageData
+                            // a result, so the images are processed one at a time and m_ImageData
                             // is complete before the final Set.
                             this.SingleImageFOVExtractionDoneEvent.WaitOne();
+                            if (this.m_FOVExtractionFailed)
+                            {
+                                throw new Exception(string.Format("Error encountered while processing {0} image", imageData.Description));
+                            }
                         }
                         else
                         {
@@ -906,12 +932,15 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                     }
                 }
 
-                // Signalled only after every image has been processed; the generator thread waits
-                // on this before it reads m_ImageData.
+                // Signalled after every image has been processed, or on failure by the catch
+                // below; the generator thread waits on this before it reads m_ImageData.
                 this.AllImagesFOVExtractionDoneEvent.Set();
             }
             catch (Exception ex)
             {
+                this.m_ParsingFailed = true;
+                this.AllImagesFOVExtractionDoneEvent.Set();
+
                 Application.Current.Dispatcher.Invoke(new Action(delegate ()
                 {
                     MessageBox.Show(ex.Message, ex.InnerException?.Message ?? "Error");
@@ -1056,8 +1085,8 @@ namespace ChromatixExtension.Modules.InitialTuningV2
 
         /// <summary>
         /// Releases the parsing thread waiting on SingleImageFOVExtractionDoneEvent. On failure the
-        /// event is never set, so that thread stays blocked and the whole generation never
-        /// completes.
+        /// event is also set with m_FOVExtractionFailed marked, so that thread aborts the
+        /// generation.
         /// </summary>
         public void Worker_DoneFunction(IWorkerService oWService, uint intParam, object objectParam, WorkerResult result)
         {
@@ -1067,7 +1096,8 @@ namespace ChromatixExtension.Modules.InitialTuningV2
             }
             else
             {
-                throw new Exception("Error encountered while parsing FOV data from an SG chart image");
+                this.m_FOVExtractionFailed = true;
+                this.SingleImageFOVExtractionDoneEvent.Set();
             }
         }
         #endregion
