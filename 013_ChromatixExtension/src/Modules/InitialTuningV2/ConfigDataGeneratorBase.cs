@@ -1,6 +1,7 @@
 using RalnoZa;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 
@@ -104,8 +105,8 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                                 // The expected layout of each marker node is: its first child
                                 // holds the rg value and then the bg value, and its last child
                                 // holds red, green and blue in that order.
-                                sourceDataNode.ChildNodes[i].ChildNodes[j].FirstChild.FirstChild.InnerText = imageDataArray[i].AverageRGBG[j].RG.ToString();
-                                sourceDataNode.ChildNodes[i].ChildNodes[j].FirstChild.LastChild.InnerText = imageDataArray[i].AverageRGBG[j].BG.ToString();
+                                sourceDataNode.ChildNodes[i].ChildNodes[j].FirstChild.FirstChild.InnerText = imageDataArray[i].AverageRGBG[j].RG.ToString(CultureInfo.InvariantCulture);
+                                sourceDataNode.ChildNodes[i].ChildNodes[j].FirstChild.LastChild.InnerText = imageDataArray[i].AverageRGBG[j].BG.ToString(CultureInfo.InvariantCulture);
                                 
                                 // Channel values are written by child position, not by element
                                 // name, so reordering the children in the file would swap the
@@ -153,7 +154,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                 {
                     // Update the distance deltaRg/Bg value from reference points
                     float deltaRgBg = GenerateDeltaFromReferencePoints(parameter);
-                    distanceDataNode.FirstChild.InnerText = deltaRgBg.ToString();
+                    distanceDataNode.FirstChild.InnerText = deltaRgBg.ToString(CultureInfo.InvariantCulture);
 
                     // Generate the distance data 
                     XmlNode temp = AWBCommon.GetXMLNode(distanceDataNode, "distData");
@@ -241,8 +242,8 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                         // The template's first child receives the start value and its last child
                         // the end value, so a point node needs at least these two children in this
                         // order.
-                        childNode.FirstChild.InnerText = parameter["triggerData"][i]["triggerData"][j]["triggerData"][k]["triggerPt"]["start"].Text;
-                        childNode.LastChild.InnerText = parameter["triggerData"][i]["triggerData"][j]["triggerData"][k]["triggerPt"]["end"].Text;
+                        childNode.FirstChild.InnerText = parameter["triggerData"][i]["triggerData"][j]["triggerData"][k]["triggerPt"]["start"].FloatValue.ToString("r", CultureInfo.InvariantCulture);
+                        childNode.LastChild.InnerText = parameter["triggerData"][i]["triggerData"][j]["triggerData"][k]["triggerPt"]["end"].FloatValue.ToString("r", CultureInfo.InvariantCulture);
                         newNode.AppendChild(childNode);
                     }
 
@@ -544,9 +545,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                 XmlNode tempNode = AWBCommon.GetXMLNode(parentNode, "baseLuxIdx");
                 if (tempNode != null)
                 {
-                    // float.ToString uses the current culture, so the decimal separator written
-                    // here depends on the machine's culture settings.
-                    tempNode.InnerText = luxIndex.ToString();
+                    tempNode.InnerText = luxIndex.ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {

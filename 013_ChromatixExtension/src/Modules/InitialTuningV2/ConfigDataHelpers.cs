@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 using RalnoZa;
@@ -205,8 +206,8 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                     Common.CreateNode(doc, "luxData", Common.CreateNode(doc, "description"),
                         Common.CreateNode(doc, "triggerPt", Common.CreateNode(doc, "start"), Common.CreateNode(doc, "end")));
                 node.FirstChild.InnerText = Common.GetDescriptionFromParameterPath(triggerPt.Path, path.Split('.')[0]);
-                node.LastChild.FirstChild.InnerText = triggerPt["start"].Text;
-                node.LastChild.LastChild.InnerText = triggerPt["end"].Text;
+                node.LastChild.FirstChild.InnerText = triggerPt["start"].FloatValue.ToString("r", CultureInfo.InvariantCulture);
+                node.LastChild.LastChild.InnerText = triggerPt["end"].FloatValue.ToString("r", CultureInfo.InvariantCulture);
                 ParentNode.AppendChild(node);
             }
         }
@@ -314,7 +315,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                 {
                     for (int v = 0; v < values.Length; v++)
                     {
-                        child.ChildNodes[v].InnerText = values[v].ToString();
+                        child.ChildNodes[v].InnerText = values[v].ToString(CultureInfo.InvariantCulture);
                     }
                 }
             }

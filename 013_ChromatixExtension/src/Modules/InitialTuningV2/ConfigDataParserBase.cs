@@ -1,6 +1,7 @@
 using RalnoZa;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using System.Xml.Schema;
 
@@ -202,9 +203,9 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                     {
                         var patchData = new PatchData();
                         patchData.Point.RG = float.Parse(sourceDataNode.ChildNodes[illNum].ChildNodes[patchNum]
-                            .FirstChild.FirstChild.InnerText);
+                            .FirstChild.FirstChild.InnerText, CultureInfo.InvariantCulture);
                         patchData.Point.BG = float.Parse(sourceDataNode.ChildNodes[illNum].ChildNodes[patchNum]
-                            .FirstChild.LastChild.InnerText);
+                            .FirstChild.LastChild.InnerText, CultureInfo.InvariantCulture);
                         patchData.ChannelData.Red = int.Parse(sourceDataNode.ChildNodes[illNum].ChildNodes[patchNum]
                             .LastChild.ChildNodes[0].InnerText);
                         patchData.ChannelData.Green = int.Parse(sourceDataNode.ChildNodes[illNum].ChildNodes[patchNum]
@@ -226,7 +227,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
             {
                 // Delta is read from the first child, whatever its name, so the schema must put it
                 // first.
-                DistanceConfigData.Delta = float.Parse(distConfigDataNode.FirstChild.InnerText);
+                DistanceConfigData.Delta = float.Parse(distConfigDataNode.FirstChild.InnerText, CultureInfo.InvariantCulture);
                 for (var count = 0; count < distConfigDataNode.ChildNodes.Count; count++)
                 {
                     if ("distData" == distConfigDataNode.ChildNodes[count].Name)
@@ -240,8 +241,8 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                             if ("point" == distConfigDataNode.ChildNodes[count].ChildNodes[count1].Name)
                             {
                                 var triggerPoint = new TriggerPoint();
-                                triggerPoint.Start = float.Parse(distConfigDataNode.ChildNodes[count].ChildNodes[count1].FirstChild.InnerText);
-                                triggerPoint.End = float.Parse(distConfigDataNode.ChildNodes[count].ChildNodes[count1].LastChild.InnerText);
+                                triggerPoint.Start = float.Parse(distConfigDataNode.ChildNodes[count].ChildNodes[count1].FirstChild.InnerText, CultureInfo.InvariantCulture);
+                                triggerPoint.End = float.Parse(distConfigDataNode.ChildNodes[count].ChildNodes[count1].LastChild.InnerText, CultureInfo.InvariantCulture);
                                 // Exactly five point elements are allowed. A sixth would overflow
                                 // distanceData.Point before the count check below, and fewer than
                                 // five fails that check.
@@ -271,7 +272,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                 {
                     if ("baseLuxIdx" == luxConfigDataNode.ChildNodes[count].Name)
                     {
-                        LuxConfigData.BaseLuxIndex = float.Parse(luxConfigDataNode.ChildNodes[count].InnerText);
+                        LuxConfigData.BaseLuxIndex = float.Parse(luxConfigDataNode.ChildNodes[count].InnerText, CultureInfo.InvariantCulture);
                     }
                     else if ("luxData" == luxConfigDataNode.ChildNodes[count].Name)
                     {
@@ -280,9 +281,9 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                         // The last child of luxData holds the trigger range: its first child is
                         // Start and its last child is End.
                         luxData.LuxTriggerPoint.Start =
-                            float.Parse(luxConfigDataNode.ChildNodes[count].LastChild.FirstChild.InnerText);
+                            float.Parse(luxConfigDataNode.ChildNodes[count].LastChild.FirstChild.InnerText, CultureInfo.InvariantCulture);
                         luxData.LuxTriggerPoint.End =
-                            float.Parse(luxConfigDataNode.ChildNodes[count].LastChild.LastChild.InnerText);
+                            float.Parse(luxConfigDataNode.ChildNodes[count].LastChild.LastChild.InnerText, CultureInfo.InvariantCulture);
                         LuxConfigData.LuxData.Add(luxData);
                     }
                     else if ("luxLevel" == luxConfigDataNode.ChildNodes[count].Name)
@@ -345,8 +346,8 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                             }
                             else if ("point" == pointsConfigDataNode.ChildNodes[count1].ChildNodes[count2].Name)
                             {
-                                pointData.Point.RG = float.Parse(pointsConfigDataNode.ChildNodes[count1].ChildNodes[count2].FirstChild.InnerText);
-                                pointData.Point.BG = float.Parse(pointsConfigDataNode.ChildNodes[count1].ChildNodes[count2].LastChild.InnerText);
+                                pointData.Point.RG = float.Parse(pointsConfigDataNode.ChildNodes[count1].ChildNodes[count2].FirstChild.InnerText, CultureInfo.InvariantCulture);
+                                pointData.Point.BG = float.Parse(pointsConfigDataNode.ChildNodes[count1].ChildNodes[count2].LastChild.InnerText, CultureInfo.InvariantCulture);
                             }
                         }
 
@@ -385,9 +386,9 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                             }
                             else if ("gain" == pointsConfigDataNode.ChildNodes[count1].ChildNodes[count2].Name)
                             {
-                                gainData.Gain.Red = float.Parse(pointsConfigDataNode.ChildNodes[count1].ChildNodes[count2].ChildNodes[0].InnerText);
-                                gainData.Gain.Green = float.Parse(pointsConfigDataNode.ChildNodes[count1].ChildNodes[count2].ChildNodes[1].InnerText);
-                                gainData.Gain.Blue = float.Parse(pointsConfigDataNode.ChildNodes[count1].ChildNodes[count2].ChildNodes[2].InnerText);
+                                gainData.Gain.Red = float.Parse(pointsConfigDataNode.ChildNodes[count1].ChildNodes[count2].ChildNodes[0].InnerText, CultureInfo.InvariantCulture);
+                                gainData.Gain.Green = float.Parse(pointsConfigDataNode.ChildNodes[count1].ChildNodes[count2].ChildNodes[1].InnerText, CultureInfo.InvariantCulture);
+                                gainData.Gain.Blue = float.Parse(pointsConfigDataNode.ChildNodes[count1].ChildNodes[count2].ChildNodes[2].InnerText, CultureInfo.InvariantCulture);
                             }
                         }
 
