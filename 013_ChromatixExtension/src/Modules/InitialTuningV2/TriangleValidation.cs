@@ -31,6 +31,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
         private float[] m_targetPtsBG;
         private List<int[]> m_affineSeed;
         private List<int> m_invalidTriangles;
+        private List<int> m_initialInvalidTriangles;
 
         private List<int>[] m_adj;
         private List<int>[] m_vertexIndex;
@@ -90,6 +91,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                 GetSourceAndDestinationDataPoints();
                 GetAffineSeedData();
                 ConvertTriangleAutotuneV2(); // find all overlapping triangles before user intervention
+                m_initialInvalidTriangles = m_invalidTriangles;
             }
         }
 
@@ -321,7 +323,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
 
         public List<int> GetOverlappingTrianglesBeforeUserIntervention()
         {
-            return m_invalidTriangles;
+            return m_initialInvalidTriangles;
         }
 
         public List<int> GetOverlappingTriangles()
