@@ -222,15 +222,14 @@ namespace ChromatixExtension.Modules.LEDFlash
 
                 chartLED.XMin = 0;
                 // Pads the axis by a tenth of the last key, for example a last key of 200 gives
-                // XMax 220. This expects at least one point and keys in ascending order, since
-                // Last is used as the largest key.
-                chartLED.XMax = keys.Last() + keys.Last() / 10;
+                // XMax 220. Skipped when no point was collected; keys are expected in ascending
+                // order, since Last is used as the largest key.
+                if (keys.Count > 0) chartLED.XMax = keys.Last() + keys.Last() / 10;
                 //Add a little bit of extra space at the bottom for visual space
                 chartLED.YMin = 0;
 
-                // The same ten percent headroom on Y: a largest value of 1.5 gives YMax 1.65. Max
-                // needs at least one collected value.
-                chartLED.YMax = datas.Max() + datas.Max() / 10;
+                // The same ten percent headroom on Y: a largest value of 1.5 gives YMax 1.65.
+                if (datas.Count > 0) chartLED.YMax = datas.Max() + datas.Max() / 10;
 
                 // AddPoints receives the X and Y arrays in parallel, so keys and datas must always
                 // grow together.
@@ -281,11 +280,11 @@ namespace ChromatixExtension.Modules.LEDFlash
                 chartPreflashLED.YMaxType = MinMaxType.AutoCalc;
 
                 chartPreflashLED.XMin = 0;
-                chartPreflashLED.XMax = keys.Last() + keys.Last() / 10;
+                if (keys.Count > 0) chartPreflashLED.XMax = keys.Last() + keys.Last() / 10;
                 //Add a little bit of extra space at the bottom for visual space
                 chartPreflashLED.YMin = 0;
 
-                chartPreflashLED.YMax = datas.Max() + datas.Max() / 10;
+                if (datas.Count > 0) chartPreflashLED.YMax = datas.Max() + datas.Max() / 10;
 
                 line.AddPoints(null, keys.ToArray(), datas.ToArray(), "Valid Stats Count", "Data", false, true);
 
