@@ -128,14 +128,16 @@ namespace ChromatixExtension.Modules.LEDFlash
                 chart.YMaxType = MinMaxType.AutoCalc;
 
                 chart.XMin = 0;
-                // Ten percent headroom past the last key, for example 50 gives 55. At least one
-                // collected point is expected.
-                chart.XMax = keys.Last() + keys.Last() / 10;
+                // Ten percent headroom past the last key, for example 50 gives 55. Skipped when
+                // no point was collected.
+                if (keys.Count > 0)
+                    chart.XMax = keys.Last() + keys.Last() / 10;
                 //Add a little bit of extra space at the bottom for visual space
                 chart.YMin = 0;
 
                 // Ten percent headroom above the largest value, for example 2.0 gives 2.2.
-                chart.YMax = datas.Max() + datas.Max() / 10;
+                if (datas.Count > 0)
+                    chart.YMax = datas.Max() + datas.Max() / 10;
 
                 line.AddPoints(null, keys.ToArray(), datas.ToArray(), "K2", "Data", false, true);
 
