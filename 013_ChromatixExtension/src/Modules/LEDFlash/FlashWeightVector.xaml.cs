@@ -126,12 +126,15 @@ namespace ChromatixExtension.Modules.LEDFlash
                 chartMixRatio.YMinType = MinMaxType.AutoCalc;
                 chartMixRatio.YMaxType = MinMaxType.AutoCalc;
 
-                chartMixRatio.XMin = 0;
-                chartMixRatio.XMax = keys.Last() + keys.Last() / 10;
-                //Add a little bit of extra space at the bottom for visual space
-                chartMixRatio.YMin = 0;
+                if (keys.Count > 0)
+                {
+                    chartMixRatio.XMin = 0;
+                    chartMixRatio.XMax = keys.Last() + keys.Last() / 10;
+                    //Add a little bit of extra space at the bottom for visual space
+                    chartMixRatio.YMin = 0;
 
-                chartMixRatio.YMax = datas.Max() + datas.Max() / 10;
+                    chartMixRatio.YMax = datas.Max() + datas.Max() / 10;
+                }
 
                 line.AddPoints(null, keys.ToArray(), datas.ToArray(), "K2", "Weight Vector Mix Ratio", false, true);
 
@@ -186,12 +189,15 @@ namespace ChromatixExtension.Modules.LEDFlash
 
                 // Both lines share one Y axis, so the axis is scaled to the larger of the two
                 // maximums. For example, 5000 and 6500 give 6500, and YMax becomes 7150.
-                double YMAX = datasOne.Max() > datasTwo.Max() ? datasOne.Max() : datasTwo.Max();
-                chartCCT.XMin = 0;
-                chartCCT.XMax = keys.Last() + keys.Last() / 10;
-                //Add a little bit of extra space at the bottom for visual space
-                chartCCT.YMin = 0;
-                chartCCT.YMax = YMAX + YMAX / 10;
+                if (keys.Count > 0)
+                {
+                    double YMAX = datasOne.Max() > datasTwo.Max() ? datasOne.Max() : datasTwo.Max();
+                    chartCCT.XMin = 0;
+                    chartCCT.XMax = keys.Last() + keys.Last() / 10;
+                    //Add a little bit of extra space at the bottom for visual space
+                    chartCCT.YMin = 0;
+                    chartCCT.YMax = YMAX + YMAX / 10;
+                }
 
                 line.AddPoints(null, keys.ToArray(), datasOne.ToArray(), "K2", "Start CCT", false, true);
                 // The same key array is passed to both lines, so their X positions are identical.
