@@ -337,6 +337,7 @@ namespace ChromatixExtension.Modules
                 // SelectionChanged with index -1, which its handler skips apart from storing -1.
                 listviewMLCZones.UnselectAll();
                 MLCZonesListViewIndex = -1;
+                buttonPasteMLCZ.IsEnabled = false;
                 PopulateDetectionZoneControls();
             }
         }
@@ -351,6 +352,7 @@ namespace ChromatixExtension.Modules
                 // SelectionChanged with index -1, which its handler skips apart from storing -1.
                 listviewDetectionZones.UnselectAll();
                 DetectionZoneListViewIndex = -1;
+                buttonPasteDetectionZone.IsEnabled = false;
                 PopulateMLCZControls();
             }
         }
@@ -362,6 +364,8 @@ namespace ChromatixExtension.Modules
             PopulateDetectionZoneListView();
             listviewDetectionZones.UnselectAll();
             DetectionZoneListViewIndex = -1;
+            DetectionZoneForCopy = -1;
+            buttonPasteDetectionZone.IsEnabled = false;
         }
 
         private void MLCZoneParameter_ArrayCountChanged(object sender, Parameter parameter, int index, bool add)
@@ -371,6 +375,8 @@ namespace ChromatixExtension.Modules
             PopulateMLCZoneListView();
             listviewMLCZones.UnselectAll();
             MLCZonesListViewIndex = -1;
+            MisleadingColourZoneForCopy = -1;
+            buttonPasteMLCZ.IsEnabled = false;
         }
 
         private void comboboxZoneType_SelectionChanged(object sender, SelectionChangedEventArgs e)
