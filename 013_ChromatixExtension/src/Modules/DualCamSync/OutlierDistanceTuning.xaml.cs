@@ -190,14 +190,20 @@ namespace ChromatixExtension.Modules.DualCamSync
                 this.chart.YMaxType = MinMaxType.Constant;
 
                 // The X range runs from the first to the last collected point, so it assumes the
-                // points are in ascending order. If no points were collected, First, Last and Max
-                // throw InvalidOperationException.
-                this.chart.XMin = triggerX.First();
-                this.chart.XMax = triggerX.Last();
+                // points are in ascending order. The ranges are set only when a point was
+                // collected.
+                if (triggerX.Count > 0)
+                {
+                    this.chart.XMin = triggerX.First();
+                    this.chart.XMax = triggerX.Last();
+                }
                 this.chart.YMin = 0;
                 // For example, a largest data value of 2.0 gives YMax 2.2. YMin is fixed at 0, so
                 // negative data would fall below the view.
-                this.chart.YMax = dataY.Max() * 1.1f; // Add a buffer so that the data points are not at the edge of the chart.
+                if (dataY.Count > 0)
+                {
+                    this.chart.YMax = dataY.Max() * 1.1f; // Add a buffer so that the data points are not at the edge of the chart.
+                }
 
                 // The axes are fixed before the points are added, so the chart does not rescale to
                 // them.

@@ -194,14 +194,19 @@ namespace ChromatixExtension.Modules.DualCamSync
                 this.chart.YMaxType = MinMaxType.Constant;
 
                 // The X limits come from the first and last points, so this relies on ascending
-                // trigger points. With no points collected, First, Last and Max throw
-                // InvalidOperationException.
-                this.chart.XMin = triggerX.First();
-                this.chart.XMax = triggerX.Last();
+                // trigger points. The limits are set only when a point was collected.
+                if (triggerX.Count > 0)
+                {
+                    this.chart.XMin = triggerX.First();
+                    this.chart.XMax = triggerX.Last();
+                }
                 this.chart.YMin = 0;
                 // For example, a largest data value of 1.0 gives a top of 1.1. The bottom is
                 // pinned at 0, so negative values would be clipped.
-                this.chart.YMax = dataY.Max() * 1.1f; // Add a buffer so that the data points are not at the edge of the chart.
+                if (dataY.Count > 0)
+                {
+                    this.chart.YMax = dataY.Max() * 1.1f; // Add a buffer so that the data points are not at the edge of the chart.
+                }
 
                 // The fixed limits set above are not changed by adding these points.
                 distanceWeightPlot.AddPoints(null, triggerX.ToArray(), dataY.ToArray(), "Trigger", "Data", false, true);

@@ -145,10 +145,13 @@ namespace ChromatixExtension.Modules.SceneAnalyzer
                 chart.YMinType = MinMaxType.AutoCalc;
                 chart.YMaxType = MinMaxType.AutoCalc;
 
-                // First() and Last() throw when no point was collected, and the axis range follows
+                // The x range is set only when a point was collected, and the axis range follows
                 // list order, not the smallest and largest x.
-                chart.XMin = xVal.First();
-                chart.XMax = xVal.Last();
+                if (xVal.Count > 0)
+                {
+                    chart.XMin = xVal.First();
+                    chart.XMax = xVal.Last();
+                }
                 // Y is fixed at 0 to 1.1, leaving a little headroom above a weight of 1.
                 chart.YMin = 0;
                 chart.YMax = 1.1;
