@@ -87,6 +87,7 @@ namespace ChromatixExtension.TriggerTuning
                 if (button.Parameter != value)
                 {
                     button.Parameter = value;
+                    button.Index = button.Index;
                 }
             }
         }
