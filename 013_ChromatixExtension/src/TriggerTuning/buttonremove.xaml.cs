@@ -87,6 +87,8 @@ namespace ChromatixExtension.TriggerTuning
                 if (button.Parameter != value)
                 {
                     button.Parameter = value;
+                    // Re-evaluates the enabled state for the current index with the new parameter.
+                    button.Index = button.Index;
                 }
             }
         }
