@@ -178,8 +178,9 @@ namespace CAFScan
             double slope = 0;
             double intercept = 0;
 
-            // Exact zero was seen, so that lens position is the crossing and slope stays 0.
-            if (focus1 == 0 && focus2 == 0)
+            // Exact zero was seen, or there are no two distinct points to fit, so point1 is used and
+            // slope stays 0.
+            if ((focus1 == 0 && focus2 == 0) || point1 == point2)
             {
                 intercept = point1;
             }
