@@ -87,8 +87,9 @@ namespace CAFScan
 
         private void comboBoxTest_Selection(object sender, SelectionChangedEventArgs e)
         {
-            // A cleared selection is treated as the first test, so m_TestList must not be empty
-            // when this runs.
+            // A cleared selection is treated as the first test. With no tests there is nothing
+            // to show.
+            if (m_TestList.Count == 0) return;
             TestSelectionIndex = (comboBoxTest.SelectedIndex == -1) ? 0 : comboBoxTest.SelectedIndex;
             // The type list is refilled before plotting so the type box matches the new test.
             UpdateComboBox(TestSelectionIndex);
