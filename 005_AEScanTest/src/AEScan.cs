@@ -145,12 +145,14 @@ namespace AEScanTest
             }
             else if (File.Exists(Path.Combine(CurrentWorkingDirectory, @"AE_Scan.csv")))
             {
+                Directory.CreateDirectory("camera");
                 System.IO.File.Move("AE_Scan.csv", @"camera\AE_Scan.csv");
                 CSVread = true;
             }
             else if (File.Exists(Path.Combine(CurrentWorkingDirectory, @"bin\AE_Scan.csv")))
             {
-                System.IO.File.Move(@"bin\AE_Scan.csv", @"camera\bin\AE_Scan.csv");
+                Directory.CreateDirectory(@"bin\camera");
+                System.IO.File.Move(@"bin\AE_Scan.csv", @"bin\camera\AE_Scan.csv");
                 CSVread = true;
             }
             else

@@ -389,6 +389,9 @@ namespace CAFScan
 
                 // rename filename
                 string relative = @"camera\" + Tname + ".log";
+                System.IO.Directory.CreateDirectory(Path.Combine(curDir, "camera"));
+                string source = System.IO.File.Exists(Path.Combine(curDir, "CAFScanTest.log"))
+                    ? Path.Combine(curDir, "CAFScanTest.log") : Path.Combine(curDir, @"bin\CAFScanTest.log");
 
                 // test file delete
                 if (System.IO.File.Exists(Path.GetFullPath(Path.Combine(curDir, relative))))
@@ -396,7 +399,7 @@ namespace CAFScan
                     System.IO.File.Delete(Path.Combine(curDir, relative));
                 }
 
-                System.IO.File.Move("CAFScanTest.log", relative);                               
+                System.IO.File.Move(source, Path.Combine(curDir, relative));
             }
             else
             {
