@@ -200,6 +200,7 @@ namespace RalnoZa
                 if (!double.IsNaN(m_height))
                 {
                     displayHeight = m_height;
+                    displayWidth = m_width;
                     // Space left for the squares once the title row and its margins are taken off;
                     // the extra 6 matches the canvas margin of 3 on each side.
                     double availableCanvasHeight = (m_height - (TitleLabel.ActualHeight + TitleLabel.Margin.Top + TitleLabel.Margin.Bottom + 6));
