@@ -501,7 +501,7 @@ namespace ChromatixHost
 
                         // Modules and Nodes are only supported in
                         // parser versions 1.3.4 or greater
-                        if (((m_major > 1) || (m_minor >= 4)) && (m_service.Session != null))
+                        if (((m_major > 1) || ((m_major == 1) && ((m_minor > 3) || ((m_minor == 3) && (m_patch >= 4))))) && (m_service.Session != null))
                         {
                             modulesVisibility = Visibility.Visible;
                         }
