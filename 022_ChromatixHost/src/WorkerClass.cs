@@ -69,17 +69,20 @@ namespace ChromatixHost
         {
             if (m_window != null)
             {
-                m_window.OKEnabled = okButton;
-                m_window.CancelEnabled = cancelButton;
-                if (message != null)
+                m_window.Dispatcher.Invoke(new Action(() =>
                 {
-                    m_window.Message = message;
-                }
-                if (title != null)
-                {
-                    m_window.Title = title;
-                }
-                m_window.Progress = percent;
+                    m_window.OKEnabled = okButton;
+                    m_window.CancelEnabled = cancelButton;
+                    if (message != null)
+                    {
+                        m_window.Message = message;
+                    }
+                    if (title != null)
+                    {
+                        m_window.Title = title;
+                    }
+                    m_window.Progress = percent;
+                }));
             }
             else
             {
@@ -123,7 +126,7 @@ namespace ChromatixHost
             m_cb.Worker_DoneFunction(this, m_intParam, m_objectParam, m_result);
             if (m_window != null)
             {
-                m_window.Close();
+                m_window.Dispatcher.Invoke(new Action(() => m_window.Close()));
                 m_window = null;
                 UILocked = false;
             }
