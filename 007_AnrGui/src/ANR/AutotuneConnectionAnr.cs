@@ -135,8 +135,8 @@ namespace ANR
 
         protected override void GetResults(XElement xresult)
         {
-            LumaTrigger = Convert.ToDouble(xresult.Attribute("LumaTrigger").Value);
-            ChromaTrigger = Convert.ToDouble(xresult.Attribute("ChromaTrigger").Value);
+            LumaTrigger = Convert.ToDouble(xresult.Attribute("LumaTrigger").Value, System.Globalization.CultureInfo.InvariantCulture);
+            ChromaTrigger = Convert.ToDouble(xresult.Attribute("ChromaTrigger").Value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion

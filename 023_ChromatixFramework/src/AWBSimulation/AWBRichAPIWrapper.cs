@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using System.Globalization;
 using System.IO;
 using AWBSimulationWrapper;
 
@@ -70,7 +71,7 @@ namespace ChromatixFramework.AWBSimulation
                             foreach (XmlNode d in extTrigDataList)
                             {
                                 // assume the order is alway small medium large
-                                ExternalTriggerData.inputData[inputCount] = float.Parse(d.ChildNodes[0].InnerText);
+                                ExternalTriggerData.inputData[inputCount] = float.Parse(d.ChildNodes[0].InnerText, CultureInfo.InvariantCulture);
                                 inputCount++;
                             }
                         }
@@ -88,13 +89,13 @@ namespace ChromatixFramework.AWBSimulation
                             {
                                 // A missing child element makes SelectSingleNode return null, and
                                 // reading it then throws.
-                                CustomizedSAData.confidence[i] = float.Parse(saDataList[i].SelectSingleNode("confidence").InnerText);
-                                CustomizedSAData.weight[i] = float.Parse(saDataList[i].SelectSingleNode("weight").InnerText);
+                                CustomizedSAData.confidence[i] = float.Parse(saDataList[i].SelectSingleNode("confidence").InnerText, CultureInfo.InvariantCulture);
+                                CustomizedSAData.weight[i] = float.Parse(saDataList[i].SelectSingleNode("weight").InnerText, CultureInfo.InvariantCulture);
 
                                 CustomizedSAData.SAID[i] = uint.Parse(saDataList[i].SelectSingleNode("SAID").SelectSingleNode("moduleID").InnerText);
                                 CustomizedSAData.SASubID[i] = uint.Parse(saDataList[i].SelectSingleNode("SAID").SelectSingleNode("subModuleID").InnerText);
-                                CustomizedSAData.decisionPoint[i].rg = float.Parse(saDataList[i].SelectSingleNode("decisionPoint").SelectSingleNode("rg").InnerText);
-                                CustomizedSAData.decisionPoint[i].bg = float.Parse(saDataList[i].SelectSingleNode("decisionPoint").SelectSingleNode("bg").InnerText);
+                                CustomizedSAData.decisionPoint[i].rg = float.Parse(saDataList[i].SelectSingleNode("decisionPoint").SelectSingleNode("rg").InnerText, CultureInfo.InvariantCulture);
+                                CustomizedSAData.decisionPoint[i].bg = float.Parse(saDataList[i].SelectSingleNode("decisionPoint").SelectSingleNode("bg").InnerText, CultureInfo.InvariantCulture);
                             }
                         }
                     }
