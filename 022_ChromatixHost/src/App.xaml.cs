@@ -206,7 +206,8 @@ namespace ChromatixHost
                                 // backward compatiable
                                 if (!string.IsNullOrEmpty(inputMetaFile) && !string.IsNullOrEmpty(outputMetaFile))
                                 {
-                                    awbSimulation.GenerateMetaFile(output, inputMetaFile, outputMetaFile);
+                                    if (!awbSimulation.GenerateMetaFile(output, inputMetaFile, outputMetaFile))
+                                        Console.WriteLine(awbSimulation.LastError + "\r\n");
                                 }
                                 else
                                 {

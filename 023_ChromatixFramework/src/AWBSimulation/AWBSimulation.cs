@@ -665,8 +665,8 @@ namespace ChromatixFramework.AWBSimulation
         }
 
         /// <summary>
-        /// This always returns true; a load or save error is swallowed, and the output file may
-        /// then not be written.
+        /// Returns false when a load or save error occurs, with its message in LastError; the
+        /// output file may then not be written.
         /// </summary>
         public bool GenerateMetaFile(AWBSimulationWrapper.AWBSimulationOutput output, string inputFile, string OutputFile)
         {
@@ -689,8 +689,10 @@ namespace ChromatixFramework.AWBSimulation
 
                 template.Save(OutputFile);
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                m_Errors = e.Message;
+                return false;
             }
 
             return true;
