@@ -1100,6 +1100,8 @@ namespace ChromatixFramework
                         // Held for the whole dispatch, which blocks GetView and ReleaseView until
                         // the model and all views have handled the event.
                         m_viewMutex.WaitOne();
+                        try
+                        {
                         switch (evt.Type)
                         {
                             case CallbackEvent.Callback.SessionChanged:
@@ -1127,6 +1129,12 @@ namespace ChromatixFramework
                             case CallbackEvent.Callback.RestorePoint:
                                 DoRestorePoint(evt.O1 as IValueStore, (bool)evt.O2);
                                 break;
+                        }
+                        }
+                        catch
+                        {
+                            // catch all exception in the callbacks so 
+                            // the one module doesn't hose the rest of chromatix
                         }
                         m_viewMutex.ReleaseMutex();
 
