@@ -57,7 +57,7 @@ namespace ChromatixFramework.ChromatixProject
                         {
                             // Matching is by exact part, not substring; the order of parts in
                             // FullName does not matter.
-                            string[] fullParameters = projectScenario.FullName.Split('|').ToArray();
+                            string[] fullParameters = projectScenario.FullName.ToLower().Split('|').ToArray();
                             bool addKey = true;
                             foreach (string parameter in parameters)
                             {
