@@ -890,7 +890,8 @@ namespace ChromatixFramework.ChromatixProject
         public Project UpdateProject(string prjRootPath, string srcXsdPath, bool XsdIsLink, string srcXmlPath, bool XmlIsLink, string srcPresetsPath, bool PresetsIsLink, string targetName, string ispName, string sensorType, string sensorPath, SensorData sensorData, bool validate, IProgress progress, IChromatixService service)
         {
             //Create new one
-            if (!string.IsNullOrWhiteSpace(prjRootPath) && System.IO.Path.GetFullPath(prjRootPath) != System.IO.Path.GetFullPath(ProjectRoot))
+            if (!string.IsNullOrWhiteSpace(prjRootPath) && !string.Equals(System.IO.Path.GetFullPath(prjRootPath).TrimEnd(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar),
+                System.IO.Path.GetFullPath(ProjectRoot).TrimEnd(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar), StringComparison.OrdinalIgnoreCase))
             {
                 Project project = new Project();
 
@@ -1011,7 +1012,7 @@ namespace ChromatixFramework.ChromatixProject
                                         {
                                             newData.PDAFSensor = true;
                                             newData.PDAFOffsetH = frameInfo["xStart"].IntValue;
-                                            newData.PDAFOffsetV = frameInfo["xStart"].IntValue;
+                                            newData.PDAFOffsetV = frameInfo["yStart"].IntValue;
                                             newData.PDAFBlockWidth = frameInfo["width"].IntValue;
                                             newData.PDAFBlockHeight = frameInfo["height"].IntValue;
                                         }
@@ -1086,7 +1087,7 @@ namespace ChromatixFramework.ChromatixProject
         private void SaveAsProjectScenario(ProjectScenario scenario, string path, IProgress progress, bool skipIfNotLoaded)
         {
             string p = GetXMLDirectory(scenario);
-            if (path != null)
+            if (path != null && p != null)
                 p = p.Replace(ProjectRoot, path);
 
             if (progress != null)
@@ -1190,7 +1191,10 @@ namespace ChromatixFramework.ChromatixProject
                     // Crop settings are reset on the simulator before the sensor data is written.
                     scenario.Simulator.ResetCropSettings(this);
 
-                    scenario.SensorData.ToXMLFile(GetSensorDataFile(scenario.FSPath));
+                    string sp = scenario.FSPath;
+                    if (path != null && sp != null)
+                        sp = sp.Replace(ProjectRoot, path);
+                    scenario.SensorData.ToXMLFile(GetSensorDataFile(sp));
                 }
             }
         }
@@ -1254,9 +1258,11 @@ namespace ChromatixFramework.ChromatixProject
 
         public void SaveAsProject(string path, IProgress progress)
         {
-            // The comparison is an exact string match, so a differently written path to the same
-            // folder goes the copy route.
-            if (path == ProjectRoot)
+            // The comparison uses full paths without trailing separators, ignoring case, so a
+            // differently written path to the same folder saves in place.
+            if (string.Equals(System.IO.Path.GetFullPath(path).TrimEnd(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar),
+                System.IO.Path.GetFullPath(ProjectRoot).TrimEnd(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar),
+                StringComparison.OrdinalIgnoreCase))
             {
                 SaveProject(progress);
                 return;
