@@ -413,6 +413,7 @@ namespace ChromatixFramework.ChromatixProject
         {
             List<ParameterConfig.SelectorGroup> pipeline = GetParameterSelectorDataUseCase(pipelineName);
             bool result = false;
+            bool success = true;
             ErrorList errorList = new ErrorList();
             // For each group set of a use case, create a combine set, load data  from the relative XML dir
             foreach (ParameterConfig.SelectorGroup set in pipeline)
@@ -423,9 +424,10 @@ namespace ChromatixFramework.ChromatixProject
 
                 string XSDFile = FindCombineXSD(m_Project.ISPName, m_Project.SensorType, set, XSDPath);
 
-                // result is overwritten by every later load, so the return value reflects only the
-                // last operation, not whether all of them succeeded.
+                // result holds the outcome of the latest load; success records whether all of them
+                // succeeded.
                 result = m_ParameterScenario.AddCombinedSet(setSelector, XSDFile, validate, progress, validate);
+                success &= result;
 
                 // load data from files
                 string xmlFile = Path.Combine(XMLPath, set.ToString());
@@ -439,6 +441,7 @@ namespace ChromatixFramework.ChromatixProject
                         // reporting earlier errors again.
                         errorList.Clear();
                         result = m_ParameterScenario.LoadXMLData(setSelector, fileName, errorList, false);
+                        success &= result;
 
                         foreach (ErrorEntry error in errorList)
                         {
@@ -464,6 +467,7 @@ namespace ChromatixFramework.ChromatixProject
                         {
                             errorList.Clear();
                             result = m_ParameterScenario.LoadXMLData(selector, fileName, errorList, false);
+                            success &= result;
 
                             foreach (ErrorEntry error in errorList)
                             {
@@ -482,7 +486,7 @@ namespace ChromatixFramework.ChromatixProject
             // Runs once after all groups have been loaded.
             m_ParameterScenario.SyncronizeWithParent();
 
-            return result;
+            return success;
         }
 
         public void RemoveProjectScenario()
