@@ -90,6 +90,8 @@ namespace ChromatixFramework.ChromatixProject
         }
         public void BlendFilerParamterChanged(object sender, EventArgs e)
         {
+            if (m_MFNRpostfilteringParameter == null)
+                return;
             // Both handlers are detached before copying so the Modified event raised by CopyFrom
             // does not start the opposite copy and bounce between the two parameters.
             m_MFNRblendParameter.Modified -= BlendFilerParamterChanged;
@@ -102,6 +104,8 @@ namespace ChromatixFramework.ChromatixProject
 
         public void PostFilerParamterChanged(object sender, EventArgs e)
         {
+            if (m_MFNRblendParameter == null)
+                return;
             m_MFNRpostfilteringParameter.Modified -= PostFilerParamterChanged;
             m_MFNRblendParameter.Modified -= BlendFilerParamterChanged;
             // Same guard as the blend handler, with the copy in the other direction.
@@ -157,7 +161,7 @@ namespace ChromatixFramework.ChromatixProject
             set
             {
                 m_videoNumFrames = value;
-                if (Simulator.Instance != null)
+                if (Simulator.Instance != null && Simulator.Instance.ConfigList != null)
                 {
                     // The setter pushes the same count to every config, so they agree again after
                     // a set.
