@@ -148,6 +148,11 @@ namespace ChromatixFramework.ChromatixProject
                 // PathName is a file; its folder is the root for all the script paths below.
                 sim_path = Path.GetDirectoryName(sim_path);
             }
+            else
+            {
+                this.Cursor = null;
+                return;
+            }
 
             if (ChromatixMain.Instance.GetPipelineManager().IsMFNRMode())
             {
@@ -233,8 +238,17 @@ namespace ChromatixFramework.ChromatixProject
             {
                 OutputDirectoryPath = dlg.Directory;
             }
+            else
+            {
+                return;
+            }
 
-            string sim_path = ConfigManager.Instance.GetSimulator(ChromatixMain.Instance.Project.ISPName, ChromatixMain.Instance.Project?.SensorType ?? "Bayer", null, null).PathName;
+            SimulatorConfig sim_config = ConfigManager.Instance.GetSimulator(ChromatixMain.Instance.Project.ISPName, ChromatixMain.Instance.Project?.SensorType ?? "Bayer", null, null);
+            if (sim_config == null)
+            {
+                return;
+            }
+            string sim_path = sim_config.PathName;
             sim_path = Path.GetDirectoryName(sim_path);
 
             string pathname = Path.Combine(sim_path, "OnTargetMFNR");
