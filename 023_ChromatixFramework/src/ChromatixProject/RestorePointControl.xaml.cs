@@ -458,37 +458,45 @@ namespace ChromatixFramework.ChromatixProject
 
         private void CreateRestorePoint(object rpObj)
         {
-            ChromatixMain main = ChromatixMain.Instance;
-
-            CreateRestorePointObject info = rpObj as CreateRestorePointObject;
-            ParameterConfig.SelectorGroup pipeline = ParameterConfig.SelectorGroup.None;
-            if (info.Module is IISPBlockModule)
-                pipeline = (info.Module as IISPBlockModule).Pipeline;
-
-            RalnoZa.ValueStore valueStore = main.Project.CreateRestorePoint(main.Project.CurrentProjectScenario,
-                pipeline, info.Module, info.Name, this.Host);
-
-            // send to moduleManager or chromatix Module
-            if (info.Module != null)
+            try
             {
-                // RestorePoint signals this event when it has finished applying, so waiting here
-                // keeps Save and the UI unlock from running before the module is done.
-                var cb = new ManualResetEvent(false);
-                info.Module.RestorePoint(valueStore, true, cb);
-                cb.WaitOne();
+                ChromatixMain main = ChromatixMain.Instance;
+
+                CreateRestorePointObject info = rpObj as CreateRestorePointObject;
+                ParameterConfig.SelectorGroup pipeline = ParameterConfig.SelectorGroup.None;
+                if (info.Module is IISPBlockModule)
+                    pipeline = (info.Module as IISPBlockModule).Pipeline;
+
+                RalnoZa.ValueStore valueStore = main.Project.CreateRestorePoint(main.Project.CurrentProjectScenario,
+                    pipeline, info.Module, info.Name, this.Host);
+
+                // send to moduleManager or chromatix Module
+                if (info.Module != null)
+                {
+                    // RestorePoint signals this event when it has finished applying, so waiting here
+                    // keeps Save and the UI unlock from running before the module is done.
+                    var cb = new ManualResetEvent(false);
+                    info.Module.RestorePoint(valueStore, true, cb);
+                    cb.WaitOne();
+                }
+                else
+                    ModuleManager.Instance.SendRestorePoint(valueStore, true);
+
+                // save the value store
+                valueStore.Save();
+
+                // call back to the main thread
+                this.Host.UpdateProgress("Create Restore Point completed successfully", IProgressMessageType.None);
+                m_treeGrid.BuildRows();
             }
-            else
-                ModuleManager.Instance.SendRestorePoint(valueStore, true);
+            catch (Exception e)
+            {
+                this.Host.UpdateProgress("Failed to create Restore Point: Error: " + e.Message, IProgressMessageType.None);
+            }
 
-            // save the value store
-            valueStore.Save();
-
-            // call back to the main thread
-            this.Host.UpdateProgress("Create Restore Point completed successfully", IProgressMessageType.None);
-            // The UI was locked by Add_MouseDown before this thread started; it is released only
-            // here, after the value store has been saved.
+            // The UI was locked by Add_MouseDown before this thread started; it is released here
+            // whether the creation succeeded or failed.
             this.Host.UILocked = false;
-            m_treeGrid.BuildRows();
         }
 
         private void Add_MouseDown(object sender, MouseButtonEventArgs e)
