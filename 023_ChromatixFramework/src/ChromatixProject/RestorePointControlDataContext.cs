@@ -350,6 +350,8 @@ namespace ChromatixFramework.ChromatixProject
                     if (recursive)
                     {
                         // This part can be lengthy. We don't want to run on the main thread
+                        if (m_expander.IsBusy)
+                            return;
                         OnUpdating(UpdateAction.Expand);
                         // Recursive expansion runs on the expander worker; OnUpdated is raised
                         // from Expander_RunWorkerCompleted rather than here.
@@ -451,7 +453,7 @@ namespace ChromatixFramework.ChromatixProject
         {
             // Runs on the updater thread while the grid may still read m_tree; m_rows is only
             // copied into m_tree later, in OnPropertyChanged.
-            m_rows.Clear();
+            List<RestorePointTreeDataGridRow> rows = new List<RestorePointTreeDataGridRow>();
             if (m_project != null && m_scenario != null)
             {
                 // A null module asks for the global restore points, which are always listed first.
@@ -460,9 +462,9 @@ namespace ChromatixFramework.ChromatixProject
                 // added so that an Add action exists for it.
                 if (info.Length != 0 || !AllowDelete)
                 {
-                    RestorePointTreeDataGridRow parent = AddModule(ref m_rows, null, m_allowDelete);
+                    RestorePointTreeDataGridRow parent = AddModule(ref rows, null, m_allowDelete);
                     foreach (ValueStoreInfo restorePoint in info)
-                        AddRestorePoint(ref m_rows, restorePoint, m_allowDelete, parent);
+                        AddRestorePoint(ref rows, restorePoint, m_allowDelete, parent);
                 }
                 if (m_modules != null)
                 {
@@ -475,17 +477,18 @@ namespace ChromatixFramework.ChromatixProject
                             info = m_project.GetRestorePointInfo(m_scenario.FullName, module);
                             if (info.Length != 0 || !AllowDelete)
                             {
-                                RestorePointTreeDataGridRow parent = AddModule(ref m_rows, module, m_allowDelete);
+                                RestorePointTreeDataGridRow parent = AddModule(ref rows, module, m_allowDelete);
                                 if (!AllowDelete || info.Length != 0)
                                 {
                                     foreach (ValueStoreInfo restorePoint in info)
-                                        AddRestorePoint(ref m_rows, restorePoint, m_allowDelete, parent);
+                                        AddRestorePoint(ref rows, restorePoint, m_allowDelete, parent);
                                 }
                             }
                         }
                     }
                 }
             }
+            m_rows = rows;
         }
 
         private RestorePointTreeDataGridRow AddModule(ref List<RestorePointTreeDataGridRow> rows, IChromatixModule module, bool manage)
@@ -676,7 +679,7 @@ namespace ChromatixFramework.ChromatixProject
                 // Group rows return their display name, and restore-point rows return the module
                 // string from their info.
                 string type = m_name;
-                if (m_name == null)
+                if (Object is ValueStoreInfo)
                 {
                     if (Object != null && Object is ValueStoreInfo)
                     {
