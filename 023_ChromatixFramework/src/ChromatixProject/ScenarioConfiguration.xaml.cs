@@ -843,7 +843,7 @@ namespace ChromatixFramework.ChromatixProject
             if (mode != null)
             {
                 string name = mode.Name;
-                string subName = GetSelectedSubModeName();
+                string subName = comboBoxSubMode.Visibility != Visibility.Visible ? textBoxSubmodeValue.Text : GetSelectedSubModeName();
                 ProjectScenario linkParent = null;
                 if (comboBoxLink.IsEnabled && comboBoxLink.SelectedItem != null)
                 {
@@ -1256,10 +1256,10 @@ namespace ChromatixFramework.ChromatixProject
                     // total excludes it. With four sub-modes plus that entry, total is 4 and
                     // progress runs 0, 25, 50, 75. If the list held only that entry, total would
                     // be zero and the division would throw; the catch below turns that into Abort.
-                    int total = comboBoxSubMode.Items.Count - 1;
                     // The names are read on the UI thread through the dispatcher. This runs on the
                     // worker thread, and combo box items cannot be read from here directly.
                     String[] subModes = GetAllComboboxSubModeNames();
+                    int total = subModes.Length - 1;
                     oWService.WorkerProgress((count * 100) / total, "Adding all sub-modes for " + mode.Name, "", false, true);
                     foreach (String subMode in subModes)
                     {
