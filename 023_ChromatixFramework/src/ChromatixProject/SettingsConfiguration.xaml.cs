@@ -33,8 +33,8 @@ namespace ChromatixFramework.ChromatixProject
             else
             {
                 // Shrinks the window by the hidden checkbox height plus its 5-pixel margins, about
-                // 6; the check keeps the height from going negative.
-                if ((checkBoxCustomTriggers.Height - 6) < this.Height)
+                // 6, only once; the check keeps the height from going negative.
+                if (checkBoxCustomTriggers.Visibility != Visibility.Collapsed && (checkBoxCustomTriggers.Height + 6) < this.Height)
                 {
                     this.Height = this.Height - checkBoxCustomTriggers.Height - 6;
                 }
