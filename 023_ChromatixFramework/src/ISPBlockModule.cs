@@ -200,9 +200,8 @@ namespace ChromatixFramework
         }
 
         /// <summary>
-        /// Each parameter change subscribes the enable handler again to every enable parameter, so
-        /// a parameter can collect several subscriptions and raise EnabledChanged more than once
-        /// for a single edit.
+        /// Each parameter change makes sure every enable parameter carries exactly one subscription
+        /// of the enable handler, so a single edit raises EnabledChanged once per subscription.
         /// </summary>
         private void ISPBlockModule_ModuleParameterChanged(object sender, EventArgs e)
         {
@@ -210,6 +209,7 @@ namespace ChromatixFramework
             {
                 foreach (Parameter p in this.EnabledParameters)
                 {
+                    p.ValueChanged -= new Parameter.ParameterEventHandler(EnabledParameter_ValueChanged);
                     p.ValueChanged += new Parameter.ParameterEventHandler(EnabledParameter_ValueChanged);
                 }
             }
@@ -437,6 +437,11 @@ namespace ChromatixFramework
                 // The result is read with the running block's output format, bpp and pack format,
                 // but with this module's YUV layout.
                 output = ((ISPService)Service.ISP).LoadFromRawBuffer(output_file, image_width, image_height, image_bpp, format, outputPackFormat, YUVOutputLayoutFormat);
+                if (output == null)
+                {
+                    MessageBox.Show("failed to load image.");
+                    return null;
+                }
 
                 output.OutImages = new String[] { output_file };
                 // Every plane of the loaded result is stamped with the block's output bpp so later
