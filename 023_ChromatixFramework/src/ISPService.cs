@@ -307,8 +307,8 @@ namespace ChromatixFramework
                 // method returns null even though the load succeeded.
                 if (bIsraw)
                 {
-                    simulator.RunModule(image, triggerParam, isp);
-                    string outputFile = simulator.GetInputImage(isp);
+                    ChromatixImage simResult = simulator.RunModule(image, triggerParam, isp);
+                    string outputFile = (simResult != null && simResult != image) ? simResult.FilePath : null;
                     if (!string.IsNullOrEmpty(outputFile))
                     {
                         int bpp = isp.OutputBpp;
