@@ -149,8 +149,9 @@ namespace ChromatixFramework.ImagePool
                                 regionId = ParseRegionIdx(applicationElement.Name);
                                 if (!scenarioName.Equals("") && !blockName.Equals(""))
                                 {
-                                    foreach (XmlNode imagePathNode in applicationElement)
+                                    for (int i = applicationElement.ChildNodes.Count - 1; i >= 0; i--)
                                     {
+                                        XmlNode imagePathNode = applicationElement.ChildNodes[i];
                                         // AddImage raises ImagePoolChanged while loading, but the
                                         // constructor runs before any handler can be registered.
                                         AddImage(scenarioName, blockName, regionId, imagePathNode.InnerText);
