@@ -42,7 +42,7 @@ namespace ChromatixFramework
             AWBDecision = null;
             AWBBGRatio = 0;
             AWBRGRatio = 0;
-            // The collected flags stay local and are never stored in Mask. Parse failures leave
+            // The collected flags are stored in Mask once all names are read. Parse failures leave
             // the field at 0.
             uint LightFlag = 0;
             //extract the useful meta data
@@ -108,6 +108,7 @@ namespace ChromatixFramework
                     AWBRGRatio = f_Value;
                 }
             }
+            Mask = LightFlag;
 
         }
         /// <summary>
