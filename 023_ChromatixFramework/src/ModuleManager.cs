@@ -202,7 +202,16 @@ namespace ChromatixFramework
                             if (T.Name == "EntryPoint")
                             {
                                 // This assumes EntryPoint has a default Constructor
-                                object obj = asm.CreateInstance(T.FullName);
+                                object obj = null;
+                                try
+                                {
+                                    obj = asm.CreateInstance(T.FullName);
+                                }
+                                catch (Exception)
+                                {
+                                    /*Catch any exceptipon, but do not crash*/
+                                    obj = null;
+                                }
                                 if (obj == null)
                                 {
                                     // break stops scanning the remaining types of this library, so
@@ -310,7 +319,16 @@ namespace ChromatixFramework
                                 if (T.Name == "EntryPoint")
                                 {
                                     // This assumes EntryPoint has a default Constructor
-                                    object obj = asm.CreateInstance(T.FullName);
+                                    object obj = null;
+                                    try
+                                    {
+                                        obj = asm.CreateInstance(T.FullName);
+                                    }
+                                    catch (Exception)
+                                    {
+                                        /*Catch any exceptipon, but do not crash*/
+                                        obj = null;
+                                    }
                                     if (obj == null)
                                     {
                                         break;
