@@ -408,6 +408,10 @@ namespace ChromatixFramework
                             writer.WriteLine(data.m_cfgPath);
                         }
                     }
+                    else
+                    {
+                        data.DeleteFiles();
+                    }
                 }
             }
             m_DirtyFlag = false;
