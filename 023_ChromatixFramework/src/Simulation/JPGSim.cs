@@ -118,14 +118,14 @@ namespace ChromatixFramework.Simulation
                         bResult = false;
                     }
 
-                    // If only the PPS dump was missing, this result replaces the earlier false.
+                    // If only the PPS dump was missing, the earlier false is kept.
                     // Error still keeps its message.
                     string[] configFileEntries = Directory.GetFiles(DestinationPathTemp, "*.*")
                         .Where(file => Path.GetFileName(file).StartsWith(fileName + "_meta.xml")).ToArray();
                     if (configFileEntries.Length == 1)
                     {
                         m_JPGMetaConfigDump = configFileEntries[0];
-                        bResult = true;
+                        bResult = (fileEntries.Length == 1);
                     }
                     else
                     {
@@ -325,6 +325,14 @@ namespace ChromatixFramework.Simulation
             bs = new double[b0.Length];
 
             gammaR = null;
+
+            // Load RGB Inputs
+            for (int j = 0; j < w * h; j++)
+            {
+                rTemp[j] = r0[j];
+                gTemp[j] = g0[j];
+                bTemp[j] = b0[j];
+            }
 
             /**** Read Configs ****/
             pipelineParser = new SimulatorDumpParsers.SimulatorHeaderDataDumpParser(m_SimConfig.ProjectConfig, SimulatorDumpParsers.FileType.REGDUMP);
