@@ -260,7 +260,7 @@ namespace ChromatixFramework.Simulation
             set
             {
                 m_bUseProjectConifig = value;
-                OnPropertyChanged("UseProjectConifig");
+                OnPropertyChanged("UseProjectConfig");
             }
         }
 
