@@ -313,9 +313,9 @@ namespace ChromatixFramework.Simulation
                 {
                     foreach (string s in dumpnames)
                     {
-                        // Only the first dump name passes this test, so intermediate dump adds one
-                        // child named like its parent.
-                        if (dumpnames[0].Equals(s))
+                        // The first dump name is the parent element, so only the other dump names
+                        // are added as children.
+                        if (!dumpnames[0].Equals(s))
                         {
                             dumpname.Add(new XElement(s, 1));
                         }
