@@ -81,6 +81,7 @@ namespace ChromatixFramework.Simulation
             ChromatixMain.Log("starting simulator process...");
             stopTimer.Restart();
             m_process.Start();
+            m_process.BeginErrorReadLine();
 
             // Setting priority after Start throws if the process has already exited.
             m_process.PriorityClass = ProcessPriorityClass.AboveNormal;
@@ -164,6 +165,7 @@ namespace ChromatixFramework.Simulation
             ChromatixMain.Log("starting simulator process...");
             stopTimer.Restart();
             m_process.Start();
+            m_process.BeginErrorReadLine();
 
             m_process.PriorityClass = ProcessPriorityClass.AboveNormal;
 
