@@ -63,9 +63,8 @@ namespace ChromatixFramework
         {
             ConfigManager cfgMgr = ConfigManager.Instance;
 
-            // The folder is chosen by the open project's sensor type, or "Bayer" when no project
-            // is open, not by the SensorType field.
-            string xmlPath = cfgMgr.GetSimultorConfigPath( Target, ChromatixMain.Instance.Project?.SensorType ?? "Bayer", pipeline.ToString("") );
+            // The folder is chosen by the SensorType field, or "Bayer" when it is not set.
+            string xmlPath = cfgMgr.GetSimultorConfigPath( Target, SensorType ?? "Bayer", pipeline.ToString("") );
             if( xmlPath != null )
             {
                 // Only the "XML" subfolder is scanned; OpenParameterFiles needs at least one file
