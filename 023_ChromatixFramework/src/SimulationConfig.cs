@@ -292,12 +292,16 @@ namespace ChromatixFramework
                                 // The sensor margins are rebuilt from the aligned start and size.
                                 // For example, FullWidth 4000, left 4 and width 98 give CropRight
                                 // = 4000 - 4 - 98 = 3898.
-                                ChromatixMain.Instance.GetCurrentSensor().CropLeft = (int)lefttop_x;
-                                ChromatixMain.Instance.GetCurrentSensor().CropRight = ChromatixMain.Instance.GetCurrentSensor().FullWidth
-                                                                                           - (int)lefttop_x - (int)width;
-                                ChromatixMain.Instance.GetCurrentSensor().CropTop = (int)lefttop_y;
-                                ChromatixMain.Instance.GetCurrentSensor().CropBottom = ChromatixMain.Instance.GetCurrentSensor().FullHeight
-                                                                                            - (int)lefttop_y - (int)height;
+                                SensorData roiSensor = ChromatixMain.Instance.GetCurrentSensor();
+                                if (roiSensor != null)
+                                {
+                                    roiSensor.CropLeft = (int)lefttop_x;
+                                    roiSensor.CropRight = roiSensor.FullWidth
+                                                          - (int)lefttop_x - (int)width;
+                                    roiSensor.CropTop = (int)lefttop_y;
+                                    roiSensor.CropBottom = roiSensor.FullHeight
+                                                           - (int)lefttop_y - (int)height;
+                                }
                                 EnableAnchorPicking(false);
 
                             }
