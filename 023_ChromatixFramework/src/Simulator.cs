@@ -1012,6 +1012,8 @@ namespace ChromatixFramework
 
             SimulationTriggerCalculation.ParseTriggers(triggerParam, config.MetaConfig);
             OutputFolder = config.TopConfig.SetOutFolder(OutputFolder);
+            // we need to save the scenario before we run simulation
+            SaveScenario(ChromatixMain.Instance.Project.CurrentProjectScenario);
             GenerateXML(module.Pipeline);  // XML and Run folders are all pointing at the IPE level
 
             Run();
@@ -1380,9 +1382,9 @@ namespace ChromatixFramework
                     }
                     File.WriteAllText(sourceFile, contents);
 
-                    // Unlike runtargetsim.bat, targetdata.bat is edited in the simulator bin
-                    // folder, not in the copy.
-                    sourceFile = Path.Combine(binFolder, "targetdata.bat");
+                    // Like runtargetsim.bat, targetdata.bat is edited in the copy, not in the
+                    // simulator bin folder.
+                    sourceFile = Path.Combine(PipelineFolder, "targetdata.bat");
                     ChromatixMain.Instance.RemoveReadOnly(sourceFile);
                     contents = File.ReadAllText(sourceFile);
 
@@ -1466,6 +1468,7 @@ namespace ChromatixFramework
                 // file name, so relative paths it resolves are taken from the simulator folder;
                 // the working directory is restored to the app path after the run.
                 m_process.Start();
+                m_process.BeginErrorReadLine();
                 m_process.PriorityClass = ProcessPriorityClass.AboveNormal;
 
                 sw.Reset();
