@@ -1459,7 +1459,7 @@ namespace ChromatixFramework
                 si.RedirectStandardError = true;
                 si.UseShellExecute = false;
 
-                String args = m_currentSimulationConfig.TopConfig.GetFileName(this.PipelineFolder);
+                String args = "\"" + m_currentSimulationConfig.TopConfig.GetFileName(this.PipelineFolder) + "\"";
                 si.Arguments = args;
                 m_process = new Process();
 

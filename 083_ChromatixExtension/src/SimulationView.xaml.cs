@@ -428,9 +428,7 @@ namespace ChromatixExtension
             OpenFileDialog fd = new OpenFileDialog() { Filter = "jpg file with metadata (*.jpg;*.mtd)|*.jpg;*.mtd|All Files(*.*)|*.*" };
             if (fd.ShowDialog() == true)
             {
-                // The file name is appended unquoted after a space, so a path with spaces reaches
-                // the process as several arguments.
-                if (false == sp.RunSimulator(SimulationProcess.ProcessName.JPGParse + " " + fd.FileName, chromatix.Project.ISPName, chromatix.Project.SensorType))
+                if (false == sp.RunSimulator(SimulationProcess.ProcessName.JPGParse + "\"" + fd.FileName + "\"", chromatix.Project.ISPName, chromatix.Project.SensorType))
                     MessageBox.Show("faild to parse file.");
             }
         }

@@ -464,9 +464,9 @@ namespace ChromatixFrameworkIPE.AutotuneConnection
     {
       FileInfo assemblyFile = new FileInfo(Assembly.GetExecutingAssembly().Location);
       string autoTuneExe = Path.Combine(assemblyFile.DirectoryName, "AutoTune.exe");
-      // The starter path is passed as the only argument and is not quoted, so a path containing
-      // spaces arrives at the tool split in pieces.
-      var startInfo = new ProcessStartInfo(autoTuneExe, m_starterXml.FullName)
+      // The starter path is passed as the only argument and is quoted, so a path containing
+      // spaces arrives at the tool whole.
+      var startInfo = new ProcessStartInfo(autoTuneExe, $"\"{m_starterXml.FullName}\"")
       {
         CreateNoWindow = true,
         UseShellExecute = false,
