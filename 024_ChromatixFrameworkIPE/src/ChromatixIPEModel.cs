@@ -591,16 +591,20 @@ namespace ChromatixFrameworkIPE
 
             Image img = Image.FromFile(jpgFile.FullName);
             Bitmap rgbImg = new Bitmap(img);
+            img.Dispose();
             // The JPEG must match the configured width and height exactly. For the 4:2:0 loop
             // below, both must also be even, because it reads rows in pairs.
             if (rgbImg.Height != info.Height || rgbImg.Width != info.Width)
             {
-                return $"Wrong Image size. Height={rgbImg.Height}, Width={rgbImg.Width}";
+                string sizeError = $"Wrong Image size. Height={rgbImg.Height}, Width={rgbImg.Width}";
+                rgbImg.Dispose();
+                return sizeError;
             }
 
             if ((info.PixelLayoutFormat != comm.YCbCrImageReaderInfo.LayoutFormat.Planar &&
                  info.PixelLayoutFormat != comm.YCbCrImageReaderInfo.LayoutFormat.Semi_Planar))
             {
+                rgbImg.Dispose();
                 return $"LayoutFormat not supported. LayoutFormat={info.PixelLayoutFormat}";
             }
 
@@ -640,6 +644,8 @@ namespace ChromatixFrameworkIPE
                     }
                 }
             }
+
+            rgbImg.Dispose();
 
             var out1 = Rainbow.RainbowImage.Mol(rgbaVal16bit, Rainbow.RainbowImage.RgbToYuv, yuvSize, 3, 3);
 
