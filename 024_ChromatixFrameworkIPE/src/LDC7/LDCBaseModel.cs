@@ -226,9 +226,9 @@ namespace ChromatixFrameworkIPE.LDC7
                     SimulatorResultItemYuv itemYuv = new SimulatorResultItemYuv(resultYuvImage, checkLayout, false);
 
                     ProcessedResults results = new ProcessedResultsFile(IspCore, files[0]);
-                    // The name of the first file is the prefix, and files.Length is the frame
-                    // count even when some files were skipped.
-                    results.AddResult(itemYuv.ProcessResult(this, inf, null, Path.GetFileNameWithoutExtension(files[0].Name), targetFolder, results.NumOfPasses, files.Length));
+                    // The name of the first file is the prefix, and the frame count is the number
+                    // of frames in the combined image.
+                    results.AddResult(itemYuv.ProcessResult(this, inf, null, Path.GetFileNameWithoutExtension(files[0].Name), targetFolder, results.NumOfPasses, resultYuvImage.Length));
 
                     DCImageVM dcVm = new DCImageVM(this, targetFolder, (ProcessedResultsFile)results);
                     IspCore.DCData.AddDCImageViewModels(dcVm);
