@@ -107,17 +107,17 @@ namespace RalnoZa
                     // These lookups are not null-checked and are indexed per cell as [y][x] with
                     // the decision map's shape. A null lookup or a shorter array throws inside the
                     // try below, and that cell keeps 0 for R/G and B/G.
-                    MetadataObject redsum     = bayerMap.Find("Red channel sum");
-                    MetadataObject redcount   = bayerMap.Find("Red channel counts");
+                    MetadataObject redsum     = (bayerMap != null) ? bayerMap.Find("Red channel sum") : null;
+                    MetadataObject redcount   = (bayerMap != null) ? bayerMap.Find("Red channel counts") : null;
                     
-                    MetadataObject gr_sum     = bayerMap.Find("Gr channel sum");
-                    MetadataObject gr_count   = bayerMap.Find("Gr channel counts");
+                    MetadataObject gr_sum     = (bayerMap != null) ? bayerMap.Find("Gr channel sum") : null;
+                    MetadataObject gr_count   = (bayerMap != null) ? bayerMap.Find("Gr channel counts") : null;
 
-                    MetadataObject gb_sum     = bayerMap.Find("Gb channel sum");
-                    MetadataObject gb_count   = bayerMap.Find("Gb channel counts");
+                    MetadataObject gb_sum     = (bayerMap != null) ? bayerMap.Find("Gb channel sum") : null;
+                    MetadataObject gb_count   = (bayerMap != null) ? bayerMap.Find("Gb channel counts") : null;
 
-                    MetadataObject bluesum    = bayerMap.Find("Blue channel sum");
-                    MetadataObject bluecount  = bayerMap.Find("Blue channel counts");
+                    MetadataObject bluesum    = (bayerMap != null) ? bayerMap.Find("Blue channel sum") : null;
+                    MetadataObject bluecount  = (bayerMap != null) ? bayerMap.Find("Blue channel counts") : null;
 
                     
 
