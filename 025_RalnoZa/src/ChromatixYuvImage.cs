@@ -86,7 +86,7 @@ namespace RalnoZa
                         buffer = new ushort[buffer8.Length];
                         Array.Copy(buffer8, buffer, buffer8.Length);
                     }
-                    else if (info.BppContainer > 8 && info.BppContainer < 16)
+                    else if (info.BppContainer > 8 && info.BppContainer <= 16)
                     {
                         buffer = ReadFileUShort(file.FullName);
                     }

@@ -73,7 +73,7 @@ namespace Rainbow
 					buffer = new ushort[bufferByte.Length];
 					Array.Copy(bufferByte, buffer, bufferByte.Length);
 				}
-				else if (YuvInfo.BppContainer > 8 && YuvInfo.BppContainer < 16)
+				else if (YuvInfo.BppContainer > 8 && YuvInfo.BppContainer <= 16)
 					buffer = ReadFileUShort(file.FullName);
 				else
 					throw new Exception($"Y Cb Cr BPP Container not implemented: {YuvInfo.BppContainer}");
