@@ -43,9 +43,10 @@ namespace RalnoZa
                     imageIndex++;
                     writer.WriteLine("Image " + imageIndex.ToString() + ":");
                     writer.WriteLine("Collection,Tag,Name,Type,Offset,Count,Values ...");
-                    // Only the main IFD collection is exported; the EXIF and GPS collections shown
-                    // in the grid are not.
-                    foreach (DNGIFD ifd in dngData.IFD)
+                    // The main IFD, EXIF and GPS collections are exported, as shown in the grid.
+                    foreach (IFDCollection ifds in new IFDCollection[] { dngData.IFD, dngData.EXIF, dngData.GPS })
+                    if (ifds != null)
+                    foreach (DNGIFD ifd in ifds)
                     {
                         writer.Write(ifd.Collection + ",");
                         writer.Write("0x" + ifd.Tag.ToString("x4") + ",");
