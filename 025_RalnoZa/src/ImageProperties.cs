@@ -58,8 +58,8 @@ namespace RalnoZa
                     byte a = 0;
                     double v1 = 0, v2 = 0, v3 = 0;
 
-                    // The double overload feeds the averages; the second pass reads bytes, so its
-                    // values are on the 8-bit scale.
+                    // The double overload feeds the averages; the second pass reads the same
+                    // overload, so both passes share one scale.
                     image.GetPixel(j, i, ref a, ref v1, ref v2, ref v3, true);
 
                     SumR += v1;
@@ -85,7 +85,7 @@ namespace RalnoZa
                 for (int j = left; j <= right; j++)
                 {
                     byte a = 0;
-                    byte v1 = 0, v2 = 0, v3 = 0;
+                    double v1 = 0, v2 = 0, v3 = 0;
                     image.GetPixel(j, i, ref a, ref v1, ref v2, ref v3, true);
                     double y = 16 + (65.481 * v1 + 128.553 * v2 + 24.966 * v3) / maxv;
                     double cb = 128 + (-37.797 * v1 - 74.203 * v2 + 112.000 * v3) / maxv;
