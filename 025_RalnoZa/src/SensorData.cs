@@ -316,6 +316,7 @@ namespace RalnoZa
                 dialog.Filter = "Sensor Info Files (*.txt;*.xml)|*.txt;*.xml|All Files (*.*)|*.*";
                 if (!(dialog.ShowDialog() ?? false))
                 {
+                    m_updateRegistry = true;
                     return false;
                 }
                 sdFileName = dialog.FileName;
@@ -512,6 +513,7 @@ namespace RalnoZa
                 }
 
                 // skip a line
+                m_PDAFmap.Clear();
                 sVal = reader.ReadLine();
                 // This line is read raw, not through GetValue. It must contain the PD header text,
                 // in any case. Otherwise the PDAF section is skipped and ret reflects only the
@@ -595,7 +597,8 @@ namespace RalnoZa
             }
             catch (Exception)
             {
-                // ignore and continue
+                // treat as a failed read
+                ret = false;
             }
 
             // Reached both after success and after any swallowed exception.
@@ -683,6 +686,7 @@ namespace RalnoZa
                 this.BlacklevelBrightLight = GetXMLValue(si, "BlacklevelBrightLight", 0);
 
                 // PDPixels
+                m_PDAFmap.Clear();
                 this.PDAFPixelCount = 0;
                 XMLValue pd = si.Find("PDPixelNativePattern");
                 if (pd != null)
@@ -750,6 +754,7 @@ namespace RalnoZa
                         }
 
                         XMLValue[] pix = pb.FindAll("PDPixelCoordinates");
+                        m_PDAFmap.Clear();
                         for (int i = 0; i < pix.Length; i++)
                         {
                             XMLValue pi = pix[i];
@@ -770,6 +775,7 @@ namespace RalnoZa
                             m_PDAFmap.Add(map);
                         }
                         PDAFPixelCount = pix.Length;
+                        ret = true;
                     }
                 }
             }
