@@ -18,7 +18,7 @@ namespace RalnoZa
         /// The container width is passed as 0 so the base uses Bpp.
         /// </summary>
         public YCbCrDCImageReaderInfo(YCbCrImageReaderInfo info)
-            : this(info.Format, info.PixelLayoutFormat, info.Width, info.Height, info.Bpp, 0, info.BPPQ, info.BPPQCBCR)
+            : this(info.Format, info.PixelLayoutFormat, info.Width, info.Height, info.Bpp, 0, info.BPPQ, info.BPPQCBCR, info.MSBAligned)
         {
         }
 
@@ -35,8 +35,9 @@ namespace RalnoZa
             int bpp,
             int bppContainer = 0,
             int bppq = 0,
-            int bppqcbcr = 0)
-            : base(format, layoutFormat, width, height, bpp, bppContainer, bppq, bppqcbcr)
+            int bppqcbcr = 0,
+            bool? msbAligned = null)
+            : base(format, layoutFormat, width, height, bpp, bppContainer, bppq, bppqcbcr, msbAligned)
         {
             SetDCsData();
         }
@@ -76,7 +77,7 @@ namespace RalnoZa
             {
                 PassSizes[i] = new Size(dpdw, dpdh);
                 PassCSizes[i] = GetChromaWidthHeight(dpdw, dpdh, format);
-                ActualInfo[i] = new YCbCrImageReaderInfo(format, this.PixelLayoutFormat, dpdw, dpdh, this.Bpp, this.BppContainer, this.BPPQ, this.BPPQCBCR);
+                ActualInfo[i] = new YCbCrImageReaderInfo(format, this.PixelLayoutFormat, dpdw, dpdh, this.Bpp, this.BppContainer, this.BPPQ, this.BPPQCBCR, this.MSBAligned);
                 switch (format)
                 {
                     case ImageDataFormat.YCbCr422_H1V2_10BitTP10_MacroTile:

@@ -53,7 +53,7 @@ namespace RalnoZa
         private int m_bpp;
 
         public YCbCrImageReaderInfo(YCbCrImageReaderInfo info)
-            : this(info.Format, info.PixelLayoutFormat, info.Width, info.Height, info.Bpp, info.BppContainer, info.BPPQ, info.BPPQCBCR)
+            : this(info.Format, info.PixelLayoutFormat, info.Width, info.Height, info.Bpp, info.BppContainer, info.BPPQ, info.BPPQCBCR, info.MSBAligned)
         {
         }
 
