@@ -194,13 +194,13 @@ namespace ChromatixExtension
 
             // Run the generated command line and pause
             // so that the output stays visible
-            ProcessInfo.Arguments = "/C" + textBoxArgs.Text + " && pause";
+            ProcessInfo.Arguments = "/C" + textBoxArgs.Text + " & pause";
 
             // Assign the start info to the process
             Process.StartInfo = ProcessInfo;
 
-            // /C makes cmd exit when the line finishes, and && runs pause only when the tool exits
-            // with code 0. Start returns without waiting for the process.
+            // /C makes cmd exit when the line finishes, and & runs pause whatever code the tool
+            // exits with. Start returns without waiting for the process.
             Process.Start();
         }
 
