@@ -112,7 +112,8 @@ namespace CommandLineAssistant
             // The output path is written back into Args, so a control built later from the same
             // Args reloads this file instead of the template. A null FolderPath yields a path
             // starting with a backslash.
-            Args.OutputFilePath = Args.FolderPath + @"\" + "JPEGSimulationConfig.xml";
+            if (Args.FolderPath != null || Args.OutputFilePath == null)
+                Args.OutputFilePath = Args.FolderPath + @"\" + "JPEGSimulationConfig.xml";
             document.Save(Args.OutputFilePath);
             ChromatixMain.Log("JPEG Simulation Config File updated - " + Args.OutputFilePath);
         }
