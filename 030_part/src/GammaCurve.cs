@@ -210,7 +210,7 @@ public partial class GammaCurve
       else
       {
         // A null string clears the channel's control points rather than leaving them unchanged.
-        cPTarget = null;
+        cPTarget = new System.Collections.ArrayList();
       }
       CPTarget(color) = cPTarget;
       m_bModified = true;
