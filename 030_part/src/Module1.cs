@@ -2803,7 +2803,7 @@ internal partial class Module1
   {
     uint codePage;
     codePage = 0U;
-    // UTF8 maps to code page 65001, and GB2312 maps to 52936. Any other value gives 0.
+    // UTF8 maps to code page 65001, and GB2312 maps to 936. Any other value gives 0.
     if (cp == bratatec.UniStr.EnumCodePage.UTF8)
     {
       codePage = 65001U;
@@ -2817,7 +2817,7 @@ internal partial class Module1
       }
       else
       {
-        selected = 52936U;
+        selected = 936U;
       }
 
       codePage = selected;
