@@ -112,7 +112,7 @@ namespace DataModel
 		/// The patterns are not anchored, so they match anywhere in the text; "12s" also contains
 		/// what m_exprN would take.
 		/// </summary>
-		static Regex m_expr = new Regex(@"(?<bits>\d+)(?<signess>[us])");
+		static Regex m_expr = new Regex(@"(?<bits>\d+)(?<signess>[us])Q?(?<Q>\d*)");
 		static Regex m_exprE = new Regex(@"\({1}(?<bits>\d+)\+e\){1}(?<signess>[us])Q?(?<Q>\d*)");
 		static Regex m_exprQ = new Regex(@"Q(?<Q>\d+)");
 		static Regex m_exprN = new Regex(@"(?<N>\d+)");
