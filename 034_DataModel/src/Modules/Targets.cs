@@ -34,7 +34,7 @@ namespace DataModel.Modules
             // Special case: if these folders does not exist it can be listed in their respective project file.
             Presets = ReadCxl(projectFolder, @"Presets");
             // Each of these is null when neither the folder nor a .cxl redirect leads to an
-            // existing folder; Target dereferences XSD without checking.
+            // existing folder; Target skips its pipelines when XSD is null.
             XSD = ReadCxl(projectFolder, @"XSD");
             XML = ReadCxl(projectFolder, @"XML");
 
@@ -269,8 +269,8 @@ namespace DataModel.Modules
                 foreach (var pipeline in target.Elements(typeof(Pipeline).Name))
                 {
                     // Pipelines whose schema file is missing are silently skipped.
-                    var file = new FileInfo(Path.Combine(targets.XSD.FullName, pipeline.Attribute(@"XSD")));
-                    if (file.Exists)
+                    var file = targets.XSD == null ? null : new FileInfo(Path.Combine(targets.XSD.FullName, pipeline.Attribute(@"XSD")));
+                    if (file != null && file.Exists)
                     {
                         var pipelineData = new Pipeline(pipeline, file, xs);
                         MainMap.Add(pipelineData.Name, pipelineData);

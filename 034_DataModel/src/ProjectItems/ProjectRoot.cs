@@ -149,7 +149,7 @@ namespace DataModel.ProjectItems
 			this.ISPName = ispName;
 
 			//Xsd folder management
-			this.XSD = new ProjectItemXsd(target.Targets.XSD, this);
+			this.XSD = target.Targets.XSD == null ? null : new ProjectItemXsd(target.Targets.XSD, this);
 
 			// The scenario must be set before Default is created because the setter computes the
 			// scenario names that FindScenario later passes to Default.
