@@ -406,9 +406,8 @@ namespace DataModel.Modules
 
 	    public void SetNewContent(XElement data)
 	    {
-		    // Needs a selected region with a parent mod; selecting the root region makes this
-		    // throw.
-		    int[] treePath = RegionData.ParentMod.TreePath;
+		    // With no selected parent mod, the selection falls back to the first region.
+		    int[] treePath = RegionData?.ParentMod?.TreePath ?? new int[0];
 
 			Node.SetTreeElements(data);
 			Refresh(treePath);
@@ -425,9 +424,10 @@ namespace DataModel.Modules
         {
 		    // Only a change of Key counts, so re-selecting the same XML node raises no
 		    // notification.
-		    if (Region?.Key != data?.Node?.Key)
+		    bool changed = Region?.Key != data?.Node?.Key;
+		    RegionData = data;
+		    if (changed)
 		    {
-			    RegionData = data;
 			    Module.OnCoreIndexChanged(data);
 		    }
         }
