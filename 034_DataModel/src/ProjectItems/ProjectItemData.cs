@@ -71,7 +71,7 @@ namespace DataModel.ProjectItems
       // instead, e.g. "Video.2" gives "Video".
       if (int.TryParse(enumVal, out tempKey))
       {
-        enumVal = Key.Remove(Key.IndexOf('.'));
+        enumVal = Key.IndexOf('.') < 0 ? string.Empty : Key.Remove(Key.IndexOf('.'));
       }
       ScenarioTypes res;
       // An unmatched name leaves ScenarioType at Unknown (0).
