@@ -60,7 +60,10 @@ namespace DataModel.Xml
         /// </summary>
         private void RefreshChildren()
         {
-            this.ClearValueUpdates();
+            foreach (var item in this.m_list)
+            {
+                item.ClearValueUpdates();
+            }
             this.ClearValidators();
             this.m_list.Clear();
             this.m_map.Clear();
@@ -92,6 +95,15 @@ namespace DataModel.Xml
             foreach (var item in maped)
             {
                 this.m_map.Add(item.Key, item.Value.ToArray());
+            }
+        }
+
+        private void RebuildMap()
+        {
+            this.m_map.Clear();
+            foreach (var group in this.m_list.GroupBy(xml => xml.Name))
+            {
+                this.m_map.Add(group.Key, group.ToArray());
             }
         }
 
@@ -167,6 +179,7 @@ namespace DataModel.Xml
                 if (result.Length == 0)
                 {
                     this.m_list.RemoveAt(index);
+                    this.RebuildMap();
                     this.m_toSave = true;
                 }
                 else
@@ -221,8 +234,11 @@ namespace DataModel.Xml
                     }
                     // The copy reuses the original child's schema element, and it is Loaded here
                     // so that typed wrappers read their value from the XML.
-                    newXml = new XmlWrapper(node, this, this.m_root, item.m_xsdElement, this.m_elementModel);
+                    newXml = item.m_xsdElement == null
+                        ? new XmlWrapper(node, this, this.m_root, item.m_xsdElement, this.m_elementModel)
+                        : this.CreateWrapper(node, item.m_xsdElement);
                     this.m_list[index + 1] = newXml;
+                    this.RebuildMap();
                     this.m_list[index + 1].Load();
                     this.m_toSave = true;
                 }
