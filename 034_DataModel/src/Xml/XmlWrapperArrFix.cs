@@ -65,7 +65,8 @@ namespace DataModel.Xml
         public override void SetValueFractionAvg(string value)
         {
             double num;
-            if(double.TryParse(value, out num))
+            // The average shown is truncated, so writing it back unchanged must not rescale.
+            if(value != GetValueFractionAvg() && double.TryParse(value, out num))
             {
                 // Reverses the Fraction scaling: 2.5 with Fraction 0.01 becomes 250.
                 var val = (long)Math.Round(num / Fraction);
@@ -139,7 +140,7 @@ namespace DataModel.Xml
         /// </summary>
         public override void SetValueAvg(long data)
         {
-            var avg = GetValueAvg();
+            var avg = (double)m_value.Sum() / m_value.Length;
             if(avg == 0)
             {
                 for (int i = 0; i < ArrLength; ++i)
