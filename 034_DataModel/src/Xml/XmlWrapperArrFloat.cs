@@ -1,5 +1,6 @@
 using DataModel.Xsd;
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
@@ -100,7 +101,7 @@ namespace DataModel.Xml
             for (int i = 0; i < m_value.Length; ++i)
             {
                 var v = (i == index) ? newValue : m_value[i];
-                sb.Append(v);
+                sb.Append(v.ToString(CultureInfo.InvariantCulture));
                 sb.Append(' ');
             }
             sb.Length--;
@@ -127,9 +128,8 @@ namespace DataModel.Xml
             double num;
             if (double.TryParse(value, out num))
             {
-                // The scaled value is rounded to a whole number before averaging, so fractional
-                // targets are lost.
-                var val = (long)Math.Round(num / Fraction);
+                // The scaled value keeps its fractional part before averaging.
+                var val = (float)(num / Fraction);
                 SetValueAvg(val);
             }
         }
@@ -139,7 +139,7 @@ namespace DataModel.Xml
             var values = Node.Value.Split(new[] { ' ', '\r', '\n', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < values.Length; ++i)
             {
-                m_value[i] = float.Parse(values[i]);
+                m_value[i] = float.Parse(values[i], CultureInfo.InvariantCulture);
             }
         }
 
@@ -256,7 +256,7 @@ namespace DataModel.Xml
             for (int i = 0; i < m_value.Length; ++i)
             {
                 var v = (i == index) ? newValue : m_value[i];
-                sb.Append(v);
+                sb.Append(v.ToString(CultureInfo.InvariantCulture));
                 sb.Append(' ');
             }
             sb.Length--;
@@ -283,8 +283,8 @@ namespace DataModel.Xml
             double num;
             if (double.TryParse(value, out num))
             {
-                // Rounding to a whole number here drops any fractional part of the target average.
-                var val = (long)Math.Round(num / Fraction);
+                // The fractional part of the target average is kept.
+                var val = (double)(num / Fraction);
                 SetValueAvg(val);
             }
         }
@@ -294,7 +294,7 @@ namespace DataModel.Xml
             var values = Node.Value.Split(new[] { ' ', '\r', '\n', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < values.Length; ++i)
             {
-                m_value[i] = double.Parse(values[i]);
+                m_value[i] = double.Parse(values[i], CultureInfo.InvariantCulture);
             }
         }
 
