@@ -21,14 +21,12 @@ namespace DataModel.Xml
         /// </summary>
         public override void StepUp()
         {
-            this.m_value = !this.m_value;
-            this.ValueString = this.m_value.ToString();
+            this.ValueString = (!this.m_value).ToString();
         }
 
         public override void StepDown()
         {
-            this.m_value = !this.m_value;
-            this.ValueString = this.m_value.ToString();
+            this.ValueString = (!this.m_value).ToString();
         }
 
         protected override bool CheckRange(bool newValue)
