@@ -20,16 +20,18 @@ namespace DataModel.Xml
         }
 
         /// <summary>
-        /// Steps by one second with no range check here; any rejection is left to the ValueString
-        /// setter.
+        /// Steps by one second; no step is made past DateTime.MinValue or DateTime.MaxValue, and any
+        /// other rejection is left to the ValueString setter.
         /// </summary>
         public override void StepUp()
         {
+            if (m_value > DateTime.MaxValue.AddSeconds(-1)) return;
             ValueString = m_value.AddSeconds(1).ToString();
         }
 
         public override void StepDown()
         {
+            if (m_value < DateTime.MinValue.AddSeconds(1)) return;
             ValueString = m_value.AddSeconds(-1).ToString();
         }
 
