@@ -2,6 +2,7 @@ namespace DataModel.Xml
 {
     using DataModel.Xsd;
     using System;
+    using System.Globalization;
     using System.Xml;
     using System.Xml.Linq;
 
@@ -36,15 +37,16 @@ namespace DataModel.Xml
             // Setting the same text again is a no-op that reports success and raises no event.
             if (oldValue.ToString() != value)
             {
+                var oldText = this.Node.Value;
                 if (!this.SetValueBase(value))
                 {
                     return false;
                 }
-                // Convert.ChangeType uses the current culture. The value has already passed the
+                // Convert.ChangeType uses the invariant culture, as XML text does. The value has already passed the
                 // schema check by this point.
-                var newValue = (T)Convert.ChangeType(value, typeof(T));
+                var newValue = (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture);
 
-                result = this.SetWithRankeCheck(oldValue, newValue, oldValue.ToString());
+                result = this.SetWithRankeCheck(oldValue, newValue, oldText);
                 if (result)
                 {
                     this.m_value = newValue;
@@ -58,7 +60,7 @@ namespace DataModel.Xml
 
         public override void Load()
         {
-            this.m_value = (T)Convert.ChangeType(this.Node.Value, typeof(T));
+            this.m_value = (T)Convert.ChangeType(this.Node.Value, typeof(T), CultureInfo.InvariantCulture);
         }
     }
 }
