@@ -33,7 +33,7 @@ namespace DataModel.Xml
         public XsdElementModel Root { get; }
         public XsdElementModel Parent { get; }
 
-        public string Name => m_element.Name;
+        public string Name => m_element.Name ?? m_element.RefName.Name;
         /// <summary>
         /// For a root "a" with a child "b", the child's FullName is "/a/b".
         /// </summary>
@@ -187,7 +187,7 @@ namespace DataModel.Xml
                     XmlSchemaElement subElement = item as XmlSchemaElement;
                     // Only element particles become children. When two elements share a name, the
                     // first one wins and later ones are skipped.
-                    if (subElement != null && !m_subElements.ContainsKey(subElement.Name))
+                    if (subElement != null && !m_subElements.ContainsKey(subElement.Name ?? subElement.RefName.Name))
                     {
                         var subElementModel = new XsdElementModel(Schema, this, subElement, m_schemaTypesMap);
                         m_subElements.Add(subElementModel.Name, subElementModel);
@@ -305,21 +305,21 @@ namespace DataModel.Xml
                             switch (att.Name)
                             {
                                 case "type":
-                                    type = att.DefaultValue.Trim();
+                                    type = (att.DefaultValue ?? att.FixedValue)?.Trim();
                                     break;
                                 case "description":
-                                    description = att.DefaultValue.Trim();
+                                    description = (att.DefaultValue ?? att.FixedValue)?.Trim();
                                     break;
                                 case "default_value":
-                                    default_value = att.DefaultValue.Trim();
+                                    default_value = (att.DefaultValue ?? att.FixedValue)?.Trim();
                                     break;
                                 case "range":
                                     // Spaces are removed so the range and bit-depth parsers see
                                     // compact text.
-                                    range = att.DefaultValue.Trim().Replace(" ", "");
+                                    range = (att.DefaultValue ?? att.FixedValue)?.Trim().Replace(" ", "");
                                     break;
                                 case "bit_depth":
-                                    bit_depth = att.DefaultValue.Trim().Replace(" ", "");
+                                    bit_depth = (att.DefaultValue ?? att.FixedValue)?.Trim().Replace(" ", "");
                                     break;
                             }
                         }
