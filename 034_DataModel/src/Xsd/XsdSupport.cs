@@ -92,7 +92,7 @@ namespace DataModel.Xsd
 				IsList = ElementType?.IsList ?? false;
 				
 				var leafBase = ElementType?.GetLeafBase();
-				// Any restriction with at least one enumeration or pattern facet becomes an
+				// Any restriction with at least one enumeration facet becomes an
 				// XmlWrapperEnum holding the facet values as strings, whatever its underlying xs
 				// type.
 				if ((leafBase is XsdRestriction restriction) && (restriction.EnumItems.Length > 0))
@@ -400,7 +400,7 @@ namespace DataModel.Xsd
 				string name = path.Replace('.', '_');
 				buffer.Append($"			{name} = Node");
 				foreach (var item in path.Split('.'))
-					buffer.Append($"[{item}]");
+					buffer.Append($"[\"{item}\"]");
 				buffer.AppendLine($" as {ClassName};");
 			}
 			else
@@ -679,9 +679,9 @@ namespace DataModel.Xsd
 		{
 			Enumerations = m_list.OfType<XsdEnumeration>().ToArray();
 			Patterns = m_list.OfType<XsdPattern>().ToArray();
-            // Patterns are XsdEnumItem subclasses too, so an xs:pattern facet also lands in
-            // EnumItems and makes an element count as an enum in SetElementType.
-            EnumItems = m_list.OfType<XsdEnumItem>().ToArray();
+            // Only enumeration facets land in EnumItems; xs:pattern facets stay in Patterns
+            // and do not make an element count as an enum in SetElementType.
+            EnumItems = m_list.OfType<XsdEnumeration>().ToArray();
             Length = m_list.OfType<XsdLength>().SingleOrDefault();
 			Min = m_list.OfType<XsdMinInclusive>().SingleOrDefault();
 			Max = m_list.OfType<XsdMaxInclusive>().SingleOrDefault();
