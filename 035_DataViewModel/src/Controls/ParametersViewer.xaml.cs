@@ -36,14 +36,15 @@ namespace DataViewModel.Controls
     private XmlWrapper m_xmlNode;
     private readonly List<XmlWrapperData> m_nodesList = new List<XmlWrapperData>();
     private readonly Dictionary<string, KeyValuePair<Label, SliderControlBase>> m_guiList = new Dictionary<string, KeyValuePair<Label, SliderControlBase>>();
+    private Window m_keyWindow;
 
     public ParametersViewer()
     {
       this.InitializeComponent();
-      // This registers a class-wide handler for every Control, including already-handled events.
-      // It runs once per constructed viewer, so each instance receives Ctrl key presses from
-      // anywhere in the application.
-      EventManager.RegisterClassHandler(typeof(Control), Keyboard.KeyDownEvent, new KeyEventHandler(ViewKeyDown), true);
+      // While loaded, this attaches a handler to the host window, including already-handled events,
+      // so the viewer receives Ctrl key presses from anywhere in its window.
+      Loaded += (s, e) => { if (m_keyWindow != null) return; m_keyWindow = Window.GetWindow(this); m_keyWindow?.AddHandler(Keyboard.KeyDownEvent, new KeyEventHandler(ViewKeyDown), true); };
+      Unloaded += (s, e) => { m_keyWindow?.RemoveHandler(Keyboard.KeyDownEvent, new KeyEventHandler(ViewKeyDown)); m_keyWindow = null; };
     }
 
     private void Init(XmlWrapper xmlGroopOld, XmlWrapper xmlGroopNew)
@@ -100,7 +101,8 @@ namespace DataViewModel.Controls
 
 
             // Add throws on a duplicate path. A kind mismatch for a path already in the dictionary
-            // would reach this line with the key still present.
+            // first drops the old row here.
+            if (m_guiList.Remove(path)) { NodesGrid.Children.Remove(chield.Key); NodesGrid.Children.Remove(chield.Value); }
             m_guiList.Add(path, new KeyValuePair<Label, SliderControlBase>(label, slider));
 
             Grid.SetColumn(label, 0);
