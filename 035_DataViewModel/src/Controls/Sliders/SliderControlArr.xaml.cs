@@ -65,9 +65,9 @@ namespace DataViewModel.Controls.Sliders
                 var items = new string[xmlDataNew.ArrLength];
                 for (int i = 0; i < items.Length; i++) items[i] = i.ToString();
                 ListIndex.ItemsSource = items;
-                // This restores the previously chosen element when new data is attached. It
-                // assumes m_index is still below the new ArrLength; otherwise no element stays
-                // selected.
+                // This restores the previously chosen element when new data is attached. If
+                // m_index is not below the new ArrLength, the first element is chosen instead.
+                if (m_index >= items.Length) m_index = 0;
                 ListIndex.SelectedIndex = m_index;
                 Init(TextItem);
                 xmlDataNew.ValueControllsUpdated += XmlData_ValueUpdated;
