@@ -59,7 +59,11 @@ namespace DataViewModel.Controls.Sliders
         {
             if (m_xmlDataNew != null)
             {
-                Value = TextItem.Text;
+                double typed;
+                if (!double.TryParse(TextItem.Text, out typed) || System.Math.Round(typed / m_xmlDataNew.Fraction) != 0)
+                {
+                    Value = TextItem.Text;
+                }
                 // Yellow means the average read back differs from what was typed.
                 TextItem.Background = Value == TextItem.Text ? Brushes.White : Brushes.LightYellow;
             }

@@ -121,6 +121,10 @@ namespace DataViewModel.Controls.Sliders
                     // as 1 so they still grow, e.g. min 4, target 6, element 0 becomes
                     // ceil(1*1.5)=2.
                     double d = (double)value2 / (double)value1;
+                    if (d < 0)
+                    {
+                        return;
+                    }
                     for (int i = 0; i < m_xmlData1.ArrLength; i++)
                     {
                         long value3 = m_xmlData1.GetValue(i);
@@ -240,7 +244,11 @@ namespace DataViewModel.Controls.Sliders
         {
             if (m_xmlData1 != null && m_xmlData2 != null)
             {
-                Value = TextItem.Text;
+                double typed;
+                if (!double.TryParse(TextItem.Text, out typed) || (long)(typed / m_xmlData1.Fraction + 0.5) != 0)
+                {
+                    Value = TextItem.Text;
+                }
                 TextItem.Background = Value == TextItem.Text ? Brushes.White : Brushes.LightYellow;
             }
         }
