@@ -87,6 +87,7 @@ namespace DataViewModel.Controls.Sliders
         {
             m_isUp = true;
             StepUp();
+            PrintText();
             m_thumbWheelTimer.Interval = new TimeSpan(0, 0, 0, 0, 200);
             m_thumbWheelTimer.Start();
         }
@@ -95,6 +96,7 @@ namespace DataViewModel.Controls.Sliders
         {
             m_isUp = false;
             StepDown();
+            PrintText();
             m_thumbWheelTimer.Interval = new TimeSpan(0, 0, 0, 0, 200);
             m_thumbWheelTimer.Start();
         }
