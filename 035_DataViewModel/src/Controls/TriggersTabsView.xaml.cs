@@ -73,6 +73,7 @@ namespace DataViewModel.Controls
             MainGrid.Children.Clear();
             MainGrid.RowDefinitions.Clear();
             MainGrid.ColumnDefinitions.Clear();
+            m_modes.Clear();
             MainGrid.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
             MainGrid.RowDefinitions.Add(new RowDefinition() { Height = GridLength.Auto });
         }
