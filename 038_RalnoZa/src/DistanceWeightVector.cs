@@ -617,12 +617,12 @@ namespace RalnoZa
             {
                 // The first entry above CCT marks where to insert. If CCT is larger than every
                 // entry, nothing is inserted and the count stays the same. If arr[0] is already
-                // above CCT, arr[i - 1] reads index -1 and throws.
+                // above CCT, CCT goes in front and keeps the first row's values.
                 if (arr[i] > CCT)
                 {
                     // A value equal to CCT just before the insertion point means it is already
                     // present, so duplicates are skipped.
-                    if (arr[i - 1] == CCT)
+                    if (i > 0 && arr[i - 1] == CCT)
                         break;
                     // Shifts entries up by one, including the row at index CCTTriggerPtNum. The
                     // caller's arrays must therefore have room for one more row than the current
@@ -639,10 +639,13 @@ namespace RalnoZa
                     // The inserted CCT gets a linear blend of its neighbours' rows. Example: with
                     // neighbours 3800 and 4200, inserting 4000 gives iration = 1 - (200 / 400) =
                     // 0.5, so the new row is the average of the two neighbours.
-                    float iration = 1 - ((arr[i] - arr[i - 1]) / (arr[i + 1] - arr[i - 1]));
-                    for (int k = 0; k < MAX_DISTANCE_WEIGHT_PTS; k++)
+                    if (i > 0)
                     {
-                        DistWVTrgPt[i][k] = (iration * DistWVTrgPt[i - 1][k]) + ((1 - iration) * DistWVTrgPt[i + 1][k]);
+                        float iration = 1 - ((arr[i] - arr[i - 1]) / (arr[i + 1] - arr[i - 1]));
+                        for (int k = 0; k < MAX_DISTANCE_WEIGHT_PTS; k++)
+                        {
+                            DistWVTrgPt[i][k] = (iration * DistWVTrgPt[i - 1][k]) + ((1 - iration) * DistWVTrgPt[i + 1][k]);
+                        }
                     }
                     CCTTriggerPtNum++;
                     break;
@@ -652,16 +655,27 @@ namespace RalnoZa
 
         /// <summary>
         /// Same insertion as AddDistanceTriggerPoint, but works on the distance table passed in as
-        /// distArr instead of DistWVTrgPt. It is used to give the two lux bands the same set of CCT
+        /// distArr instead of DistWVTrgPt, and a CCT above every entry is appended with a copy of
+        /// the last row. It is used to give the two lux bands the same set of CCT
         /// trigger points before they are blended.
         /// </summary>
         private void PrepareDistanceTriggerPoint(float CCT, float[] arr, ref int cntNum, float[,] distArr)
         {
+            if (cntNum > 0 && CCT > arr[cntNum - 1])
+            {
+                arr[cntNum] = CCT;
+                for (int k = 0; k < MAX_DISTANCE_WEIGHT_PTS; k++)
+                {
+                    distArr[cntNum, k] = distArr[cntNum - 1, k];
+                }
+                cntNum++;
+                return;
+            }
             for (int i = 0; i < cntNum; i++)
             {
                 if (arr[i] > CCT)
                 {
-                    if (arr[i - 1] == CCT)
+                    if (i > 0 && arr[i - 1] == CCT)
                         break;
                     for (int j = cntNum; j > i; j--)
                     {
@@ -675,10 +689,13 @@ namespace RalnoZa
                     // Example: with arr[i - 1] = 3000 and arr[i + 1] = 5000, inserting 3500 gives
                     // iration = 0.75, so the new row is 0.75 of the lower row plus 0.25 of the
                     // upper row.
-                    float iration = 1 - ((arr[i] - arr[i - 1]) / (arr[i + 1] - arr[i - 1]));
-                    for (int k = 0; k < MAX_DISTANCE_WEIGHT_PTS; k++)
+                    if (i > 0)
                     {
-                        distArr[i, k] = (iration * distArr[i - 1, k]) + ((1 - iration) * distArr[i + 1, k]);
+                        float iration = 1 - ((arr[i] - arr[i - 1]) / (arr[i + 1] - arr[i - 1]));
+                        for (int k = 0; k < MAX_DISTANCE_WEIGHT_PTS; k++)
+                        {
+                            distArr[i, k] = (iration * distArr[i - 1, k]) + ((1 - iration) * distArr[i + 1, k]);
+                        }
                     }
                     cntNum++;
                     break;
