@@ -454,6 +454,11 @@ namespace RalnoZa
                         result = new DockingElement(Title, item, CanClose);
                     }
                 }
+
+                if (result != null)
+                {
+                    break;
+                }
             }
 
             if (result != null)
