@@ -136,9 +136,10 @@ namespace RalnoZa
 						QCTabItem tabItem = LeftPin.Find(title);
 						if (tabItem != null)
 						{
+							FrameworkElement pinnedContent = tabItem.Content as FrameworkElement;
 							Pin_TabSelected(LeftPin, tabItem);
 							LeftPin.SetSelection(tabItem.Content as FrameworkElement);
-							element = new DockingElement(title, tabItem.Content as FrameworkElement, tabItem.CanClose);
+							element = new DockingElement(title, pinnedContent, tabItem.CanClose);
 						}
 					}
 					if (element == null)
@@ -146,9 +147,10 @@ namespace RalnoZa
 						QCTabItem tabItem = RightPin.Find(title);
 						if (tabItem != null)
 						{
+							FrameworkElement pinnedContent = tabItem.Content as FrameworkElement;
 							Pin_TabSelected(RightPin, tabItem);
 							RightPin.SelectedItem = tabItem;
-							element = new DockingElement(title, tabItem.Content as FrameworkElement, tabItem.CanClose);
+							element = new DockingElement(title, pinnedContent, tabItem.CanClose);
 						}
 					}
 					if(element == null)
@@ -643,9 +645,8 @@ namespace RalnoZa
 							break;
 					}
 					hostForDocking.Add(title, content, canClose, relativePosition, tabPosition, size, percent);
-					// Only Add's size is passed here; the percent flag is not, so ShowHost always
-					// treats it as a percentage.
-					ShowHost(hostForDocking, size);
+					// Add's size and percent flag are both passed on to ShowHost.
+					ShowHost(hostForDocking, size, percent);
 				}
 				if (WindowAdded != null)
 				{
