@@ -211,8 +211,9 @@ namespace RalnoZa
                 catch {
                 }
 
-                // Subscribed a second time, so Window_LostMouseCapture runs twice for each capture
-                // loss and m_lostCount goes up by two.
+                // Subscribed once only, so Window_LostMouseCapture runs once for each capture
+                // loss and m_lostCount goes up by one.
+                LostMouseCapture -= Window_LostMouseCapture;
                 LostMouseCapture += Window_LostMouseCapture;
                 CaptureMouse();
             }
