@@ -41,7 +41,7 @@ namespace RalnoZa
 
             // Setting the property, rather than the field, runs the setter, which hides the three
             // unused images and picks the one to highlight.
-            Location = Location.Left;
+            Location = Location.FarLeft;
         }
 
         /// <summary>
