@@ -61,7 +61,7 @@ namespace Downscalar
         /// </summary>
         void Parameter_ValueChanged(object sender, Parameter parameter)
         {
-            ChromatixProject.ProjectSettings.ScalarSetting setting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
+            ChromatixProject.ProjectSettings.ScalarSetting setting = ChromatixMain.Instance.Project?.Settings.ScalarSettings;
 
             if (setting != null)
             {
