@@ -27,7 +27,7 @@ namespace EIS
             {
                 m_model.InitCore();
 
-                (m_model.IcaBlock.Model as ChromatixIPEModel)?.InitCore();
+                (m_model.IcaBlock?.Model as ChromatixIPEModel)?.InitCore();
 
                 MainView.Init(m_model.EisVM);
             }
