@@ -21,12 +21,12 @@ namespace EisGui
             m_viewModel = new EisReservedParamsVM(eisCore);
             m_viewModel.InitVMData(PassesStackPanel);
             DataContext = m_viewModel;
-            EventManager.RegisterClassHandler(typeof(Control), Control.KeyDownEvent, new KeyEventHandler(ViewKeyDown), true);
+            AddHandler(Control.KeyDownEvent, new KeyEventHandler(ViewKeyDown), true);
         }
 
         /// <summary>
-        /// Registered as a class handler on every Control, including handled events, so Ctrl+F
-        /// reaches this dialog's search box from any focused control in the application.
+        /// Registered on this dialog, including handled events, so Ctrl+F reaches the search box
+        /// from any focused control in the dialog.
         /// </summary>
         private void ViewKeyDown(object snder, KeyEventArgs e)
         {
