@@ -127,6 +127,7 @@ namespace RalnoZa
             InitializeComponent();
             this.HollowCenter = true;
             this.HollowCircleWidth = 16;
+            this.Value = 1.0;
             m_namedPoints = new List<NamedPoint>();
             m_currentColor = new HSVColor((byte)0, (byte)0, (byte)1);
             m_movePoint = null;
@@ -223,8 +224,9 @@ namespace RalnoZa
             {
                 //Draw selector
                 CircleF drawWheel = Circle;
+                PointF selPoint = WPFUtilities.HSVColorToPointF(m_currentColor, drawWheel);
                 Bitmap selColorActive = GetImage("SelectedColorActive.png");
-                g.DrawImageUnscaled(selColorActive, (int)(drawWheel.X - selColorActive.Width / 2), (int)(drawWheel.Y - selColorActive.Height / 2));
+                g.DrawImageUnscaled(selColorActive, (int)(selPoint.X - selColorActive.Width / 2), (int)(selPoint.Y - selColorActive.Height / 2));
             }
             
             // Fixed markers are drawn first and draggable ones second, so draggable markers stay
