@@ -9,6 +9,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Media;
 using System.Windows.Interop;
 using System.Windows.Media.Imaging;
+using System.Runtime.InteropServices;
 
 namespace RalnoZa
 {
@@ -225,10 +226,21 @@ namespace RalnoZa
         public static BitmapSource SourceFromBitmap(System.Drawing.Bitmap bitmap)
         {
             IntPtr handle = bitmap.GetHbitmap();
-            BitmapSizeOptions sizeOptions = BitmapSizeOptions.FromEmptyOptions();
+            try
+            {
+                BitmapSizeOptions sizeOptions = BitmapSizeOptions.FromEmptyOptions();
 
-            return Imaging.CreateBitmapSourceFromHBitmap(handle, IntPtr.Zero, Int32Rect.Empty, sizeOptions);
+                return Imaging.CreateBitmapSourceFromHBitmap(handle, IntPtr.Zero, Int32Rect.Empty, sizeOptions);
+            }
+            finally
+            {
+                DeleteObject(handle);
+            }
         }
+
+        [DllImport("gdi32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        private static extern bool DeleteObject(IntPtr hObject);
        
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media.Imaging;
@@ -55,12 +56,21 @@ namespace Rainbow
 
         public static BitmapSource SourceFromBitmap(Bitmap bitmap)
         {
-            // GetHbitmap creates a GDI handle that is never released here, so each call keeps one
-            // open.
             var handle = bitmap.GetHbitmap();
-            var sizeOptions = BitmapSizeOptions.FromEmptyOptions();
-            return Imaging.CreateBitmapSourceFromHBitmap(handle, IntPtr.Zero, Int32Rect.Empty, sizeOptions);
+            try
+            {
+                var sizeOptions = BitmapSizeOptions.FromEmptyOptions();
+                return Imaging.CreateBitmapSourceFromHBitmap(handle, IntPtr.Zero, Int32Rect.Empty, sizeOptions);
+            }
+            finally
+            {
+                DeleteObject(handle);
+            }
         }
+
+        [DllImport("gdi32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         public static System.Drawing.Bitmap CopyResourceToImage(string resourceName, Assembly asm)
         {
