@@ -179,7 +179,7 @@ namespace GRA
                 UpdateDataGrid(ParameterSelectionIndex);
                 UpdateChart(ParameterSelectionIndex);
 
-                textboxGainStrength.Parameter = m_GRAModel.Data.Region.GetParameter("grain_strength");
+                textboxGainStrength.Parameter = m_GRAModel.Data.Region != null ? m_GRAModel.Data.Region.GetParameter("grain_strength") : null;
             }
         }
 

@@ -193,15 +193,15 @@ namespace HNR
                 UpdateDataGrid(ParameterSelectionIndex);
                 UpdateChart(ParameterSelectionIndex);
 
-                textboxLowThrdU.Parameter = m_HNRModel.Data.Region.GetParameter("cnr_low_thrd_u");
-                textboxLowGapU.Parameter = m_HNRModel.Data.Region.GetParameter("cnr_low_gap_u");
-                textboxLowThrdV.Parameter = m_HNRModel.Data.Region.GetParameter("cnr_low_thrd_v");
-                textboxLowGapV.Parameter = m_HNRModel.Data.Region.GetParameter("cnr_low_gap_v");
-                textboxAdjGain.Parameter = m_HNRModel.Data.Region.GetParameter("cnr_adj_gain");
-                textboxBlendCNRAdjGain.Parameter = m_HNRModel.Data.Region.GetParameter("blend_cnr_adj_gain");
-                textboxFaceBoundary.Parameter = m_HNRModel.Data.Region.GetParameter("face_boundary");
-                textboxFaceTransition.Parameter = m_HNRModel.Data.Region.GetParameter("face_transition");
-                textboxLPF3Percent.Parameter = m_HNRModel.Data.Region.GetParameter("lpf3_percent");
+                textboxLowThrdU.Parameter = m_HNRModel.Data.Region?.GetParameter("cnr_low_thrd_u");
+                textboxLowGapU.Parameter = m_HNRModel.Data.Region?.GetParameter("cnr_low_gap_u");
+                textboxLowThrdV.Parameter = m_HNRModel.Data.Region?.GetParameter("cnr_low_thrd_v");
+                textboxLowGapV.Parameter = m_HNRModel.Data.Region?.GetParameter("cnr_low_gap_v");
+                textboxAdjGain.Parameter = m_HNRModel.Data.Region?.GetParameter("cnr_adj_gain");
+                textboxBlendCNRAdjGain.Parameter = m_HNRModel.Data.Region?.GetParameter("blend_cnr_adj_gain");
+                textboxFaceBoundary.Parameter = m_HNRModel.Data.Region?.GetParameter("face_boundary");
+                textboxFaceTransition.Parameter = m_HNRModel.Data.Region?.GetParameter("face_transition");
+                textboxLPF3Percent.Parameter = m_HNRModel.Data.Region?.GetParameter("lpf3_percent");
                 textboxSigmaScale.Text = m_HNRModel.GetSigmaScale().ToString();
                 textboxSlope.Text = m_HNRModel.GetSlope().ToString();
             }
