@@ -245,7 +245,7 @@ namespace HNR
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, ex.InnerException.Message);
+                MessageBox.Show(ex.Message, ex.InnerException != null ? ex.InnerException.Message : "Error");
                 return;
             }
         }
@@ -328,7 +328,7 @@ namespace HNR
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, ex.InnerException.Message);
+                MessageBox.Show(ex.Message, ex.InnerException != null ? ex.InnerException.Message : "Error");
                 return;
             }
         }
