@@ -48,7 +48,7 @@ namespace RalnoZa
             List<HueSaturationValue> values = new List<HueSaturationValue>();
             // Every hue gets the same saturation, so all hues keep equal saturation counts. This
             // is why SaturationCount reads only the first hue.
-            if( HueCount > 1 && value >= 0 && value <= 1 )
+            if( HueCount > 0 && value >= 0 && value <= 1 )
             {
                 foreach( Hue hue in m_values )
                 {
