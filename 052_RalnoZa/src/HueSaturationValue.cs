@@ -130,7 +130,7 @@ namespace RalnoZa
                     if (!m_ignoreHueChanges && (HueParameter != null))
                     {
                         m_ignoreHueChanges = true;
-                        HueParameter.Value = value;
+                        HueParameter.Value = m_hue;
                         m_ignoreHueChanges = false;
                     }
                     // This is raised whenever the incoming value differs from the stored hue, even
@@ -162,7 +162,7 @@ namespace RalnoZa
                     if (!m_ignoreSatChanges && (SaturationParameter != null))
                     {
                         m_ignoreSatChanges = true;
-                        SaturationParameter.Value = value;
+                        SaturationParameter.Value = m_saturation;
                         m_ignoreSatChanges = false;
                     }
                     ValueChanged?.Invoke(this, new EventArgs());
