@@ -8,6 +8,7 @@ using MIConvexHull;
 using System.Linq;
 using System.Data;
 using DataModel.Xml;
+using System.Globalization;
 
 namespace ICA.Dialogs
 {
@@ -398,8 +399,8 @@ namespace ICA.Dialogs
         }
 
         /// <summary>
-        /// This writes into the currently selected point. The selection is also moved by hover
-        /// highlighting, not only by clicks.
+        /// This writes into the currently selected point. The selection is moved by clicks, not
+        /// by hover highlighting.
         /// </summary>
         private void GridMode_ValueChanged_Y(object sender, EventArgs e)
         {
@@ -620,9 +621,9 @@ namespace ICA.Dialogs
                         continue;
                     }
 
-                    // The input-radius row supplies the sample positions and the output-radius row
+                    // The output-radius row supplies the sample positions and the input-radius row
                     // supplies the values.
-                    double newR = interpolate(r, r_input_values, r_output_values);
+                    double newR = interpolate(r, r_output_values, r_input_values);
 
                     double coeff = newR / r;
                     m_Grid[ix, iy].X = x * coeff * 8;
@@ -690,6 +691,8 @@ namespace ICA.Dialogs
             // case.
             if (m_selectedX != -1)
             { 
+                m_GridModeXInslider.IsEnabled = true;
+                m_GridModeYInslider.IsEnabled = true;
                 m_GridModeYInslider.Value = m_Grid[m_selectedX, m_selectedY].Y;
                 m_GridModeXInslider.Value = m_Grid[m_selectedX, m_selectedY].X;
             }
@@ -701,11 +704,11 @@ namespace ICA.Dialogs
         private void InputImageView_GridPointHighlighted(object sender, IcaImageView.GridPointSelectedEventArgs args)
         {
 
-            m_selectedX = args.ix;
-            m_selectedY = args.iy;
+            int highlightedX = args.ix;
+            int highlightedY = args.iy;
             
-            InputImageView.SetHighlightedGridIndex(m_selectedX, m_selectedY);
-            PreviewImageView.SetHighlightedGridIndex(m_selectedX, m_selectedY);
+            InputImageView.SetHighlightedGridIndex(highlightedX, highlightedY);
+            PreviewImageView.SetHighlightedGridIndex(highlightedX, highlightedY);
 
             updateGridsView();
         }
@@ -866,24 +869,24 @@ namespace ICA.Dialogs
             {
                 // x_c and y_c are replaced before x and y. Otherwise the x in "x_c" would be
                 // substituted first and the name would be lost.
-                expression = System.Text.RegularExpressions.Regex.Replace(expression, @"(?<var>x_c)", match => x_c.ToString("F8"));
-                expression = System.Text.RegularExpressions.Regex.Replace(expression, @"(?<var>y_c)", match => y_c.ToString("F8"));
-                expression = System.Text.RegularExpressions.Regex.Replace(expression, @"(?<var>x)", match => x.ToString("F8"));
-                expression = System.Text.RegularExpressions.Regex.Replace(expression, @"(?<var>y)", match => y.ToString("F8"));
-                expression = System.Text.RegularExpressions.Regex.Replace(expression, @"(?<var>r)", match => r.ToString("F8"));
+                expression = System.Text.RegularExpressions.Regex.Replace(expression, @"(?<var>x_c)", match => x_c.ToString("F8", CultureInfo.InvariantCulture));
+                expression = System.Text.RegularExpressions.Regex.Replace(expression, @"(?<var>y_c)", match => y_c.ToString("F8", CultureInfo.InvariantCulture));
+                expression = System.Text.RegularExpressions.Regex.Replace(expression, @"(?<var>x)", match => x.ToString("F8", CultureInfo.InvariantCulture));
+                expression = System.Text.RegularExpressions.Regex.Replace(expression, @"(?<var>y)", match => y.ToString("F8", CultureInfo.InvariantCulture));
+                expression = System.Text.RegularExpressions.Regex.Replace(expression, @"(?<var>r)", match => r.ToString("F8", CultureInfo.InvariantCulture));
                 afterVarSub = expression;
                 // Substituting a negative value after a minus sign produces "--", which is
                 // collapsed into "+" before evaluation.
                 expression = System.Text.RegularExpressions.Regex.Replace(expression, @"-\s*-", match => "+"); // "--" => "+"
                 // The pattern is greedy, so it spans from the first "(" to the last ")". That
                 // whole span is evaluated as one sub-expression.
-                expression = System.Text.RegularExpressions.Regex.Replace(expression, @"(?<arg>\(.*\))", match => new DataTable().Compute(match.Groups["arg"].Value, null).ToString());
+                expression = System.Text.RegularExpressions.Regex.Replace(expression, @"(?<arg>\(.*\))", match => Convert.ToString(new DataTable().Compute(match.Groups["arg"].Value, null), CultureInfo.InvariantCulture));
                 afterBracketsSub = expression;
                 expression = System.Text.RegularExpressions.Regex.Replace(expression, @"-\s*-", match => "+"); // "--" => "+"
                 // DataTable.Compute has no power operator, so a**b between numeric literals is
                 // evaluated here first. The result is prefixed with "+", which is why another "--"
                 // pass follows.
-                expression = System.Text.RegularExpressions.Regex.Replace(expression, @"(?<left_arg>[+-]*[0-9]*\.[0-9]+|[0-9]+)\*\*(?<right_arg>[+-]*[0-9]*\.[0-9]+|[0-9]+)", match => "+" + Math.Pow(Convert.ToDouble(match.Groups["left_arg"].Value), Convert.ToDouble(match.Groups["right_arg"].Value)).ToString("F8"));
+                expression = System.Text.RegularExpressions.Regex.Replace(expression, @"(?<left_arg>[+-]*[0-9]*\.[0-9]+|[0-9]+)\*\*(?<right_arg>[+-]*[0-9]*\.[0-9]+|[0-9]+)", match => "+" + Math.Pow(Convert.ToDouble(match.Groups["left_arg"].Value, CultureInfo.InvariantCulture), Convert.ToDouble(match.Groups["right_arg"].Value, CultureInfo.InvariantCulture)).ToString("F8", CultureInfo.InvariantCulture));
                 expression = System.Text.RegularExpressions.Regex.Replace(expression, @"-\s*-", match => "+"); // "--" => "+"
                 afterParseExpression = expression;
                 return Convert.ToDouble(new DataTable().Compute(expression, null));
