@@ -231,6 +231,12 @@ namespace RalnoZa
             double x = point.X;
             double y = point.Y;
             double newWidth;
+
+            if (m_imageData == null)
+            {
+                return;
+            }
+
             double ratio = (double)ImageData.BitmapHeight / (double)ImageData.BitmapWidth;
 
             // The fit flag is set whenever amount is 0, in relative mode too.

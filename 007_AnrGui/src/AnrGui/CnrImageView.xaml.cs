@@ -85,6 +85,8 @@ namespace AnrGui
         /// <param name="point">the point to zoom into, usually the mouse position</param>
         private void Zoom(double amount, bool absolute, Point point)
         {
+            if (InFrame == null) return;
+
             var width = ImageBox.ActualWidth;
             var height = ImageBox.ActualWidth + ImageBox.Margin.Left + ImageBox.Margin.Right;
 

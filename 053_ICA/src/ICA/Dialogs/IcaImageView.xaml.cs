@@ -357,6 +357,11 @@ namespace ICA.Dialogs
             double y = point.Y;
             double newWidth;
 
+            if (m_imageData == null)
+            {
+                return;
+            }
+
             double ratio = (double)ImageData.ChannelCropHeight / ImageData.ChannelCropWidth;
             x = height / 2;
             y = x * ratio;
@@ -523,7 +528,7 @@ namespace ICA.Dialogs
             Point imagePoint = GetImagePoint();
 
             //Check bounds of image
-            if (imagePoint.X >= 0 && imagePoint.X < width && imagePoint.Y >= 0 && imagePoint.Y < height)
+            if (imagePoint.X >= -width / 2 && imagePoint.X < width / 2 && imagePoint.Y >= -height / 2 && imagePoint.Y < height / 2)
             {
                 if (Mouse.OverrideCursor == null)
                 {
