@@ -207,7 +207,7 @@ namespace IcaGui
 
         /// <summary>
         /// Sets a linear ramp from 1 at slot 0 down to 1/31·32 at slot 31, with zeros after. These
-        /// values are in plain units, not scaled by 4096, unlike bicubic and custom.
+        /// values are scaled by 4096, like bicubic and custom.
         /// </summary>
         private void SetBilinearMode()
         {
@@ -215,7 +215,7 @@ namespace IcaGui
             for (int i = 0; i < TRANSFORM_NUM_COEF; i++)
             {
                 if (i < 32)
-                    m_Transform[i] = 1 - (i * 1d) / 32d;
+                    m_Transform[i] = (1 - (i * 1d) / 32d) * 4096;
                 else
                     m_Transform[i] = 0;
             }
