@@ -28,11 +28,9 @@ namespace IcaGui
             this.m_viewModel.InitVMData(this.PassesStackPanel);
             this.DataContext = this.m_viewModel;
 
-            // This class handler is registered for every Control in the application. It is
-            // registered again each time a dialog is constructed, so ViewKeyDown fires for keys
-            // pressed in any window.
-            EventManager.RegisterClassHandler(typeof(Control),
-                              UIElement.KeyDownEvent,
+            // This handler is registered on this dialog only, so ViewKeyDown fires for keys
+            // pressed within this dialog, including keys already handled by its controls.
+            this.AddHandler(UIElement.KeyDownEvent,
                               new System.Windows.Input.KeyEventHandler(this.ViewKeyDown), true);
         }
 
