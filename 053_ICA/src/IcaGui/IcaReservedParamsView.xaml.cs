@@ -23,9 +23,9 @@ namespace IcaGui
       this.m_viewModel = new IcaRegionReservedParamsVM(vm, false);
       this.m_viewModel.InitVMData(this.PassesStackPanel);
       DataContext = m_viewModel;
-      // The handler is registered for every Control class-wide with handledEventsToo set, so
+      // The handler is registered on this dialog with handledEventsToo set, so
       // Ctrl+F fires even when a child has already handled the key.
-      EventManager.RegisterClassHandler(typeof(Control), Control.KeyDownEvent, new KeyEventHandler(ViewKeyDown), true);
+      this.AddHandler(Control.KeyDownEvent, new KeyEventHandler(ViewKeyDown), true);
     }
 
     private void ViewKeyDown(object snder, KeyEventArgs e)
