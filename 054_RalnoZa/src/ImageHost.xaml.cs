@@ -29,6 +29,7 @@ namespace RalnoZa
             this.DockHost = dockHost;
             this.RelativeLocation = relativeLocation;
             this.Target = target;
+            this.Marker = marker;
 
             // The border colour is set once, but the border stays invisible until Selected gives
             // it thickness 1.
