@@ -140,8 +140,9 @@ namespace RalnoZa
             {
                 if ((w > 0.0) || (h > 0.0))
                 {
-                    // The line is always sampled from its minimum x and minimum y corner,
+                    // The line is sampled from the endpoint at its minimum x (or minimum y),
                     // whichever endpoint comes first in the array.
+                    bool rising = ((line[1].X - line[0].X) * (line[1].Y - line[0].Y)) < 0.0;
                     int xMin = (int)Math.Min(line[0].X, line[1].X);
                     int xMax = (int)Math.Max(line[0].X, line[1].X);
                     int yMin = (int)Math.Min(line[0].Y, line[1].Y);
@@ -163,7 +164,7 @@ namespace RalnoZa
                             {
                                 // Adding 0.5 before truncating rounds to the nearest row, since
                                 // the value is never negative here.
-                                int z = yMin + (int)((slope * y) + 0.5);
+                                int z = rising ? yMax - (int)((slope * y) + 0.5) : yMin + (int)((slope * y) + 0.5);
                                 result.Add(image.GetPixel(x, z, false));
                             }
                             start = xMin;
@@ -183,7 +184,7 @@ namespace RalnoZa
                             int y;
                             for (y = yMin, x = 0; y < yMax; y++, x++)
                             {
-                                int z = xMin + (int)((slope * x) + 0.5);
+                                int z = rising ? xMax - (int)((slope * x) + 0.5) : xMin + (int)((slope * x) + 0.5);
                                 result.Add(image.GetPixel(z, y, false));
                             }
                             start = yMin;
