@@ -315,16 +315,16 @@ namespace RalnoZa
 
                         (sender as BackgroundWorker).ReportProgress(Index, rects.Length);
 
-                        // The averages are taken from m_imageData, not from the imageData
-                        // argument. Images that are neither Bayer nor JPEG leave is_ret_val false,
+                        // The averages are taken from the imageData argument, not from
+                        // m_imageData. Images that are neither Bayer nor JPEG leave is_ret_val false,
                         // so no line is written for them.
-                        if (m_imageData.IsBayer)
+                        if (imageData.IsBayer)
                         {
-                            is_ret_val = m_imageData.CalculateAverageRGAndBGOfFOV(rect, out imgProp);
+                            is_ret_val = imageData.CalculateAverageRGAndBGOfFOV(rect, out imgProp);
                         }
-                        else if (m_imageData.IsJPEG)
+                        else if (imageData.IsJPEG)
                         {
-                            is_ret_val = m_imageData.CalculateAverageRGAndBGOfFOVForJPEG(rect, out imgProp);
+                            is_ret_val = imageData.CalculateAverageRGAndBGOfFOVForJPEG(rect, out imgProp);
                         }
 
                         if (is_ret_val)
