@@ -406,11 +406,6 @@ namespace RalnoZa
                 // worker threads; Invoke blocks the caller until the controls are updated.
                 Application.Current.Dispatcher.Invoke(new System.Action(() =>
                 {
-                    // Clears the metadata on the outgoing image before it is replaced, so it does
-                    // not stay attached to data this control no longer shows.
-                    if (m_imageData != null)
-                        m_imageData.SetMetadata(null);
-
                     m_imageData = value;
                     m_filePath = null;
 
