@@ -677,7 +677,7 @@ namespace RalnoZa
                 DirectionLabel.Content = "Please select a rectangle";
                 SharpeningLabel.Content = "";
 
-                if (ImageView.Marker == ImageMarkerType.Rect)
+                if (ImageView != null && ImageView.Marker == ImageMarkerType.Rect)
                 {
                     string direction;
                     double sharpeningPercent;
