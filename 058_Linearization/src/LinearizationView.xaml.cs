@@ -160,15 +160,17 @@ namespace Linearization
                 listViewAvg.DataContext = m_model.LinearizationRegionData.ImageDataAvg;
 
                 Parameter enable = m_model.GetBLSEnableParameter();
-                // With no BLS enable parameter the checkbox is disabled, but its previous
-                // Parameter binding is left as it was.
+                // With no BLS enable parameter the checkbox is unbound from any previous
+                // Parameter and disabled.
                 if (null == enable)
                 {
+                    parameterCheckboxBLS.Parameter = null;
                     parameterCheckboxBLS.IsChecked = false;
                     parameterCheckboxBLS.IsEnabled = false;
                 }
                 else
                 {
+                    parameterCheckboxBLS.IsEnabled = true;
                     parameterCheckboxBLS.Parameter = enable;
                 }
 

@@ -73,6 +73,7 @@ namespace Pedestal
                 Parameter bls_enable_parameter = m_model.GetBLSEnableParameter();
                 if (bls_enable_parameter == null)
                 {
+                    parameterCheckboxBLS.Parameter = null;
                     parameterCheckboxBLS.IsChecked = false;
                     // Without a BLS block, the checkbox stays unchecked and cannot be changed.
                     parameterCheckboxBLS.IsEnabled = false;
