@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
@@ -56,7 +57,7 @@ namespace LSC
                     {
                         for (int i = 0; i < m_model.GetGainCount(); i++)
                         {
-                            strLine = string.Format("{0} {1} {2} {3}", m_model.Get_R_Gain(i), m_model.Get_GR_Gain(i),
+                            strLine = string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} {3}", m_model.Get_R_Gain(i), m_model.Get_GR_Gain(i),
                                                     m_model.Get_GB_Gain(i), m_model.Get_B_Gain(i));
 
                             writer.WriteLine(strLine);
@@ -110,10 +111,10 @@ namespace LSC
                             // A line with fewer than four numbers, or one that is not a number,
                             // throws here. Entries before this line are already written to the
                             // model when the catch runs.
-                            m_model.Set_R_Gain(index, (float)Convert.ToDouble(strs[0]));
-                            m_model.Set_GR_Gain(index, (float)Convert.ToDouble(strs[1]));
-                            m_model.Set_GB_Gain(index, (float)Convert.ToDouble(strs[2]));
-                            m_model.Set_B_Gain(index, (float)Convert.ToDouble(strs[3]));
+                            m_model.Set_R_Gain(index, (float)Convert.ToDouble(strs[0], CultureInfo.InvariantCulture));
+                            m_model.Set_GR_Gain(index, (float)Convert.ToDouble(strs[1], CultureInfo.InvariantCulture));
+                            m_model.Set_GB_Gain(index, (float)Convert.ToDouble(strs[2], CultureInfo.InvariantCulture));
+                            m_model.Set_B_Gain(index, (float)Convert.ToDouble(strs[3], CultureInfo.InvariantCulture));
                             index++;
 
                             line = reader.ReadLine();
