@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
@@ -202,7 +203,7 @@ namespace LSC
                     {
                         for (int i = 0; i < m_model.LSCImageData.GetGoldenGainCount(); i++)
                         {
-                            strLine = string.Format("{0} {1} {2} {3}", m_model.LSCImageData.Get_GoldenR_Gain(i), m_model.LSCImageData.Get_GoldenGR_Gain(i),
+                            strLine = string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} {3}", m_model.LSCImageData.Get_GoldenR_Gain(i), m_model.LSCImageData.Get_GoldenGR_Gain(i),
                                                     m_model.LSCImageData.Get_GoldenGB_Gain(i), m_model.LSCImageData.Get_GoldenB_Gain(i));
 
                             writer.WriteLine(strLine);
@@ -251,10 +252,10 @@ namespace LSC
                         {
                             strs = line.Split(new char[] { ',', ' ', '\r', '\n', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 
-                            m_model.LSCImageData.Set_GoldenR_Gain(index, (float)Convert.ToDouble(strs[0]));
-                            m_model.LSCImageData.Set_GoldenGR_Gain(index, (float)Convert.ToDouble(strs[1]));
-                            m_model.LSCImageData.Set_GoldenGB_Gain(index, (float)Convert.ToDouble(strs[2]));
-                            m_model.LSCImageData.Set_GoldenB_Gain(index, (float)Convert.ToDouble(strs[3]));
+                            m_model.LSCImageData.Set_GoldenR_Gain(index, (float)Convert.ToDouble(strs[0], CultureInfo.InvariantCulture));
+                            m_model.LSCImageData.Set_GoldenGR_Gain(index, (float)Convert.ToDouble(strs[1], CultureInfo.InvariantCulture));
+                            m_model.LSCImageData.Set_GoldenGB_Gain(index, (float)Convert.ToDouble(strs[2], CultureInfo.InvariantCulture));
+                            m_model.LSCImageData.Set_GoldenB_Gain(index, (float)Convert.ToDouble(strs[3], CultureInfo.InvariantCulture));
                             index++;
 
                             line = reader.ReadLine();
