@@ -278,8 +278,21 @@ namespace LSC
         /// <param name="session">the session object</param>
         public override void OnSessionChanged(ISessionService session)
         {
+            if ((m_model != null) && (m_model.TriggerParameterRoot != null))
+            {
+                m_model.TriggerParameterRoot.ArrayCountChanged -= new Parameter.ArrayCountChangedEventHandler(TriggerParameterRoot_ArrayCountChanged);
+            }
+
             m_model = Model as LSCModel;
             m_model.Init();
+
+            if (m_model.TriggerParameterRoot != null)
+            {
+                TriggerPointsEditor.Parameter = m_model.TriggerParameterRoot;
+
+                m_model.TriggerParameterRoot.ArrayCountChanged -= new Parameter.ArrayCountChangedEventHandler(TriggerParameterRoot_ArrayCountChanged);
+                m_model.TriggerParameterRoot.ArrayCountChanged += new Parameter.ArrayCountChangedEventHandler(TriggerParameterRoot_ArrayCountChanged);
+            }
 
             Load();
         }
