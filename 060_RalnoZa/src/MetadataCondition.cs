@@ -388,6 +388,13 @@ namespace RalnoZa
 
                     index++;
                 }
+
+                // Without a matching close, the rest of the string is the group.
+                if (depth != 0)
+                {
+                    ret = condition.Substring(1);
+                    condition = "";
+                }
             }
 
             return ret;
