@@ -801,25 +801,21 @@ namespace RalnoZa
         {
             MetadataVariable ret = null;
 
-            // The lookup always climbs to the root and searches only the root's variables, so
-            // variables held by intermediate objects are never found. A variable whose Condition
-            // is false is skipped.
-            if (Parent != null)
+            // The lookup searches this object's variables first, then climbs through the parents
+            // to the root. A variable whose Condition is false is skipped.
+            foreach (MetadataVariable v in m_variables)
+            {
+                if (v.Name.ToLower() == valueStr.ToLower() && v.Condition)
+                {
+                    ret = v;
+                    break;
+                }
+            }
+
+            if (ret == null && Parent != null)
             {
                 //try parents collection
                 ret = Parent.GetVariable(valueStr);
-            }
-            else
-            {
-                //exhausted the parent's collections, check ours
-                foreach (MetadataVariable v in m_variables)
-                {
-                    if (v.Name.ToLower() == valueStr.ToLower() && v.Condition)
-                    {
-                        ret = v;
-                        break;
-                    }
-                }
             }
 
             return ret;
