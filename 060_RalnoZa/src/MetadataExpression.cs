@@ -82,17 +82,17 @@ namespace RalnoZa
                 Operator op = GetOperator(ref expression);
                 switch( op ) {
                 case Operator.Plus:
-                    result += Evaluate(ref expression, index1, index2, array);
+                    result += EvaluateTerm(ref expression, index1, index2, array);
                     break;
                 case Operator.Minus:
-                    result -= Evaluate(ref expression, index1, index2, array);
+                    result -= EvaluateTerm(ref expression, index1, index2, array);
                     break;
                 case Operator.Multiply:
-                    result *= Evaluate(ref expression, index1, index2, array);
+                    result *= EvaluateTerm(ref expression, index1, index2, array);
                     break;
                 // A zero denominator makes the whole result 0 and does not throw.
                 case Operator.Divide:
-                    double denominator = Evaluate(ref expression, index1, index2, array);
+                    double denominator = EvaluateTerm(ref expression, index1, index2, array);
                     if( denominator == 0 ) {
                         result = 0;
                     } else {
@@ -142,6 +142,21 @@ namespace RalnoZa
 
         #region Private Functions
         /// <summary>
+        /// Takes the next single operand (a keyword with its group, a group, or a name) off the
+        /// front of the string and evaluates it.
+        /// </summary>
+        private double EvaluateTerm(ref string expression, int index1, int index2, string array)
+        {
+            string rest = expression.TrimStart();
+            int length = rest.Length;
+            if( length > 0  &&  rest[0] == '{' ) { rest = rest.Substring(rest.IndexOf('}') + 1); }
+            if( rest.Length > 0  &&  rest[0] == '(' ) { GetSubExpression(ref rest); }
+            else if( length == rest.Length  &&  length > 0 ) { GetNextVariable(ref rest); }
+            string term = expression.TrimStart().Substring(0, length - rest.Length);
+            expression = rest;
+            return Evaluate(ref term, index1, index2, array);
+        }
+        /// <summary>
         /// Keeps whichever of result and value wins the comparison. A value that fails to convert
         /// is counted as 0.
         /// </summary>
@@ -165,11 +180,11 @@ namespace RalnoZa
                 if( values.Length > 0 ) {
                     string value = values[0];
                     string valueName = GetVariableValue(value.Trim());
-                    result = GetValue(value, 0, 0, array);
+                    result = GetValue(value.Trim(), 0, 0, array);
                     for( int i = 1;i < values.Length;i++ ) {
                         value = values[i];
                         valueName = GetVariableValue(value.Trim());
-                        result = GetMinMax(result, GetValue(value, 0, 0, array), min); 
+                        result = GetMinMax(result, GetValue(value.Trim(), 0, 0, array), min); 
                     }
                 }
             }
