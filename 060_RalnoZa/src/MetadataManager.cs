@@ -191,11 +191,13 @@ namespace RalnoZa
                 IMetadata _md = (IMetadata)spec.Clone();
                 try
                 {
-                    FileStream stream = File.Open(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
-                    if (_md.Parse(stream, false))
+                    using (FileStream stream = File.Open(filename, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
-                        md = _md;
-                        break;
+                        if (_md.Parse(stream, false))
+                        {
+                            md = _md;
+                            break;
+                        }
                     }
 
                 }
