@@ -82,9 +82,9 @@ namespace RalnoZa
             m_yValue = (MetadataDisplayValue)rhs.m_yValue.Clone(this);
             m_xTitle = rhs.m_xTitle;
             m_yTitle = rhs.m_yTitle;
-            m_distance = (MetadataDisplayValue)rhs.m_distance.Clone(this);
-            m_distanceLeft = (MetadataDisplayValue)rhs.m_distanceLeft.Clone(this);
-            m_distanceTop = (MetadataDisplayValue)rhs.m_distanceTop.Clone(this);
+            m_distance = rhs.m_distance == null ? null : (MetadataDisplayValue)rhs.m_distance.Clone(this);
+            m_distanceLeft = rhs.m_distanceLeft == null ? null : (MetadataDisplayValue)rhs.m_distanceLeft.Clone(this);
+            m_distanceTop = rhs.m_distanceTop == null ? null : (MetadataDisplayValue)rhs.m_distanceTop.Clone(this);
         }
 
         public override MetadataDisplayObject Clone(MetadataDisplayObject parent)
