@@ -203,8 +203,8 @@ namespace RalnoZa
 
     /// <summary>
     /// Byte count of the tag plus the fixed version fields. SW major, minor and patch are counted
-    /// as 1, 1 and 2 bytes here while Parse reads them as 2, 2 and 4. With a 4-byte tag this gives
-    /// 4+4+1+1+2+1+1+2+2 = 18.
+    /// as 2, 2 and 4 bytes, as Parse reads them. With a 4-byte tag this gives
+    /// 4+4+1+1+2+2+2+4+2 = 22.
     /// </summary>
     public int HeaderSize
     {
@@ -215,9 +215,9 @@ namespace RalnoZa
                sizeof(Byte) +     // Metadata major
                sizeof(Byte) +     // Metadata minor
                sizeof(UInt16) +   // Metadata Patch
-               sizeof(Byte) +     // Metadata SW Major
-               sizeof(Byte) +     // Metadata SW Minor
-               sizeof(UInt16) +   // Metadata SW Patch
+               sizeof(UInt16) +   // Metadata SW Major
+               sizeof(UInt16) +   // Metadata SW Minor
+               sizeof(UInt32) +   // Metadata SW Patch
                FEATURE_LEN;      // Metadata SW Feature
       }
     }
