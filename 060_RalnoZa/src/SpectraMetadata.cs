@@ -234,7 +234,7 @@ namespace RalnoZa
 
         if ((mdo != null) && (idxes.Length > 1))
         {
-          for (int i = 1; i < idxes.Length; i++)
+          for (int i = 1; i < Math.Min(idxes.Length, 2); i++)
           {
             string idx = "[" + idxes[i] + "]";
 
