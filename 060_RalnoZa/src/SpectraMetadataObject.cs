@@ -163,7 +163,7 @@ namespace RalnoZa
             {
                 // Widened to long so a large count times an 8-byte size cannot overflow; e.g.
                 // count 0x20000000 * 8 = 0x100000000.
-                long skip = (long)count * GetSize((SpectraType)type);
+                long skip = (long)count * Math.Max((int)dim2, 1) * GetSize((SpectraType)type);
                 long available = buffer.Length - offset;
 
                 if (skip <= available)
