@@ -54,7 +54,7 @@ namespace RalnoZa
             // The search covers every row, hidden ones included, in tree order. A null start
             // counts as row 0, so the first row checked is row 1 going down or the last row going
             // up.
-            int startingIndex = startingRow != null ? m_rows.FindIndex(x => x == startingRow) : 0;
+            int startingIndex = startingRow != null ? Math.Max(0, m_rows.FindIndex(x => x == startingRow)) : 0;
 
             if (m_rows.Count > 0)
             {
