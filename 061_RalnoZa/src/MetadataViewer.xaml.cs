@@ -14,8 +14,8 @@ namespace RalnoZa
     public partial class MetadataViewer : System.Windows.Controls.UserControl
     {
         /// <summary>
-        /// Stays null until a value is assigned through Metadata, and Export_MouseDown and
-        /// AddGrayZone read it without a null check.
+        /// Stays null until a value is assigned through Metadata; Export_MouseDown does nothing
+        /// while it is null, and AddGrayZone reads it without a null check.
         /// </summary>
         private IMetadata m_metadata;
         private MetadataTreeView m_dataTree;
@@ -1305,7 +1305,7 @@ namespace RalnoZa
             }
             else
             {
-                if(xValue.Type == MetadataObject.ObjectType.Float || xValue.Type == MetadataObject.ObjectType.Double)
+                if(xValue != null && (xValue.Type == MetadataObject.ObjectType.Float || xValue.Type == MetadataObject.ObjectType.Double))
                 {
                     chart.IntegerValues = false;
                 }
@@ -2060,6 +2060,10 @@ namespace RalnoZa
         /// </summary>
         private void Export_MouseDown(object sender, MouseButtonEventArgs e)
         {
+            if(m_metadata == null)
+            {
+                return;
+            }
             SaveFileDialog d = new SaveFileDialog();
             d.Title = "Export to text or binary file";
             if(m_metadata.Format == MetadataFormat.Spectra)
