@@ -373,6 +373,10 @@ namespace RalnoZa
     {
       UILocked = false;
       Action.Content = "Export";
+      if (e.Error != null)
+      {
+        AppendText("\n\nExport failed: " + e.Error.Message + "\n");
+      }
     }
 
     /// <summary>
