@@ -537,11 +537,11 @@ namespace RalnoZa
                 m_treeGrid.Updated += TreeGrid_Updated;
 
                 // Re-applying each cached setting pushes values set before load into the data
-                // context. ShowScenarioSets is not re-applied here, so a value set before load is
-                // not forwarded.
+                // context.
                 TuningLevelFilter = m_tuningLevelFilter;
-                ShowTypes = m_showTypes;
+                m_treeGrid.ShowTypes = m_showTypes;
                 ShowScenarioTree = m_showScenarioTree;
+                ShowScenarioSets = m_showScenarioSets;
                 ShowAllModules = m_showAllModules;
                 ShowLoadedOnly = m_showLoadedOnly;
                 // Assigning Scenario to itself resets the selection to -1 and hands the scenario
@@ -744,8 +744,7 @@ namespace RalnoZa
                 SelectedScenarioChanged(this, ScenarioSelection);
             }
 
-            // With no parameter selected, EditArrayMenu keeps the visibility it had for the last
-            // parameter.
+            // With no parameter selected, EditArrayMenu is hidden.
             if (Selection != null)
             {
                 if (ParameterArrayEditorSupportedTypes.IsParameterSupported(Selection))
@@ -756,6 +755,10 @@ namespace RalnoZa
                 {
                     EditArrayMenu.Visibility = Visibility.Collapsed;
                 }
+            }
+            else
+            {
+                EditArrayMenu.Visibility = Visibility.Collapsed;
             }
 
             // Width is recomputed here as well, because selecting a row can expand its ancestors
