@@ -424,13 +424,16 @@ namespace RalnoZa
         public void ExpandTree(ParameterTreeDataGridRow row, bool recursive = false)
         {
             // Rows with a null IsChecked are leaves and are never expanded. A recursive expand
-            // runs on m_expander, and RunWorkerAsync throws if an expansion is already running.
+            // runs on m_expander, and is ignored if an expansion is already running.
             if (row.IsChecked.HasValue == true)
             {
                 if (recursive == true)
                 {
-                    OnUpdating(UpdateAction.Expand);
-                    m_expander.RunWorkerAsync(row);
+                    if (m_expander.IsBusy == false)
+                    {
+                        OnUpdating(UpdateAction.Expand);
+                        m_expander.RunWorkerAsync(row);
+                    }
                 }
                 else if (row.IsExpanded == false)
                 {
@@ -606,9 +609,9 @@ namespace RalnoZa
         // Actual routine to rebuild the flatted list of rows
         private void BuildRowsInternal()
         {
-            // This runs on the worker thread and clears the same list that Find, FindString and
-            // RowCount read on the UI thread.
-            m_rows.Clear();
+            // This runs on the worker thread and builds a new list, which replaces the list that
+            // Find, FindString and RowCount read only once it is complete.
+            List<ParameterTreeDataGridRow> rows = new List<ParameterTreeDataGridRow>();
             if (m_parameters != null)
             {
                 // If we are showing the toplevel structure of scenario, just build the tree of scenarios, this exposes
@@ -622,13 +625,14 @@ namespace RalnoZa
                 {
                     // The scenario tree is used only when a scenario is the source. A set or a
                     // plain array is always shown as a flat parameter list.
-                    AddScenario(ref m_rows, m_parameterScenario, null, m_showScenarioSets);
+                    AddScenario(ref rows, m_parameterScenario, null, m_showScenarioSets);
                 }
                 else
                 {
-                    AddParameters(ref m_rows, m_parameters, null);
+                    AddParameters(ref rows, m_parameters, null);
                 }
             }
+            m_rows = rows;
         }
 
         // Utility routine to loop over a list of parameters to add
