@@ -783,7 +783,7 @@ namespace RalnoZa
         {
             get
             {
-                return m_maxValue == null || m_maxValue.ToString() == "unbounded";
+                return m_minValue == null || m_minValue.ToString() == "unbounded";
             }
         }
         public bool MaxUnbounded
@@ -804,7 +804,7 @@ namespace RalnoZa
                 {
                     value = m_minParameter.DoubleValue;
                 }
-                else if (MaxUnbounded)
+                else if (MinUnbounded)
                 {
                     switch (Type)
                     {
