@@ -1911,7 +1911,7 @@ namespace RalnoZa
             string wrappedMessage       = label;
             for (int i = 0; i < tokens.Length; i++)
             {
-                if (strLen > 0 && tokens[i].Length > remaining)
+                if (strLen > 0 && tokens[i].Length + 1 >= remaining)
                 {
                     wrappedMessage     += "\n";
                     strLen              = 0;
@@ -3317,7 +3317,7 @@ namespace RalnoZa
             if (!String.IsNullOrWhiteSpace(range) && range[0] == '[' && range[range.Length - 1] == ']')
             {   // Remove outer ranges
                 range               = range.Substring(1, range.Length - 2).Trim();
-                if (range[0] == '[' && range[range.Length - 1] == ']')
+                if (range.Length > 0 && range[0] == '[' && range[range.Length - 1] == ']')
                 {   // Array ranges
                     string[] ranges = range.Split(new char[] { ']' });
                     if (ranges.Length > 1)
@@ -3382,6 +3382,10 @@ namespace RalnoZa
                     {
                         foreach (string range in ranges)
                         {
+                            if (!valid)
+                            {
+                                break;
+                            }
                             string[] ends = range.Split(new char[] { ',' });
                             if (ends.Length == 2)
                             {
