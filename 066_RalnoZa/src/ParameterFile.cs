@@ -149,6 +149,7 @@ namespace RalnoZa
 
                 if (useCache &&
                     (parameterFile != null) &&
+                    !m_loadedFiles.Contains(parameterFile.File) &&
                     (Path.GetExtension(file).ToLower() != "xml"))
                 {
                     m_loadedFiles.Add(parameterFile);
@@ -854,7 +855,10 @@ namespace RalnoZa
                 {
                     pd.ReportUnresolved(m_errors);
                 }
-                m_baseParameters[0].ReportUnresolved(m_errors);
+                if (m_baseParameters.Count > 0)
+                {
+                    m_baseParameters[0].ReportUnresolved(m_errors);
+                }
             }
         }
 
