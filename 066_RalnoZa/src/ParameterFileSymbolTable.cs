@@ -201,13 +201,12 @@ namespace RalnoZa
         }
 
         /// <summary>
-        /// Raises the counter to a read id but not past it. GetNextID then hands out that same id
-        /// once more.
+        /// Raises the counter past a read id. GetNextID then hands out the id after it.
         /// </summary>
         public void CheckID(uint value)
         {
             if (value >= m_nextID)
-                m_nextID = value;
+                m_nextID = value + 1;
         }
 
         public int Alignment { get; private set; }
