@@ -32,6 +32,36 @@ namespace Tests
             // rows are painted in pairs from the even row: 300 and 400 of the first row are in range
             Assert.Equal(new byte[] { 0, 0, 255, 255, 0, 0, 255, 255 }, preview.GrayPixels);
         }
+
+        /// <summary>
+        /// In saturation mode the total preview follows the saturation limits: a changed limit
+        /// redraws it.
+        /// </summary>
+        [Fact]
+        public void CnrTotalPreviewFollowsTheSaturationLimitsInSaturationMode()
+        {
+            YCbCrImageReaderInfo info = new YCbCrImageReaderInfo(ImageDataFormat.YCbCr420, YCbCrImageReaderInfo.LayoutFormat.Semi_Planar, 4, 2, 10);
+            ushort[] luma = { 100, 200, 300, 400, 500, 600, 700, 800 };
+            ChromatixImageData frame = new ChromatixImageData(null, info, luma, new ushort[] { 512, 512 }, new ushort[] { 512, 512 });
+            AnrCnrModel model = new AnrCnrModel(null) { IsSatMode = true };
+            model.ImageData = new AnrGui.ScalableImage(frame);
+            model.YMin = 0;
+            model.YMax = 1023;
+            model.AngleMin = 0;
+            model.AngleMax = 360;
+            model.SatMaxYMin = 1;
+            model.SatMaxYMax = 1;
+            CnrMode total = model[ViewMode.TOTAL_BINARY];
+            total.ConvertValidMap();
+            Assert.All(total.GrayPixels, pixel => Assert.Equal(255, pixel));   // grey: saturation 0 is in 0..1
+
+            model.SatMinYMin = 0.5;
+            model.SatMinYMax = 0.5;
+            model.InvalidSat();
+            total.ConvertValidMap();
+
+            Assert.All(total.GrayPixels, pixel => Assert.Equal(0, pixel));     // now below the minimum
+        }
     
         /// <summary>
         /// A kernel-decision trace of the ANR simulation: per pixel one 16-bit value per label,
