@@ -95,6 +95,27 @@ namespace Tests
                 Directory.Delete(root, true);
             }
         }
+
+        /// <summary>
+        /// The Y average trace of the traces view holds unsigned bytes, one per 2x2 block.
+        /// </summary>
+        [Fact]
+        public void AnrYAverageTraceReadsBytesAsUnsigned()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ipu_cylpf_avg_y_" + Guid.NewGuid().ToString("N"));
+            File.WriteAllBytes(file, new byte[] { 10, 200 });
+            try
+            {
+                Type converter = typeof(ElementType).Assembly.GetType("AnrGui.Traces.TraceConverter");
+                int[][,] trace = (int[][,])converter.GetMethod("Convert").Invoke(null, new object[] { file, 4, 2, 1, ElementType.UINT8, PackagingType.CHROMA });
+
+                Assert.Equal(new[] { 10, 10, 200, 200 }, new[] { trace[0][0, 0], trace[0][1, 1], trace[0][0, 2], trace[0][1, 3] });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     
         /// <summary>
         /// The chroma derivative traces tag the two halves of a chroma kernel u and d, as the base
