@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using AWBSimulationWrapper;
 using DelaunayTriangulator;
 using RalnoZa;
@@ -125,6 +127,53 @@ namespace Tests
 
             string[] row = File.ReadAllLines(csv)[2].Split(',');
             Assert.Equal(((float)wrapper.GetSimulationOutput().cct).ToString("0.0000"), row[15]);   // LED OFF CCT
+        }
+
+        /// <summary>
+        /// Rows of the off-target simulation's CSV keep the header's 23 columns: one written on a
+        /// machine whose culture writes decimal commas, and one for a frame with no simulation
+        /// output.
+        /// </summary>
+        [Fact]
+        public void OffTargetSimulationRowsKeepTheColumnsOfTheirHeader()
+        {
+            StatsBayerGrid grid = new StatsBayerGrid { bitDepth = 10, channelData = new StatsBayerGridChannelInfo[2] };
+            for (uint i = 0; i < 2; i++)
+                grid.channelData[i] = new StatsBayerGridChannelInfo { RSum = 4160 * (i + 1), GRSum = 6400 * (i + 1), GBSum = 6400 * (i + 1), BSum = 5280 * (i + 1), RCount = 16, GRCount = 16, GBCount = 16, BCount = 16 };
+            var wrapper = AWBSimulationWrapperFactory.CreateAWBSimulationWrapper(TestData.Path(Path.Combine("AWB", "XML", "awb.xml")), null);
+            wrapper.SetExposureInformation(new AWBAlgoExposureInformation { luxIndex = 250 });
+            wrapper.SetAWBBGStatsInformation(grid);
+            wrapper.SetFlashInformation((AWBAlgoFlashType)int.MaxValue, new AWBAlgoFlashInformation(), new AWBAlgoFlashInformation());
+            wrapper.SetFlashAWBSimulationInfo(new AWBFlashSimulationInfo());
+            Assert.Equal(0u, wrapper.RunAWBSimulation());
+
+            string csv = Path.Combine(Path.GetTempPath(), "AwbOffTarget_" + Guid.NewGuid().ToString("N") + ".csv");
+            Type helperType = typeof(ChromatixExtension.Modules.InitialTuningV2.Constants).Assembly.GetType("ChromatixExtension.AWBCSVHelper");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                object helper = Activator.CreateInstance(helperType, csv);
+                helperType.GetProperty("FileName").SetValue(helper, "cool");
+                helperType.GetProperty("SimulationOutput").SetValue(helper, wrapper.GetSimulationOutput());
+                helperType.GetProperty("AWBDebugData").SetValue(helper, MetadataManager.Instance.Parse(wrapper.GetAWBDebugData()));
+                helperType.GetProperty("SimulationOutput").SetValue(helper, null);
+                helperType.GetProperty("AWBDebugData").SetValue(helper, MetadataManager.Instance.Parse(wrapper.GetAWBDebugData()));
+                helperType.GetMethod("Close").Invoke(helper, null);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            string[] lines = File.ReadAllLines(csv);
+            foreach (string line in new[] { lines[2], lines[3] })
+            {
+                string[] row = line.Split(',');
+                Assert.Equal(23, row.Length);
+                Assert.Equal(((float)wrapper.GetSimulationOutput().cct).ToString("0.0000", CultureInfo.InvariantCulture), row[15]);   // LED OFF CCT
+                Assert.StartsWith("Success", row[22]);                                                                                // REMARKS
+            }
         }
     }
 }
