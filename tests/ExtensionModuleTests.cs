@@ -1,10 +1,13 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Xml;
 using ChromatixExtension.Modules;
 using ChromatixExtension.Modules.InitialTuningV2;
 using RalnoZa;
 using Xunit;
+using ImageData = ChromatixExtension.Modules.InitialTuningV2.ImageData;
 
 namespace Tests
 {
@@ -75,6 +78,51 @@ namespace Tests
             }
             finally
             {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// The measured chart patches written into the configuration data (dot decimals, as its
+        /// schema's xs:float asks) and parsed again on a machine whose culture writes decimal
+        /// commas.
+        /// </summary>
+        [Fact]
+        public void AwbConfigurationSourceDataIsParsedAgainUnderACommaDecimalCulture()
+        {
+            ErrorList errors = new ErrorList();
+            Parameter awb = ParameterFile.LoadXML(null, TestData.Path(Path.Combine("AWB", "XML", "awb.xml")), null, errors, null)[0];
+            string file = Path.Combine(Path.GetTempPath(), "AwbConfig_" + Guid.NewGuid().ToString("N") + ".xml");
+            using (Stream template = typeof(ConfigDataGeneratorFactory).Assembly.GetManifestResourceStream(Constants.DefaultConfigurationFilePath))
+            using (Stream target = File.Create(file))
+                template.CopyTo(target);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                ImageData[] charts = new ImageData[Constants.SGCharts.Length];
+                for (int i = 0; i < charts.Length; i++)
+                {
+                    charts[i] = new ImageData();
+                    foreach (int marker in Constants.ValidMarkerIndices)
+                    {
+                        charts[i].AverageRGBG.Add(new ChromatixExtension.Modules.InitialTuningV2.Point(0.75f, 0.5f));
+                        charts[i].ChannelData.Add(new ChannelData(600, 800, 400));
+                    }
+                }
+                ConfigDataGeneratorFactory.GetInstance(file).GenerateSourceData(charts);
+
+                XmlDocument document = new XmlDocument();
+                document.Load(file);
+                SourceData source = (SourceData)ConfigDataParserFactory.GetInstance(document, awb).GetSourceData();
+
+                Assert.Equal("0.75", document.SelectSingleNode("//sourceData//rg").InnerText);
+                Assert.Equal(0.75f, source.Illuminant[6].Patch[0].Point.RG);
+                Assert.Equal(0.5f, source.Illuminant[6].Patch[0].Point.BG);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
                 File.Delete(file);
             }
         }
