@@ -1,7 +1,10 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Xml.Linq;
 using ChromatixFramework;
+using ChromatixFramework.AWBSimulation;
 using ChromatixFrameworkIPE.SimulatorResults;
 using RalnoZa;
 using Xunit;
@@ -77,6 +80,37 @@ namespace Tests
             finally
             {
                 Directory.Delete(root, true);
+            }
+        }
+
+        /// <summary>
+        /// The AWB rich API file is written with point decimals; a machine whose culture writes
+        /// decimals with a comma reads the same values.
+        /// </summary>
+        [Fact]
+        public void AwbRichApiFileIsReadAlikeUnderACommaDecimalCulture()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "FrameworkTests_" + Guid.NewGuid().ToString("N") + ".xml");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                File.WriteAllText(file, "<AWBExtensionParamData><ExternalInfo><ExternalTriggerData><input>0.25</input></ExternalTriggerData></ExternalInfo>" +
+                    "<CustomizedSAInfo><SACount>1</SACount><SAData><confidence>0.5</confidence><weight>0.75</weight>" +
+                    "<SAID><moduleID>1</moduleID><subModuleID>2</subModuleID></SAID><decisionPoint><rg>0.625</rg><bg>1.5</bg></decisionPoint></SAData></CustomizedSAInfo></AWBExtensionParamData>");
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+
+                AWBRichAPIWrapper data = new AWBRichAPIWrapper(file);
+
+                Assert.Equal(0.25f, data.ExternalTriggerData.inputData[0]);
+                Assert.Equal(0.5f, data.CustomizedSAData.confidence[0]);
+                Assert.Equal(0.75f, data.CustomizedSAData.weight[0]);
+                Assert.Equal(0.625f, data.CustomizedSAData.decisionPoint[0].rg);
+                Assert.Equal(1.5f, data.CustomizedSAData.decisionPoint[0].bg);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                File.Delete(file);
             }
         }
     }
