@@ -5,6 +5,7 @@ using System.Threading;
 using System.Xml.Linq;
 using ChromatixFramework;
 using ChromatixFramework.AWBSimulation;
+using ChromatixFramework.ImagePool;
 using ChromatixFrameworkIPE.SimulatorResults;
 using RalnoZa;
 using Xunit;
@@ -27,6 +28,39 @@ namespace Tests
             Assert.Null(target.GetISPMode("Video"));
         }
     
+        [Fact]
+        public void ImagePoolKeepsTheSavedOrderWhenTheProjectIsOpened()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "FrameworkTests_" + Guid.NewGuid().ToString("N"));
+            // The manager names the file project folder, backslash, file name; under Mono it checks
+            // that name but reads the file through a URI, where the backslash separates folders.
+            string poolFile = root + "\\" + ImagePoolManager.ImagePoolFileName;
+            try
+            {
+                Directory.CreateDirectory(root);
+                // As the pool saves a region: the most recently used image first.
+                XElement saved = new XElement("ImagePool",
+                    new XElement("Usage_0",
+                        new XElement("ScenarioName", "Default"),
+                        new XElement("BlockName", "LSC"),
+                        new XElement("RegionIdx_0",
+                            new XElement("Image_0", "c.raw"),
+                            new XElement("Image_1", "b.raw"),
+                            new XElement("Image_2", "a.raw"))));
+                saved.Save(poolFile);
+                saved.Save(Path.Combine(root, ImagePoolManager.ImagePoolFileName));
+
+                IImagePool pool = ImagePoolManager.GetInstance(root);
+
+                Assert.Equal(new[] { "c.raw", "b.raw", "a.raw" }, pool.GetImages("Default", "LSC", 0));
+            }
+            finally
+            {
+                File.Delete(poolFile);
+                Directory.Delete(root, true);
+            }
+        }
+
         /// <summary>
         /// The simulator output files of a module are read through the protected reader of the
         /// results classes, as the IPE modules read them.
