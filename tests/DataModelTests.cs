@@ -37,6 +37,28 @@ namespace Tests
         }
 
         /// <summary>
+        /// Splitting a region copies its mod right after it, with typed leaves, and deleting one
+        /// removes it: the name lookups follow, and the selection points at the rebuilt region.
+        /// </summary>
+        [Fact]
+        public void SplitAndDeleteOfARegionKeepLookupsAndSelectionLive()
+        {
+            ModelManager.OpenProject(new FileInfo(Path.Combine(m_project, "project.txt")));
+            var core = ModelManager.Root.FindScenario().GetPipelines().SelectMany(p => p.GetModules()).Single().GetModuleData().Core;
+
+            core[0].Split();
+
+            var mods = core.Node.Elements("mod_abf34_aec_data");
+            Assert.Equal(3, mods.Length);
+            Assert.Equal("10", ((XmlWrapperFix)mods[1]["abf34_rgn_data"]["minmax_bls"]).Value.ToString());
+            Assert.Same(core[0].Data, core.RegionData);
+
+            core[1].Delete();
+
+            Assert.Equal(new long[] { 10, 20 }, core.Node.Elements("mod_abf34_aec_data").Select(m => ((XmlWrapperFix)m["abf34_rgn_data"]["minmax_bls"]).Value));
+        }
+
+        /// <summary>
         /// In an MFNR blend scenario the TF model links the MF model of the SW_CONTROL pipeline,
         /// made by the MF loader, and reads its frame count. The loaders' assemblies are looked
         /// for in the program's folder, which for the tests is the test assembly's.
