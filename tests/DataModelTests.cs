@@ -59,6 +59,32 @@ namespace Tests
         }
 
         /// <summary>
+        /// Setting an array's average scales it by the true mean of its elements and keeps a
+        /// fractional target; writing back the average shown changes nothing. A boolean leaf
+        /// toggles on a step.
+        /// </summary>
+        [Fact]
+        public void AverageEditsScaleArraysAndStepsToggleBooleans()
+        {
+            ModelManager.OpenProject(new FileInfo(Path.Combine(m_project, "project.txt")));
+            var data = ModelManager.Root.FindScenario().GetPipelines().SelectMany(p => p.GetModules()).Single().GetModuleData();
+
+            var gains = (XmlWrapperArrFix)data.Reserve["gain_lut"];
+            gains.SetValueFractionAvg(gains.GetValueFractionAvg());
+            Assert.Equal("1 2", gains.ValueString);
+            gains.SetValueAvg(3);
+            Assert.Equal("2 4", gains.ValueString);
+
+            var lut = (XmlWrapperArrFloat)data.Core.Region["noise_std_lut_tab"]["noise_std_lut"];
+            lut.SetValueFractionAvg("3.75");
+            Assert.Equal("1.5 3 4.5 6", lut.ValueString);
+
+            var dither = (XmlWrapperBool)data.Reserve["dither_en"];
+            dither.StepUp();
+            Assert.Equal("<dither_en>true</dither_en>", dither.ValueTree);
+        }
+
+        /// <summary>
         /// In an MFNR blend scenario the TF model links the MF model of the SW_CONTROL pipeline,
         /// made by the MF loader, and reads its frame count. The loaders' assemblies are looked
         /// for in the program's folder, which for the tests is the test assembly's.
