@@ -85,6 +85,35 @@ namespace Tests
         }
 
         /// <summary>
+        /// Under a culture that writes a decimal comma, decimal leaves still read and write the
+        /// XML's decimal point.
+        /// </summary>
+        [Fact]
+        public void DecimalValuesKeepTheXmlFormUnderACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                ModelManager.OpenProject(new FileInfo(Path.Combine(m_project, "project.txt")));
+                var data = ModelManager.Root.FindScenario().GetPipelines().SelectMany(p => p.GetModules()).Single().GetModuleData();
+
+                var strength = (XmlWrapperFloat)data.Reserve["strength"];
+                Assert.Equal(0.75f, strength.Value);
+                strength.ValueString = "0.5";
+                Assert.Equal(0.5f, strength.Value);
+
+                var lut = (XmlWrapperArrFloat)data.Core.Region["noise_std_lut_tab"]["noise_std_lut"];
+                lut.SetValueString(0, "1,5");
+                Assert.Equal("1.5 2 3 4", lut.ValueString);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        /// <summary>
         /// In an MFNR blend scenario the TF model links the MF model of the SW_CONTROL pipeline,
         /// made by the MF loader, and reads its frame count. The loaders' assemblies are looked
         /// for in the program's folder, which for the tests is the test assembly's.
