@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using AWBSimulationWrapper;
 using DelaunayTriangulator;
@@ -33,6 +34,30 @@ namespace Tests
             // A third of the way from D65 to D50, then 0.02 across the line.
             Assert.Equal(0.519191, vector.DistanceWeightPoints[row][0].X, 5);
             Assert.Equal(0.652524, vector.DistanceWeightPoints[row][0].Y, 5);
+        }
+
+        [Fact]
+        public void DistanceWeightVectorBetweenLuxBandsHoldsTheCCTsOfBothBands()
+        {
+            Parameter awb = LoadAwbTuning();
+            ReferencePoints points = new ReferencePoints(awb.Find("refPtV1"));
+            Parameter dwv = awb.Find("SFDistWVV1");
+            // The upper lux band (200..400) reaches below and above the lower band's CCTs.
+            Parameter upperCCTs = dwv.Find("TriggerData")[1].Find("TriggerData");
+            upperCCTs[0].Find("triggerPt")[0].Value = 1800;
+            upperCCTs[2].Find("triggerPt")[1].Value = 7500;
+
+            // Lux index 150 lies halfway between the bands (0..100 and 200..400).
+            DistanceWeightVector vector = new DistanceWeightVector(dwv, points, 150);
+
+            float[] ccts = vector.CCTTriggerValue.Take(vector.CCTTriggerPointNum).ToArray();
+            Assert.Equal(ccts.OrderBy(c => c), ccts);
+            Assert.Equal(1800, ccts.First());
+            Assert.Equal(7500, ccts.Last());
+            // Each band keeps its own end row out to the other band's end CCT, and the two blend
+            // half and half: (0.02 + 0.04) / 2 and (0.1 + 0.2) / 2.
+            Assert.Equal(-0.03, vector.DistWVTrgPt[0][0], 5);
+            Assert.Equal(0.15, vector.DistWVTrgPt[vector.CCTTriggerPointNum - 1][9], 5);
         }
 
         [Fact]
