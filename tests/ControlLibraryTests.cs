@@ -109,6 +109,16 @@ namespace Tests
         }
 
         [Fact]
+        public void SaturationIsAddedToASingleHue()
+        {
+            HueSaturation values = new HueSaturation();
+            values.AddHue(120);
+
+            Assert.Single(values.AddSaturation(0.5f));
+            Assert.Equal(1, values.SaturationCount);
+        }
+
+        [Fact]
         public void DeltaELabColoursConvertToSrgb()
         {
             double[] rgb = new double[3];
