@@ -97,6 +97,51 @@ namespace Tests
         }
 
         /// <summary>
+        /// An unused tag (ID 0) of two-dimensional array type (element type, then both dimensions)
+        /// is skipped whole, so the tag after it is read: its element is found by both indexes.
+        /// </summary>
+        [Fact]
+        public void TagAfterAnUnusedTwoDimensionalTagIsRead()
+        {
+            Directory.CreateDirectory(m_config);
+            File.WriteAllText(Path.Combine(m_config, "Tags.xml"),
+                "<MetadataTagIDConfig Tag=\"GRIDMETA\" TagSize=\"9\"><TagID ID=\"0x0010\" Name=\"GridGains\"/></MetadataTagIDConfig>");
+            MetadataManager.Instance.Load(new[] { m_config });
+            const ushort Array2D = 0x12, UInt8Type = 4, UInt32Type = 6;
+            MemoryStream stream = new MemoryStream();
+            BinaryWriter writer = new BinaryWriter(stream);
+            writer.Write(SpectraBlock("GRIDMETA"));
+            writer.Write((ushort)0x0000); writer.Write(Array2D); writer.Write(0u);
+            writer.Write(UInt8Type); writer.Write((ushort)2); writer.Write((ushort)3);
+            writer.Write(new byte[] { 1, 2, 3, 4, 5, 6 });
+            writer.Write((ushort)0x0010); writer.Write(Array2D); writer.Write(0u);
+            writer.Write(UInt32Type); writer.Write((ushort)2); writer.Write((ushort)3);
+            for (uint value = 100; value < 106; value++)
+                writer.Write(value);
+            byte[] block = stream.ToArray();
+            BitConverter.GetBytes((uint)block.Length).CopyTo(block, 9);
+
+            IMetadata metadata = MetadataManager.Instance.Parse(block);
+
+            Assert.Equal(105, metadata.Find("GridGains[1][2]").IntValue);
+        }
+
+        /// <summary>
+        /// A display variable's formula is read from left to right, each operator taking the one
+        /// operand after it: Lux*2-3-4 with Lux 10 gives 13.
+        /// </summary>
+        [Fact]
+        public void DisplayVariableFormulaChainsOperatorsFromLeftToRight()
+        {
+            IMetadata metadata = MetadataManager.Instance.Parse(Encoding.UTF8.GetBytes(
+                "<XMLMetadata Format=\"XML\"><Section Name=\"Lux\" Value=\"10\"/></XMLMetadata>"));
+            MetadataVariable variable = new MetadataVariable(null, "(Lux*2-3-4)");
+            variable.Metadata = metadata;
+
+            Assert.Equal(13, variable.GetValue(0, 0));
+        }
+
+        /// <summary>
         /// The AWB decision a camera records, named by the definitions the host ships in 3AConfig,
         /// read the way the JPEG simulation takes its source white balance.
         /// </summary>
