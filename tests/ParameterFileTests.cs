@@ -33,6 +33,28 @@ namespace Tests
         }
 
         /// <summary>
+        /// A range with an upper bound only: a value below zero is in range, and the minimum is the
+        /// type's own.
+        /// </summary>
+        [Fact]
+        public void UpperBoundedRangeLeavesTheMinimumOpen()
+        {
+            string xsd = Path.Combine(m_folder, "XSD", "demo_module.xsd");
+            File.WriteAllText(xsd, File.ReadAllText(xsd).Replace("<xs:element name=\"gain\" type=\"xs:float\" default=\"1.0\"/>",
+                "<xs:element name=\"gain\" default=\"1.0\"><xs:complexType><xs:simpleContent><xs:extension base=\"xs:float\">" +
+                "<xs:attribute name=\"range\" type=\"xs:string\" default=\"[unbounded,10]\"/></xs:extension></xs:simpleContent></xs:complexType></xs:element>"));
+            string xml = Path.Combine(m_folder, "XML", "demo_module.xml");
+            File.WriteAllText(xml, File.ReadAllText(xml).Replace("<gain>2.5</gain>", "<gain>-2.5</gain>"));
+            ErrorList errors = new ErrorList();
+
+            Parameter gain = Assert.Single(ParameterFile.LoadXML(null, xml, null, errors, null)).FromPath("gain");
+
+            Assert.Empty(errors);
+            Assert.True(gain.IsValueValid);
+            Assert.Equal(float.MinValue, gain.MinValue);
+        }
+
+        /// <summary>
         /// What the parser's XML export writes for its inline (-n) and commented (-m) choices: a
         /// parameter's attributes in its element or in a comment before it, the value the same.
         /// </summary>
