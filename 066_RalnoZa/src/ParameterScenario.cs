@@ -483,14 +483,14 @@ namespace RalnoZa
         }
 
         /// <summary>
-        /// True only if this node has a target and every child also reports true. A node whose
-        /// LinkedNode is null reports false.
+        /// True only if this node is not a link or has a target, and every child also reports
+        /// true. A link whose LinkedNode is null reports false.
         /// </summary>
         public bool LinksResolved 
         { 
             get 
             { 
-                bool found = (LinkedNode != null);
+                bool found = (!IsLink || LinkedNode != null);
                 if (found)
                 {
                     foreach (var child in Children)
