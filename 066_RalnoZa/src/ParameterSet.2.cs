@@ -76,6 +76,8 @@ namespace RalnoZa
                     // Mark the module as restoring only for the duration of the resync, using the
                     // store's IsGlobal flag, then reset it.
                     p.IsRestoring = rp.IsGlobal;
+                    p.ValueChanged -= Local_ValueChanged;
+                    p.ArrayCountChanged -= Local_ArrayCountChanged;
                     m_local.RemoveAt(i);
                     --i;
                     p.SetTunedState(ParameterData.TunedState.Untuned);
