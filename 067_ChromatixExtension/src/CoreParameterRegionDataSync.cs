@@ -114,9 +114,9 @@ namespace ChromatixExtension
                                                 sameModuleInCurrentScenario.TriggerCountChanged += new RalnoZa.Parameter.ArrayCountChangedEventHandler(CoreParameter_TriggerCountChanged);
                                                 ModulesWithPresetValues.Add(sameModuleInCurrentScenario);
                                             }
-                                            // Dictionary.Add throws if two preset modules share a
-                                            // core parameter type name.
-                                            PresetCoreParameterTable.Add(coreParameterInModule.TypeName, coreParameterInModule);
+                                            // If two preset modules share a core parameter type
+                                            // name, the later one is kept.
+                                            PresetCoreParameterTable[coreParameterInModule.TypeName] = coreParameterInModule;
                                         }
                                     }
                                 }
