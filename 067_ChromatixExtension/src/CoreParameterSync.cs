@@ -66,6 +66,10 @@ namespace ChromatixExtension
             {
                 CoreParameters[i].Clear();
             }
+            for (int i = 0; i < ControlMethodParameters.Count; i++)
+            {
+                ControlMethodParameters[i].Clear();
+            }
             CoreParameters.Clear();
             ControlMethodParameters.Clear();
             CoreParameters = null;
@@ -189,7 +193,7 @@ namespace ChromatixExtension
                 for (int i = 1; i < items.Count; i++)
                 {
                     RalnoZa.Parameter module2 = Array.Find(pipeline.Modules, x => x.Name.Contains(items[i].ToLower()));
-                    if (module1 != null && module2 != null)
+                    if (module1 != null && module2 != null && module1.CoreParameter != null && module2.CoreParameter != null)
                     {
                         Compare(module1.CoreParameter, module2.CoreParameter);
                     }
@@ -685,6 +689,12 @@ namespace ChromatixExtension
         #endregion
 
         #region Public Methods
+
+        public void Clear()
+        {
+            Parameter.ValueChanged -= Parameter_ValueChanged;
+            Dependencies.Clear();
+        }
 
         public void UpdateValue(string relativePath, float value)
         {
