@@ -564,7 +564,8 @@ namespace AutoTune.PatchMarkingLibrary
         /// </summary>
         private void Remove_EllipsePoints()
         {
-            // Undo acts only while marking is on. Otherwise only the button state is refreshed.
+            // Undo acts only while marking is on. Otherwise, in mark mode, only the button state is
+            // refreshed.
             if (ellipse)
             {
                 if (PointCounter == 0)
@@ -596,9 +597,9 @@ namespace AutoTune.PatchMarkingLibrary
                     default: break;
                 }
             }
-            // This runs even when nothing was removed, so Next is disabled as soon as fewer than
-            // four points remain.
-            RefinePatchMarking_UpdateButtons();
+            // In mark mode this runs even when nothing was removed, so Next is disabled as soon as
+            // fewer than four points remain.
+            if (Mode < 1) RefinePatchMarking_UpdateButtons();
         }
 
         /// <summary>
