@@ -121,6 +121,7 @@ namespace PDPC
                 comboBoxFilter.SelectedValuePath = "Data";
                 comboBoxFilter.SelectionChanged += ComboBoxFilterSelection_SelectionChanged;
                 comboBoxFilter.SelectedIndex = 0;
+                comboBoxFilter.Visibility = System.Windows.Visibility.Visible;
             }
             else
             {
@@ -132,6 +133,7 @@ namespace PDPC
             if (m_model.NoiseProfileParameter != null)
             {
                 DrawGraph();
+                graphExpander.Visibility = System.Windows.Visibility.Visible;
             }
             else
             {
