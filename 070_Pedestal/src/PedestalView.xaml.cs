@@ -68,7 +68,7 @@ namespace Pedestal
                 // for a supported version.
                 m_model.SetCurrentTriggerParameter(p);
 
-                TreeDataGrid.Parameters = m_model.PedestalRegionData.GetParametersForDisplay();
+                TreeDataGrid.Parameters = m_model.PedestalRegionData != null ? m_model.PedestalRegionData.GetParametersForDisplay() : null;
 
                 Parameter bls_enable_parameter = m_model.GetBLSEnableParameter();
                 if (bls_enable_parameter == null)
