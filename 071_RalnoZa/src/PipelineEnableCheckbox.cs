@@ -27,7 +27,7 @@ namespace RalnoZa
         {
             m_ignoreChanges = false;
             ShowName = showName;
-            m_module = module;
+            Module = module;
             Style = (Style)FindResource("QCheckBoxDark");
         }
 
