@@ -101,7 +101,7 @@ namespace PLDGating
                         }
                         else
                         {
-                            new Exception("Cannot load image " + fileInfo.FullName);
+                            throw new Exception("Cannot load image " + fileInfo.FullName);
                         }
 
                         // Data is added even if the check threw, so Result stays false and the
