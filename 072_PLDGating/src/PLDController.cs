@@ -366,13 +366,13 @@ namespace PLDGating
                     int analyzeWidth = (int)(width * (m_percentAnalyze / 100.0));
                     int avoidPixelHeightStart = height - analyzeHeight;
                     int avoidpixelWidthStart = width - analyzeWidth;
-                    int rowStride = 3 * width + width % 4;
+                    int rowStride = stride;
 
                     for (int y = avoidPixelHeightStart; y < analyzeHeight; ++y)
                     {
                         for (int x = avoidpixelWidthStart; x < analyzeWidth; ++x)
                         {
-                            int index = (x * 3) + (rowStride * y);
+                            int index = (x * ((src.Format.BitsPerPixel + 7) / 8)) + (rowStride * y);
 
                             redSum += bits[index + 2];
                             greenSum += bits[index + 1];
@@ -604,16 +604,15 @@ namespace PLDGating
 
                 ushort[] pYDataOneD = new ushort[width * height];
                 int index2 = 0;
-                // Assumes 3 bytes per pixel in BGR order, with each row padded by width % 4 bytes.
-                // The buffer above is filled with stride width*bytesPerPixel, without padding, so
-                // both must match the real pixel format.
-                int rowStride = 3 * width + width % 4;
+                // Assumes BGR byte order within each pixel. Rows are read with the same unpadded
+                // stride, width*bytesPerPixel, that was used to fill the buffer above.
+                int rowStride = stride;
 
                 for (int y = 0; y < height; ++y)
                 {
                     for (int x = 0; x < width; ++x)
                     {
-                        int index = (x * 3) + (rowStride * y);
+                        int index = (x * ((src.Format.BitsPerPixel + 7) / 8)) + (rowStride * y);
 
                         double R = bits[index + 2];
                         double G = bits[index + 1];
