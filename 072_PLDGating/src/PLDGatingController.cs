@@ -74,7 +74,8 @@ namespace PLDGating
 				}
 				else if (!m_sensorData.FromFile(strSensorDataFilePath))
 				{
-					new Exception("Fail to load sensor info from " + strSensorDataFilePath);
+					mainView.ShowMessage("Fail to load sensor info from " + strSensorDataFilePath);
+					return;
 				}
 
 				foreach (var test in m_allTests)
