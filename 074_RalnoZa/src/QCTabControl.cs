@@ -210,9 +210,10 @@ namespace RalnoZa
         {
             // GotFocus bubbles, so focus landing anywhere inside the content re-reports the
             // current tab as selected.
-            if (m_selection != null)
+            QCTabItem shown = (SelectedItem == m_highlightTab) ? m_selection : SelectedItem as QCTabItem;
+            if (shown != null)
             {
-                DoTabSelected(m_selection);
+                DoTabSelected(shown);
             }
         }
 
@@ -333,6 +334,11 @@ namespace RalnoZa
             // While the placeholder is shown, every tab at or after its index sits one position
             // later in Items.
             m_highlightIndex = index;
+
+            if (SelectedItem != m_highlightTab)
+            {
+                m_selection = SelectedItem as QCTabItem;
+            }
 
             // First remove the tab if it is already there. Sometimes it won't appear if it has not been removed. 
             Items.Remove(m_highlightTab);
