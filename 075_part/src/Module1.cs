@@ -926,7 +926,7 @@ internal partial class Module1
         // the result. For example, mask 0x00F0 with source 0x00E0 gives field 0xE, which is -2.
         if (num >> highestBitPos != 0)
         {
-            return -((~((int)num << 32 - highestBitPos) + 1) >>> lowestBitPos - highestBitPos + 32);
+            return -((~((int)num << 31 - highestBitPos) + 1) >>> lowestBitPos - highestBitPos + 31);
         }
         // The sign bit is clear, so a plain right shift by the field's low position gives the
         // value. Mask 0x00F0 with source 0x0050 gives 5.
