@@ -37,7 +37,7 @@ namespace Rainbow
                 // Several frames can share one file; FrameOffset selects which one by whole frame
                 // sizes.
                 fs.Seek(frameSize * FrameOffset, SeekOrigin.Begin);
-                using (BinaryReader br = new BinaryReader(fs))
+                using (BinaryReader br = info.BppContainer <= 8 ? new ByteSampleReader(fs) : new BinaryReader(fs))
                 {
                     // TP10 and Undefined match no case and leave all channels zeroed.
                     switch (info.PixelLayoutFormat)
@@ -84,8 +84,8 @@ namespace Rainbow
         }
 
         /// <summary>
-        /// Samples are always read as 16-bit little-endian values whatever BppContainer is. A short
-        /// file throws EndOfStreamException.
+        /// Samples are read as 16-bit little-endian values, or as bytes for a BppContainer of 8 or
+        /// less. A short file throws EndOfStreamException.
         /// </summary>
         static void ReadYCrCbPlanarImage(BinaryReader br, ushort[] y, ushort[] cr, ushort[] cb, long yItemsToRead, long crcbItemsToRead, ushort mask)
         {
@@ -132,6 +132,15 @@ namespace Rainbow
         static void ReadCbCrSemiPlanarImage(BinaryReader br, ushort[] y, ushort[] cb, ushort[] cr, long yItemsToRead, long crcbItemsToRead, ushort mask)
         {
             ReadCrCbSemiPlanarImage(br, y, cb, cr, yItemsToRead, crcbItemsToRead, mask);
+        }
+
+        /// <summary>
+        /// Containers of 8 bits or less hold one byte per sample, as bytesPerItem counts.
+        /// </summary>
+        class ByteSampleReader : BinaryReader
+        {
+            public ByteSampleReader(Stream input) : base(input) { }
+            public override ushort ReadUInt16() => ReadByte();
         }
 
         protected override BitmapSource Decode()
