@@ -89,7 +89,7 @@ namespace Rainbow
 					for (long x = 0, index = m_imageLumaWidth * y; x < m_imageLumaWidth; x += 6)
 					{
 						var pixel = *plane;
-						for (var i = 0; i < 6; ++i)
+						for (var i = 0; i < 6 && x + i < m_imageLumaWidth; ++i)
 						{
 							y16[index] = (ushort)(pixel & 0b11_1111_1111);
 							pixel >>= (i == 2) ? 12 : 10;
@@ -114,7 +114,7 @@ namespace Rainbow
 					for (long x = 0, index = m_imageChromaWidth * y; x < m_imageChromaWidth; x += 3)
 					{
 						var pixel = *plane;
-						for (var i = 0; i < 3; ++i)
+						for (var i = 0; i < 3 && x + i < m_imageChromaWidth; ++i)
 						{
 							cb16[index] = 511;
 							pixel >>= (i == 1) ? 12 : 10;
