@@ -117,7 +117,14 @@ namespace RalnoZa
         public void RemoveAt(int index)
         {
             // An index outside the list throws before anything is removed.
-            Remove(((ComboBoxItem)ComboBox.Items[index]).Content.ToString());
+            ComboBoxItem tmp = (ComboBoxItem)ComboBox.Items[index];
+
+            // stop listening for mouse or keyboard clicks on this item
+            tmp.PreviewMouseLeftButtonDown -= ComboBoxItem_PreviewMouseLeftButtonDown;
+            tmp.PreviewMouseLeftButtonUp -= ComboBoxItem_PreviewMouseLeftButtonUp;
+            tmp.PreviewKeyUp -= ComboBoxItem_PreviewKeyUp;
+
+            ComboBox.Items.RemoveAt(index);
         }
 
         /// <summary>
