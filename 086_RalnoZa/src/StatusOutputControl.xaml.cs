@@ -70,7 +70,7 @@ namespace RalnoZa
 
         public void AddText(string text, QCColor color)
         {
-            m_queue.Enqueue(new MessageStruct(text, null, color));
+            m_queue.Enqueue(new MessageStruct(text, null, color) { UseColor = true });
             m_event.Set();
         }
 
@@ -110,6 +110,10 @@ namespace RalnoZa
             {
                 QCColor qColor = QCColor.Parse(msg.ColorName);
                 color = WPFUtilities.QCColorToMediaColor(qColor);
+            }
+            else if (msg.UseColor)
+            {
+                color = WPFUtilities.QCColorToMediaColor(msg.Color);
             }
             else if (Array.Exists(WarningStrings, (s) => { return msg.Message.IndexOf(s, StringComparison.OrdinalIgnoreCase) > -1; }))
             {
@@ -189,7 +193,7 @@ namespace RalnoZa
                         {
                             ShowMessage(message, currColor);
                             message = "";
-                            msgCount = 0;
+                            msgCount = 1;
                         }
 
                         // The colour is taken only after any flush, so the batch being sent keeps
@@ -219,11 +223,13 @@ namespace RalnoZa
             public string Message;
             public string ColorName;
             public QCColor Color;
+            public bool UseColor;
             public MessageStruct(string message, string colorName, QCColor color)
             {
                 Message = message;
                 ColorName = colorName;
                 Color = color;
+                UseColor = false;
             }
         }
 
