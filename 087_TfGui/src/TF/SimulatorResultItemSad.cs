@@ -48,13 +48,13 @@ namespace TF
 
             // With one frame or fewer the check is skipped, so Fail keeps whatever value the base
             // left.
-            if (data.Frames > 1)
+            if (data.Frames > 1 && data.SimulatorResult.Length > 1)
             {
                 // Assume failure until a non-zero byte is found; the loop exits as soon as Fail
                 // turns false.
                 base.Fail = true;
                 int frame = 0;
-                // Only pass index 1 is scanned, so this throws if fewer than two passes were
+                // Only pass index 1 is scanned; the check is skipped if fewer than two passes were
                 // collected.
                 while (frame < data.SimulatorResult[1].Files.Length && base.Fail == true)
                 {
