@@ -438,7 +438,8 @@ namespace TfGui
             var stats = m_viewModel.m_stats;
             var avgStats = m_viewModel.m_avgStats;
 
-            ChromatixYuvImage anr = m_model.DCImageViewModel?.CurrentProcessedResults?.DataByName("anr").GetImage(0);
+            ChromatixYuvImage anr = m_model.DCImageViewModel?.CurrentProcessedResults?.DataByName("anr")?.GetImage(0);
+            if (anr == null) { m_viewModel.m_stats = null; return; }
             YCbCrDCImageReaderInfo info = new YCbCrDCImageReaderInfo(anr.YuvInfo);
 
             StatRes[] sres = new StatRes[3];
@@ -494,17 +495,16 @@ namespace TfGui
                         Pass pass = (Pass)passIndex;
 
                         var resultPerThreshold = new Dictionary<Threshold, TfBaseFunctionRes>();
-                        sresList[frameIndex][pass] = resultPerThreshold;
 
                         System.Drawing.Size passSize = info.PassSizes[passIndex];
                         System.Drawing.Size passCSize = info.PassCSizes[passIndex];
 
                         ChromatixYuvImage currResults = processedResult.GetImage(passIndex);
                         ChromatixImageData currYuvResult = currResults[frameIndex];
-                        // A missing frame leaves an empty threshold map for this pass. The later
-                        // lookups in RecalculateYGraph and CheckBoxChanged index it by threshold
-                        // without checking.
+                        // A missing frame leaves this pass out of the frame's stats. The later
+                        // lookups in RecalculateYGraph and CheckBoxChanged skip missing passes.
                         if (currYuvResult == null) { continue; }
+                        sresList[frameIndex][pass] = resultPerThreshold;
 
                         // The POI position is rescaled to each pass's own plane size; integer
                         // division rounds down.
