@@ -456,7 +456,8 @@ namespace TfGui
             m_draw = false;
             // Only a drag down and to the right with positive size triggers the calculation; a
             // drag in any other direction gives a negative width or height.
-            if ((int)RectWidth > 0 && (int)RectHeight > 0)
+            if ((int)RectWidth > 0 && (int)RectHeight > 0
+                && m_anrInputFrame != null && m_anrOutputFrame != null)
             {
                 CalcAlfa();
             }
@@ -569,7 +570,7 @@ namespace TfGui
 
                 // Alpha must lie in [0, 1); out-of-range values are reported and the sliders are
                 // left unchanged.
-                if (alfaY < 0 || alfaY >= 1 || alfaC < 0 || alfaC >= 1)
+                if (!(alfaY >= 0 && alfaY < 1 && alfaC >= 0 && alfaC < 1))
                 {
                     sb.AppendLine(string.Format(
                         "Alfa values are wrong alfaY={0:F3}, alfaC={1:F3}", alfaY, alfaC));
