@@ -41,9 +41,10 @@ namespace TfGui
                     MessageBox.Show(errMessage, "Blend All Error", MessageBoxButton.OK, MessageBoxImage.Error);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // pass
+                MessageBox.Show(ex.Message, "Blend All Error", MessageBoxButton.OK, MessageBoxImage.Error);
+                return;
             }
             finally
             {
