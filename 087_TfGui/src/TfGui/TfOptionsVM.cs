@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using System.Drawing;
+using System.Windows.Media;
 using System.Windows;
 using DataModel.ISPCode;
 using DataModel.Xml;
