@@ -212,7 +212,7 @@ namespace RalnoZa
             List<Parameter> points = new List<Parameter>();
 
             // A non-trigger parameter, or a non-numeric one with fewer than two children, yields
-            // an empty list. TriggerPointsSanityCheck rejects that with an exception.
+            // an empty list. TriggerPointsSanityCheck leaves that tile unmarked.
             if (true == m_StartAndEndPoints.IsTrigger)
             {
                 if (true == m_StartAndEndPoints.IsNumeric)

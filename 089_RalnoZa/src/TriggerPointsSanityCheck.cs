@@ -184,11 +184,17 @@ namespace RalnoZa
                                     dict.Add(startAndEnd, new List<TriggerPointsControl> { Current });
                                 }
                             }
+                            /*
+                             * no points, for example a non-numeric trigger with fewer than two children
+                             */
+                            else if (0 == CurrentTriggerPts?.Count)
+                            {
+                                Current.TriggerWarning = TriggerWarning.None;
+                            }
                             else
                             {
-                                // Reached when GetTriggerPoints returns no points or more than
-                                // two. For example, a non-numeric trigger with fewer than two
-                                // children returns an empty list.
+                                // Reached when GetTriggerPoints returns null or more than two
+                                // points.
                                 throw new Exception("Unhandled case for number of trigger regions");
                             }
                         }
