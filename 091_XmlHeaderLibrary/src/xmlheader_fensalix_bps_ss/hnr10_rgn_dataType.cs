@@ -874,7 +874,7 @@ namespace xmlheader_fensalix_bps_ss
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(2)]
+        [System.ComponentModel.DefaultValueAttribute("2")]
         public string bit_depth
         {
             get
