@@ -125,6 +125,7 @@ namespace xmlheader_fensalix_ife_ss {
             }
             set {
                 this.lengthField = value;
+                this.lengthFieldSpecified = true;
             }
         }
         
