@@ -91,9 +91,11 @@ namespace anr_1_0_0_ss {
                 this.m_parameter = parameter;
                 // Starting from an empty list lets the count setter wrap every existing element.
                 this.mod_anr10_post_scale_ratio_dataList = new List<mod_anr10_post_scale_ratio_dataTypeClass>();
-                // Zero is used when the array node is missing, and that value is written back to
-                // the node's Count.
-                this.mod_anr10_post_scale_ratio_dataCount = (uint)(((this.m_parameter.Find("mod_anr10_post_scale_ratio_data") != null) ? this.m_parameter.Find("mod_anr10_post_scale_ratio_data").Count : 0));
+                // The list stays empty when the array node is missing; otherwise the node's count is
+                // written back to the node's Count.
+                if ((this.m_parameter.Find("mod_anr10_post_scale_ratio_data") != null)) {
+                    this.mod_anr10_post_scale_ratio_dataCount = (uint)(this.m_parameter.Find("mod_anr10_post_scale_ratio_data").Count);
+                }
                 this.m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
             }
             
