@@ -88,10 +88,10 @@ namespace cc_1_3_0 {
                 }
                 m_parameter = parameter;
 
-                // Filled through the count setter; a missing child node fails there instead of
-                // giving zero entries.
+                // Filled through the count setter; a missing child node gives
+                // zero entries.
                 mod_cc13_aec_dataList = new System.Collections.Generic.List<mod_cc13_aec_dataTypeClass>();
-                mod_cc13_aec_dataCount = (m_parameter.Find ("mod_cc13_aec_data") != null) ? (uint)m_parameter.Find ("mod_cc13_aec_data").Count : 0;
+                if (m_parameter.Find ("mod_cc13_aec_data") != null) mod_cc13_aec_dataCount = (uint)m_parameter.Find ("mod_cc13_aec_data").Count;
                 m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
             }
 
