@@ -89,9 +89,10 @@ namespace demuxblklevel_1_4_0
 				// The list is rebuilt from scratch and then filled through the Count setter, which
 				// creates one wrapper per existing tree element.
 				mod_demuxblklevel14_cct_dataList = new List<mod_demuxblklevel14_cct_dataTypeClass>();
-				// Find is null-checked so an absent list starts empty; note the Count setter then
-				// indexes the child, which must exist even for zero.
-				mod_demuxblklevel14_cct_dataCount = (uint)((m_parameter.Find("mod_demuxblklevel14_cct_data") != null) ? m_parameter.Find("mod_demuxblklevel14_cct_data").Count : 0);
+				// Find is null-checked so an absent list starts empty; the Count setter indexes the
+				// child, so it is only used when the child exists.
+				if (m_parameter.Find("mod_demuxblklevel14_cct_data") != null)
+					mod_demuxblklevel14_cct_dataCount = (uint)m_parameter.Find("mod_demuxblklevel14_cct_data").Count;
 				m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 			}
 			
