@@ -80,7 +80,9 @@ namespace gra_1_0_0
                 // current node.
                 mod_gra10_cct_dataList = new List<mod_gra10_cct_dataTypeClass>();
                 // A missing array counts as zero, giving an empty list.
-                mod_gra10_cct_dataCount = (uint)(m_parameter.Find("mod_gra10_cct_data") != null ? m_parameter.Find("mod_gra10_cct_data").Count : 0);
+                var cct_data = m_parameter.Find("mod_gra10_cct_data");
+                if (cct_data != null)
+                    mod_gra10_cct_dataCount = (uint)cct_data.Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
 
