@@ -43,7 +43,8 @@ namespace lsc_3_5_0
             mod_lsc35_golden_cct_dataList = new System.Collections.Generic.List<mod_lsc35_golden_cct_dataTypeClass>();
             // Find is used so a node without this child yields zero entries instead of failing;
             // the count setter then builds the list, which is why the list must exist first.
-            mod_lsc35_golden_cct_dataCount = (uint)(m_parameter.Find("mod_lsc35_golden_cct_data") != null ? m_parameter.Find("mod_lsc35_golden_cct_data").Count : 0);
+            if (m_parameter.Find("mod_lsc35_golden_cct_data") != null)
+                mod_lsc35_golden_cct_dataCount = (uint)m_parameter.Find("mod_lsc35_golden_cct_data").Count;
 
             m_parameter.Modified += HeaderObject_Modified;
 
