@@ -85,7 +85,7 @@ namespace ltm_1_3_0
                 this.mod_ltm13_hdr_aec_dataList = new List<mod_ltm13_hdr_aec_dataTypeClass>();
                 // When the child node is absent, the count is 0. The list is emptied before this
                 // assignment so the setter rebuilds it in full.
-                this.mod_ltm13_hdr_aec_dataCount = (this.m_parameter.Find("mod_ltm13_hdr_aec_data") != null) ? (uint)this.m_parameter.Find("mod_ltm13_hdr_aec_data").Count : 0;
+                if (this.m_parameter.Find("mod_ltm13_hdr_aec_data") != null) this.mod_ltm13_hdr_aec_dataCount = (uint)this.m_parameter.Find("mod_ltm13_hdr_aec_data").Count;
                 this.m_parameter.Modified += this.HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, EventArgs e)
