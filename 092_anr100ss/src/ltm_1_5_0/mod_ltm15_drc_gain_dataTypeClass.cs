@@ -100,7 +100,10 @@ namespace ltm_1_5_0
                 mod_ltm15_hdr_aec_dataList = new List<mod_ltm15_hdr_aec_dataTypeClass>();
                 // A missing child gives a count of 0, and the list is rebuilt from scratch because
                 // it was reset just above.
-                this.mod_ltm15_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_ltm15_hdr_aec_data") != null ? m_parameter.Find("mod_ltm15_hdr_aec_data").Count : 0);
+                if (m_parameter.Find("mod_ltm15_hdr_aec_data") != null)
+                {
+                    this.mod_ltm15_hdr_aec_dataCount = (uint)m_parameter.Find("mod_ltm15_hdr_aec_data").Count;
+                }
                 m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
             }
 
