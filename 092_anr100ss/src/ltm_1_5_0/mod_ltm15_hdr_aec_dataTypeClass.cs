@@ -82,8 +82,8 @@ namespace ltm_1_5_0 {
 
             /// <summary>
             /// The list is filled through the Count setter, which writes the current count back to
-            /// the parameter. If the child node is absent, setting zero still indexes it and
-            /// throws.
+            /// the parameter. If the child node is absent, the setter is skipped and the list
+            /// stays empty.
             /// </summary>
             private void Initialize(RalnoZa.Parameter parameter) {
                 if (m_parameter != null)
@@ -91,7 +91,8 @@ namespace ltm_1_5_0 {
                 m_parameter = parameter;
                 mod_ltm15_aec_dataList = new System.Collections.Generic.List<mod_ltm15_aec_dataTypeClass>();
                 // Find is called twice, so it must return the same node each time.
-                mod_ltm15_aec_dataCount = (uint)((m_parameter.Find("mod_ltm15_aec_data") != null) ? m_parameter.Find("mod_ltm15_aec_data").Count : 0);
+                if (m_parameter.Find("mod_ltm15_aec_data") != null)
+                    mod_ltm15_aec_dataCount = (uint)m_parameter.Find("mod_ltm15_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
 
