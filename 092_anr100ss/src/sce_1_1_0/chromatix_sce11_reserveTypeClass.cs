@@ -79,7 +79,7 @@ namespace sce_1_1_0
         /// <summary>
         /// a.
         /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("a", Order=0, DataType="double"), System.ComponentModel.Description("")]
+        [System.Xml.Serialization.XmlElementAttribute("a", Order=0, DataType="float"), System.ComponentModel.Description("")]
         public float a
         {
             get
@@ -106,7 +106,7 @@ namespace sce_1_1_0
         /// <summary>
         /// b.
         /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("b", Order=1, DataType="double"), System.ComponentModel.Description("")]
+        [System.Xml.Serialization.XmlElementAttribute("b", Order=1, DataType="float"), System.ComponentModel.Description("")]
         public float b
         {
             get
@@ -132,7 +132,7 @@ namespace sce_1_1_0
         /// <summary>
         /// c.
         /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("c", Order=2, DataType="double"), System.ComponentModel.Description("")]
+        [System.Xml.Serialization.XmlElementAttribute("c", Order=2, DataType="float"), System.ComponentModel.Description("")]
         public float c
         {
             get
@@ -158,7 +158,7 @@ namespace sce_1_1_0
         /// <summary>
         /// d.
         /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("d", Order=3, DataType="double"), System.ComponentModel.Description("")]
+        [System.Xml.Serialization.XmlElementAttribute("d", Order=3, DataType="float"), System.ComponentModel.Description("")]
         public float d
         {
             get
@@ -184,7 +184,7 @@ namespace sce_1_1_0
         /// <summary>
         /// e.
         /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("e", Order=4, DataType="double"), System.ComponentModel.Description("")]
+        [System.Xml.Serialization.XmlElementAttribute("e", Order=4, DataType="float"), System.ComponentModel.Description("")]
         public float e
         {
             get
@@ -210,7 +210,7 @@ namespace sce_1_1_0
         /// <summary>
         /// f.
         /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("f", Order=5, DataType="double"), System.ComponentModel.Description("")]
+        [System.Xml.Serialization.XmlElementAttribute("f", Order=5, DataType="float"), System.ComponentModel.Description("")]
         public float f
         {
             get
