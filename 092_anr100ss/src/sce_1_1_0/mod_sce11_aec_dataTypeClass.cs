@@ -65,7 +65,8 @@ namespace sce_1_1_0
                 mod_sce11_cct_dataList = new System.Collections.Generic.List<sce_1_1_0.mod_sce11_cct_dataTypeClass>();
                 // Counts the existing elements without resizing, because the setter sets the tree
                 // to the count it already has. An absent node gives zero.
-                mod_sce11_cct_dataCount = (uint)(m_parameter.Find("mod_sce11_cct_data") == null ? 0 : m_parameter.Find("mod_sce11_cct_data").Count);
+                if (m_parameter.Find("mod_sce11_cct_data") != null)
+                    mod_sce11_cct_dataCount = (uint)m_parameter.Find("mod_sce11_cct_data").Count;
 
                 m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
             }
