@@ -95,7 +95,10 @@ namespace tf_1_0_0
                 mod_tf10_cct_dataList = new System.Collections.Generic.List<mod_tf10_cct_dataTypeClass>();
                 // A missing array child yields zero entries; the setter still indexes the child,
                 // so a later resize needs it to exist.
-                mod_tf10_cct_dataCount = (uint)((m_parameter.Find("mod_tf10_cct_data") != null) ? (m_parameter.Find("mod_tf10_cct_data").Count) : (0));
+                if (m_parameter.Find("mod_tf10_cct_data") != null)
+                {
+                    mod_tf10_cct_dataCount = (uint)m_parameter.Find("mod_tf10_cct_data").Count;
+                }
                 m_parameter.Modified += HeaderObject_Modified;
             }
 
