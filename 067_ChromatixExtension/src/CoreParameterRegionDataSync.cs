@@ -127,7 +127,7 @@ namespace ChromatixExtension
             }
         }
 
-        private void Clear()
+        public void Clear()
         {
             if(ModulesWithPresetValues != null)
             {

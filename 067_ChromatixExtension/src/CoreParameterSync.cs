@@ -70,6 +70,7 @@ namespace ChromatixExtension
             {
                 ControlMethodParameters[i].Clear();
             }
+            CoreParameterRegionDataSync.Clear();
             CoreParameters.Clear();
             ControlMethodParameters.Clear();
             CoreParameters = null;
