@@ -50,6 +50,9 @@ namespace Pedestal
 
         private void buttonLoadImage_Click(object sender, RoutedEventArgs e)
         {
+            // Region data exists only for a supported block version.
+            if (m_model.PedestalRegionData == null)
+                return;
             // Loads for the selected trigger region. A null result changes nothing.
             ChromatixImage image = Service.ISP.loadImage(Module, ImageFileFormat.PGM, ImageType.BAYER_PATTERN_IMAGE, m_model.SelectedTriggerParameter, true, false, false, ImageDataFormat.RAW_10BPP_GBRG);
             if (image != null)
@@ -99,7 +102,8 @@ namespace Pedestal
 
         private void buttonClear_Click(object sender, RoutedEventArgs e)
         {
-            m_model.ClearAll();
+            if (m_model.PedestalRegionData != null)
+                m_model.ClearAll();
         }
     }
 }
