@@ -99,8 +99,7 @@ namespace RalnoZa
 
         /// <summary>
         /// Returns false and leaves the arrays untouched when the length does not match. The arrays
-        /// must hold at least width * height luma and chroma width * height chroma entries, or more
-        /// when the width is not a multiple of the group size.
+        /// must hold at least width * height luma and chroma width * height chroma entries.
         /// </summary>
         public bool Read(FileInfo file, ushort[] y16, ushort[] cb16, ushort[] cr16)
         {
@@ -134,15 +133,13 @@ namespace RalnoZa
                         // Each 64-bit word holds six 10-bit samples in two groups of three. After
                         // the third sample it shifts 12 bits to skip the 2 padding bits between
                         // the groups.
-                        for (int i = 0; i < 6; i++)
+                        for (int i = 0; i < 6 && x + i < m_imageLumaWidth; i++)
                         {
                             y16[yind0] = (ushort)(val & 0x3FF);
                             val >>= i == 2 ? 12 : 10;
                             yind0++;
                         }
                         ptr++;
-                        // Six samples are written per word even past the image width, so the last
-                        // word of a row can spill into the start of the next row in the output.
                         x += 6;
                     }
                 }
@@ -168,7 +165,7 @@ namespace RalnoZa
                         // Each word is read as three Cb/Cr pairs, with 2 padding bits after the
                         // second pair. Every sample is stored as 511 and the word bits are only
                         // shifted.
-                        for(int i = 0; i < 3; i++)
+                        for(int i = 0; i < 3 && x + i < m_imageChromaWidth; i++)
                         {
                             cb16[yind0] = 511;
                             val >>= i == 1 ? 12 : 10;
