@@ -266,9 +266,7 @@ namespace Rainbow
 
         public static bool SavetoYUVFilefromRGB(ushort[] img0, ushort[] img1, ushort[] img2, int ch, int h, int w, int h2, int w2, int yuv_file_format, int bpp, string fileName)
         {
-            // OpenOrCreate does not truncate, so writing to a longer existing file leaves its old
-            // tail bytes in place.
-            FileStream fs = new FileStream(fileName, FileMode.OpenOrCreate);
+            FileStream fs = new FileStream(fileName, FileMode.Create);
             BinaryWriter binaryW = new BinaryWriter(fs);
             // store Y RGB data
             if (ch == 1)
@@ -286,14 +284,8 @@ namespace Rainbow
                 else if (yuv_file_format == 1)  //yuv420p
                 {
                     WriteRawImg(binaryW, img0, 0, w, h, bpp);
-                    var imgLength = h2 * w2;
-                    for (var i = 0; i < imgLength; i++)
-                    {
-                        // Format 1 writes each Cr, Cb pair interleaved, with img2 first, after the
-                        // full luma plane. Format 2 writes img1 first.
-                        WriteRawImg(binaryW, img2, i, 1, 1, bpp);
-                        WriteRawImg(binaryW, img1, i, 1, 1, bpp);
-                    }
+                    WriteRawImg(binaryW, img1, 0, w2, h2, bpp);
+                    WriteRawImg(binaryW, img2, 0, w2, h2, bpp);
                 }
                 else if (yuv_file_format == 2) //nv12
                 {
@@ -330,13 +322,11 @@ namespace Rainbow
                 if (bitPerPixel == 8)
                 {
                     val = (ushort)(data[k] & 0xFF);
-                    binaryW.Write(val);
+                    binaryW.Write((byte)val);
                 }
                 else if (bitPerPixel == 10)
                 {
-                    // 10-bit samples are shifted into the high bits of the 16-bit word; the other
-                    // depths are masked and stay in the low bits.
-                    val = (ushort)(data[k] << 2);
+                    val = (ushort)(data[k] & 0x3FF);
                     binaryW.Write(val);
                 }
                 else if (bitPerPixel == 12)
