@@ -135,6 +135,41 @@ namespace Tests
             Assert.All(luma, label => Assert.EndsWith("_dA", label));
         }
 
+        class TfSadReader : TF.SimulatorResultItemSad
+        {
+            public ChromatixFrameworkIPE.SimulatorResults.SimulatorData Read(string folder, DirectoryInfo target, YCbCrDCImageReaderInfo info, int passes, int frames)
+            {
+                return ProcessResult("TF", folder, "img", target, info, passes, frames);
+            }
+        }
+
+        /// <summary>
+        /// A TF simulation of one pass gives its "sad" dumps of two frames in that pass's folder only.
+        /// </summary>
+        [Fact]
+        public void TfSadDumpsOfASinglePassAreRead()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "IpeModuleTests_" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                for (int frame = 0; frame < 2; frame++)
+                {
+                    string dumps = Directory.CreateDirectory(Path.Combine(root, "img" + frame, "Intermediates", "run", "FULL", "TF_DUMPS")).FullName;
+                    File.WriteAllBytes(Path.Combine(dumps, "tf_vis_debug__sad_0.yuv"), new byte[] { 0, 7 });
+                }
+                DirectoryInfo target = Directory.CreateDirectory(Path.Combine(root, "target"));
+                YCbCrDCImageReaderInfo info = new YCbCrDCImageReaderInfo(ImageDataFormat.YCbCr420, YCbCrImageReaderInfo.LayoutFormat.Semi_Planar, 4, 2, 10);
+                TfSadReader sad = new TfSadReader();
+
+                Assert.Equal(2, sad.Read(root, target, info, 1, 1).Frames);
+                Assert.False(sad.Fail);
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+
         [Fact]
         public void EisBlurResultsAreReadPerGyroAxisAndFrame()
         {
