@@ -151,10 +151,10 @@ namespace afpdlibelements
             // setter reads and grows it.
             lineExtractorList = new List<chromatixPDAFHardwareLineExtractorClass>();
             // Assigning through the count setter fills the wrapper list from whatever elements the
-            // tree already holds. A missing node yields zero and the setter is still run. That
-            // setter reads m_parameter[ "lineExtractor" ] directly, so it relies on the indexer
-            // for a node that Find did not locate.
-            lineExtractorCount = (uint)( ( m_parameter.Find( "lineExtractor" ) != null ) ? m_parameter.Find( "lineExtractor" ).Count : 0 );
+            // tree already holds. A missing node leaves the list empty; the setter reads
+            // m_parameter[ "lineExtractor" ] directly, so it is only run when Find located the
+            // node.
+            if (m_parameter.Find( "lineExtractor" ) != null) lineExtractorCount = (uint)m_parameter.Find( "lineExtractor" ).Count;
             pixelSeparator = new chromatixPDAFHardwarePixelSeparatorClass( m_parameter.Find( "pixelSeparator" ) );
             resampler = new chromatixPDAFHardwareResamplerClass( m_parameter.Find( "resampler" ) );
             // Subscribing last means no Modified event is relayed while the child wrappers and
@@ -719,9 +719,9 @@ namespace afpdlibelements
             horizontalConfWeightTuningList = new List<chromatixHVConfWeightClass>();
             // Each list is created just before its count is assigned, because the count setter
             // reads that list.
-            horizontalConfWeightTuningCount = (uint)( ( m_parameter.Find( "horizontalConfWeightTuning" ) != null ) ? m_parameter.Find( "horizontalConfWeightTuning" ).Count : 0 );
+            if (m_parameter.Find( "horizontalConfWeightTuning" ) != null) horizontalConfWeightTuningCount = (uint)m_parameter.Find( "horizontalConfWeightTuning" ).Count;
             verticalConfWeightTuningList = new List<chromatixHVConfWeightClass>();
-            verticalConfWeightTuningCount = (uint)( ( m_parameter.Find( "verticalConfWeightTuning" ) != null ) ? m_parameter.Find( "verticalConfWeightTuning" ).Count : 0 );
+            if (m_parameter.Find( "verticalConfWeightTuning" ) != null) verticalConfWeightTuningCount = (uint)m_parameter.Find( "verticalConfWeightTuning" ).Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
 

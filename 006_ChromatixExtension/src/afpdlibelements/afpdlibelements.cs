@@ -1249,14 +1249,13 @@ public class chromatixPDLibTypeClass
         hardwarePatternList = new List<chromatixTuningHardwarePatternClass>();
         // Counts the existing entries by assigning hardwarePatternCount, so the setter below fills
         // hardwarePatternList with one wrapper per entry. The list must already exist, because the
-        // setter reads it. If the node is absent, the count is 0 and the setter still indexes
-        // "hardwarePattern", so the indexer decides whether that lookup throws.
-        hardwarePatternCount = (uint)(m_parameter.Find("hardwarePattern") != null ? m_parameter.Find("hardwarePattern").Count : 0);
+        // setter reads it. If the node is absent, the setter is skipped and the list stays empty.
+        if (m_parameter.Find("hardwarePattern") != null) hardwarePatternCount = (uint)m_parameter.Find("hardwarePattern").Count;
 
         extensionParamList = new List<statsglobalelements.statsExtensionParamTypeClass>();
         // Fills extensionParamList the same way, by assigning extensionParamCount. The empty list
         // made on the line before has to exist first.
-        extensionParamCount = (uint)(m_parameter.Find("extensionParam") != null ? m_parameter.Find("extensionParam").Count : 0);
+        if (m_parameter.Find("extensionParam") != null) extensionParamCount = (uint)m_parameter.Find("extensionParam").Count;
 
         m_parameter.Modified += HeaderObject_Modified;
     }

@@ -44,7 +44,7 @@ namespace afpdlibelements
                 instructionsList = new System.Collections.Generic.List<chromatixPDAFHardwareResamplerInstructionClass>();
                 // The list must exist before this assignment, since the count setter syncs the
                 // list to the parameter; a missing child gives 0.
-                instructionsCount = (uint)(m_parameter.Find("instructions") == null ? 0 : m_parameter.Find("instructions").Count);
+                if (m_parameter.Find("instructions") != null) instructionsCount = (uint)m_parameter.Find("instructions").Count;
             }
             m_parameter.Modified += HeaderObject_Modified;
         }

@@ -44,7 +44,7 @@ namespace camxpdafconfig
                 PDPixelCoordinatesList = new System.Collections.Generic.List<PDAFPixelCoordinatesClass>();
                 // The list is created first, then the count is assigned so the setter builds one
                 // wrapper per existing coordinate element; a missing child gives 0.
-                PDPixelCoordinatesCount = (uint)(m_parameter.Find("PDPixelCoordinates") == null ? 0 : m_parameter.Find("PDPixelCoordinates").Count);
+                if (m_parameter.Find("PDPixelCoordinates") != null) PDPixelCoordinatesCount = (uint)m_parameter.Find("PDPixelCoordinates").Count;
             }
             {
                 PDBlockDimensions = new camxsensorcommon.DimensionClass(m_parameter.Find("PDBlockDimensions"));

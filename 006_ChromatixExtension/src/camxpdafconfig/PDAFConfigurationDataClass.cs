@@ -56,9 +56,9 @@ namespace camxpdafconfig
                 // PDModeInfoCount setter trims or grows this list to match the parameter.
                 PDModeInfoList = new System.Collections.Generic.List<PDAFModeInformationClass>();
                 // Assigning the count rebuilds one wrapper per existing element; a missing
-                // "PDModeInfo" child gives 0, which still goes through the setter and its indexer
-                // lookup.
-                PDModeInfoCount = (uint)(m_parameter.Find("PDModeInfo") == null ? 0 : m_parameter.Find("PDModeInfo").Count);
+                // "PDModeInfo" child leaves the list empty without going through the setter and its
+                // indexer lookup.
+                if (m_parameter.Find("PDModeInfo") != null) PDModeInfoCount = (uint)m_parameter.Find("PDModeInfo").Count;
             }
             // Subscribed last, so changes made while the nested wrappers are being built are not
             // re-raised from here.

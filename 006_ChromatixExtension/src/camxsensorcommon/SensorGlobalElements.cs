@@ -191,7 +191,7 @@ namespace camxsensorcommon
             m_parameter = parameter;
 
             regSettingList = new List<RegisterSettingClass>();
-            regSettingCount = (UInt32)(m_parameter.Find("regSetting") != null ? m_parameter.Find("regSetting").Count : 0);
+            if (m_parameter.Find("regSetting") != null) regSettingCount = (UInt32)m_parameter.Find("regSetting").Count;
 
             m_parameter.Modified += new EventHandler(HeaderObject_Modified);
         }
@@ -396,7 +396,7 @@ namespace camxsensorcommon
             m_parameter = parameter;
 
             powerSettingList = new List<PowerSettingClass>();
-            powerSettingCount = (UInt32)(m_parameter.Find("powerSetting") != null ? m_parameter.Find("powerSetting").Count : 0);
+            if (m_parameter.Find("powerSetting") != null) powerSettingCount = (UInt32)m_parameter.Find("powerSetting").Count;
 
             m_parameter.Modified += new EventHandler(HeaderObject_Modified);
         }

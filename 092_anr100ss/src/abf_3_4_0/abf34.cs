@@ -402,10 +402,9 @@ namespace abf_3_4_0
                 // reassigned.
                 mod_abf34_aec_dataList = new List<mod_abf34_aec_dataTypeClass>();
                 // The wrapper list must be recreated before the count is assigned, because the
-                // Count setter compares against it. When the child list is absent, the count falls
-                // back to 0. The setter still indexes m_parameter["mod_abf34_aec_data"], so the
-                // absent case depends on how that indexer behaves.
-                mod_abf34_aec_dataCount = (UInt32)((m_parameter.Find("mod_abf34_aec_data") != null) ? m_parameter.Find("mod_abf34_aec_data").Count : 0);
+                // Count setter compares against it. When the child list is absent, the setter is
+                // skipped and the list stays empty.
+                if (m_parameter.Find("mod_abf34_aec_data") != null) mod_abf34_aec_dataCount = (UInt32)m_parameter.Find("mod_abf34_aec_data").Count;
 
                 m_parameter.Modified += new EventHandler(HeaderObject_Modified);
             }
@@ -498,7 +497,7 @@ namespace abf_3_4_0
                 mod_abf34_hdr_aec_dataList = new List<mod_abf34_hdr_aec_dataTypeClass>();
                 // The list is recreated before this assignment because the Count setter reads it.
                 // A missing child list gives a count of 0.
-                mod_abf34_hdr_aec_dataCount = (UInt32)((m_parameter.Find("mod_abf34_hdr_aec_data") != null) ? m_parameter.Find("mod_abf34_hdr_aec_data").Count : 0);
+                if (m_parameter.Find("mod_abf34_hdr_aec_data") != null) mod_abf34_hdr_aec_dataCount = (UInt32)m_parameter.Find("mod_abf34_hdr_aec_data").Count;
 
                 m_parameter.Modified += new EventHandler(HeaderObject_Modified);
             }
@@ -593,7 +592,7 @@ namespace abf_3_4_0
             mod_abf34_drc_gain_dataList = new List<mod_abf34_drc_gain_dataTypeClass>();
             // The wrapper list must exist before this assignment. An absent child list gives a
             // count of 0.
-            mod_abf34_drc_gain_dataCount = (UInt32)((m_parameter.Find("mod_abf34_drc_gain_data") != null) ? m_parameter.Find("mod_abf34_drc_gain_data").Count : 0);
+            if (m_parameter.Find("mod_abf34_drc_gain_data") != null) mod_abf34_drc_gain_dataCount = (UInt32)m_parameter.Find("mod_abf34_drc_gain_data").Count;
 
             m_parameter.Modified += new EventHandler(HeaderObject_Modified);
         }

@@ -73,7 +73,7 @@ namespace abf_3_4_0_ss {
             mod_abf34_custom_aec2_dataList = new List<mod_abf34_custom_aec2_dataTypeClass>();
             // Assigning the count property runs its setter, which fills the list. With 3 children
             // in the tree, 3 wrappers are created; with none found, the list stays empty.
-            mod_abf34_custom_aec2_dataCount = (uint)(m_parameter.Find("mod_abf34_custom_aec2_data") == null ? 0 : m_parameter.Find("mod_abf34_custom_aec2_data").Count);
+            if (m_parameter.Find("mod_abf34_custom_aec2_data") != null) mod_abf34_custom_aec2_dataCount = (uint)m_parameter.Find("mod_abf34_custom_aec2_data").Count;
 
             m_parameter.Modified += new EventHandler(HeaderObject_Modified);
         }

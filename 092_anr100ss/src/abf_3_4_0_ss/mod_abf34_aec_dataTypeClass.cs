@@ -95,9 +95,9 @@ namespace abf_3_4_0_ss
                 // A new list is made on each bind. Arrays handed out earlier keep the old
                 // wrappers.
                 this.mod_abf34_drc_gain_dataList = new System.Collections.Generic.List<mod_abf34_drc_gain_dataTypeClass>();
-                // A missing child gives a count of zero, and the setter below still indexes the
-                // child by name.
-                this.mod_abf34_drc_gain_dataCount = (uint)((this.m_parameter.Find("mod_abf34_drc_gain_data") != null) ? this.m_parameter.Find("mod_abf34_drc_gain_data").Count : 0);
+                // A missing child gives zero entries; the setter below indexes the child by name,
+                // so it is only used when the child exists.
+                if (this.m_parameter.Find("mod_abf34_drc_gain_data") != null) this.mod_abf34_drc_gain_dataCount = (uint)this.m_parameter.Find("mod_abf34_drc_gain_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e)

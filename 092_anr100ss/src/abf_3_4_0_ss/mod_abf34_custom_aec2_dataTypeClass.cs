@@ -91,9 +91,9 @@ namespace abf_3_4_0_ss
                 // The list is replaced on each bind, so earlier snapshot arrays keep the old
                 // wrappers.
                 this.mod_abf34_aec_dataList = new System.Collections.Generic.List<mod_abf34_aec_dataTypeClass>();
-                // A missing child is treated as zero entries, but the count setter still looks the
-                // child up by name.
-                this.mod_abf34_aec_dataCount = (uint)((this.m_parameter.Find("mod_abf34_aec_data") != null) ? this.m_parameter.Find("mod_abf34_aec_data").Count : 0);
+                // A missing child is treated as zero entries; the count setter, which looks the
+                // child up by name, is then skipped.
+                if (this.m_parameter.Find("mod_abf34_aec_data") != null) this.mod_abf34_aec_dataCount = (uint)this.m_parameter.Find("mod_abf34_aec_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e)

@@ -95,10 +95,9 @@ namespace abf_3_4_0_ss
                 // The list is replaced, not cleared, so arrays returned earlier keep the old
                 // wrappers.
                 this.mod_abf34_hdr_aec_dataList = new System.Collections.Generic.List<mod_abf34_hdr_aec_dataTypeClass>();
-                // A missing array child counts as zero, but the count setter still indexes the
-                // child. An absent child with a count of zero therefore relies on the indexer not
-                // failing.
-                this.mod_abf34_hdr_aec_dataCount = (uint)((this.m_parameter.Find("mod_abf34_hdr_aec_data") != null) ? this.m_parameter.Find("mod_abf34_hdr_aec_data").Count : 0);
+                // A missing array child counts as zero; the count setter indexes the child, so it
+                // is skipped then.
+                if (this.m_parameter.Find("mod_abf34_hdr_aec_data") != null) this.mod_abf34_hdr_aec_dataCount = (uint)this.m_parameter.Find("mod_abf34_hdr_aec_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e)

@@ -94,9 +94,9 @@ namespace abf_4_0_0
 
             m_parameter = parameter;
             mod_abf40_drc_gain_dataList = new List<mod_abf40_drc_gain_dataTypeClass>();
-            // When the array is absent the count is 0, yet the setter still looks the array up by
-            // name.
-            mod_abf40_drc_gain_dataCount = (uint)(m_parameter.Find("mod_abf40_drc_gain_data") != null ? m_parameter.Find("mod_abf40_drc_gain_data").Count : 0);
+            // When the array is absent the list stays empty; the setter, which looks the array up
+            // by name, is skipped.
+            if (m_parameter.Find("mod_abf40_drc_gain_data") != null) mod_abf40_drc_gain_dataCount = (uint)m_parameter.Find("mod_abf40_drc_gain_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
 

@@ -109,9 +109,9 @@ namespace abf_4_0_0
                 // A fresh list is needed before the count setter runs, because that setter fills
                 // the list up to the array's size.
                 mod_abf40_hdr_aec_dataList = new List<mod_abf40_hdr_aec_dataTypeClass>();
-                // A missing array gives a count of 0, but the setter still indexes the array by
-                // name, so an absent node is not treated as empty here.
-                mod_abf40_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_abf40_hdr_aec_data") != null ? m_parameter.Find("mod_abf40_hdr_aec_data").Count : 0);
+                // A missing array gives an empty list; the setter indexes the array by name, so it
+                // is only used when the array exists.
+                if (m_parameter.Find("mod_abf40_hdr_aec_data") != null) mod_abf40_hdr_aec_dataCount = (uint)m_parameter.Find("mod_abf40_hdr_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
 

@@ -80,7 +80,7 @@ namespace abf_4_0_0
                 mod_abf40_aec_dataList = new System.Collections.Generic.List<mod_abf40_aec_dataTypeClass>();
                 // Sizes the list from the node's current child count, or 0 when the child is
                 // absent. Going through the setter builds one wrapper per existing child.
-                mod_abf40_aec_dataCount = (uint)(m_parameter.Find("mod_abf40_aec_data") != null ? m_parameter.Find("mod_abf40_aec_data").Count : 0);
+                if (m_parameter.Find("mod_abf40_aec_data") != null) mod_abf40_aec_dataCount = (uint)m_parameter.Find("mod_abf40_aec_data").Count;
                 m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
             }
             private void HeaderObject_Modified(object sender, EventArgs e)

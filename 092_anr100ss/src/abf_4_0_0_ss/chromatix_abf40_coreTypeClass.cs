@@ -60,8 +60,8 @@ namespace abf_4_0_0_ss
 			// tree.
 			mod_abf40_custom_aec2_dataList = new List<mod_abf40_custom_aec2_dataTypeClass>();
 			// Builds one wrapper per existing child; a missing "mod_abf40_custom_aec2_data" node
-			// gives zero, yet the setter still indexes that node.
-			mod_abf40_custom_aec2_dataCount = (uint)((m_parameter.Find("mod_abf40_custom_aec2_data") != null) ? m_parameter.Find("mod_abf40_custom_aec2_data").Count : 0);
+			// gives zero, and the setter, which indexes that node, is skipped.
+			if (m_parameter.Find("mod_abf40_custom_aec2_data") != null) mod_abf40_custom_aec2_dataCount = (uint)m_parameter.Find("mod_abf40_custom_aec2_data").Count;
 
 			m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 		}

@@ -71,9 +71,9 @@ namespace abf_4_0_0_ss
 				// A fresh list ensures the count setter wraps every child from index 0.
 				mod_abf40_drc_gain_dataList = new List<mod_abf40_drc_gain_dataTypeClass>();
 				// The count setter creates one wrapper per existing child; an absent
-				// "mod_abf40_drc_gain_data" node yields zero, but the setter still looks that node
-				// up by indexer.
-				mod_abf40_drc_gain_dataCount = (uint)((m_parameter.Find("mod_abf40_drc_gain_data") != null) ? m_parameter.Find("mod_abf40_drc_gain_data").Count : 0);
+				// "mod_abf40_drc_gain_data" node yields zero, and the setter, which looks that node
+				// up by indexer, is skipped.
+				if (m_parameter.Find("mod_abf40_drc_gain_data") != null) mod_abf40_drc_gain_dataCount = (uint)m_parameter.Find("mod_abf40_drc_gain_data").Count;
 
 				m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 			}

@@ -70,9 +70,9 @@ namespace abf_4_0_0_ss
 
 				// A new list ensures every child is wrapped again from index 0.
 				mod_abf40_aec_dataList = new List<mod_abf40_aec_dataTypeClass>();
-				// An absent "mod_abf40_aec_data" node gives a count of zero, but the count setter
-				// still requires that node through the indexer.
-				mod_abf40_aec_dataCount = (uint)((m_parameter.Find("mod_abf40_aec_data") != null) ? m_parameter.Find("mod_abf40_aec_data").Count : 0);
+				// An absent "mod_abf40_aec_data" node gives a count of zero; the count setter
+				// requires that node through the indexer, so it is skipped then.
+				if (m_parameter.Find("mod_abf40_aec_data") != null) mod_abf40_aec_dataCount = (uint)m_parameter.Find("mod_abf40_aec_data").Count;
 
 				m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 			}

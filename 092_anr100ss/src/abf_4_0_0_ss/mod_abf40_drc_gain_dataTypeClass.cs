@@ -72,9 +72,9 @@ namespace abf_4_0_0_ss
 				// from empty and wraps every child afresh.
 				mod_abf40_hdr_aec_dataList = new List<mod_abf40_hdr_aec_dataTypeClass>();
 				// Setting the count through the property builds one wrapper per existing child; a
-				// missing "mod_abf40_hdr_aec_data" node gives zero, but the setter still indexes
-				// m_parameter and requires that node.
-				mod_abf40_hdr_aec_dataCount = (uint)((m_parameter.Find("mod_abf40_hdr_aec_data") != null) ? m_parameter.Find("mod_abf40_hdr_aec_data").Count : 0);
+				// missing "mod_abf40_hdr_aec_data" node gives zero, and the setter, which indexes
+				// m_parameter and requires that node, is skipped.
+				if (m_parameter.Find("mod_abf40_hdr_aec_data") != null) mod_abf40_hdr_aec_dataCount = (uint)m_parameter.Find("mod_abf40_hdr_aec_data").Count;
 
 				m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 			}

@@ -102,7 +102,7 @@ namespace anr_1_0_0 {
 				// The count comes from the stored tree, so an absent list gives zero entries;
 				// assigning it through the setter builds one wrapper per existing element before
 				// the handler is attached.
-				this.mod_anr10_lens_zoom_dataCount = ((uint)((this.m_parameter.Find("mod_anr10_lens_zoom_data") != null) ? this.m_parameter.Find("mod_anr10_lens_zoom_data").Count : 0));
+				if (this.m_parameter.Find("mod_anr10_lens_zoom_data") != null) this.mod_anr10_lens_zoom_dataCount = (uint)this.m_parameter.Find("mod_anr10_lens_zoom_data").Count;
 				this.m_parameter.Modified += HeaderObject_Modified;
 			}
 			
@@ -203,7 +203,7 @@ namespace anr_1_0_0 {
 			this.mod_anr10_lens_posn_dataList = new List<mod_anr10_lens_posn_dataTypeClass>();
 			// A missing list node gives a count of zero, and the list is rebuilt from scratch on
 			// each rebind.
-			this.mod_anr10_lens_posn_dataCount = ((uint)((this.m_parameter.Find("mod_anr10_lens_posn_data") != null) ? this.m_parameter.Find("mod_anr10_lens_posn_data").Count : 0));
+			if (this.m_parameter.Find("mod_anr10_lens_posn_data") != null) this.mod_anr10_lens_posn_dataCount = (uint)this.m_parameter.Find("mod_anr10_lens_posn_data").Count;
 			this.m_parameter.Modified += HeaderObject_Modified;
 		}
 		

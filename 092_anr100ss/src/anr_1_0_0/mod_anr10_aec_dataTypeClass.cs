@@ -61,9 +61,9 @@ public class mod_anr10_aec_dataTypeClass
           // The cache must be empty before the count setter runs, so that the setter builds one
           // wrapper per existing tree entry.
           mod_anr10_cct_dataList = new List<mod_anr10_cct_dataTypeClass>();
-          // A missing child list counts as zero. The setter below still indexes the node by name,
-          // so the node has to exist even when it is empty.
-          mod_anr10_cct_dataCount = (uint)(m_parameter.Find("mod_anr10_cct_data") != null ? m_parameter.Find("mod_anr10_cct_data").Count : 0);
+          // A missing child list counts as zero. The setter below indexes the node by name, so it
+          // is only used when the node exists.
+          if (m_parameter.Find("mod_anr10_cct_data") != null) mod_anr10_cct_dataCount = (uint)m_parameter.Find("mod_anr10_cct_data").Count;
 
           m_parameter.Modified += HeaderObject_Modified;
         }

@@ -60,9 +60,9 @@ public class mod_anr10_drc_gain_dataTypeClass
           // The cache must be empty before the count setter runs, so that the setter builds one
           // wrapper per existing tree entry.
           mod_anr10_hdr_aec_dataList = new List<mod_anr10_hdr_aec_dataTypeClass>();
-          // A missing child list counts as zero. The setter below still indexes the node by name,
-          // so the node has to exist even when it is empty.
-          mod_anr10_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_anr10_hdr_aec_data") != null ? m_parameter.Find("mod_anr10_hdr_aec_data").Count : 0);
+          // A missing child list counts as zero. The setter below indexes the node by name, so it
+          // is only used when the node exists.
+          if (m_parameter.Find("mod_anr10_hdr_aec_data") != null) mod_anr10_hdr_aec_dataCount = (uint)m_parameter.Find("mod_anr10_hdr_aec_data").Count;
 
           m_parameter.Modified += HeaderObject_Modified;
         }

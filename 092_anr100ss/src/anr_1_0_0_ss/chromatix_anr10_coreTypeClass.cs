@@ -45,7 +45,7 @@ namespace anr_1_0_0_ss {
             // Resetting the list lets the count setter wrap each existing element from zero.
             this.mod_anr10_lens_posn_dataList = new List<mod_anr10_lens_posn_dataTypeClass>();
             // A missing array node counts as zero. The setter writes that count back to the node.
-            this.mod_anr10_lens_posn_dataCount = (uint)(((this.m_parameter.Find("mod_anr10_lens_posn_data") != null) ? this.m_parameter.Find("mod_anr10_lens_posn_data").Count : 0));
+            if (this.m_parameter.Find("mod_anr10_lens_posn_data") != null) this.mod_anr10_lens_posn_dataCount = (uint)this.m_parameter.Find("mod_anr10_lens_posn_data").Count;
             this.m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
         }
         

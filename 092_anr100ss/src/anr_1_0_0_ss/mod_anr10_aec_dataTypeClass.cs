@@ -55,7 +55,7 @@ namespace anr_1_0_0_ss {
 				mod_anr10_drc_gain_dataList = new List<mod_anr10_drc_gain_dataTypeClass>();
 				// Counting through the setter wraps every existing child once; no child list means
 				// an empty cache.
-				mod_anr10_drc_gain_dataCount = m_parameter.Find("mod_anr10_drc_gain_data") != null ? (uint)m_parameter.Find("mod_anr10_drc_gain_data").Count : 0;
+				if (m_parameter.Find("mod_anr10_drc_gain_data") != null) mod_anr10_drc_gain_dataCount = (uint)m_parameter.Find("mod_anr10_drc_gain_data").Count;
 				m_parameter.Modified += HeaderObject_Modified;
 			}
 

@@ -98,7 +98,7 @@ namespace anr_1_0_0_ss {
                 this.mod_anr10_aec_dataList = new List<mod_anr10_aec_dataTypeClass>();
                 // A missing array node counts as zero entries. Writing the count back also sets
                 // the node's own Count, which is otherwise left unchanged.
-                this.mod_anr10_aec_dataCount = (uint)(((this.m_parameter.Find("mod_anr10_aec_data") != null) ? this.m_parameter.Find("mod_anr10_aec_data").Count : 0));
+                if (this.m_parameter.Find("mod_anr10_aec_data") != null) this.mod_anr10_aec_dataCount = (uint)this.m_parameter.Find("mod_anr10_aec_data").Count;
                 this.m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
             }
             

@@ -55,7 +55,7 @@ namespace anr_1_0_0_ss {
 				mod_anr10_hdr_aec_dataList = new List<mod_anr10_hdr_aec_dataTypeClass>();
 				// Setting the count builds one wrapper per existing child; an absent child list
 				// gives zero entries.
-				mod_anr10_hdr_aec_dataCount = m_parameter.Find("mod_anr10_hdr_aec_data") != null ? (uint)m_parameter.Find("mod_anr10_hdr_aec_data").Count : 0;
+				if (m_parameter.Find("mod_anr10_hdr_aec_data") != null) mod_anr10_hdr_aec_dataCount = (uint)m_parameter.Find("mod_anr10_hdr_aec_data").Count;
 				m_parameter.Modified += HeaderObject_Modified;
 			}
 

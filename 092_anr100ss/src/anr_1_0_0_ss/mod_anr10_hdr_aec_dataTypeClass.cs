@@ -53,9 +53,9 @@ namespace anr_1_0_0_ss {
 				if (m_parameter != null) m_parameter.Modified -= HeaderObject_Modified;
 				m_parameter = parameter;
 				mod_anr10_cct_dataList = new List<mod_anr10_cct_dataTypeClass>();
-				// A missing child gives zero entries here, but the Count setter still indexes the
-				// child, so it throws unless the count is already zero.
-				mod_anr10_cct_dataCount = m_parameter.Find("mod_anr10_cct_data") != null ? (uint)m_parameter.Find("mod_anr10_cct_data").Count : 0;
+				// A missing child gives zero entries here; the Count setter indexes the child, so
+				// it is only used when the child exists.
+				if (m_parameter.Find("mod_anr10_cct_data") != null) mod_anr10_cct_dataCount = (uint)m_parameter.Find("mod_anr10_cct_data").Count;
 				m_parameter.Modified += HeaderObject_Modified;
 			}
 

@@ -91,7 +91,7 @@ namespace anr_1_0_0_ss {
                 // The list is cleared so the count assignment rebuilds it from element zero.
                 this.mod_anr10_lens_zoom_dataList = new List<mod_anr10_lens_zoom_dataTypeClass>();
                 // An absent node counts as zero. The count is also written back to the node.
-                this.mod_anr10_lens_zoom_dataCount = (uint)(((this.m_parameter.Find("mod_anr10_lens_zoom_data") != null) ? this.m_parameter.Find("mod_anr10_lens_zoom_data").Count : 0));
+                if (this.m_parameter.Find("mod_anr10_lens_zoom_data") != null) this.mod_anr10_lens_zoom_dataCount = (uint)this.m_parameter.Find("mod_anr10_lens_zoom_data").Count;
                 this.m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
             }
             

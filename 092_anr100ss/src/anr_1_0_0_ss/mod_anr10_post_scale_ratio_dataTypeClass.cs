@@ -95,7 +95,7 @@ namespace anr_1_0_0_ss {
                 this.mod_anr10_pre_scale_ratio_dataList = new List<mod_anr10_pre_scale_ratio_dataTypeClass>();
                 // A missing array node is read as zero entries. The assignment then sets the
                 // node's Count to the same value.
-                this.mod_anr10_pre_scale_ratio_dataCount = (uint)(((this.m_parameter.Find("mod_anr10_pre_scale_ratio_data") != null) ? this.m_parameter.Find("mod_anr10_pre_scale_ratio_data").Count : 0));
+                if (this.m_parameter.Find("mod_anr10_pre_scale_ratio_data") != null) this.mod_anr10_pre_scale_ratio_dataCount = (uint)this.m_parameter.Find("mod_anr10_pre_scale_ratio_data").Count;
                 this.m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
             }
             

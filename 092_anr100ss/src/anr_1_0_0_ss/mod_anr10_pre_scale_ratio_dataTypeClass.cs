@@ -96,7 +96,7 @@ namespace anr_1_0_0_ss {
                 this.mod_anr10_custom_aec2_dataList = new List<mod_anr10_custom_aec2_dataTypeClass>();
                 // An absent array node gives a count of zero. The setter also writes that count
                 // back to the node.
-                this.mod_anr10_custom_aec2_dataCount = (uint)(((this.m_parameter.Find("mod_anr10_custom_aec2_data") != null) ? this.m_parameter.Find("mod_anr10_custom_aec2_data").Count : 0));
+                if (this.m_parameter.Find("mod_anr10_custom_aec2_data") != null) this.mod_anr10_custom_aec2_dataCount = (uint)this.m_parameter.Find("mod_anr10_custom_aec2_data").Count;
                 this.m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
             }
             

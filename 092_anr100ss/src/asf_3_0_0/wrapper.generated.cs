@@ -176,7 +176,7 @@ namespace asf_3_0_0
                 this.mod_asf30_aec_dataList = new System.Collections.Generic.List<mod_asf30_aec_dataTypeClass>();
                 // Find is used so a missing node gives a count of zero instead of a lookup on a
                 // null node; the count setter then builds one wrapper per existing element.
-                this.mod_asf30_aec_dataCount = ((uint)((this.m_parameter.Find("mod_asf30_aec_data") != null) ? this.m_parameter.Find("mod_asf30_aec_data").Count : 0));
+                if (this.m_parameter.Find("mod_asf30_aec_data") != null) this.mod_asf30_aec_dataCount = (uint)this.m_parameter.Find("mod_asf30_aec_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             
@@ -200,9 +200,9 @@ namespace asf_3_0_0
                 }
                 set
                 {
-                    // The backing node is fetched with the indexer here, not Find, so it must
-                    // exist before the count can be set; Initialize only reaches this setter with
-                    // the node's own count or zero.
+                    // The backing node is fetched with the indexer here, not Find, so it must exist
+                    // before the count can be set; Initialize only reaches this setter with the
+                    // node's own count.
                     RalnoZa.Parameter param = this.m_parameter["mod_asf30_aec_data"];
                     // The parameter tree is resized first and its resulting Count drives both
                     // loops, so the wrapper list always ends up matching the tree's length even if
@@ -346,7 +346,7 @@ namespace asf_3_0_0
                 }
                 this.m_parameter = parameter;
                 this.mod_asf30_hdr_aec_dataList = new System.Collections.Generic.List<mod_asf30_hdr_aec_dataTypeClass>();
-                this.mod_asf30_hdr_aec_dataCount = ((uint)((this.m_parameter.Find("mod_asf30_hdr_aec_data") != null) ? this.m_parameter.Find("mod_asf30_hdr_aec_data").Count : 0));
+                if (this.m_parameter.Find("mod_asf30_hdr_aec_data") != null) this.mod_asf30_hdr_aec_dataCount = (uint)this.m_parameter.Find("mod_asf30_hdr_aec_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             
@@ -495,7 +495,7 @@ namespace asf_3_0_0
                 }
                 this.m_parameter = parameter;
                 this.mod_asf30_drc_gain_dataList = new System.Collections.Generic.List<mod_asf30_drc_gain_dataTypeClass>();
-                this.mod_asf30_drc_gain_dataCount = ((uint)((this.m_parameter.Find("mod_asf30_drc_gain_data") != null) ? this.m_parameter.Find("mod_asf30_drc_gain_data").Count : 0));
+                if (this.m_parameter.Find("mod_asf30_drc_gain_data") != null) this.mod_asf30_drc_gain_dataCount = (uint)this.m_parameter.Find("mod_asf30_drc_gain_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             
@@ -589,7 +589,7 @@ namespace asf_3_0_0
             }
             this.m_parameter = parameter;
             this.mod_asf30_total_scale_ratio_dataList = new System.Collections.Generic.List<mod_asf30_total_scale_ratio_dataTypeClass>();
-            this.mod_asf30_total_scale_ratio_dataCount = ((uint)((this.m_parameter.Find("mod_asf30_total_scale_ratio_data") != null) ? this.m_parameter.Find("mod_asf30_total_scale_ratio_data").Count : 0));
+            if (this.m_parameter.Find("mod_asf30_total_scale_ratio_data") != null) this.mod_asf30_total_scale_ratio_dataCount = (uint)this.m_parameter.Find("mod_asf30_total_scale_ratio_data").Count;
             this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
         }
         

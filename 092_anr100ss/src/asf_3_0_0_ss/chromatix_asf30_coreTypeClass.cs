@@ -36,7 +36,7 @@ namespace asf_3_0_0_ss
 			// Rebuilt on every bind; the count setter below fills it from the node's children.
 			mod_asf30_total_scale_ratio_dataList = new List<mod_asf30_total_scale_ratio_dataTypeClass>();
 			// Absent child counts as zero; each present child gets one wrapper bound by index.
-			mod_asf30_total_scale_ratio_dataCount = (uint)(m_parameter.Find("mod_asf30_total_scale_ratio_data") == null ? 0 : m_parameter.Find("mod_asf30_total_scale_ratio_data").Count);
+			if (m_parameter.Find("mod_asf30_total_scale_ratio_data") != null) mod_asf30_total_scale_ratio_dataCount = (uint)m_parameter.Find("mod_asf30_total_scale_ratio_data").Count;
 			m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 		}
 

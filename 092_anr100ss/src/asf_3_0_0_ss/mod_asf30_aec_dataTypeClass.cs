@@ -77,7 +77,7 @@ namespace asf_3_0_0_ss
 				mod_asf30_drc_gain_dataList = new List<mod_asf30_drc_gain_dataTypeClass>();
 				// A missing child gives a count of zero; the setter then fills the list so each
 				// wrapper is bound to its child node.
-				mod_asf30_drc_gain_dataCount = (uint)(m_parameter.Find("mod_asf30_drc_gain_data") == null ? 0 : m_parameter.Find("mod_asf30_drc_gain_data").Count);
+				if (m_parameter.Find("mod_asf30_drc_gain_data") != null) mod_asf30_drc_gain_dataCount = (uint)m_parameter.Find("mod_asf30_drc_gain_data").Count;
 				m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 			}
 

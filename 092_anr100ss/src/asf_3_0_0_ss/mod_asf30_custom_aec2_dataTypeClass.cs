@@ -76,7 +76,7 @@ namespace asf_3_0_0_ss
 				// child.
 				mod_asf30_aec_dataList = new List<mod_asf30_aec_dataTypeClass>();
 				// Find is looked up twice; when it is null the count is treated as zero.
-				mod_asf30_aec_dataCount = (uint)(m_parameter.Find("mod_asf30_aec_data") == null ? 0 : m_parameter.Find("mod_asf30_aec_data").Count);
+				if (m_parameter.Find("mod_asf30_aec_data") != null) mod_asf30_aec_dataCount = (uint)m_parameter.Find("mod_asf30_aec_data").Count;
 				m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 			}
 

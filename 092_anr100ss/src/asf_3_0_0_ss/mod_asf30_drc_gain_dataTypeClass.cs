@@ -77,9 +77,9 @@ namespace asf_3_0_0_ss
 				// The list is rebuilt from scratch, then filled through the Count setter so each
 				// wrapper is bound to its matching child node.
 				mod_asf30_hdr_aec_dataList = new List<mod_asf30_hdr_aec_dataTypeClass>();
-				// An absent child counts as zero, but the setter still indexes that child, so a
-				// zero count on a missing node relies on the indexer accepting it.
-				mod_asf30_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_asf30_hdr_aec_data") == null ? 0 : m_parameter.Find("mod_asf30_hdr_aec_data").Count);
+				// An absent child counts as zero; the setter indexes that child, so it is skipped
+				// then.
+				if (m_parameter.Find("mod_asf30_hdr_aec_data") != null) mod_asf30_hdr_aec_dataCount = (uint)m_parameter.Find("mod_asf30_hdr_aec_data").Count;
 				m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 			}
 

@@ -82,7 +82,7 @@ namespace asf_3_0_0_ss
 				mod_asf30_custom_aec2_dataList = new List<mod_asf30_custom_aec2_dataTypeClass>();
 				// A missing child counts as zero; otherwise the setter builds one wrapper per
 				// existing child.
-				mod_asf30_custom_aec2_dataCount = (uint)(m_parameter.Find("mod_asf30_custom_aec2_data") == null ? 0 : m_parameter.Find("mod_asf30_custom_aec2_data").Count);
+				if (m_parameter.Find("mod_asf30_custom_aec2_data") != null) mod_asf30_custom_aec2_dataCount = (uint)m_parameter.Find("mod_asf30_custom_aec2_data").Count;
 				m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 			}
 

@@ -622,10 +622,9 @@ namespace asf_3_2_0
         // The list is replaced before the count is assigned so that the Count setter rebuilds
         // every wrapper against the new parameter instead of reusing ones bound to the old tree.
         mod_asf32_aec_dataList = new System.Collections.Generic.List<mod_asf32_aec_dataTypeClass>();
-        // A missing child gives a count of 0. In that case the Count setter's
-        // m_parameter["mod_asf32_aec_data"] lookup still runs, and the call then depends on how
-        // the indexer handles a name that is absent.
-        mod_asf32_aec_dataCount = (uint)(m_parameter.Find("mod_asf32_aec_data") != null ? m_parameter.Find("mod_asf32_aec_data").Count : 0);
+        // A missing child gives a count of 0. In that case the Count setter, whose
+        // m_parameter["mod_asf32_aec_data"] lookup needs the child, is skipped.
+        if (m_parameter.Find("mod_asf32_aec_data") != null) mod_asf32_aec_dataCount = (uint)m_parameter.Find("mod_asf32_aec_data").Count;
         m_parameter.Modified += new EventHandler(HeaderObject_Modified);
       }
 

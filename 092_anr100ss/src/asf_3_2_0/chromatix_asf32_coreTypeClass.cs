@@ -44,7 +44,7 @@ namespace asf_3_2_0
             mod_asf32_total_scale_ratio_dataList = new List<mod_asf32_total_scale_ratio_dataTypeClass>();
             // Builds one wrapper per stored entry through the Count setter; a missing node yields
             // 0.
-            mod_asf32_total_scale_ratio_dataCount = (uint)(m_parameter.Find("mod_asf32_total_scale_ratio_data") != null ? m_parameter.Find("mod_asf32_total_scale_ratio_data").Count : 0);
+            if (m_parameter.Find("mod_asf32_total_scale_ratio_data") != null) mod_asf32_total_scale_ratio_dataCount = (uint)m_parameter.Find("mod_asf32_total_scale_ratio_data").Count;
             m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
 
         }

@@ -99,8 +99,9 @@ namespace asf_3_2_0
                 // and fills it.
                 mod_asf32_hdr_aec_dataList = new List<mod_asf32_hdr_aec_dataTypeClass>();
                 // Reusing the Count setter builds one wrapper per existing entry; a missing node
-                // gives 0, and the setter then still indexes the node with [] instead of Find.
-                mod_asf32_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_asf32_hdr_aec_data") != null ? m_parameter.Find("mod_asf32_hdr_aec_data").Count : 0);
+                // gives 0, and the setter, which indexes the node with [] instead of Find, is
+                // skipped.
+                if (m_parameter.Find("mod_asf32_hdr_aec_data") != null) mod_asf32_hdr_aec_dataCount = (uint)m_parameter.Find("mod_asf32_hdr_aec_data").Count;
                 m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
 
             }

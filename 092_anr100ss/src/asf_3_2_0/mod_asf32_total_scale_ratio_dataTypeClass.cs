@@ -98,8 +98,9 @@ namespace asf_3_2_0
                 // fail on a null list.
                 mod_asf32_drc_gain_dataList = new List<mod_asf32_drc_gain_dataTypeClass>();
                 // Seeding through the Count setter wraps each existing entry. When the node is
-                // absent the count is 0, but the setter still looks the node up with [].
-                mod_asf32_drc_gain_dataCount = (uint)(m_parameter.Find("mod_asf32_drc_gain_data") != null ? m_parameter.Find("mod_asf32_drc_gain_data").Count : 0);
+                // absent the count is 0 and the setter, which looks the node up with [], is
+                // skipped.
+                if (m_parameter.Find("mod_asf32_drc_gain_data") != null) mod_asf32_drc_gain_dataCount = (uint)m_parameter.Find("mod_asf32_drc_gain_data").Count;
                 m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
 
             }

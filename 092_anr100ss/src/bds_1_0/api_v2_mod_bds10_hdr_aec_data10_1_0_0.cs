@@ -795,11 +795,10 @@ namespace bds_1_0
                 // The list is rebuilt from scratch on every rebind. Going through the Count setter
                 // then creates one wrapper for each existing child.
                 mod_bds10_aec_dataList = new List<mod_bds10_aec_dataTypeClass>();
-                // A missing child list counts as zero. Setting the count to 0 still indexes
-                // m_parameter["mod_bds10_aec_data"], so it throws if that child does not exist. If
-                // it does exist, setting the count to its own size leaves the node unchanged and
-                // only fills the list.
-                mod_bds10_aec_dataCount = (uint)(m_parameter.Find("mod_bds10_aec_data") != null ? m_parameter.Find("mod_bds10_aec_data").Count : 0);
+                // A missing child list counts as zero, and the setter, which indexes
+                // m_parameter["mod_bds10_aec_data"], is skipped. If the child exists, setting the
+                // count to its own size leaves the node unchanged and only fills the list.
+                if (m_parameter.Find("mod_bds10_aec_data") != null) mod_bds10_aec_dataCount = (uint)m_parameter.Find("mod_bds10_aec_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
             }

@@ -49,9 +49,9 @@ namespace bds_1_0
            mod_bds10_drc_gain_dataList = new System.Collections.Generic.List<mod_bds10_drc_gain_dataTypeClass>();        
 
            // Assigning the count runs the setter, which fills the fresh list with one wrapper per
-           // existing entry. If the node is absent the count is 0, but the setter's indexer lookup
-           // must still succeed or this throws.
-           mod_bds10_drc_gain_dataCount = (uint)((m_parameter.Find("mod_bds10_drc_gain_data") != null)? m_parameter.Find("mod_bds10_drc_gain_data").Count : 0);
+           // existing entry. If the node is absent the setter, whose indexer lookup needs the node,
+           // is skipped.
+           if (m_parameter.Find("mod_bds10_drc_gain_data") != null) mod_bds10_drc_gain_dataCount = (uint)m_parameter.Find("mod_bds10_drc_gain_data").Count;
            m_parameter.Modified += HeaderObject_Modified;        
        }
        /// <summary>

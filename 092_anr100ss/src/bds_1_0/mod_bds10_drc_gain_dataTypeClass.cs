@@ -148,9 +148,9 @@ namespace bds_1_0
                 m_parameter = parameter;
 
                 mod_bds10_hdr_aec_dataList = new List<mod_bds10_hdr_aec_dataTypeClass>();
-                // A missing child list gives a count of zero. Setting it still goes through the
-                // Count setter, which indexes the child by name.
-                mod_bds10_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_bds10_hdr_aec_data") != null ? m_parameter.Find("mod_bds10_hdr_aec_data").Count : 0);
+                // A missing child list gives a count of zero, without going through the Count
+                // setter, which indexes the child by name.
+                if (m_parameter.Find("mod_bds10_hdr_aec_data") != null) mod_bds10_hdr_aec_dataCount = (uint)m_parameter.Find("mod_bds10_hdr_aec_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
             }

@@ -239,9 +239,9 @@ namespace bincorr_1_0_0
                 // The list is rebuilt empty and then filled through the Count setter. Calling the
                 // setter with the current count just recreates one helper per existing element.
                 mod_bincorr10_pre_scale_ratio_dataList = new List<mod_bincorr10_pre_scale_ratio_dataTypeClass>();
-                // When the child node is absent the count is 0. The setter below still indexes
-                // m_parameter by that name, which would throw if the node were really missing.
-                mod_bincorr10_pre_scale_ratio_dataCount = (UInt32)(m_parameter.Find("mod_bincorr10_pre_scale_ratio_data") != null ? m_parameter.Find("mod_bincorr10_pre_scale_ratio_data").Count : 0);
+                // When the child node is absent the count is 0. The setter below indexes
+                // m_parameter by that name, so it is only used when the node exists.
+                if (m_parameter.Find("mod_bincorr10_pre_scale_ratio_data") != null) mod_bincorr10_pre_scale_ratio_dataCount = (UInt32)m_parameter.Find("mod_bincorr10_pre_scale_ratio_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
 
@@ -354,9 +354,9 @@ namespace bincorr_1_0_0
             m_parameter = parameter;
 
             mod_bincorr10_post_scale_ratio_dataList = new List<mod_bincorr10_post_scale_ratio_dataTypeClass>();
-            // A missing child node gives a count of 0, but the setter then indexes by name, which
-            // would throw if the node were really absent.
-            mod_bincorr10_post_scale_ratio_dataCount = (UInt32)(m_parameter.Find("mod_bincorr10_post_scale_ratio_data") != null ? m_parameter.Find("mod_bincorr10_post_scale_ratio_data").Count : 0);
+            // A missing child node gives a count of 0; the setter indexes by name, so it is only
+            // used when the node exists.
+            if (m_parameter.Find("mod_bincorr10_post_scale_ratio_data") != null) mod_bincorr10_post_scale_ratio_dataCount = (UInt32)m_parameter.Find("mod_bincorr10_post_scale_ratio_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
 

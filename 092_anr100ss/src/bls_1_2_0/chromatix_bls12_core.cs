@@ -291,7 +291,7 @@ public class mod_bls12_aec_dataTypeClass
 			// are discarded rather than merged.
 			m_parameter = parameter;
 			mod_bls12_cct_dataList = new System.Collections.Generic.List<mod_bls12_cct_dataTypeClass>();
-			mod_bls12_cct_dataCount = (uint)((m_parameter.Find("mod_bls12_cct_data") != null) ? m_parameter.Find("mod_bls12_cct_data").Count : 0);
+			if (m_parameter.Find("mod_bls12_cct_data") != null) mod_bls12_cct_dataCount = (uint)m_parameter.Find("mod_bls12_cct_data").Count;
 			m_parameter.Modified += HeaderObject_Modified;
 		}
 
@@ -480,7 +480,7 @@ public class mod_bls12_led_idx_dataTypeClass
 			// A fresh list, then filled from the existing length through the setter, as in the
 			// other tables.
 			mod_bls12_aec_dataList = new System.Collections.Generic.List<mod_bls12_aec_dataTypeClass>();
-			mod_bls12_aec_dataCount = (uint)((m_parameter.Find("mod_bls12_aec_data") != null) ? m_parameter.Find("mod_bls12_aec_data").Count : 0);
+			if (m_parameter.Find("mod_bls12_aec_data") != null) mod_bls12_aec_dataCount = (uint)m_parameter.Find("mod_bls12_aec_data").Count;
 			m_parameter.Modified += HeaderObject_Modified;
 		}
 
@@ -637,7 +637,7 @@ public class mod_bls12_hdr_aec_dataTypeClass
 			// The wrappers are rebuilt from the existing entries, and an absent list gives a count
 			// of 0.
 			mod_bls12_led_idx_dataList = new System.Collections.Generic.List<mod_bls12_led_idx_dataTypeClass>();
-			mod_bls12_led_idx_dataCount = (uint)((m_parameter.Find("mod_bls12_led_idx_data") != null) ? m_parameter.Find("mod_bls12_led_idx_data").Count : 0);
+			if (m_parameter.Find("mod_bls12_led_idx_data") != null) mod_bls12_led_idx_dataCount = (uint)m_parameter.Find("mod_bls12_led_idx_data").Count;
 			m_parameter.Modified += HeaderObject_Modified;
 		}
 
@@ -795,7 +795,7 @@ public class mod_bls12_drc_gain_dataTypeClass
 			// The wrappers are rebuilt from the existing entries, and an absent list gives a count
 			// of 0.
 			mod_bls12_hdr_aec_dataList = new System.Collections.Generic.List<mod_bls12_hdr_aec_dataTypeClass>();
-			mod_bls12_hdr_aec_dataCount = (uint)((m_parameter.Find("mod_bls12_hdr_aec_data") != null) ? m_parameter.Find("mod_bls12_hdr_aec_data").Count : 0);
+			if (m_parameter.Find("mod_bls12_hdr_aec_data") != null) mod_bls12_hdr_aec_dataCount = (uint)m_parameter.Find("mod_bls12_hdr_aec_data").Count;
 			m_parameter.Modified += HeaderObject_Modified;
 		}
 
@@ -969,7 +969,7 @@ public class chromatix_bls12_coreTypeClass
 		// This assigns the parameter's current length back through the setter. The length stays
 		// the same, and the setter creates one wrapper per existing entry. If the named list is
 		// missing, the count is 0.
-		mod_bls12_drc_gain_dataCount = (uint)((m_parameter.Find("mod_bls12_drc_gain_data") != null) ? m_parameter.Find("mod_bls12_drc_gain_data").Count : 0);
+		if (m_parameter.Find("mod_bls12_drc_gain_data") != null) mod_bls12_drc_gain_dataCount = (uint)m_parameter.Find("mod_bls12_drc_gain_data").Count;
 		m_parameter.Modified += HeaderObject_Modified;
 	}
 

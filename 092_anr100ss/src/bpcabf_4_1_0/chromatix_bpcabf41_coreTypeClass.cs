@@ -34,7 +34,7 @@ namespace bpcabf_4_1_0 {
             mod_bpcabf41_drc_gain_dataList = new List<mod_bpcabf41_drc_gain_dataTypeClass>();
             // A missing node counts as zero entries. Otherwise, assigning through the setter wraps
             // every existing element.
-            mod_bpcabf41_drc_gain_dataCount = (uint)((m_parameter.Find("mod_bpcabf41_drc_gain_data") != null) ? m_parameter.Find("mod_bpcabf41_drc_gain_data").Count : 0);
+            if (m_parameter.Find("mod_bpcabf41_drc_gain_data") != null) mod_bpcabf41_drc_gain_dataCount = (uint)m_parameter.Find("mod_bpcabf41_drc_gain_data").Count;
             m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
         }
 

@@ -76,7 +76,7 @@ namespace bpcabf_4_1_0 {
             mod_bpcabf41_hdr_aec_dataList = new List<mod_bpcabf41_hdr_aec_dataTypeClass>();
             // The count starts from the node's current element count, or 0 when the child is
             // absent. Going through the setter builds one wrapper per element.
-            mod_bpcabf41_hdr_aec_dataCount = (uint)((m_parameter.Find("mod_bpcabf41_hdr_aec_data") != null) ? m_parameter.Find("mod_bpcabf41_hdr_aec_data").Count : 0);
+            if (m_parameter.Find("mod_bpcabf41_hdr_aec_data") != null) mod_bpcabf41_hdr_aec_dataCount = (uint)m_parameter.Find("mod_bpcabf41_hdr_aec_data").Count;
             m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
         }
 

@@ -83,7 +83,7 @@ namespace bpcabf_4_1_0 {
             // Setting the count through the property fills the list from the existing node
             // elements. A missing node gives 0 and skips the setter's indexer lookup, which would
             // otherwise need the node to exist.
-            mod_bpcabf41_aec_dataCount = (uint)((m_parameter.Find("mod_bpcabf41_aec_data") != null) ? m_parameter.Find("mod_bpcabf41_aec_data").Count : 0);
+            if (m_parameter.Find("mod_bpcabf41_aec_data") != null) mod_bpcabf41_aec_dataCount = (uint)m_parameter.Find("mod_bpcabf41_aec_data").Count;
             m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
         }
 

@@ -41,7 +41,7 @@ namespace bpcbcc_5_0_0
             // The list is rebuilt from the node's current children. An absent child list gives an
             // empty core.
             this.mod_bpcbcc50_drc_gain_dataList = new List<mod_bpcbcc50_drc_gain_dataTypeClass>();
-            this.mod_bpcbcc50_drc_gain_dataCount = (uint) ((this.m_parameter.Find("mod_bpcbcc50_drc_gain_data") != null) ? this.m_parameter.Find("mod_bpcbcc50_drc_gain_data").Count : 0);
+            if (this.m_parameter.Find("mod_bpcbcc50_drc_gain_data") != null) this.mod_bpcbcc50_drc_gain_dataCount = (uint)this.m_parameter.Find("mod_bpcbcc50_drc_gain_data").Count;
             this.m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
         }
 

@@ -94,7 +94,7 @@ namespace bpcbcc_5_0_0
                 // The list is cleared, then the count setter wraps every existing child. If the
                 // child list is absent, the count is zero.
                 this.mod_bpcbcc50_hdr_aec_dataList = new List<mod_bpcbcc50_hdr_aec_dataTypeClass>();
-                this.mod_bpcbcc50_hdr_aec_dataCount = (uint) ((this.m_parameter.Find("mod_bpcbcc50_hdr_aec_data") != null) ? this.m_parameter.Find("mod_bpcbcc50_hdr_aec_data").Count : 0);
+                if (this.m_parameter.Find("mod_bpcbcc50_hdr_aec_data") != null) this.mod_bpcbcc50_hdr_aec_dataCount = (uint)this.m_parameter.Find("mod_bpcbcc50_hdr_aec_data").Count;
                 this.m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
             }
 

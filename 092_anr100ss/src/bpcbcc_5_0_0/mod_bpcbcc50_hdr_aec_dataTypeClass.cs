@@ -95,7 +95,7 @@ namespace bpcbcc_5_0_0
                 // The list is reset before the count is set, so the setter rebuilds one wrapper
                 // per existing child. A missing list child yields zero entries.
                 this.mod_bpcbcc50_aec_dataList = new List<mod_bpcbcc50_aec_dataTypeClass>();
-                this.mod_bpcbcc50_aec_dataCount = (uint) ((this.m_parameter.Find("mod_bpcbcc50_aec_data") != null) ? this.m_parameter.Find("mod_bpcbcc50_aec_data").Count : 0);
+                if (this.m_parameter.Find("mod_bpcbcc50_aec_data") != null) this.mod_bpcbcc50_aec_dataCount = (uint)this.m_parameter.Find("mod_bpcbcc50_aec_data").Count;
                 this.m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
             }
 

@@ -54,7 +54,7 @@ namespace cac_2_2_0
 			// Created before the count assignment populates it.
 			mod_cac22_total_scale_ratio_dataList = new System.Collections.Generic.List<mod_cac22_total_scale_ratio_dataTypeClass>();
 			// Zero entries when the element is missing, otherwise one wrapper per child.
-			mod_cac22_total_scale_ratio_dataCount = (uint)(m_parameter.Find("mod_cac22_total_scale_ratio_data") == null ? 0 : m_parameter.Find("mod_cac22_total_scale_ratio_data").Count);
+			if (m_parameter.Find("mod_cac22_total_scale_ratio_data") != null) mod_cac22_total_scale_ratio_dataCount = (uint)m_parameter.Find("mod_cac22_total_scale_ratio_data").Count;
 
 			m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 		}

@@ -129,7 +129,7 @@ namespace cac_2_2_0
 			// Must exist before the count setter fills it.
 			mod_cac22_aec_dataList = new System.Collections.Generic.List<mod_cac22_aec_dataTypeClass>();
 			// Absent element counts as zero; otherwise one wrapper is created per existing child.
-			mod_cac22_aec_dataCount = (uint)(m_parameter.Find("mod_cac22_aec_data") == null ? 0 : m_parameter.Find("mod_cac22_aec_data").Count);
+			if (m_parameter.Find("mod_cac22_aec_data") != null) mod_cac22_aec_dataCount = (uint)m_parameter.Find("mod_cac22_aec_data").Count;
 
 			m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 		}

@@ -56,7 +56,7 @@ namespace cac_2_3_0
 			mod_cac23_total_scale_ratio_dataList = new System.Collections.Generic.List<mod_cac23_total_scale_ratio_dataTypeClass>();
 			// A missing element means zero entries; otherwise one wrapper is built per child
 			// found.
-			mod_cac23_total_scale_ratio_dataCount = (uint)(m_parameter.Find("mod_cac23_total_scale_ratio_data") == null ? 0 : m_parameter.Find("mod_cac23_total_scale_ratio_data").Count);
+			if (m_parameter.Find("mod_cac23_total_scale_ratio_data") != null) mod_cac23_total_scale_ratio_dataCount = (uint)m_parameter.Find("mod_cac23_total_scale_ratio_data").Count;
 
 			m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 		}

@@ -133,7 +133,7 @@ namespace cac_2_3_0
 			mod_cac23_aec_dataList = new System.Collections.Generic.List<mod_cac23_aec_dataTypeClass>();
 			// Find is used for the check so an absent element gives a count of zero instead of an
 			// indexer failure; assigning the count then builds one wrapper per existing entry.
-			mod_cac23_aec_dataCount = (uint)(m_parameter.Find("mod_cac23_aec_data") == null ? 0 : m_parameter.Find("mod_cac23_aec_data").Count);
+			if (m_parameter.Find("mod_cac23_aec_data") != null) mod_cac23_aec_dataCount = (uint)m_parameter.Find("mod_cac23_aec_data").Count;
 
 			m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 		}

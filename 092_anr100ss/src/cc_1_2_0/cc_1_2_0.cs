@@ -184,7 +184,7 @@ namespace cc_1_2_0
                 // already in the parameter. For example, 3 stored elements give wrappers for
                 // indexes 0, 1 and 2. When no child of that name is found, the count is 0 and no
                 // wrappers are built.
-                this.mod_cc12_aec_dataCount = (uint)((this.m_parameter.Find("mod_cc12_aec_data") != null) ? this.m_parameter.Find("mod_cc12_aec_data").Count : 0);
+                if (this.m_parameter.Find("mod_cc12_aec_data") != null) this.mod_cc12_aec_dataCount = (uint)this.m_parameter.Find("mod_cc12_aec_data").Count;
 
                 m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
@@ -432,7 +432,7 @@ namespace cc_1_2_0
                 // length. Starting from an empty list means one wrapper is built for each existing
                 // element. When no child of that name is found, the count is 0 and no wrappers are
                 // built.
-                this.mod_cc12_led_idx_dataCount = (uint)((this.m_parameter.Find("mod_cc12_led_idx_data") != null) ? this.m_parameter.Find("mod_cc12_led_idx_data").Count : 0);
+                if (this.m_parameter.Find("mod_cc12_led_idx_data") != null) this.mod_cc12_led_idx_dataCount = (uint)this.m_parameter.Find("mod_cc12_led_idx_data").Count;
 
                 m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
@@ -676,7 +676,7 @@ namespace cc_1_2_0
                 // length. Starting from an empty list means one wrapper is built for each existing
                 // element. When no child of that name is found, the count is 0 and no wrappers are
                 // built.
-                this.mod_cc12_hdr_aec_dataCount = (uint)((this.m_parameter.Find("mod_cc12_hdr_aec_data") != null) ? this.m_parameter.Find("mod_cc12_hdr_aec_data").Count : 0);
+                if (this.m_parameter.Find("mod_cc12_hdr_aec_data") != null) this.mod_cc12_hdr_aec_dataCount = (uint)this.m_parameter.Find("mod_cc12_hdr_aec_data").Count;
 
                 m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
@@ -833,7 +833,7 @@ namespace cc_1_2_0
             // length. Starting from an empty list means one wrapper is built for each existing
             // element. When no child of that name is found, the count is 0 and no wrappers are
             // built.
-            this.mod_cc12_drc_gain_dataCount = (uint)((this.m_parameter.Find("mod_cc12_drc_gain_data") != null) ? this.m_parameter.Find("mod_cc12_drc_gain_data").Count : 0);
+            if (this.m_parameter.Find("mod_cc12_drc_gain_data") != null) this.mod_cc12_drc_gain_dataCount = (uint)this.m_parameter.Find("mod_cc12_drc_gain_data").Count;
 
             m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
         }

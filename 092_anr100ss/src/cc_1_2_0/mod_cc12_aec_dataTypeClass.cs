@@ -101,7 +101,7 @@ namespace cc_1_2_0
                 mod_cc12_cct_dataList = new List<mod_cc12_cct_dataTypeClass>();
                 // A missing list node counts as zero; filling happens through the Count setter so
                 // wrappers match children by index.
-                mod_cc12_cct_dataCount = (uint)(m_parameter.Find("mod_cc12_cct_data") != null ? m_parameter.Find("mod_cc12_cct_data").Count : 0);
+                if (m_parameter.Find("mod_cc12_cct_data") != null) mod_cc12_cct_dataCount = (uint)m_parameter.Find("mod_cc12_cct_data").Count;
 
             m_parameter.Modified += new EventHandler(HeaderObject_Modified);
         }

@@ -50,9 +50,9 @@ namespace cc_1_3_0
                 // The list is rebuilt empty and then filled through the Count setter, so each
                 // wrapper is bound to the child at the same index.
                 mod_cc13_drc_gain_dataList = new List<mod_cc13_drc_gain_dataTypeClass>();
-                // A missing list node counts as zero entries here, but the Count setter still
-                // indexes the node by name.
-                mod_cc13_drc_gain_dataCount = (uint)(m_parameter.Find("mod_cc13_drc_gain_data") != null ? m_parameter.Find("mod_cc13_drc_gain_data").Count : 0);
+                // A missing list node counts as zero entries here; the Count setter indexes the
+                // node by name, so it is skipped then.
+                if (m_parameter.Find("mod_cc13_drc_gain_data") != null) mod_cc13_drc_gain_dataCount = (uint)m_parameter.Find("mod_cc13_drc_gain_data").Count;
 
             m_parameter.Modified += new EventHandler(HeaderObject_Modified);
         }

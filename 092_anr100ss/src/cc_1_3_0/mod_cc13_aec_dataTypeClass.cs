@@ -82,10 +82,10 @@ namespace cc_1_3_0 {
                 }
                 m_parameter = parameter;
 
-                // Starts empty and is filled by the count setter; a missing child node still fails
-                // in that setter.
+                // Starts empty and is filled by the count setter; a missing child node leaves it
+                // empty.
                 mod_cc13_cct_dataList = new System.Collections.Generic.List<mod_cc13_cct_dataTypeClass>();
-                mod_cc13_cct_dataCount = (m_parameter.Find ("mod_cc13_cct_data") != null) ? (uint)m_parameter.Find ("mod_cc13_cct_data").Count : 0;
+                if (m_parameter.Find ("mod_cc13_cct_data") != null) mod_cc13_cct_dataCount = (uint)m_parameter.Find ("mod_cc13_cct_data").Count;
                 m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
             }
 

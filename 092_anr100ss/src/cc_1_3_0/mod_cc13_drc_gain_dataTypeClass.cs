@@ -101,7 +101,7 @@ namespace cc_1_3_0
                 mod_cc13_hdr_aec_dataList = new List<mod_cc13_hdr_aec_dataTypeClass>();
                 Parameter found = m_parameter.Find("mod_cc13_hdr_aec_data");
                 // An absent list node gives a count of zero and an empty wrapper list.
-                mod_cc13_hdr_aec_dataCount = (uint)(found != null ? found.Count : 0);
+                if (found != null) mod_cc13_hdr_aec_dataCount = (uint)found.Count;
 
             m_parameter.Modified += new EventHandler(HeaderObject_Modified);
         }

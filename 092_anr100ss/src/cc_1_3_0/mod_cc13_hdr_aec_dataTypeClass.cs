@@ -82,10 +82,9 @@ namespace cc_1_3_0 {
                 }
                 m_parameter = parameter;
 
-                // Filled by the count setter; a missing child node fails there rather than giving
-                // an empty list.
+                // Filled by the count setter; a missing child node gives an empty list.
                 mod_cc13_led_idx_dataList = new System.Collections.Generic.List<mod_cc13_led_idx_dataTypeClass>();
-                mod_cc13_led_idx_dataCount = (m_parameter.Find ("mod_cc13_led_idx_data") != null) ? (uint)m_parameter.Find ("mod_cc13_led_idx_data").Count : 0;
+                if (m_parameter.Find ("mod_cc13_led_idx_data") != null) mod_cc13_led_idx_dataCount = (uint)m_parameter.Find ("mod_cc13_led_idx_data").Count;
                 m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
             }
 

@@ -108,9 +108,9 @@ namespace cs_2_0_0
                 // The wrapper list is rebuilt empty and then filled through the Count setter,
                 // which writes the current count back to the parameter.
                 mod_cs20_aec_dataList = new List<mod_cs20_aec_dataTypeClass>();
-                // A missing child array counts as zero. The setter then indexes the parameter with
-                // the same name, so it must exist even when empty.
-                this.mod_cs20_aec_dataCount = (uint)(m_parameter.Find("mod_cs20_aec_data") != null ? m_parameter.Find("mod_cs20_aec_data").Count : 0);
+                // A missing child array counts as zero. The setter indexes the parameter with the
+                // same name, so it is only used when the array exists.
+                if (m_parameter.Find("mod_cs20_aec_data") != null) this.mod_cs20_aec_dataCount = (uint)m_parameter.Find("mod_cs20_aec_data").Count;
                 m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
             }
             void HeaderObject_Modified(object sender, EventArgs e)
@@ -263,9 +263,9 @@ namespace cs_2_0_0
                 }
                 m_parameter = parameter;
                 mod_cs20_hdr_aec_dataList = new List<mod_cs20_hdr_aec_dataTypeClass>();
-                // A missing child array counts as zero, and the Count setter still needs that
-                // child to exist.
-                this.mod_cs20_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_cs20_hdr_aec_data") != null ? m_parameter.Find("mod_cs20_hdr_aec_data").Count : 0);
+                // A missing child array counts as zero, and the Count setter, which needs that
+                // child, is skipped.
+                if (m_parameter.Find("mod_cs20_hdr_aec_data") != null) this.mod_cs20_hdr_aec_dataCount = (uint)m_parameter.Find("mod_cs20_hdr_aec_data").Count;
                 m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
             }
             void HeaderObject_Modified(object sender, EventArgs e)
@@ -359,9 +359,9 @@ namespace cs_2_0_0
             // Rebinding discards the old entry wrappers and wraps every element of the new
             // parameter again.
             mod_cs20_drc_gain_dataList = new List<mod_cs20_drc_gain_dataTypeClass>();
-            // A missing child array counts as zero, and the Count setter then needs that child to
-            // exist.
-            this.mod_cs20_drc_gain_dataCount = (uint)(m_parameter.Find("mod_cs20_drc_gain_data") != null ? m_parameter.Find("mod_cs20_drc_gain_data").Count : 0);
+            // A missing child array counts as zero, and the Count setter, which needs that child,
+            // is skipped.
+            if (m_parameter.Find("mod_cs20_drc_gain_data") != null) this.mod_cs20_drc_gain_dataCount = (uint)m_parameter.Find("mod_cs20_drc_gain_data").Count;
             m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
         }
         void HeaderObject_Modified(object sender, EventArgs e)

@@ -43,9 +43,9 @@ namespace csmce_1_1_0 {
             // The list is rebuilt from empty, and the count setter below fills it with one wrapper
             // per existing child.
             mod_csmce11_drc_gain_dataList = new System.Collections.Generic.List<mod_csmce11_drc_gain_dataTypeClass>();
-            // When the child node is absent the count is set to zero, but the setter still indexes
-            // that child, so a missing node fails here rather than giving an empty list.
-            mod_csmce11_drc_gain_dataCount = (m_parameter.Find ("mod_csmce11_drc_gain_data") != null) ? (uint)m_parameter.Find ("mod_csmce11_drc_gain_data").Count : 0;
+            // When the child node is absent the setter, which indexes that child, is skipped, so a
+            // missing node gives an empty list.
+            if (m_parameter.Find ("mod_csmce11_drc_gain_data") != null) mod_csmce11_drc_gain_dataCount = (uint)m_parameter.Find ("mod_csmce11_drc_gain_data").Count;
             m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
         }
 

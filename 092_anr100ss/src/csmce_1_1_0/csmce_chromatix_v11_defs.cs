@@ -793,9 +793,9 @@ namespace csmce_1_1_0
                 // The list must be new before the count is set, because the Count setter only adds
                 // wrappers for the part missing from the list.
                 mod_csmce11_aec_dataList = new List<mod_csmce11_aec_dataTypeClass>();
-                // A missing child gives zero entries, but the Count setter still indexes the child
-                // by name, so setting zero may throw if the child is absent.
-                this.mod_csmce11_aec_dataCount = (m_parameter.Find("mod_csmce11_aec_data") != null ? (uint) m_parameter.Find("mod_csmce11_aec_data").Count : 0);
+                // A missing child gives zero entries; the Count setter indexes the child by name,
+                // so it is only used when the child exists.
+                if (m_parameter.Find("mod_csmce11_aec_data") != null) this.mod_csmce11_aec_dataCount = (uint) m_parameter.Find("mod_csmce11_aec_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
             }
@@ -1023,9 +1023,9 @@ namespace csmce_1_1_0
                 // The list must be new before the count is set, because the Count setter fills it
                 // by index from zero.
                 mod_csmce11_hdr_aec_dataList = new List<mod_csmce11_hdr_aec_dataTypeClass>();
-                // A missing child gives zero entries, but the Count setter still looks the child
-                // up by name.
-                this.mod_csmce11_hdr_aec_dataCount = (m_parameter.Find("mod_csmce11_hdr_aec_data") != null ? (uint) m_parameter.Find("mod_csmce11_hdr_aec_data").Count : 0);
+                // A missing child gives zero entries; the Count setter, which looks the child up by
+                // name, is skipped then.
+                if (m_parameter.Find("mod_csmce11_hdr_aec_data") != null) this.mod_csmce11_hdr_aec_dataCount = (uint) m_parameter.Find("mod_csmce11_hdr_aec_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
             }

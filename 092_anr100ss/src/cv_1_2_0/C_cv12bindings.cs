@@ -85,7 +85,7 @@ namespace cv_1_2_0
                 // Routing the count through the setter writes it back to the parameter and builds
                 // one wrapper per existing element, e.g. 3 elements give wrappers for indices 0, 1
                 // and 2.
-                mod_cv12_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_cv12_hdr_aec_data") == null ? 0 : m_parameter.Find("mod_cv12_hdr_aec_data").Count);
+                if (m_parameter.Find("mod_cv12_hdr_aec_data") != null) mod_cv12_hdr_aec_dataCount = (uint)m_parameter.Find("mod_cv12_hdr_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             void HeaderObject_Modified(object sender, EventArgs e)
@@ -172,7 +172,7 @@ namespace cv_1_2_0
             mod_cv12_drc_gain_dataList = new System.Collections.Generic.List<mod_cv12_drc_gain_dataTypeClass>();
             // A missing child counts as zero entries; the setter then writes that count back and
             // builds a wrapper per element.
-            mod_cv12_drc_gain_dataCount = (uint)(m_parameter.Find("mod_cv12_drc_gain_data") == null ? 0 : m_parameter.Find("mod_cv12_drc_gain_data").Count);
+            if (m_parameter.Find("mod_cv12_drc_gain_data") != null) mod_cv12_drc_gain_dataCount = (uint)m_parameter.Find("mod_cv12_drc_gain_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
         void HeaderObject_Modified(object sender, EventArgs e)

@@ -94,9 +94,9 @@ namespace cv_1_2_0
       			// fills it.
       			mod_cv12_cct_dataList = new List<mod_cv12_cct_dataTypeClass>();
       			// Seeds the list through the setter with the node's current count, for example 3
-      			// elements giving 3 wrappers. A missing node gives 0, but the setter's indexer
-      			// then still looks the node up, which may throw.
-      			mod_cv12_cct_dataCount = (uint)(m_parameter.Find("mod_cv12_cct_data") != null ? m_parameter.Find("mod_cv12_cct_data").Count : 0);
+      			// elements giving 3 wrappers. A missing node gives 0; the setter's indexer needs
+      			// the node, so the setter is skipped then.
+      			if (m_parameter.Find("mod_cv12_cct_data") != null) mod_cv12_cct_dataCount = (uint)m_parameter.Find("mod_cv12_cct_data").Count;
 
       			m_parameter.Modified += HeaderObject_Modified;
       		}

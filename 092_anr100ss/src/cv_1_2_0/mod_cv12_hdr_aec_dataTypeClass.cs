@@ -98,7 +98,7 @@ namespace cv_1_2_0
       			mod_cv12_led_dataList = new List<mod_cv12_led_dataTypeClass>();
       			// Wrapping each element builds its whole nested subtree eagerly, so the cost grows
       			// with the total number of nested entries.
-      			mod_cv12_led_dataCount = (uint)(m_parameter.Find("mod_cv12_led_data") != null ? m_parameter.Find("mod_cv12_led_data").Count : 0);
+      			if (m_parameter.Find("mod_cv12_led_data") != null) mod_cv12_led_dataCount = (uint)m_parameter.Find("mod_cv12_led_data").Count;
 
       			m_parameter.Modified += HeaderObject_Modified;
       		}

@@ -115,9 +115,9 @@ namespace cv_1_2_0
 
       			// Created before the count is seeded, because the setter extends this list.
       			mod_cv12_aec_dataList = new List<mod_cv12_aec_dataTypeClass>();
-      			// A missing node gives 0, but the setter still indexes the node by name, which may
-      			// throw.
-      			mod_cv12_aec_dataCount = (uint)(m_parameter.Find("mod_cv12_aec_data") != null ? m_parameter.Find("mod_cv12_aec_data").Count : 0);
+      			// A missing node gives 0; the setter indexes the node by name, so it is skipped
+      			// then.
+      			if (m_parameter.Find("mod_cv12_aec_data") != null) mod_cv12_aec_dataCount = (uint)m_parameter.Find("mod_cv12_aec_data").Count;
 
       			m_parameter.Modified += HeaderObject_Modified;
       		}

@@ -101,7 +101,7 @@ namespace cvp_1_0_0
                 this.mod_cvp10_aec_dataList = new List<mod_cvp10_aec_dataTypeClass>();
                 // A missing child node counts as zero entries, so nothing is built and the list
                 // stays empty.
-                this.mod_cvp10_aec_dataCount = (uint)(this.m_parameter.Find("mod_cvp10_aec_data") != null ? this.m_parameter.Find("mod_cvp10_aec_data").Count : 0);
+                if (this.m_parameter.Find("mod_cvp10_aec_data") != null) this.mod_cvp10_aec_dataCount = (uint)this.m_parameter.Find("mod_cvp10_aec_data").Count;
                 this.m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
             }
 

@@ -44,7 +44,7 @@ public class chromatix_demosaic36_coreTypeClass
 			mod_demosaic36_drc_gain_dataList = new List<mod_demosaic36_drc_gain_dataTypeClass>();
 			// Builds the whole nested wrapper tree from the existing children via the Count
 			// setter.
-			mod_demosaic36_drc_gain_dataCount = (uint)(m_parameter.Find("mod_demosaic36_drc_gain_data") == null ? 0 : m_parameter.Find("mod_demosaic36_drc_gain_data").Count);
+			if (m_parameter.Find("mod_demosaic36_drc_gain_data") != null) mod_demosaic36_drc_gain_dataCount = (uint)m_parameter.Find("mod_demosaic36_drc_gain_data").Count;
 			m_parameter.Modified += HeaderObject_Modified;
 		}
 		private void HeaderObject_Modified(object sender, EventArgs e)

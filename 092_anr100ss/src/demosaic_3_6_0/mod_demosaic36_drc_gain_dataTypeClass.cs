@@ -94,9 +94,9 @@ public class mod_demosaic36_drc_gain_dataTypeClass
 				}
 				m_parameter = parameter;
 				mod_demosaic36_hdr_aec_dataList = new List<mod_demosaic36_hdr_aec_dataTypeClass>();
-				// Populates through the Count setter; a missing node yields 0 here but the setter
-				// still needs it.
-				mod_demosaic36_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_demosaic36_hdr_aec_data") == null ? 0 : m_parameter.Find("mod_demosaic36_hdr_aec_data").Count);
+				// Populates through the Count setter; a missing node yields 0 here and the setter,
+				// which needs it, is skipped.
+				if (m_parameter.Find("mod_demosaic36_hdr_aec_data") != null) mod_demosaic36_hdr_aec_dataCount = (uint)m_parameter.Find("mod_demosaic36_hdr_aec_data").Count;
 				m_parameter.Modified += HeaderObject_Modified;
 			}
 			private void HeaderObject_Modified(object sender, EventArgs e)

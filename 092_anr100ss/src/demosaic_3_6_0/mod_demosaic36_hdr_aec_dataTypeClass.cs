@@ -91,9 +91,9 @@ public class mod_demosaic36_hdr_aec_dataTypeClass
 				}
 				m_parameter = parameter;
 				mod_demosaic36_aec_dataList = new List<demosaic_3_6_0.mod_demosaic36_aec_dataTypeClass>();
-				// The Count setter fills the fresh list from the existing children; the node
-				// itself must exist.
-				mod_demosaic36_aec_dataCount = (uint)(m_parameter.Find("mod_demosaic36_aec_data") == null ? 0 : m_parameter.Find("mod_demosaic36_aec_data").Count);
+				// The Count setter fills the fresh list from the existing children; it needs the
+				// node itself, so it is skipped when the node is missing.
+				if (m_parameter.Find("mod_demosaic36_aec_data") != null) mod_demosaic36_aec_dataCount = (uint)m_parameter.Find("mod_demosaic36_aec_data").Count;
 				m_parameter.Modified += HeaderObject_Modified;
 			}
 			private void HeaderObject_Modified(object sender, EventArgs e)

@@ -50,8 +50,8 @@ public class chromatix_demosaic37_coreTypeClass
 			m_parameter = parameter;
 			mod_demosaic37_drc_gain_dataList = new List<mod_demosaic37_drc_gain_dataTypeClass>();
 			// Assigning through the Count setter builds one wrapper per existing child; a missing
-			// node gives 0 here, but the setter still indexes the node, so it must exist.
-			mod_demosaic37_drc_gain_dataCount = (uint)(m_parameter.Find("mod_demosaic37_drc_gain_data") == null ? 0 : m_parameter.Find("mod_demosaic37_drc_gain_data").Count);
+			// node gives 0 here, and the setter, which indexes the node, is skipped.
+			if (m_parameter.Find("mod_demosaic37_drc_gain_data") != null) mod_demosaic37_drc_gain_dataCount = (uint)m_parameter.Find("mod_demosaic37_drc_gain_data").Count;
 			m_parameter.Modified += HeaderObject_Modified;
 		}
 		/// <summary>

@@ -304,9 +304,9 @@ namespace demosaic_3_7_0 {
         }
         m_parameter = parameter;
         mod_demosaic37_aec_dataList = new List<mod_demosaic37_aec_dataTypeClass>();
-        // An absent child gives a count of zero. Even then the setter still indexes the node by
-        // name.
-        mod_demosaic37_aec_dataCount = (uint)(m_parameter.Find("mod_demosaic37_aec_data") != null ? (uint)(m_parameter.Find("mod_demosaic37_aec_data").Count) : 0);
+        // An absent child gives a count of zero. Then the setter, which indexes the node by name,
+        // is skipped.
+        if (m_parameter.Find("mod_demosaic37_aec_data") != null) mod_demosaic37_aec_dataCount = (uint)(m_parameter.Find("mod_demosaic37_aec_data").Count);
         m_parameter.Modified += HeaderObject_Modified;
       }
 
@@ -464,9 +464,9 @@ namespace demosaic_3_7_0 {
         }
         m_parameter = parameter;
         mod_demosaic37_hdr_aec_dataList = new List<mod_demosaic37_hdr_aec_dataTypeClass>();
-        // A missing child gives a count of zero. Even then the setter still indexes the node by
-        // name.
-        mod_demosaic37_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_demosaic37_hdr_aec_data") != null ? (uint)(m_parameter.Find("mod_demosaic37_hdr_aec_data").Count) : 0);
+        // A missing child gives a count of zero. Then the setter, which indexes the node by name,
+        // is skipped.
+        if (m_parameter.Find("mod_demosaic37_hdr_aec_data") != null) mod_demosaic37_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_demosaic37_hdr_aec_data").Count);
         m_parameter.Modified += HeaderObject_Modified;
       }
 

@@ -48,9 +48,9 @@ namespace demuxblklevel_1_4_0 {
       // to the old node.
       mod_demuxblklevel14_drc_gain_dataList = new List<mod_demuxblklevel14_drc_gain_dataTypeClass>();
       // Setting the count through the property builds one wrapper per child node. When the child
-      // node is absent, Find returns null and the count falls back to zero. Even then the setter
-      // still indexes the node by name.
-      mod_demuxblklevel14_drc_gain_dataCount = (uint)(m_parameter.Find("mod_demuxblklevel14_drc_gain_data") != null ? (uint)(m_parameter.Find("mod_demuxblklevel14_drc_gain_data").Count) : 0);
+      // node is absent, Find returns null and the list stays empty; the setter, which indexes the
+      // node by name, is skipped.
+      if (m_parameter.Find("mod_demuxblklevel14_drc_gain_data") != null) mod_demuxblklevel14_drc_gain_dataCount = (uint)(m_parameter.Find("mod_demuxblklevel14_drc_gain_data").Count);
       m_parameter.Modified += HeaderObject_Modified;
     }
 

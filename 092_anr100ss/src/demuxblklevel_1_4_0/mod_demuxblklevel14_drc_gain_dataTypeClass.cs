@@ -95,7 +95,7 @@ namespace demuxblklevel_1_4_0
 				mod_demuxblklevel14_hdr_aec_dataList = new List<mod_demuxblklevel14_hdr_aec_dataTypeClass>();
 				// Zero entries when the list is absent; otherwise the Count setter wraps every
 				// existing element.
-				mod_demuxblklevel14_hdr_aec_dataCount = (uint)((m_parameter.Find("mod_demuxblklevel14_hdr_aec_data") != null) ? m_parameter.Find("mod_demuxblklevel14_hdr_aec_data").Count : 0);
+				if (m_parameter.Find("mod_demuxblklevel14_hdr_aec_data") != null) mod_demuxblklevel14_hdr_aec_dataCount = (uint)m_parameter.Find("mod_demuxblklevel14_hdr_aec_data").Count;
 				m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 			}
 			

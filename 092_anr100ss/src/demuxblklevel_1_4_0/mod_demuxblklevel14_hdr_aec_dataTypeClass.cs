@@ -93,7 +93,7 @@ namespace demuxblklevel_1_4_0
 				m_parameter = parameter;
 				mod_demuxblklevel14_led_idx_dataList = new List<mod_demuxblklevel14_led_idx_dataTypeClass>();
 				// Rebuilds the mirror on each rebind, discarding wrappers from any previous tree.
-				mod_demuxblklevel14_led_idx_dataCount = (uint)((m_parameter.Find("mod_demuxblklevel14_led_idx_data") != null) ? m_parameter.Find("mod_demuxblklevel14_led_idx_data").Count : 0);
+				if (m_parameter.Find("mod_demuxblklevel14_led_idx_data") != null) mod_demuxblklevel14_led_idx_dataCount = (uint)m_parameter.Find("mod_demuxblklevel14_led_idx_data").Count;
 				m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 			}
 			

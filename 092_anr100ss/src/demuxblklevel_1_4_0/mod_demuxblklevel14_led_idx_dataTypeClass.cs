@@ -113,7 +113,7 @@ namespace demuxblklevel_1_4_0
 				mod_demuxblklevel14_aec_dataList = new List<mod_demuxblklevel14_aec_dataTypeClass>();
 				// An absent list yields zero entries; otherwise one wrapper is created per
 				// existing element through the Count setter.
-				mod_demuxblklevel14_aec_dataCount = (uint)((m_parameter.Find("mod_demuxblklevel14_aec_data") != null) ? m_parameter.Find("mod_demuxblklevel14_aec_data").Count : 0);
+				if (m_parameter.Find("mod_demuxblklevel14_aec_data") != null) mod_demuxblklevel14_aec_dataCount = (uint)m_parameter.Find("mod_demuxblklevel14_aec_data").Count;
 				m_parameter.Modified += new EventHandler(HeaderObject_Modified);
 			}
 			

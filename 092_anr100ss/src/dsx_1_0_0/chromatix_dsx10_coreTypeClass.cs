@@ -36,9 +36,9 @@ namespace dsx_1_0_0
             // from empty.
             mod_dsx10_sr_scale_ratio_dataList = new List<mod_dsx10_sr_scale_ratio_dataTypeClass>();
             // Assigning the node's current count fills the wrapper list. An absent node gives 0,
-            // but the setter below still indexes the child by name, so it must exist. For example,
-            // a node with 3 elements produces 3 wrappers, one for each element 0 to 2.
-            mod_dsx10_sr_scale_ratio_dataCount = (UInt32)(m_parameter.Find("mod_dsx10_sr_scale_ratio_data") != null ? m_parameter.Find("mod_dsx10_sr_scale_ratio_data").Count : 0);
+            // and the setter below, which indexes the child by name, is skipped. For example, a
+            // node with 3 elements produces 3 wrappers, one for each element 0 to 2.
+            if (m_parameter.Find("mod_dsx10_sr_scale_ratio_data") != null) mod_dsx10_sr_scale_ratio_dataCount = (UInt32)m_parameter.Find("mod_dsx10_sr_scale_ratio_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
 

@@ -106,7 +106,7 @@ namespace gamma_1_5_0
         // missing child yields zero and leaves the list empty. Assigning through the setter rather
         // than the field also writes that count back to the tree, which for an existing child is
         // its own value.
-        this.mod_gamma15_hdr_aec_dataCount = (uint) (this.m_parameter.Find("mod_gamma15_hdr_aec_data") != null ? this.m_parameter.Find("mod_gamma15_hdr_aec_data").Count : 0);
+        if (this.m_parameter.Find("mod_gamma15_hdr_aec_data") != null) this.mod_gamma15_hdr_aec_dataCount = (uint)this.m_parameter.Find("mod_gamma15_hdr_aec_data").Count;
         this.m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
       }
 
@@ -125,9 +125,8 @@ namespace gamma_1_5_0
         }
         set
         {
-          // Indexing by name, unlike Find, is used here, so this setter expects the child to
-          // exist; Initialize calls it even when the child is absent, so the tree's indexer
-          // behaviour on a missing name decides whether a zero count is tolerated.
+          // Indexing by name, unlike Find, is used here, so this setter expects the child to exist;
+          // Initialize calls it only when the child is present.
           Parameter parameter = this.m_parameter["mod_gamma15_hdr_aec_data"];
           // The tree is resized first and the list is then trimmed or grown to match it, so the
           // list always mirrors the tree's element count. Going from 3 to 5 keeps the three
@@ -209,7 +208,7 @@ namespace gamma_1_5_0
       // Same rebuild as in drc_gain_dataClass: the list is recreated from the child's element
       // count, with zero when the child is missing, and the count setter writes that count back to
       // the tree.
-      this.mod_gamma15_drc_gain_dataCount = (uint) (this.m_parameter.Find("mod_gamma15_drc_gain_data") != null ? this.m_parameter.Find("mod_gamma15_drc_gain_data").Count : 0);
+      if (this.m_parameter.Find("mod_gamma15_drc_gain_data") != null) this.mod_gamma15_drc_gain_dataCount = (uint)this.m_parameter.Find("mod_gamma15_drc_gain_data").Count;
       this.m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
     }
 

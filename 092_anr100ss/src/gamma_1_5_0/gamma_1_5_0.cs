@@ -217,10 +217,9 @@ namespace gamma_1_5_0
                 // The list is rebuilt from scratch, then filled by the Count setter. That setter
                 // adds items only up to the node's count, so it must start from an empty list.
                 mod_gamma15_channel_dataList = new List<mod_gamma15_channel_dataTypeClass>();
-                // A missing child gives a count of 0, but the setter still indexes
-                // m_parameter["mod_gamma15_channel_data"]. That lookup is assumed to resolve
-                // whenever Find does.
-                this.mod_gamma15_channel_dataCount = (uint)(m_parameter.Find("mod_gamma15_channel_data") != null ? m_parameter.Find("mod_gamma15_channel_data").Count : 0);
+                // A missing child gives a count of 0, and the setter, which indexes
+                // m_parameter["mod_gamma15_channel_data"], is skipped.
+                if (m_parameter.Find("mod_gamma15_channel_data") != null) this.mod_gamma15_channel_dataCount = (uint)m_parameter.Find("mod_gamma15_channel_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, EventArgs e)
@@ -373,9 +372,9 @@ namespace gamma_1_5_0
                 }
                 m_parameter = parameter;
                 mod_gamma15_cct_dataList = new List<mod_gamma15_cct_dataTypeClass>();
-                // A missing child yields 0 entries. The setter still needs the indexer to resolve
-                // the child, as in the channel list.
-                this.mod_gamma15_cct_dataCount = (uint)(m_parameter.Find("mod_gamma15_cct_data") != null ? m_parameter.Find("mod_gamma15_cct_data").Count : 0);
+                // A missing child yields 0 entries. The setter, which needs the indexer to resolve
+                // the child, is skipped then, as in the channel list.
+                if (m_parameter.Find("mod_gamma15_cct_data") != null) this.mod_gamma15_cct_dataCount = (uint)m_parameter.Find("mod_gamma15_cct_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, EventArgs e)
@@ -528,7 +527,7 @@ namespace gamma_1_5_0
                 mod_gamma15_aec_dataList = new List<mod_gamma15_aec_dataTypeClass>();
                 // A missing child yields 0 entries. Otherwise the setter builds one wrapper per
                 // existing element.
-                this.mod_gamma15_aec_dataCount = (uint)(m_parameter.Find("mod_gamma15_aec_data") != null ? m_parameter.Find("mod_gamma15_aec_data").Count : 0);
+                if (m_parameter.Find("mod_gamma15_aec_data") != null) this.mod_gamma15_aec_dataCount = (uint)m_parameter.Find("mod_gamma15_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, EventArgs e)
@@ -665,7 +664,7 @@ namespace gamma_1_5_0
                 mod_gamma15_led_idx_dataList = new List<mod_gamma15_led_dataTypeClass>();
                 // A missing child yields 0 entries. The name passed to Find must match the one
                 // used by the Count setter and the insert and remove methods.
-                this.mod_gamma15_led_idx_dataCount = (uint)(m_parameter.Find("mod_gamma15_led_idx_data") != null ? m_parameter.Find("mod_gamma15_led_idx_data").Count : 0);
+                if (m_parameter.Find("mod_gamma15_led_idx_data") != null) this.mod_gamma15_led_idx_dataCount = (uint)m_parameter.Find("mod_gamma15_led_idx_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, EventArgs e)

@@ -241,8 +241,8 @@ namespace gamma_1_6_0
                 this.mod_gamma16_channel_dataList = new System.Collections.Generic.List<mod_gamma16_channel_dataTypeClass>();
                 // The list was just emptied, so assigning the count here builds one wrapper per
                 // existing child, in tree order. A missing child node counts as zero entries.
-                this.mod_gamma16_channel_dataCount = ((uint)(((this.m_parameter.Find("mod_gamma16_channel_data") != null) 
-                                ? this.m_parameter.Find("mod_gamma16_channel_data").Count : 0)));
+                if (this.m_parameter.Find("mod_gamma16_channel_data") != null)
+                    this.mod_gamma16_channel_dataCount = (uint)this.m_parameter.Find("mod_gamma16_channel_data").Count;
                 this.m_parameter.Modified += this.HeaderObject_Modified;
             }
             
@@ -406,8 +406,8 @@ namespace gamma_1_6_0
                 }
                 this.m_parameter = parameter;
                 this.mod_gamma16_cct_dataList = new System.Collections.Generic.List<mod_gamma16_cct_dataTypeClass>();
-                this.mod_gamma16_cct_dataCount = ((uint)(((this.m_parameter.Find("mod_gamma16_cct_data") != null) 
-                                ? this.m_parameter.Find("mod_gamma16_cct_data").Count : 0)));
+                if (this.m_parameter.Find("mod_gamma16_cct_data") != null)
+                    this.mod_gamma16_cct_dataCount = (uint)this.m_parameter.Find("mod_gamma16_cct_data").Count;
                 this.m_parameter.Modified += this.HeaderObject_Modified;
             }
             
@@ -571,8 +571,8 @@ namespace gamma_1_6_0
                 }
                 this.m_parameter = parameter;
                 this.mod_gamma16_aec_dataList = new System.Collections.Generic.List<mod_gamma16_aec_dataTypeClass>();
-                this.mod_gamma16_aec_dataCount = ((uint)(((this.m_parameter.Find("mod_gamma16_aec_data") != null) 
-                                ? this.m_parameter.Find("mod_gamma16_aec_data").Count : 0)));
+                if (this.m_parameter.Find("mod_gamma16_aec_data") != null)
+                    this.mod_gamma16_aec_dataCount = (uint)this.m_parameter.Find("mod_gamma16_aec_data").Count;
                 this.m_parameter.Modified += this.HeaderObject_Modified;
             }
             
@@ -720,8 +720,8 @@ namespace gamma_1_6_0
                 }
                 this.m_parameter = parameter;
                 this.mod_gamma16_led_idx_dataList = new System.Collections.Generic.List<mod_gamma16_led_dataTypeClass>();
-                this.mod_gamma16_led_idx_dataCount = ((uint)(((this.m_parameter.Find("mod_gamma16_led_idx_data") != null) 
-                                ? this.m_parameter.Find("mod_gamma16_led_idx_data").Count : 0)));
+                if (this.m_parameter.Find("mod_gamma16_led_idx_data") != null)
+                    this.mod_gamma16_led_idx_dataCount = (uint)this.m_parameter.Find("mod_gamma16_led_idx_data").Count;
                 this.m_parameter.Modified += this.HeaderObject_Modified;
             }
             
@@ -869,8 +869,8 @@ namespace gamma_1_6_0
                 }
                 this.m_parameter = parameter;
                 this.mod_gamma16_hdr_aec_dataList = new System.Collections.Generic.List<mod_gamma16_hdr_aec_dataTypeClass>();
-                this.mod_gamma16_hdr_aec_dataCount = ((uint)(((this.m_parameter.Find("mod_gamma16_hdr_aec_data") != null) 
-                                ? this.m_parameter.Find("mod_gamma16_hdr_aec_data").Count : 0)));
+                if (this.m_parameter.Find("mod_gamma16_hdr_aec_data") != null)
+                    this.mod_gamma16_hdr_aec_dataCount = (uint)this.m_parameter.Find("mod_gamma16_hdr_aec_data").Count;
                 this.m_parameter.Modified += this.HeaderObject_Modified;
             }
             
@@ -967,8 +967,8 @@ namespace gamma_1_6_0
             this.mod_gamma16_drc_gain_dataList = new System.Collections.Generic.List<mod_gamma16_drc_gain_dataTypeClass>();
             // Assigning the count here builds the whole wrapper tree below this node, one level
             // per constructor.
-            this.mod_gamma16_drc_gain_dataCount = ((uint)(((this.m_parameter.Find("mod_gamma16_drc_gain_data") != null) 
-                            ? this.m_parameter.Find("mod_gamma16_drc_gain_data").Count : 0)));
+            if (this.m_parameter.Find("mod_gamma16_drc_gain_data") != null)
+                this.mod_gamma16_drc_gain_dataCount = (uint)this.m_parameter.Find("mod_gamma16_drc_gain_data").Count;
             this.m_parameter.Modified += this.HeaderObject_Modified;
         }
         

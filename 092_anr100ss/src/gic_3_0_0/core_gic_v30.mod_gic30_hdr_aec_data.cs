@@ -88,9 +88,9 @@ namespace gic_3_0_0
 				// The list is rebuilt empty, then filled by the Count setter so wrappers match the
 				// tree's current length.
 				mod_gic30_aec_dataList = new System.Collections.Generic.List<mod_gic30_aec_dataTypeClass>();
-				// An absent array counts as zero, but the setter then reads it through the
-				// indexer, which is expected to resolve it or throw.
-				mod_gic30_aec_dataCount = (UInt32)(m_parameter.Find("mod_gic30_aec_data") != null ? m_parameter.Find("mod_gic30_aec_data").Count : 0);
+				// An absent array counts as zero; the setter reads it through the indexer, so it is
+				// skipped then.
+				if (m_parameter.Find("mod_gic30_aec_data") != null) mod_gic30_aec_dataCount = (UInt32)m_parameter.Find("mod_gic30_aec_data").Count;
 				m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
 			}
 			private void HeaderObject_Modified(object sender, System.EventArgs e)
@@ -195,9 +195,9 @@ namespace gic_3_0_0
 			}
 			m_parameter = parameter;
 			mod_gic30_hdr_aec_dataList = new System.Collections.Generic.List<mod_gic30_hdr_aec_dataTypeClass>();
-			// An absent array counts as zero entries; the setter call still goes through the
-			// indexer.
-			mod_gic30_hdr_aec_dataCount = (UInt32)(m_parameter.Find("mod_gic30_hdr_aec_data") != null ? m_parameter.Find("mod_gic30_hdr_aec_data").Count : 0);
+			// An absent array counts as zero entries; the setter, which goes through the indexer,
+			// is skipped then.
+			if (m_parameter.Find("mod_gic30_hdr_aec_data") != null) mod_gic30_hdr_aec_dataCount = (UInt32)m_parameter.Find("mod_gic30_hdr_aec_data").Count;
 			m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
 		}
 		private void HeaderObject_Modified(object sender, System.EventArgs e)

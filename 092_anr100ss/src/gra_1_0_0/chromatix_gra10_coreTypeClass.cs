@@ -50,7 +50,7 @@ namespace gra_1_0_0
                 RalnoZa.Parameter param = m_parameter.Find("mod_gra10_pre_scale_ratio_data");
                 // Setting the count here fills the helper list to match the existing elements; a
                 // missing node gives zero.
-                this.mod_gra10_pre_scale_ratio_dataCount = (uint)((param != null) ? param.Count : 0);
+                if (param != null) this.mod_gra10_pre_scale_ratio_dataCount = (uint)param.Count;
             }
 
             m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);

@@ -59,10 +59,9 @@ namespace gra_1_0_0
                 {
                     // Get array parameter, may be null.
                     RalnoZa.Parameter param = m_parameter.Find("mod_gra10_aec_data");
-                    // A missing array node counts as zero, but the count setter still indexes the
-                    // node by name, so whether this succeeds with a missing node rests on that
-                    // indexer.
-                    this.mod_gra10_aec_dataCount = (uint)((param != null) ? param.Count : 0);
+                    // A missing array node counts as zero; the count setter indexes the node by
+                    // name, so it is only used when the node exists.
+                    if (param != null) this.mod_gra10_aec_dataCount = (uint)param.Count;
                 }
 
                 m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);

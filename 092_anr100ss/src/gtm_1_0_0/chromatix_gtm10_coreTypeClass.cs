@@ -38,7 +38,7 @@ namespace gtm_1_0_0
             // previous node.
             mod_gtm10_drc_gain_dataList = new List<mod_gtm10_drc_gain_dataTypeClass>();
             // A missing array yields a count of zero and so an empty list.
-            mod_gtm10_drc_gain_dataCount = (uint)(m_parameter.Find("mod_gtm10_drc_gain_data") != null ? m_parameter.Find("mod_gtm10_drc_gain_data").Count : 0);
+            if (m_parameter.Find("mod_gtm10_drc_gain_data") != null) mod_gtm10_drc_gain_dataCount = (uint)m_parameter.Find("mod_gtm10_drc_gain_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
 

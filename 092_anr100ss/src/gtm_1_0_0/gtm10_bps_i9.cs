@@ -385,9 +385,9 @@ namespace gtm_1_0_0
                 // The list is rebuilt from empty on every bind, and the setter then creates one
                 // wrapper for each existing element.
                 this.mod_gtm10_aec_dataList = new System.Collections.Generic.List<mod_gtm10_aec_dataTypeClass>();
-                // A missing array gives a count of zero, but the setter still indexes m_parameter
-                // by name.
-                this.mod_gtm10_aec_dataCount = m_parameter.Find("mod_gtm10_aec_data") != null ? (uint)m_parameter.Find("mod_gtm10_aec_data").Count : (uint)0;
+                // A missing array gives a count of zero; the setter indexes m_parameter by name, so
+                // it is skipped then.
+                if (m_parameter.Find("mod_gtm10_aec_data") != null) this.mod_gtm10_aec_dataCount = (uint)m_parameter.Find("mod_gtm10_aec_data").Count;
                 m_parameter.Modified += this.HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e)

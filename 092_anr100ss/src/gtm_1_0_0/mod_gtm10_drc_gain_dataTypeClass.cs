@@ -95,9 +95,9 @@ namespace gtm_1_0_0
                 // The list is recreated before the count is applied, so the setter below builds
                 // every wrapper fresh from index 0.
                 mod_gtm10_hdr_aec_dataList = new List<mod_gtm10_hdr_aec_dataTypeClass>();
-                // An absent array counts as zero; the setter still indexes it by name, so this
-                // relies on that lookup tolerating the missing child at a count of zero.
-                mod_gtm10_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_gtm10_hdr_aec_data") != null ? m_parameter.Find("mod_gtm10_hdr_aec_data").Count : 0);
+                // An absent array counts as zero; the setter indexes it by name, so it is only used
+                // when the array exists.
+                if (m_parameter.Find("mod_gtm10_hdr_aec_data") != null) mod_gtm10_hdr_aec_dataCount = (uint)m_parameter.Find("mod_gtm10_hdr_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
 

@@ -47,10 +47,10 @@ namespace gtm_1_1_0
             // The list is rebuilt from empty, which means that wrappers bound to the old tree are
             // dropped rather than reused.
             this.mod_gtm11_drc_gain_dataList = new System.Collections.Generic.List<mod_gtm11_drc_gain_dataTypeClass>();
-            // When the array is absent this yields zero, but the setter still indexes m_parameter
-            // by name. For example, with an array of 3 elements the setter builds 3 wrappers over
-            // p[0], p[1] and p[2].
-            this.mod_gtm11_drc_gain_dataCount = m_parameter.Find("mod_gtm11_drc_gain_data") != null ? (uint)m_parameter.Find("mod_gtm11_drc_gain_data").Count : (uint)0;
+            // When the array is absent this yields zero without the setter, which indexes
+            // m_parameter by name. For example, with an array of 3 elements the setter builds 3
+            // wrappers over p[0], p[1] and p[2].
+            if (m_parameter.Find("mod_gtm11_drc_gain_data") != null) this.mod_gtm11_drc_gain_dataCount = (uint)m_parameter.Find("mod_gtm11_drc_gain_data").Count;
             // Subscribes last, so that resizing the list while binding happens before this object
             // forwards any change.
             m_parameter.Modified += this.HeaderObject_Modified;

@@ -78,7 +78,7 @@ namespace gtm_1_1_0
                 // Same rule as the exposure list: start empty and let the count setter build one
                 // wrapper per existing child.
                 mod_gtm11_hdr_aec_dataList = new List<mod_gtm11_hdr_aec_dataTypeClass>();
-                mod_gtm11_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_gtm11_hdr_aec_data") != null ? m_parameter.Find("mod_gtm11_hdr_aec_data").Count : 0);
+                if (m_parameter.Find("mod_gtm11_hdr_aec_data") != null) mod_gtm11_hdr_aec_dataCount = (uint)m_parameter.Find("mod_gtm11_hdr_aec_data").Count;
 
                 m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
             }

@@ -77,10 +77,9 @@ namespace gtm_1_1_0
                 // The list is recreated empty, then filled through the count setter, so each entry
                 // wrapper matches one child of the node.
                 mod_gtm11_aec_dataList = new List<mod_gtm11_aec_dataTypeClass>();
-                // A missing list node gives count 0, but the setter still indexes
-                // m_parameter["mod_gtm11_aec_data"], so the node must exist unless the indexer
-                // tolerates a missing one.
-                mod_gtm11_aec_dataCount = (uint)(m_parameter.Find("mod_gtm11_aec_data") != null ? m_parameter.Find("mod_gtm11_aec_data").Count : 0);
+                // A missing list node gives count 0; the setter indexes
+                // m_parameter["mod_gtm11_aec_data"], so it is only used when the node exists.
+                if (m_parameter.Find("mod_gtm11_aec_data") != null) mod_gtm11_aec_dataCount = (uint)m_parameter.Find("mod_gtm11_aec_data").Count;
 
                 m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
             }

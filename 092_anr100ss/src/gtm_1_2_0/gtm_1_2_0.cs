@@ -838,7 +838,7 @@ namespace gtm_1_2_0
                 // The wrapper list is rebuilt from an empty list by assigning the stored count
                 // through the setter, which creates one wrapper per existing child. A missing
                 // child list gives a count of zero, so no wrappers are made.
-                mod_gtm12_aec_dataCount = (null == (m_parameter.Find("mod_gtm12_aec_data"))) ? 0 : (uint)m_parameter.Find("mod_gtm12_aec_data").Count;
+                if (null != (m_parameter.Find("mod_gtm12_aec_data"))) mod_gtm12_aec_dataCount = (uint)m_parameter.Find("mod_gtm12_aec_data").Count;
 
                 m_parameter.Modified += this.HeaderObject_Modified;
             }
@@ -865,9 +865,9 @@ namespace gtm_1_2_0
                 set
                 {
                     // The indexer is used here rather than Find, so the child list must already
-                    // exist. Initialize only calls this setter with zero when the child is
-                    // missing, and a later nonzero assignment on such a tree relies on the
-                    // indexer's behaviour for a missing name.
+                    // exist. Initialize only calls this setter when the child is present, and a
+                    // later assignment on a tree without it relies on the indexer's behaviour for a
+                    // missing name.
                     Parameter paramReference = ((Parameter)m_parameter)["mod_gtm12_aec_data"];
                     // The parameter tree is resized first and the wrapper list follows it.
                     // Reversing the order would bind new wrappers to children that do not exist
@@ -1032,7 +1032,7 @@ namespace gtm_1_2_0
                 mod_gtm12_hdr_aec_dataList = new List<mod_gtm12_hdr_aec_dataTypeClass>();
                 // When the high-dynamic-range level child is missing, the result is an empty list.
                 // Otherwise there is one wrapper for each existing child.
-                mod_gtm12_hdr_aec_dataCount = (null == (m_parameter.Find("mod_gtm12_hdr_aec_data"))) ? 0 : (uint)m_parameter.Find("mod_gtm12_hdr_aec_data").Count;
+                if (null != (m_parameter.Find("mod_gtm12_hdr_aec_data"))) mod_gtm12_hdr_aec_dataCount = (uint)m_parameter.Find("mod_gtm12_hdr_aec_data").Count;
 
                 m_parameter.Modified += this.HeaderObject_Modified;
             }
@@ -1145,7 +1145,7 @@ namespace gtm_1_2_0
             mod_gtm12_drc_gain_dataList = new List<mod_gtm12_drc_gain_dataTypeClass>();
             // An absent gain-level child gives zero wrappers. Otherwise one wrapper is created per
             // child through the count setter.
-            mod_gtm12_drc_gain_dataCount = (null == (m_parameter.Find("mod_gtm12_drc_gain_data"))) ? 0 : (uint)m_parameter.Find("mod_gtm12_drc_gain_data").Count;
+            if (null != (m_parameter.Find("mod_gtm12_drc_gain_data"))) mod_gtm12_drc_gain_dataCount = (uint)m_parameter.Find("mod_gtm12_drc_gain_data").Count;
 
             m_parameter.Modified += this.HeaderObject_Modified;
         }

@@ -38,8 +38,8 @@ public class chromatix_hdr20_coreTypeClass
         // Created before the Count assignment, which reads and grows this list.
         mod_hdr20_hdr_aec_dataList = new List<mod_hdr20_hdr_aec_dataTypeClass>();
         // Loads existing entries, e.g. 2 node children give 2 wrappers; absent node means 0, and
-        // the setter still indexes the name.
-        mod_hdr20_hdr_aec_dataCount = (uint)((m_parameter.Find("mod_hdr20_hdr_aec_data")) != null ? m_parameter.Find("mod_hdr20_hdr_aec_data").Count : 0);
+        // the setter, which indexes the name, is skipped.
+        if ((m_parameter.Find("mod_hdr20_hdr_aec_data")) != null) mod_hdr20_hdr_aec_dataCount = (uint)m_parameter.Find("mod_hdr20_hdr_aec_data").Count;
         m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
     }
 

@@ -82,8 +82,8 @@ public class mod_hdr20_hdr_aec_dataTypeClass
             // The list must exist before the Count setter below reads it.
             mod_hdr20_aec_dataList = new List<mod_hdr20_aec_dataTypeClass>();
             // Assigning the count fills the wrapper list from the node, e.g. 3 children give 3
-            // wrappers; a missing child gives 0 and the setter then indexes the missing node.
-            mod_hdr20_aec_dataCount = (uint)((m_parameter.Find("mod_hdr20_aec_data")) != null ? m_parameter.Find("mod_hdr20_aec_data").Count : 0);
+            // wrappers; a missing child gives 0 and the setter, which indexes the node, is skipped.
+            if ((m_parameter.Find("mod_hdr20_aec_data")) != null) mod_hdr20_aec_dataCount = (uint)m_parameter.Find("mod_hdr20_aec_data").Count;
             m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
         }
 

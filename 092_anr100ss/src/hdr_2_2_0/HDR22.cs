@@ -155,10 +155,10 @@ namespace hdr_2_2_0
             m_parameter = parameter;
             mod_hdr22_aec_dataList = new List<mod_hdr22_aec_dataTypeClass>();
             // The list starts empty so that assigning the count below builds one wrapper for every
-            // element already in the tree. When Find gives null, the count is 0, and the setter
-            // still looks up the section by indexer.
-            mod_hdr22_aec_dataCount = (uint)(m_parameter.Find("mod_hdr22_aec_data") != null ?
-                           m_parameter.Find("mod_hdr22_aec_data").Count : 0);
+            // element already in the tree. When Find gives null, the list stays empty, as the
+            // setter looks up the section by indexer.
+            if (m_parameter.Find("mod_hdr22_aec_data") != null)
+                mod_hdr22_aec_dataCount = (uint)m_parameter.Find("mod_hdr22_aec_data").Count;
 
             m_parameter.Modified += new EventHandler(HeaderObject_Modified);
          }
@@ -288,10 +288,10 @@ namespace hdr_2_2_0
          m_parameter = parameter;
          mod_hdr22_hdr_aec_dataList = new List<mod_hdr22_hdr_aec_dataTypeClass>();
          // The list starts empty so that assigning the count below builds one wrapper for every
-         // element already in the tree. When Find gives null, the count is 0, and the setter still
+         // element already in the tree. When Find gives null, the list stays empty, as the setter
          // looks up the section by indexer.
-         mod_hdr22_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_hdr22_hdr_aec_data") != null ?
-                        m_parameter.Find("mod_hdr22_hdr_aec_data").Count : 0);
+         if (m_parameter.Find("mod_hdr22_hdr_aec_data") != null)
+             mod_hdr22_hdr_aec_dataCount = (uint)m_parameter.Find("mod_hdr22_hdr_aec_data").Count;
 
          m_parameter.Modified += new EventHandler(HeaderObject_Modified);
       }

@@ -287,10 +287,9 @@ namespace hdr_2_3_0 {
                 // The list is cleared before the count is applied, so the setter below rebuilds
                 // every element wrapper from index 0.
                 mod_hdr23_aec_dataList = new System.Collections.Generic.List<mod_hdr23_aec_dataTypeClass>();
-                // A missing child node counts as 0, but the setter still indexes it with
-                // m_parameter[...], so a missing node may throw here rather than yield an empty
-                // list.
-                mod_hdr23_aec_dataCount = (uint)(m_parameter.Find("mod_hdr23_aec_data")!=null? m_parameter.Find("mod_hdr23_aec_data").Count : 0);
+                // A missing child node counts as 0; the setter indexes it with m_parameter[...], so
+                // it is skipped and a missing node yields an empty list.
+                if (m_parameter.Find("mod_hdr23_aec_data")!=null) mod_hdr23_aec_dataCount = (uint)m_parameter.Find("mod_hdr23_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e) {
@@ -373,9 +372,9 @@ namespace hdr_2_3_0 {
             }
             m_parameter = parameter;
             mod_hdr23_hdr_aec_dataList = new System.Collections.Generic.List<mod_hdr23_hdr_aec_dataTypeClass>();
-            // A missing node counts as 0. The setter then indexes the node directly, which can
-            // throw if it does not exist.
-            mod_hdr23_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_hdr23_hdr_aec_data")!=null? m_parameter.Find("mod_hdr23_hdr_aec_data").Count : 0);
+            // A missing node counts as 0. The setter indexes the node directly, so it is only used
+            // when the node exists.
+            if (m_parameter.Find("mod_hdr23_hdr_aec_data")!=null) mod_hdr23_hdr_aec_dataCount = (uint)m_parameter.Find("mod_hdr23_hdr_aec_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
         private void HeaderObject_Modified(object sender, System.EventArgs e) {

@@ -625,10 +625,9 @@ namespace hdr_3_0_0 {
 				// The list is rebuilt from scratch on every Initialize, so wrappers obtained from
 				// an earlier tree are no longer tracked after Parameter is reassigned.
 				this.mod_hdr30_aec_dataList = new System.Collections.Generic.List<hdr_3_0_0.mod_hdr30_aec_dataTypeClass>();
-				// When the list element is absent the count becomes 0, but the setter still
-				// indexes m_parameter["mod_hdr30_aec_data"], so the absent case relies on that
-				// indexer's behaviour for a missing name.
-				this.mod_hdr30_aec_dataCount = (uint)((this.m_parameter.Find("mod_hdr30_aec_data") != null) ? this.m_parameter.Find("mod_hdr30_aec_data").Count : 0);
+				// When the list element is absent the count is 0; the setter indexes
+				// m_parameter["mod_hdr30_aec_data"], so it is skipped then.
+				if (this.m_parameter.Find("mod_hdr30_aec_data") != null) this.mod_hdr30_aec_dataCount = (uint)this.m_parameter.Find("mod_hdr30_aec_data").Count;
 				this.m_parameter.Modified += this.HeaderObject_Modified;
 			}
 
@@ -796,9 +795,9 @@ namespace hdr_3_0_0 {
 			}
 			this.m_parameter = parameter;
 			this.mod_hdr30_hdr_aec_dataList = new System.Collections.Generic.List<hdr_3_0_0.mod_hdr30_hdr_aec_dataTypeClass>();
-			// An absent "mod_hdr30_hdr_aec_data" element yields a count of 0, which still runs the
+			// An absent "mod_hdr30_hdr_aec_data" element yields a count of 0 without running the
 			// setter below.
-			this.mod_hdr30_hdr_aec_dataCount = (uint)((this.m_parameter.Find("mod_hdr30_hdr_aec_data") != null) ? this.m_parameter.Find("mod_hdr30_hdr_aec_data").Count : 0);
+			if (this.m_parameter.Find("mod_hdr30_hdr_aec_data") != null) this.mod_hdr30_hdr_aec_dataCount = (uint)this.m_parameter.Find("mod_hdr30_hdr_aec_data").Count;
 			this.m_parameter.Modified += this.HeaderObject_Modified;
 		}
 

@@ -98,13 +98,11 @@ namespace hnr_1_0_0 {
                 // The list is rebuilt from empty on every rebind, and the count setter below then
                 // fills it from the Parameter.
                 this.mod_hnr10_hdr_aec_dataList = new System.Collections.Generic.List<mod_hnr10_hdr_aec_dataTypeClass>();
-                // When the child is missing the count is set to 0. The setter still indexes
-                // m_parameter["mod_hnr10_hdr_aec_data"], so this relies on that indexer accepting
-                // a name that Find did not locate. With 3 stored instances the list ends with 3
-                // wrappers over instances 0, 1 and 2.
-                this.mod_hnr10_hdr_aec_dataCount = ((uint)(((this.m_parameter.Find("mod_hnr10_hdr_aec_data") != null)
-                                ? this.m_parameter.Find("mod_hnr10_hdr_aec_data").Count
-                                : 0)));
+                // When the child is missing the count is 0. The setter indexes
+                // m_parameter["mod_hnr10_hdr_aec_data"], so it is only used when Find located it.
+                // With 3 stored instances the list ends with 3 wrappers over instances 0, 1 and 2.
+                if (this.m_parameter.Find("mod_hnr10_hdr_aec_data") != null)
+                    this.mod_hnr10_hdr_aec_dataCount = (uint)this.m_parameter.Find("mod_hnr10_hdr_aec_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
 
@@ -252,11 +250,10 @@ namespace hnr_1_0_0 {
                 }
                 this.m_parameter = parameter;
                 this.mod_hnr10_drc_gain_dataList = new System.Collections.Generic.List<mod_hnr10_drc_gain_dataTypeClass>();
-                // A missing child gives a count of 0; the setter still resolves the child through
-                // the indexer.
-                this.mod_hnr10_drc_gain_dataCount = ((uint)(((this.m_parameter.Find("mod_hnr10_drc_gain_data") != null)
-                                ? this.m_parameter.Find("mod_hnr10_drc_gain_data").Count
-                                : 0)));
+                // A missing child gives a count of 0; the setter resolves the child through the
+                // indexer, so it is skipped then.
+                if (this.m_parameter.Find("mod_hnr10_drc_gain_data") != null)
+                    this.mod_hnr10_drc_gain_dataCount = (uint)this.m_parameter.Find("mod_hnr10_drc_gain_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
 
@@ -346,9 +343,8 @@ namespace hnr_1_0_0 {
             this.mod_hnr10_total_scale_ratio_dataList = new System.Collections.Generic.List<mod_hnr10_total_scale_ratio_dataTypeClass>();
             // Building the list through the count setter recursively builds every nested wrapper
             // below it.
-            this.mod_hnr10_total_scale_ratio_dataCount = ((uint)(((this.m_parameter.Find("mod_hnr10_total_scale_ratio_data") != null)
-                                                ? this.m_parameter.Find("mod_hnr10_total_scale_ratio_data").Count
-                                                : 0)));
+            if (this.m_parameter.Find("mod_hnr10_total_scale_ratio_data") != null)
+                this.mod_hnr10_total_scale_ratio_dataCount = (uint)this.m_parameter.Find("mod_hnr10_total_scale_ratio_data").Count;
             this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
         }
 

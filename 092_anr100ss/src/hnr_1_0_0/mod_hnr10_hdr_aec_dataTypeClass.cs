@@ -123,11 +123,11 @@ namespace hnr_1_0_0
                 // The list must exist before the count assignment below, because the Count setter
                 // reads and fills it.
                 mod_hnr10_aec_dataList = new List<mod_hnr10_aec_dataTypeClass>();
-                // Going through the setter builds one wrapper per existing item and writes the
-                // same count back to the node. Example: a node with 3 items gives wrappers for
-                // items 0, 1 and 2. The setter uses the indexer, not Find, so the named child is
-                // still looked up on a 0 count.
-                mod_hnr10_aec_dataCount = (uint)(m_parameter.Find("mod_hnr10_aec_data") != null ? m_parameter.Find("mod_hnr10_aec_data").Count : 0);
+                // Going through the setter builds one wrapper per existing item and writes the same
+                // count back to the node. Example: a node with 3 items gives wrappers for items 0,
+                // 1 and 2. The setter uses the indexer, not Find, so it is only used when the named
+                // child exists.
+                if (m_parameter.Find("mod_hnr10_aec_data") != null) mod_hnr10_aec_dataCount = (uint)m_parameter.Find("mod_hnr10_aec_data").Count;
                 // Subscribed after the fill, so the count write-back above is not relayed to
                 // listeners.
                 m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);

@@ -92,7 +92,7 @@ public class mod_ica10_lens_zoom_dataTypeClass
             // The list is emptied before the count is set, so one wrapper is built for each
             // existing aec item. A missing child gives 0.
             mod_ica10_aec_dataList = new List<mod_ica10_aec_dataTypeClass>();
-            mod_ica10_aec_dataCount = (uint) ( m_parameter.Find( "mod_ica10_aec_data" ) == null ? 0 : m_parameter.Find( "mod_ica10_aec_data" ).Count );
+            if (m_parameter.Find( "mod_ica10_aec_data" ) != null) mod_ica10_aec_dataCount = (uint)m_parameter.Find( "mod_ica10_aec_data" ).Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
 
@@ -226,7 +226,7 @@ public class mod_ica10_lens_posn_dataTypeClass
             // The list is reset before the count is assigned, so one wrapper is built per existing
             // lens zoom item. An absent child counts as 0.
             mod_ica10_lens_zoom_dataList = new List<mod_ica10_lens_zoom_dataTypeClass>();
-            mod_ica10_lens_zoom_dataCount = (uint) ( m_parameter.Find( "mod_ica10_lens_zoom_data" ) == null ? 0 : m_parameter.Find( "mod_ica10_lens_zoom_data" ).Count );
+            if (m_parameter.Find( "mod_ica10_lens_zoom_data" ) != null) mod_ica10_lens_zoom_dataCount = (uint)m_parameter.Find( "mod_ica10_lens_zoom_data" ).Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
 
@@ -361,7 +361,7 @@ public class chromatix_ica10_coreTypeClass
         // for every item already in the tree. When the child is absent, Find gives null and the
         // count is taken as 0.
         mod_ica10_lens_posn_dataList = new List<mod_ica10_lens_posn_dataTypeClass>();
-        mod_ica10_lens_posn_dataCount = (uint) ( m_parameter.Find( "mod_ica10_lens_posn_data" ) == null ? 0 : m_parameter.Find( "mod_ica10_lens_posn_data" ).Count );
+        if (m_parameter.Find( "mod_ica10_lens_posn_data" ) != null) mod_ica10_lens_posn_dataCount = (uint)m_parameter.Find( "mod_ica10_lens_posn_data" ).Count;
         // The handler is attached last, so the wrapper building above runs before this object
         // listens to its own parameter.
         m_parameter.Modified += HeaderObject_Modified;

@@ -43,9 +43,9 @@ namespace ica_2_0_0
             // The list is reset before the count is set, so every existing element gets a fresh
             // wrapper. Wrappers from an earlier bind are dropped.
             this.mod_ica20_lens_posn_dataList = new System.Collections.Generic.List<ica_2_0_0.mod_ica20_lens_posn_dataTypeClass>();
-            // The lookup runs twice. A missing child gives a count of 0, yet the setter still
-            // indexes that child.
-            this.mod_ica20_lens_posn_dataCount = (uint)(this.m_parameter.Find("mod_ica20_lens_posn_data") != null ? this.m_parameter.Find("mod_ica20_lens_posn_data").Count : 0);
+            // The lookup runs twice. A missing child gives a count of 0, and the setter, which
+            // indexes that child, is skipped.
+            if (this.m_parameter.Find("mod_ica20_lens_posn_data") != null) this.mod_ica20_lens_posn_dataCount = (uint)this.m_parameter.Find("mod_ica20_lens_posn_data").Count;
             this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
         }
 

@@ -98,9 +98,9 @@ namespace ica_2_0_0
 
                 this.m_parameter = parameter;
                 this.mod_ica20_lens_zoom_dataList = new System.Collections.Generic.List<ica_2_0_0.mod_ica20_lens_zoom_dataTypeClass>();
-                // A missing child gives 0, but the Count setter still looks the child up with the
-                // indexer.
-                this.mod_ica20_lens_zoom_dataCount = (uint)(this.m_parameter.Find("mod_ica20_lens_zoom_data") != null ? this.m_parameter.Find("mod_ica20_lens_zoom_data").Count : 0);
+                // A missing child gives 0; the Count setter looks the child up with the indexer, so
+                // it is skipped then.
+                if (this.m_parameter.Find("mod_ica20_lens_zoom_data") != null) this.mod_ica20_lens_zoom_dataCount = (uint)this.m_parameter.Find("mod_ica20_lens_zoom_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
 

@@ -97,9 +97,9 @@ namespace ica_2_0_0
                 // one wrapper per existing element. With 3 elements it adds wrappers for indices
                 // 0, 1 and 2.
                 this.mod_ica20_aec_dataList = new System.Collections.Generic.List<ica_2_0_0.mod_ica20_aec_dataTypeClass>();
-                // A missing child yields 0. Even then the Count setter runs and uses the indexer
-                // on that child.
-                this.mod_ica20_aec_dataCount = (uint)(this.m_parameter.Find("mod_ica20_aec_data") != null ? this.m_parameter.Find("mod_ica20_aec_data").Count : 0);
+                // A missing child yields 0. Then the Count setter, which uses the indexer on that
+                // child, is skipped.
+                if (this.m_parameter.Find("mod_ica20_aec_data") != null) this.mod_ica20_aec_dataCount = (uint)this.m_parameter.Find("mod_ica20_aec_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
 

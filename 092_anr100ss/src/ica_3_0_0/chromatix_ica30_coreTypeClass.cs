@@ -47,9 +47,8 @@ namespace ica_3_0_0
             this.mod_ica30_lens_posn_dataList = new System.Collections.Generic.List<mod_ica30_lens_posn_dataTypeClass>();
             // No child node means zero entries; the count setter then fills the list from the
             // parameter.
-            this.mod_ica30_lens_posn_dataCount = ((uint)(((m_parameter.Find("mod_ica30_lens_posn_data") != null) 
-                            ? m_parameter.Find("mod_ica30_lens_posn_data").Count
-                            : 0)));
+            if (m_parameter.Find("mod_ica30_lens_posn_data") != null)
+                this.mod_ica30_lens_posn_dataCount = (uint)m_parameter.Find("mod_ica30_lens_posn_data").Count;
             m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
         }
         

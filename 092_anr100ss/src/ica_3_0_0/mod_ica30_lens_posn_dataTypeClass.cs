@@ -109,9 +109,8 @@ namespace ica_3_0_0
                 this.mod_ica30_lens_zoom_dataList = new System.Collections.Generic.List<mod_ica30_lens_zoom_dataTypeClass>();
                 // A missing child is treated as an empty table; resizing it later still needs the
                 // child to exist.
-                this.mod_ica30_lens_zoom_dataCount = ((uint)(((m_parameter.Find("mod_ica30_lens_zoom_data") != null) 
-                                ? m_parameter.Find("mod_ica30_lens_zoom_data").Count
-                                : 0)));
+                if (m_parameter.Find("mod_ica30_lens_zoom_data") != null)
+                    this.mod_ica30_lens_zoom_dataCount = (uint)m_parameter.Find("mod_ica30_lens_zoom_data").Count;
                 m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             

@@ -118,11 +118,10 @@ namespace ica_3_0_0
                 // The list is recreated before the count is applied so that every element wraps a
                 // node of the newly bound parameter.
                 this.mod_ica30_aec_dataList = new System.Collections.Generic.List<mod_ica30_aec_dataTypeClass>();
-                // An absent child node counts as zero entries; setting the count below still
-                // indexes that child and would throw if it is missing.
-                this.mod_ica30_aec_dataCount = ((uint)(((m_parameter.Find("mod_ica30_aec_data") != null) 
-                                ? m_parameter.Find("mod_ica30_aec_data").Count
-                                : 0)));
+                // An absent child node counts as zero entries; setting the count below indexes that
+                // child, so it is only done when the child exists.
+                if (m_parameter.Find("mod_ica30_aec_data") != null)
+                    this.mod_ica30_aec_dataCount = (uint)m_parameter.Find("mod_ica30_aec_data").Count;
                 m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             

@@ -55,7 +55,7 @@ namespace ldc_1_0_0
             // When the tree has no entry of that name the count is zero and the list stays empty.
             // Otherwise the setter builds one wrapper per existing child, for example three
             // wrappers when Find returns a node with Count 3.
-            this.mod_ldc10_lens_posn_dataCount = (uint)((this.m_parameter.Find("mod_ldc10_lens_posn_data") != null) ? this.m_parameter.Find("mod_ldc10_lens_posn_data").Count : 0);
+            if (this.m_parameter.Find("mod_ldc10_lens_posn_data") != null) this.mod_ldc10_lens_posn_dataCount = (uint)this.m_parameter.Find("mod_ldc10_lens_posn_data").Count;
             this.m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
         }
 

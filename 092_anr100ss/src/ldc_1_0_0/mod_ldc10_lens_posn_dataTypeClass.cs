@@ -98,9 +98,9 @@ namespace ldc_1_0_0
                 // The list is cleared before the count is set, so the setter builds one fresh
                 // wrapper per existing child element.
                 mod_ldc10_lens_zoom_dataList = new List<mod_ldc10_lens_zoom_dataTypeClass>();
-                // An absent child array gives a count of 0. A count of 0 still goes through the
-                // setter's indexer, so a missing key would throw there.
-                mod_ldc10_lens_zoom_dataCount = (uint)((m_parameter.Find("mod_ldc10_lens_zoom_data") != null) ? (m_parameter.Find("mod_ldc10_lens_zoom_data").Count) : 0);
+                // An absent child array gives a count of 0 without going through the setter's
+                // indexer, which needs the key.
+                if (m_parameter.Find("mod_ldc10_lens_zoom_data") != null) mod_ldc10_lens_zoom_dataCount = (uint)m_parameter.Find("mod_ldc10_lens_zoom_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             

@@ -97,8 +97,8 @@ namespace ldc_1_0_0
                 m_parameter = parameter;
                 mod_ldc10_aec_dataList = new List<mod_ldc10_aec_dataTypeClass>();
                 // Counting through the setter builds a wrapper for every existing element. A
-                // missing array counts as 0 but still reaches the indexer.
-                mod_ldc10_aec_dataCount = (uint)((m_parameter.Find("mod_ldc10_aec_data") != null) ? (m_parameter.Find("mod_ldc10_aec_data").Count) : 0);
+                // missing array counts as 0 and does not reach the indexer.
+                if (m_parameter.Find("mod_ldc10_aec_data") != null) mod_ldc10_aec_dataCount = (uint)m_parameter.Find("mod_ldc10_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             

@@ -208,9 +208,8 @@ namespace lenr_1_0_0 {
 				// below builds one wrapper per existing entry. Example: a tree with 3 entries
 				// gives a list of 3 wrappers for indices 0, 1 and 2.
 				mod_lenr10_aec_dataList = new System.Collections.Generic.List<mod_lenr10_aec_dataTypeClass>();
-				// A missing child node counts as 0 entries. The ternary calls Find twice for the
-				// same name.
-				mod_lenr10_aec_dataCount = (uint)((m_parameter.Find("mod_lenr10_aec_data") != null) ? m_parameter.Find("mod_lenr10_aec_data").Count : 0);
+				// A missing child node counts as 0 entries. Find is called twice for the same name.
+				if (m_parameter.Find("mod_lenr10_aec_data") != null) mod_lenr10_aec_dataCount = (uint)m_parameter.Find("mod_lenr10_aec_data").Count;
 
 				m_parameter.Modified += HeaderObject_Modified;
 			}
@@ -432,7 +431,7 @@ namespace lenr_1_0_0 {
 				// Same rebuild order as the other lists: empty list first, then the count setter
 				// fills it from the tree.
 				mod_lenr10_hdr_aec_dataList = new System.Collections.Generic.List<mod_lenr10_hdr_aec_dataTypeClass>();
-				mod_lenr10_hdr_aec_dataCount = (uint)((m_parameter.Find("mod_lenr10_hdr_aec_data") != null) ? m_parameter.Find("mod_lenr10_hdr_aec_data").Count : 0);
+				if (m_parameter.Find("mod_lenr10_hdr_aec_data") != null) mod_lenr10_hdr_aec_dataCount = (uint)m_parameter.Find("mod_lenr10_hdr_aec_data").Count;
 
 				m_parameter.Modified += HeaderObject_Modified;
 			}
@@ -643,7 +642,7 @@ namespace lenr_1_0_0 {
 				// Empty list first; the count assignment then creates one wrapper per entry found
 				// in the tree, or none if the child node is missing.
 				mod_lenr10_drc_gain_dataList = new System.Collections.Generic.List<mod_lenr10_drc_gain_dataTypeClass>();
-				mod_lenr10_drc_gain_dataCount = (uint)((m_parameter.Find("mod_lenr10_drc_gain_data") != null) ? m_parameter.Find("mod_lenr10_drc_gain_data").Count : 0);
+				if (m_parameter.Find("mod_lenr10_drc_gain_data") != null) mod_lenr10_drc_gain_dataCount = (uint)m_parameter.Find("mod_lenr10_drc_gain_data").Count;
 
 				m_parameter.Modified += HeaderObject_Modified;
 			}
@@ -794,7 +793,7 @@ namespace lenr_1_0_0 {
 			// Empty list first; the count assignment then wraps every existing total-scale-ratio
 			// entry, or none if the child node is missing.
 			mod_lenr10_total_scale_ratio_dataList = new System.Collections.Generic.List<mod_lenr10_total_scale_ratio_dataTypeClass>();
-			mod_lenr10_total_scale_ratio_dataCount = (uint)((m_parameter.Find("mod_lenr10_total_scale_ratio_data") != null) ? m_parameter.Find("mod_lenr10_total_scale_ratio_data").Count : 0);
+			if (m_parameter.Find("mod_lenr10_total_scale_ratio_data") != null) mod_lenr10_total_scale_ratio_dataCount = (uint)m_parameter.Find("mod_lenr10_total_scale_ratio_data").Count;
 
 			m_parameter.Modified += HeaderObject_Modified;
 		}

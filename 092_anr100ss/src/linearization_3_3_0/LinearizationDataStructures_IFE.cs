@@ -83,8 +83,8 @@ namespace linearization_3_3_0 {
             mod_linearization33_cct_dataList = new List<mod_linearization33_cct_dataTypeClass>();
             // The list is created empty first, and the Count setter then fills it with one wrapper
             // per existing element. The setter also writes the same count back to the parameter. A
-            // missing array yields 0, but the setter still looks the array up with the indexer.
-            mod_linearization33_cct_dataCount = (uint)(m_parameter.Find("mod_linearization33_cct_data") != null ? m_parameter.Find("mod_linearization33_cct_data").Count : 0);
+            // missing array yields 0 without the setter, which looks the array up with the indexer.
+            if (m_parameter.Find("mod_linearization33_cct_data") != null) mod_linearization33_cct_dataCount = (uint)m_parameter.Find("mod_linearization33_cct_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
          }
          void HeaderObject_Modified(object sender, EventArgs e) {
@@ -208,7 +208,7 @@ namespace linearization_3_3_0 {
                m_parameter.Modified -= HeaderObject_Modified;
             m_parameter = parameter;
             mod_linearization33_aec_dataList = new List<mod_linearization33_aec_dataTypeClass>();
-            mod_linearization33_aec_dataCount = (uint)(m_parameter.Find("mod_linearization33_aec_data") != null ? m_parameter.Find("mod_linearization33_aec_data").Count : 0);
+            if (m_parameter.Find("mod_linearization33_aec_data") != null) mod_linearization33_aec_dataCount = (uint)m_parameter.Find("mod_linearization33_aec_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
          }
          void HeaderObject_Modified(object sender, EventArgs e) {
@@ -299,7 +299,7 @@ namespace linearization_3_3_0 {
                m_parameter.Modified -= HeaderObject_Modified;
             m_parameter = parameter;
             mod_linearization33_led_idx_dataList = new List<mod_linearization33_led_idx_dataTypeClass>();
-            mod_linearization33_led_idx_dataCount = (uint)(m_parameter.Find("mod_linearization33_led_idx_data") != null ? m_parameter.Find("mod_linearization33_led_idx_data").Count : 0);
+            if (m_parameter.Find("mod_linearization33_led_idx_data") != null) mod_linearization33_led_idx_dataCount = (uint)m_parameter.Find("mod_linearization33_led_idx_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
          }
          void HeaderObject_Modified(object sender, EventArgs e) {
@@ -390,7 +390,7 @@ namespace linearization_3_3_0 {
                m_parameter.Modified -= HeaderObject_Modified;
             m_parameter = parameter;
             mod_linearization33_hdr_aec_dataList = new List<mod_linearization33_hdr_aec_dataTypeClass>();
-            mod_linearization33_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_linearization33_hdr_aec_data") != null ? m_parameter.Find("mod_linearization33_hdr_aec_data").Count : 0);
+            if (m_parameter.Find("mod_linearization33_hdr_aec_data") != null) mod_linearization33_hdr_aec_dataCount = (uint)m_parameter.Find("mod_linearization33_hdr_aec_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
          }
          void HeaderObject_Modified(object sender, EventArgs e) {
@@ -452,7 +452,7 @@ namespace linearization_3_3_0 {
             m_parameter.Modified -= HeaderObject_Modified;
          m_parameter = parameter;
          mod_linearization33_drc_gain_dataList = new List<mod_linearization33_drc_gain_dataTypeClass>();
-         mod_linearization33_drc_gain_dataCount = (uint)(m_parameter.Find("mod_linearization33_drc_gain_data") != null ? m_parameter.Find("mod_linearization33_drc_gain_data").Count : 0);
+         if (m_parameter.Find("mod_linearization33_drc_gain_data") != null) mod_linearization33_drc_gain_dataCount = (uint)m_parameter.Find("mod_linearization33_drc_gain_data").Count;
          m_parameter.Modified += HeaderObject_Modified;
       }
       void HeaderObject_Modified(object sender, EventArgs e) {

@@ -49,10 +49,10 @@ namespace linearization_3_4_0 {
             // The list is emptied first and then refilled through the Count setter below, which
             // builds one wrapper per existing child element.
             this.mod_linearization34_drc_gain_dataList = new System.Collections.Generic.List<mod_linearization34_drc_gain_dataTypeClass>();
-            // An absent child node yields a count of 0, but the setter still indexes the node by
-            // name, so whether that succeeds depends on the indexer rather than on this check.
-            this.mod_linearization34_drc_gain_dataCount = (uint)(((this.m_parameter.Find("mod_linearization34_drc_gain_data") != null) 
-                        ? this.m_parameter.Find("mod_linearization34_drc_gain_data").Count : 0));
+            // An absent child node yields a count of 0; the setter indexes the node by name, so it
+            // is only used when this check finds the node.
+            if (this.m_parameter.Find("mod_linearization34_drc_gain_data") != null)
+                this.mod_linearization34_drc_gain_dataCount = (uint)this.m_parameter.Find("mod_linearization34_drc_gain_data").Count;
             this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
         }
         private void HeaderObject_Modified(object sender, EventArgs e) {

@@ -48,10 +48,10 @@ namespace linearization_3_4_0
                 // wrappers for missing slots, so old wrappers left in place would point at the
                 // previous node's elements.
                 mod_linearization34_cct_dataList = new List<mod_linearization34_cct_dataTypeClass>();
-                // Writes the count through the setter so that one wrapper is built per element
-                // that already exists. A missing child gives 0, yet the setter still indexes the
-                // child by name.
-                mod_linearization34_cct_dataCount = (uint)(m_parameter.Find("mod_linearization34_cct_data") == null ? 0 : m_parameter.Find("mod_linearization34_cct_data").Count);
+                // Writes the count through the setter so that one wrapper is built per element that
+                // already exists. A missing child gives 0, and the setter, which indexes the child
+                // by name, is skipped.
+                if (m_parameter.Find("mod_linearization34_cct_data") != null) mod_linearization34_cct_dataCount = (uint)m_parameter.Find("mod_linearization34_cct_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
             }

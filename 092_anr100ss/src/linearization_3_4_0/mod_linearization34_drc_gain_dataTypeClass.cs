@@ -49,8 +49,8 @@ namespace linearization_3_4_0
                 // node.
                 mod_linearization34_hdr_aec_dataList = new List<mod_linearization34_hdr_aec_dataTypeClass>();
                 // Counts the elements already present, or 0 if the child is missing. The setter
-                // still looks the child up by name.
-                mod_linearization34_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_linearization34_hdr_aec_data") == null ? 0 : m_parameter.Find("mod_linearization34_hdr_aec_data").Count);
+                // looks the child up by name, so it is skipped then.
+                if (m_parameter.Find("mod_linearization34_hdr_aec_data") != null) mod_linearization34_hdr_aec_dataCount = (uint)m_parameter.Find("mod_linearization34_hdr_aec_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
             }

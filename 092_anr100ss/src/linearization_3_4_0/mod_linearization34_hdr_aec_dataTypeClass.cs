@@ -46,9 +46,9 @@ namespace linearization_3_4_0
                 // Clearing before setting the count makes the setter wrap every element of the new
                 // node, rather than keeping wrappers of the previous one.
                 mod_linearization34_led_idx_dataList = new List<mod_linearization34_led_idx_dataTypeClass>();
-                // Uses 0 when the child is absent. Even then the setter still indexes the child by
-                // name before resizing.
-                mod_linearization34_led_idx_dataCount = (uint)(m_parameter.Find("mod_linearization34_led_idx_data") == null ? 0 : m_parameter.Find("mod_linearization34_led_idx_data").Count);
+                // Uses 0 when the child is absent. Then the setter, which indexes the child by name
+                // before resizing, is skipped.
+                if (m_parameter.Find("mod_linearization34_led_idx_data") != null) mod_linearization34_led_idx_dataCount = (uint)m_parameter.Find("mod_linearization34_led_idx_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
             }

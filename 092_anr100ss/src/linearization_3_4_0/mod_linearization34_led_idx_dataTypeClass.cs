@@ -46,9 +46,9 @@ namespace linearization_3_4_0
                 // The list is cleared before the count is set, so every wrapper refers to the
                 // current node's elements.
                 mod_linearization34_aec_dataList = new List<mod_linearization34_aec_dataTypeClass>();
-                // A missing child gives a count of 0, but the setter still looks the child up by
-                // name.
-                mod_linearization34_aec_dataCount = (uint)(m_parameter.Find("mod_linearization34_aec_data") == null ? 0 : m_parameter.Find("mod_linearization34_aec_data").Count);
+                // A missing child gives a count of 0; the setter looks the child up by name, so it
+                // is skipped then.
+                if (m_parameter.Find("mod_linearization34_aec_data") != null) mod_linearization34_aec_dataCount = (uint)m_parameter.Find("mod_linearization34_aec_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
             }

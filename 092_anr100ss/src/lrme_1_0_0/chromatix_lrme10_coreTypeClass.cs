@@ -47,9 +47,9 @@ namespace lrme_1_0_0
         // A fresh list plus the count assignment yields one wrapper per array element, each bound
         // by index.
         mod_lrme10_pre_scale_ratio_dataList = new List<mod_lrme10_pre_scale_ratio_dataTypeClass>();
-        // A missing array yields zero, but the setter still indexes the node and needs it to
-        // exist.
-        mod_lrme10_pre_scale_ratio_dataCount = (uint)((m_parameter.Find("mod_lrme10_pre_scale_ratio_data") != null) ? m_parameter.Find("mod_lrme10_pre_scale_ratio_data").Count : 0);
+        // A missing array yields zero; the setter indexes the node and needs it to exist, so it is
+        // skipped then.
+        if (m_parameter.Find("mod_lrme10_pre_scale_ratio_data") != null) mod_lrme10_pre_scale_ratio_dataCount = (uint)m_parameter.Find("mod_lrme10_pre_scale_ratio_data").Count;
             #endregion
 
             m_parameter.Modified += new EventHandler(HeaderObject_Modified);

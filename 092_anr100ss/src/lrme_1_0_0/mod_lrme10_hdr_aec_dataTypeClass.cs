@@ -56,9 +56,9 @@ namespace lrme_1_0_0
         // The list is rebuilt from scratch and then filled by the count setter, so wrappers bound
         // to a previous parameter are dropped.
         mod_lrme10_aec_dataList = new List<mod_lrme10_aec_dataTypeClass>();
-        // A missing array node gives a count of zero, but the setter below still indexes the node,
-        // so this path expects the node to exist.
-        mod_lrme10_aec_dataCount = (uint)((m_parameter.Find("mod_lrme10_aec_data") != null) ? m_parameter.Find("mod_lrme10_aec_data").Count : 0);
+        // A missing array node gives a count of zero; the setter below indexes the node, so it is
+        // only used when the node exists.
+        if (m_parameter.Find("mod_lrme10_aec_data") != null) mod_lrme10_aec_dataCount = (uint)m_parameter.Find("mod_lrme10_aec_data").Count;
             #endregion
 
             m_parameter.Modified += new EventHandler(HeaderObject_Modified);

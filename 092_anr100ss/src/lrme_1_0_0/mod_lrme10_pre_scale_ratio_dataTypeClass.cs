@@ -54,9 +54,9 @@ namespace lrme_1_0_0
         // Rebuilding the list and assigning the count creates one wrapper for each existing array
         // element.
         mod_lrme10_hdr_aec_dataList = new List<mod_lrme10_hdr_aec_dataTypeClass>();
-        // A missing array node gives a count of zero, yet the setter still indexes that node, so
-        // the node is expected to be present.
-        mod_lrme10_hdr_aec_dataCount = (uint)((m_parameter.Find("mod_lrme10_hdr_aec_data") != null) ? m_parameter.Find("mod_lrme10_hdr_aec_data").Count : 0);
+        // A missing array node gives a count of zero; the setter indexes that node, so it is only
+        // used when the node is present.
+        if (m_parameter.Find("mod_lrme10_hdr_aec_data") != null) mod_lrme10_hdr_aec_dataCount = (uint)m_parameter.Find("mod_lrme10_hdr_aec_data").Count;
             #endregion
 
             m_parameter.Modified += new EventHandler(HeaderObject_Modified);

@@ -104,12 +104,10 @@ namespace lsc_3_4_0 {
                 this.m_parameter = parameter;
                 // init array definition
                 this.mod_lsc34_drc_gain_dataList = new System.Collections.Generic.List<mod_lsc34_drc_gain_dataTypeClass>();
-                // A missing array counts as zero, but setting the count still indexes the node by
-                // name. If that indexer throws on an absent key, the count setter is run even for
-                // zero and Initialize fails for nodes without this array.
-                this.mod_lsc34_drc_gain_dataCount = ((null == this.m_parameter.Find("mod_lsc34_drc_gain_data"))
-                            ? 0
-                            : ((uint)(this.m_parameter.Find("mod_lsc34_drc_gain_data").Count)));
+                // A missing array counts as zero; setting the count indexes the node by name, so it
+                // is only done when the node exists.
+                if (null != this.m_parameter.Find("mod_lsc34_drc_gain_data"))
+                    this.mod_lsc34_drc_gain_dataCount = (uint)(this.m_parameter.Find("mod_lsc34_drc_gain_data").Count);
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             
@@ -212,11 +210,10 @@ namespace lsc_3_4_0 {
             this.m_parameter = parameter;
             // init array definition
             this.mod_lsc34_lens_position_dataList = new System.Collections.Generic.List<mod_lsc34_lens_position_dataTypeClass>();
-            // As with the nested class, an absent array yields zero, but the setter still looks
-            // the array up by name.
-            this.mod_lsc34_lens_position_dataCount = ((null == this.m_parameter.Find("mod_lsc34_lens_position_data"))
-                        ? 0
-                        : ((uint)(this.m_parameter.Find("mod_lsc34_lens_position_data").Count)));
+            // As with the nested class, an absent array yields zero, and the setter, which looks
+            // the array up by name, is skipped.
+            if (null != this.m_parameter.Find("mod_lsc34_lens_position_data"))
+                this.mod_lsc34_lens_position_dataCount = (uint)(this.m_parameter.Find("mod_lsc34_lens_position_data").Count);
             this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
         }
         

@@ -132,7 +132,7 @@ namespace lsc_3_4_0
             mod_lsc34_golden_cct_dataList = new List<mod_lsc34_golden_cct_dataTypeClass>();
             // An absent child counts as 0. Assigning through the Count setter fills the new list
             // with one wrapper per existing tree element.
-            mod_lsc34_golden_cct_dataCount = (uint)(m_parameter.Find("mod_lsc34_golden_cct_data") == null ? 0 : m_parameter.Find("mod_lsc34_golden_cct_data").Count);
+            if (m_parameter.Find("mod_lsc34_golden_cct_data") != null) mod_lsc34_golden_cct_dataCount = (uint)m_parameter.Find("mod_lsc34_golden_cct_data").Count;
 
             // Subscribe last, for the same reason as in the other wrappers.
             m_parameter.Modified += HeaderObject_Modified;
@@ -612,7 +612,7 @@ namespace lsc_3_4_0
                 m_parameter = parameter;
                 // A fresh list; see the root class for the same fill-through-Count pattern.
                 mod_lsc34_cct_dataList = new List<mod_lsc34_cct_dataTypeClass>();
-                mod_lsc34_cct_dataCount = (uint)(m_parameter.Find("mod_lsc34_cct_data") == null ? 0 : m_parameter.Find("mod_lsc34_cct_data").Count);
+                if (m_parameter.Find("mod_lsc34_cct_data") != null) mod_lsc34_cct_dataCount = (uint)m_parameter.Find("mod_lsc34_cct_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
             }
@@ -770,7 +770,7 @@ namespace lsc_3_4_0
 
                 m_parameter = parameter;
                 mod_lsc34_aec_dataList = new List<mod_lsc34_aec_dataTypeClass>();
-                mod_lsc34_aec_dataCount = (uint)(m_parameter.Find("mod_lsc34_aec_data") == null ? 0 : m_parameter.Find("mod_lsc34_aec_data").Count);
+                if (m_parameter.Find("mod_lsc34_aec_data") != null) mod_lsc34_aec_dataCount = (uint)m_parameter.Find("mod_lsc34_aec_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
             }
@@ -933,7 +933,7 @@ namespace lsc_3_4_0
 
                 m_parameter = parameter;
                 mod_lsc34_led_idx_dataList = new List<mod_lsc34_led_idx_dataTypeClass>();
-                mod_lsc34_led_idx_dataCount = (uint)(m_parameter.Find("mod_lsc34_led_idx_data") == null ? 0 : m_parameter.Find("mod_lsc34_led_idx_data").Count);
+                if (m_parameter.Find("mod_lsc34_led_idx_data") != null) mod_lsc34_led_idx_dataCount = (uint)m_parameter.Find("mod_lsc34_led_idx_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
             }
@@ -1089,7 +1089,7 @@ namespace lsc_3_4_0
 
                 m_parameter = parameter;
                 mod_lsc34_hdr_aec_dataList = new List<mod_lsc34_hdr_aec_dataTypeClass>();
-                mod_lsc34_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_lsc34_hdr_aec_data") == null ? 0 : m_parameter.Find("mod_lsc34_hdr_aec_data").Count);
+                if (m_parameter.Find("mod_lsc34_hdr_aec_data") != null) mod_lsc34_hdr_aec_dataCount = (uint)m_parameter.Find("mod_lsc34_hdr_aec_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
             }

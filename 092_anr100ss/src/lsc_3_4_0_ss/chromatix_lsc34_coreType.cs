@@ -51,7 +51,7 @@ namespace lsc_3_4_0_ss
           // The entry list is cleared and refilled through the Count setter from the tree's
           // current children.
           mod_lsc34_custom_aec1_dataList = new List<mod_lsc34_custom_aec1_dataTypeClass>();
-          mod_lsc34_custom_aec1_dataCount = (uint)((m_parameter.Find("mod_lsc34_custom_aec1_data") != null) ? m_parameter.Find("mod_lsc34_custom_aec1_data").Count : 0);
+          if (m_parameter.Find("mod_lsc34_custom_aec1_data") != null) mod_lsc34_custom_aec1_dataCount = (uint)m_parameter.Find("mod_lsc34_custom_aec1_data").Count;
 
           m_parameter.Modified += new EventHandler(HeaderObject_Modified);
         }

@@ -28,9 +28,9 @@ namespace lsc_3_4_0_ss
             if (m_parameter != null) m_parameter.Modified -= HeaderObject_Modified;
             m_parameter = parameter;
             mod_lsc34_golden_custom_aec1_dataList = new List<mod_lsc34_golden_custom_aec1_dataTypeClass>();
-            // Sets the list size through the Count setter; a missing node yields 0 but the setter
-            // still indexes it.
-            mod_lsc34_golden_custom_aec1_dataCount = (uint)(m_parameter.Find("mod_lsc34_golden_custom_aec1_data") != null ? m_parameter.Find("mod_lsc34_golden_custom_aec1_data").Count : 0);
+            // Sets the list size through the Count setter; a missing node yields 0 and the setter,
+            // which indexes it, is skipped.
+            if (m_parameter.Find("mod_lsc34_golden_custom_aec1_data") != null) mod_lsc34_golden_custom_aec1_dataCount = (uint)m_parameter.Find("mod_lsc34_golden_custom_aec1_data").Count;
             m_parameter.Modified += new EventHandler(HeaderObject_Modified);
         }
 

@@ -434,9 +434,9 @@ namespace lsc_3_4_0_ss {
                 // the list from its current length, so a stale list would keep wrappers of the old
                 // parameter.
                 this.mod_lsc34_custom_awb1_dataList = new System.Collections.Generic.List<mod_lsc34_custom_awb1_dataTypeClass>();
-                // A missing child array yields 0. The Count setter still looks the array up by
-                // name through the indexer.
-                this.mod_lsc34_custom_awb1_dataCount = ((uint)((this.m_parameter.Find("mod_lsc34_custom_awb1_data") != null) ? this.m_parameter.Find("mod_lsc34_custom_awb1_data").Count : 0));
+                // A missing child array yields 0. The Count setter looks the array up by name
+                // through the indexer, so it is skipped then.
+                if (this.m_parameter.Find("mod_lsc34_custom_awb1_data") != null) this.mod_lsc34_custom_awb1_dataCount = (uint)this.m_parameter.Find("mod_lsc34_custom_awb1_data").Count;
                 this.m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e) {
@@ -571,7 +571,7 @@ namespace lsc_3_4_0_ss {
                 // The list is emptied before the count is assigned, so the setter rebuilds every
                 // wrapper from index 0.
                 this.mod_lsc34_cct_dataList = new System.Collections.Generic.List<mod_lsc34_cct_dataTypeClass>();
-                this.mod_lsc34_cct_dataCount = ((uint)((this.m_parameter.Find("mod_lsc34_cct_data") != null) ? this.m_parameter.Find("mod_lsc34_cct_data").Count : 0));
+                if (this.m_parameter.Find("mod_lsc34_cct_data") != null) this.mod_lsc34_cct_dataCount = (uint)this.m_parameter.Find("mod_lsc34_cct_data").Count;
                 this.m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e) {
@@ -717,7 +717,7 @@ namespace lsc_3_4_0_ss {
                 // The list is emptied before the count is assigned, so the setter rebuilds from
                 // index 0.
                 this.mod_lsc34_aec_dataList = new System.Collections.Generic.List<mod_lsc34_aec_dataTypeClass>();
-                this.mod_lsc34_aec_dataCount = ((uint)((this.m_parameter.Find("mod_lsc34_aec_data") != null) ? this.m_parameter.Find("mod_lsc34_aec_data").Count : 0));
+                if (this.m_parameter.Find("mod_lsc34_aec_data") != null) this.mod_lsc34_aec_dataCount = (uint)this.m_parameter.Find("mod_lsc34_aec_data").Count;
                 this.m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e) {
@@ -842,7 +842,7 @@ namespace lsc_3_4_0_ss {
                 // The list is emptied before the count is assigned, so the setter rebuilds from
                 // index 0.
                 this.mod_lsc34_led_idx_dataList = new System.Collections.Generic.List<mod_lsc34_led_idx_dataTypeClass>();
-                this.mod_lsc34_led_idx_dataCount = ((uint)((this.m_parameter.Find("mod_lsc34_led_idx_data") != null) ? this.m_parameter.Find("mod_lsc34_led_idx_data").Count : 0));
+                if (this.m_parameter.Find("mod_lsc34_led_idx_data") != null) this.mod_lsc34_led_idx_dataCount = (uint)this.m_parameter.Find("mod_lsc34_led_idx_data").Count;
                 this.m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e) {
@@ -968,7 +968,7 @@ namespace lsc_3_4_0_ss {
                 // The list is emptied before the count is assigned, so the setter rebuilds from
                 // index 0.
                 this.mod_lsc34_hdr_aec_dataList = new System.Collections.Generic.List<mod_lsc34_hdr_aec_dataTypeClass>();
-                this.mod_lsc34_hdr_aec_dataCount = ((uint)((this.m_parameter.Find("mod_lsc34_hdr_aec_data") != null) ? this.m_parameter.Find("mod_lsc34_hdr_aec_data").Count : 0));
+                if (this.m_parameter.Find("mod_lsc34_hdr_aec_data") != null) this.mod_lsc34_hdr_aec_dataCount = (uint)this.m_parameter.Find("mod_lsc34_hdr_aec_data").Count;
                 this.m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e) {

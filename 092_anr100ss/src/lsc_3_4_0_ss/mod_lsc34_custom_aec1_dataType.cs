@@ -114,7 +114,7 @@ namespace lsc_3_4_0_ss
               mod_lsc34_lens_position_dataList = new List<mod_lsc34_lens_position_dataTypeClass>();
               // Filling runs through the Count setter, which wraps each tree child in order; an
               // absent node gives 0.
-              mod_lsc34_lens_position_dataCount = (uint)((m_parameter.Find("mod_lsc34_lens_position_data") != null) ? m_parameter.Find("mod_lsc34_lens_position_data").Count : 0);
+              if (m_parameter.Find("mod_lsc34_lens_position_data") != null) mod_lsc34_lens_position_dataCount = (uint)m_parameter.Find("mod_lsc34_lens_position_data").Count;
 
               m_parameter.Modified += new EventHandler(HeaderObject_Modified);
             }

@@ -66,9 +66,9 @@ namespace lsc_3_4_0_ss
                 // The list is created empty and filled through the Count setter below, so both
                 // always start at the node's current size.
                 mod_lsc34_golden_cct_dataList = new List<mod_lsc34_golden_cct_dataTypeClass>();
-                // A missing node gives 0, but the setter then still indexes the node, so a missing
-                // node throws there.
-                mod_lsc34_golden_cct_dataCount = (uint)(m_parameter.Find("mod_lsc34_golden_cct_data") != null ? m_parameter.Find("mod_lsc34_golden_cct_data").Count : 0);
+                // A missing node gives 0; the setter indexes the node, so it is only used when the
+                // node exists.
+                if (m_parameter.Find("mod_lsc34_golden_cct_data") != null) mod_lsc34_golden_cct_dataCount = (uint)m_parameter.Find("mod_lsc34_golden_cct_data").Count;
                 m_parameter.Modified += new EventHandler(HeaderObject_Modified);
             }
 

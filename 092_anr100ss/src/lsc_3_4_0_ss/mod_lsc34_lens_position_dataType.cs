@@ -118,9 +118,9 @@ namespace lsc_3_4_0_ss
               // The list is rebuilt empty and then filled through the Count setter, which wraps
               // each existing tree child in order.
               mod_lsc34_drc_gain_dataList = new List<mod_lsc34_drc_gain_dataTypeClass>();
-              // When the node has no such child the count is 0; the setter then still reads the
-              // child through the indexer.
-              mod_lsc34_drc_gain_dataCount = (uint)((m_parameter.Find("mod_lsc34_drc_gain_data") != null) ? m_parameter.Find("mod_lsc34_drc_gain_data").Count : 0);
+              // When the node has no such child the count is 0; the setter reads the child through
+              // the indexer, so it is skipped then.
+              if (m_parameter.Find("mod_lsc34_drc_gain_data") != null) mod_lsc34_drc_gain_dataCount = (uint)m_parameter.Find("mod_lsc34_drc_gain_data").Count;
 
               m_parameter.Modified += new EventHandler(HeaderObject_Modified);
             }

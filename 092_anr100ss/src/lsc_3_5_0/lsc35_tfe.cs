@@ -113,9 +113,9 @@ namespace lsc_3_5_0
 				// Get the new Blocks objects
 				mod_lsc35_drc_gain_dataList = new List<mod_lsc35_drc_gain_dataTypeClass>();
 				// Going through the Count setter is what fills the freshly emptied list. A missing
-				// node counts as 0, but the setter still indexes "mod_lsc35_drc_gain_data", so
-				// whether a missing node works depends on that indexer.
-				mod_lsc35_drc_gain_dataCount = (uint)(m_parameter.Find("mod_lsc35_drc_gain_data") != null ? m_parameter.Find("mod_lsc35_drc_gain_data").Count : 0);
+				// node counts as 0; the setter indexes "mod_lsc35_drc_gain_data", so it is only
+				// used when the node exists.
+				if (m_parameter.Find("mod_lsc35_drc_gain_data") != null) mod_lsc35_drc_gain_dataCount = (uint)m_parameter.Find("mod_lsc35_drc_gain_data").Count;
 				//
 				// Add event handlers to notify the user of changes to values
 				m_parameter.Modified += HeaderObject_Modified;
@@ -212,9 +212,9 @@ namespace lsc_3_5_0
 			//
 			// Get the new Blocks objects
 			mod_lsc35_lens_position_dataList = new List<mod_lsc35_lens_position_dataTypeClass>();
-			// A missing node counts as 0 here, but the setter's indexer still runs, as in
+			// A missing node counts as 0 here, and the setter's indexer is skipped, as in
 			// lens_position_dataClass.
-			mod_lsc35_lens_position_dataCount = (uint)(m_parameter.Find("mod_lsc35_lens_position_data") != null ? m_parameter.Find("mod_lsc35_lens_position_data").Count : 0);
+			if (m_parameter.Find("mod_lsc35_lens_position_data") != null) mod_lsc35_lens_position_dataCount = (uint)m_parameter.Find("mod_lsc35_lens_position_data").Count;
 			//
 			// Add event handlers to notify the user of changes to values
 			m_parameter.Modified += HeaderObject_Modified;

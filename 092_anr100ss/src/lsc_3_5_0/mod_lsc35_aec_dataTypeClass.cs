@@ -92,7 +92,7 @@ aec_data = new aec_dataClass(m_parameter.Find("aec_data"));
                 mod_lsc35_cct_dataList = new System.Collections.Generic.List<mod_lsc35_cct_dataTypeClass>();
                 // An absent child gives zero entries; the setter then builds wrappers, so the list
                 // has to be created just before.
-                mod_lsc35_cct_dataCount = (uint)(m_parameter.Find("mod_lsc35_cct_data") != null ? m_parameter.Find("mod_lsc35_cct_data").Count : 0);
+                if (m_parameter.Find("mod_lsc35_cct_data") != null) mod_lsc35_cct_dataCount = (uint)m_parameter.Find("mod_lsc35_cct_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
 

@@ -92,7 +92,7 @@ drc_gain_data = new drc_gain_dataClass(m_parameter.Find("drc_gain_data"));
                 mod_lsc35_hdr_aec_dataList = new System.Collections.Generic.List<mod_lsc35_hdr_aec_dataTypeClass>();
                 // A missing child gives zero entries; the count setter fills the list, which is
                 // created just before.
-                mod_lsc35_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_lsc35_hdr_aec_data") != null ? m_parameter.Find("mod_lsc35_hdr_aec_data").Count : 0);
+                if (m_parameter.Find("mod_lsc35_hdr_aec_data") != null) mod_lsc35_hdr_aec_dataCount = (uint)m_parameter.Find("mod_lsc35_hdr_aec_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
 

@@ -91,7 +91,7 @@ hdr_aec_data = new hdr_aec_dataClass(m_parameter.Find("hdr_aec_data"));
                 mod_lsc35_led_idx_dataList = new System.Collections.Generic.List<mod_lsc35_led_idx_dataTypeClass>();
                 // A missing child means zero entries; the list is created first because the setter
                 // fills it.
-                mod_lsc35_led_idx_dataCount = (uint)(m_parameter.Find("mod_lsc35_led_idx_data") != null ? m_parameter.Find("mod_lsc35_led_idx_data").Count : 0);
+                if (m_parameter.Find("mod_lsc35_led_idx_data") != null) mod_lsc35_led_idx_dataCount = (uint)m_parameter.Find("mod_lsc35_led_idx_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
 

@@ -105,7 +105,7 @@ namespace lsc_3_5_0
                 mod_lsc35_aec_dataList = new System.Collections.Generic.List<mod_lsc35_aec_dataTypeClass>();
                 // A missing child gives zero entries instead of an error; the list must exist
                 // before the count setter runs.
-                mod_lsc35_aec_dataCount = (uint)(m_parameter.Find("mod_lsc35_aec_data") != null ? m_parameter.Find("mod_lsc35_aec_data").Count : 0);
+                if (m_parameter.Find("mod_lsc35_aec_data") != null) mod_lsc35_aec_dataCount = (uint)m_parameter.Find("mod_lsc35_aec_data").Count;
 
                 m_parameter.Modified += HeaderObject_Modified;
 

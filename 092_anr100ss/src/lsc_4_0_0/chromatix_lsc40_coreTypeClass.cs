@@ -57,9 +57,9 @@ namespace lsc_4_0_0
             // Reset before the count assignment, so the setter rebuilds all wrappers from index 0
             // of the new node.
             mod_lsc40_lens_position_dataList = new System.Collections.Generic.List<mod_lsc40_lens_position_dataTypeClass>();
-            // A missing child gives 0 here, but the setter still reads the array through the
-            // indexer.
-            this.mod_lsc40_lens_position_dataCount = (uint)((m_parameter.Find("mod_lsc40_lens_position_data") != null) ? m_parameter.Find("mod_lsc40_lens_position_data").Count : 0);
+            // A missing child gives 0 here; the setter reads the array through the indexer, so it
+            // is skipped then.
+            if (m_parameter.Find("mod_lsc40_lens_position_data") != null) this.mod_lsc40_lens_position_dataCount = (uint)m_parameter.Find("mod_lsc40_lens_position_data").Count;
 
             // Attached after the wrappers are built, so construction itself raises no forwarded
             // event here.

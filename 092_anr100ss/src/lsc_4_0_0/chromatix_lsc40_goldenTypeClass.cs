@@ -31,8 +31,9 @@ namespace lsc_4_0_0
             // parameter are no longer tracked by this object.
             mod_lsc40_golden_cct_dataList = new System.Collections.Generic.List<mod_lsc40_golden_cct_dataTypeClass>();
             // Routing through the count setter builds one wrapper per existing child. A missing
-            // node gives zero here, but the setter still indexes the node by name before resizing.
-            mod_lsc40_golden_cct_dataCount = (uint)((m_parameter.Find("mod_lsc40_golden_cct_data") != null) ? m_parameter.Find("mod_lsc40_golden_cct_data").Count : 0);
+            // node gives zero here; the setter indexes the node by name before resizing, so it is
+            // skipped then.
+            if (m_parameter.Find("mod_lsc40_golden_cct_data") != null) mod_lsc40_golden_cct_dataCount = (uint)m_parameter.Find("mod_lsc40_golden_cct_data").Count;
             // Subscribed last, so any change events raised while the list is being built are not
             // forwarded to Modified.
             m_parameter.Modified += HeaderObject_Modified;

@@ -63,9 +63,9 @@ namespace lsc_4_0_0
                 }
                 m_parameter = parameter;
                 mod_lsc40_cct_dataList = new System.Collections.Generic.List<mod_lsc40_cct_dataTypeClass>();
-                // A missing node counts as zero children; however, the count setter still looks
-                // the node up by name.
-                mod_lsc40_cct_dataCount = (uint)((m_parameter.Find("mod_lsc40_cct_data") != null) ? m_parameter.Find("mod_lsc40_cct_data").Count : 0);
+                // A missing node counts as zero children; the count setter looks the node up by
+                // name, so it is skipped then.
+                if (m_parameter.Find("mod_lsc40_cct_data") != null) mod_lsc40_cct_dataCount = (uint)m_parameter.Find("mod_lsc40_cct_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e)

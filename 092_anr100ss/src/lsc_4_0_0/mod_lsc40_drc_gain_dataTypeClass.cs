@@ -67,7 +67,7 @@ namespace lsc_4_0_0
                 mod_lsc40_hdr_aec_dataList = new System.Collections.Generic.List<mod_lsc40_hdr_aec_dataTypeClass>();
                 // The count setter creates a wrapper for each existing child; a missing node gives
                 // zero.
-                mod_lsc40_hdr_aec_dataCount = (uint)((m_parameter.Find("mod_lsc40_hdr_aec_data") != null) ? m_parameter.Find("mod_lsc40_hdr_aec_data").Count : 0);
+                if (m_parameter.Find("mod_lsc40_hdr_aec_data") != null) mod_lsc40_hdr_aec_dataCount = (uint)m_parameter.Find("mod_lsc40_hdr_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e)

@@ -65,7 +65,7 @@ namespace lsc_4_0_0
                 m_parameter = parameter;
                 mod_lsc40_led_idx_dataList = new System.Collections.Generic.List<mod_lsc40_led_idx_dataTypeClass>();
                 // The initial wrappers come from the count setter; a missing node counts as zero.
-                mod_lsc40_led_idx_dataCount = (uint)((m_parameter.Find("mod_lsc40_led_idx_data") != null) ? m_parameter.Find("mod_lsc40_led_idx_data").Count : 0);
+                if (m_parameter.Find("mod_lsc40_led_idx_data") != null) mod_lsc40_led_idx_dataCount = (uint)m_parameter.Find("mod_lsc40_led_idx_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e)

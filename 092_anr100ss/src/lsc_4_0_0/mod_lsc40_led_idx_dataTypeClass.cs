@@ -84,7 +84,7 @@ namespace lsc_4_0_0
                 mod_lsc40_aec_dataList = new System.Collections.Generic.List<mod_lsc40_aec_dataTypeClass>();
                 // Builds the wrappers for the existing children through the count setter; a
                 // missing node is treated as zero children.
-                mod_lsc40_aec_dataCount = (uint)((m_parameter.Find("mod_lsc40_aec_data") != null) ? m_parameter.Find("mod_lsc40_aec_data").Count : 0);
+                if (m_parameter.Find("mod_lsc40_aec_data") != null) mod_lsc40_aec_dataCount = (uint)m_parameter.Find("mod_lsc40_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e)

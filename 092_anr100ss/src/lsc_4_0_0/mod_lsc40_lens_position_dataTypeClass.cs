@@ -140,10 +140,9 @@ namespace lsc_4_0_0
                 // The list is recreated empty before the count is assigned. The count setter then
                 // fills it from index 0, so it mirrors the node exactly.
                 mod_lsc40_drc_gain_dataList = new System.Collections.Generic.List<mod_lsc40_drc_gain_dataTypeClass>();
-                // The count goes through the setter, which uses the indexer, not Find. If the
-                // child array is missing, the value computed here is 0, but the setter still looks
-                // up the array by indexer.
-                this.mod_lsc40_drc_gain_dataCount = (uint)((m_parameter.Find("mod_lsc40_drc_gain_data") != null) ? m_parameter.Find("mod_lsc40_drc_gain_data").Count : 0);
+                // The count goes through the setter, which uses the indexer, not Find. If the child
+                // array is missing, the count is 0 and the setter is skipped.
+                if (m_parameter.Find("mod_lsc40_drc_gain_data") != null) this.mod_lsc40_drc_gain_dataCount = (uint)m_parameter.Find("mod_lsc40_drc_gain_data").Count;
 
                 // Subscribed after the list is filled, so the count assignment above raises no
                 // forwarded event through this wrapper.

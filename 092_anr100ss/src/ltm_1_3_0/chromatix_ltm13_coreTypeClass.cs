@@ -46,8 +46,8 @@ namespace ltm_1_3_0
             // The list is rebuilt from scratch. Wrappers from a previous binding are dropped, not
             // reused.
             this.mod_ltm13_drc_gain_dataList = new List<mod_ltm13_drc_gain_dataTypeClass>();
-            // A missing node gives a count of 0. Even at 0, the setter's lookup by name runs.
-            this.mod_ltm13_drc_gain_dataCount = (this.m_parameter.Find("mod_ltm13_drc_gain_data") != null) ? (uint)this.m_parameter.Find("mod_ltm13_drc_gain_data").Count : 0;
+            // A missing node gives a count of 0, and the setter's lookup by name is skipped.
+            if (this.m_parameter.Find("mod_ltm13_drc_gain_data") != null) this.mod_ltm13_drc_gain_dataCount = (uint)this.m_parameter.Find("mod_ltm13_drc_gain_data").Count;
             this.m_parameter.Modified += this.HeaderObject_Modified;
         }
         private void HeaderObject_Modified(object sender, EventArgs e)

@@ -85,9 +85,9 @@ namespace ltm_1_3_0
                 // The list is reset before the count is assigned, so the setter builds one wrapper
                 // per existing child, starting from zero.
                 this.mod_ltm13_aec_dataList = new List<mod_ltm13_aec_dataTypeClass>();
-                // When the child node is missing, the count is 0. The setter still indexes the
-                // node, so the lookup must tolerate absence.
-                this.mod_ltm13_aec_dataCount = (this.m_parameter.Find("mod_ltm13_aec_data") != null) ? (uint)this.m_parameter.Find("mod_ltm13_aec_data").Count : 0;
+                // When the child node is missing, the count is 0. The setter indexes the node, so
+                // it is skipped then.
+                if (this.m_parameter.Find("mod_ltm13_aec_data") != null) this.mod_ltm13_aec_dataCount = (uint)this.m_parameter.Find("mod_ltm13_aec_data").Count;
                 this.m_parameter.Modified += this.HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, EventArgs e)

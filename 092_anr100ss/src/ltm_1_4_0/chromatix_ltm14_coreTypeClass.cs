@@ -81,7 +81,7 @@ namespace ltm_1_4_0
             mod_ltm14_drc_gain_dataList = new System.Collections.Generic.List<mod_ltm14_drc_gain_dataTypeClass>();
             // A missing child yields 0 groups. Otherwise wrappers are created for indices 0
             // through Count - 1.
-            mod_ltm14_drc_gain_dataCount = (uint)(m_parameter.Find("mod_ltm14_drc_gain_data") == null ? 0 : (m_parameter.Find("mod_ltm14_drc_gain_data").Count));
+            if (m_parameter.Find("mod_ltm14_drc_gain_data") != null) mod_ltm14_drc_gain_dataCount = (uint)m_parameter.Find("mod_ltm14_drc_gain_data").Count;
             
             // The subscription is made after the list is built. Only this node's changes are
             // relayed, not those of the group wrappers.

@@ -138,7 +138,7 @@ namespace ltm_1_4_0
                 mod_ltm14_hdr_aec_dataList = new System.Collections.Generic.List<mod_ltm14_hdr_aec_dataTypeClass>();
                 // An absent child counts as 0 items. Otherwise one wrapper is made per existing
                 // item.
-                mod_ltm14_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_ltm14_hdr_aec_data") == null ? 0 : (m_parameter.Find("mod_ltm14_hdr_aec_data").Count));
+                if (m_parameter.Find("mod_ltm14_hdr_aec_data") != null) mod_ltm14_hdr_aec_dataCount = (uint)m_parameter.Find("mod_ltm14_hdr_aec_data").Count;
                 
                 // The subscription is made last, so the initial fill raises no Modified.
                 m_parameter.Modified += new EventHandler(HeaderObject_Modified);

@@ -137,7 +137,7 @@ namespace ltm_1_4_0
                 // An absent child gives a count of 0. Otherwise the setter builds one wrapper per
                 // existing item, growing from index 0. For example, 3 items produce wrappers for
                 // 0, 1 and 2.
-                mod_ltm14_aec_dataCount = (uint)(m_parameter.Find("mod_ltm14_aec_data") == null ? 0 : (m_parameter.Find("mod_ltm14_aec_data").Count));
+                if (m_parameter.Find("mod_ltm14_aec_data") != null) mod_ltm14_aec_dataCount = (uint)m_parameter.Find("mod_ltm14_aec_data").Count;
                 
                 // The subscription is made after the list is filled, so building it raises nothing
                 // here.

@@ -45,9 +45,9 @@ namespace ltm_1_5_0 {
             // The list is cleared before the count is set, so the setter below rebuilds every
             // wrapper from index 0 against the new node.
             mod_ltm15_drc_gain_dataList = new List<mod_ltm15_drc_gain_dataTypeClass>();
-            // A missing child counts as 0, but the setter still indexes the child by name, and the
-            // indexer's behaviour when the name is absent is not visible here.
-            this.mod_ltm15_drc_gain_dataCount = (uint)(m_parameter.Find("mod_ltm15_drc_gain_data") != null ? m_parameter.Find("mod_ltm15_drc_gain_data").Count : 0);
+            // A missing child counts as 0; the setter indexes the child by name, so it is only used
+            // when the child exists.
+            if (m_parameter.Find("mod_ltm15_drc_gain_data") != null) this.mod_ltm15_drc_gain_dataCount = (uint)m_parameter.Find("mod_ltm15_drc_gain_data").Count;
             m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
         }
 

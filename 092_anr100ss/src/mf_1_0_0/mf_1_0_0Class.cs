@@ -534,8 +534,8 @@ namespace mf_1_0_0
                 this.mod_mf10_aec_dataList = new List<mod_mf10_aec_dataTypeClass>();
                 // Find can return null, in which case the list starts empty. The list is created
                 // just above, so the count setter fills it from index 0.
-                this.mod_mf10_aec_dataCount = ((uint)(((this.m_parameter.Find("mod_mf10_aec_data") != null) 
-                                    ? this.m_parameter.Find("mod_mf10_aec_data").Count : 0)));
+                if (this.m_parameter.Find("mod_mf10_aec_data") != null)
+                    this.mod_mf10_aec_dataCount = (uint)this.m_parameter.Find("mod_mf10_aec_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             
@@ -697,8 +697,8 @@ namespace mf_1_0_0
                 this.mod_mf10_hdr_aec_dataList = new List<mod_mf10_hdr_aec_dataTypeClass>();
                 // Same pattern as the other lists: a missing entry gives 0, and the count setter
                 // builds one wrapper per child.
-                this.mod_mf10_hdr_aec_dataCount = ((uint)(((this.m_parameter.Find("mod_mf10_hdr_aec_data") != null) 
-                                    ? this.m_parameter.Find("mod_mf10_hdr_aec_data").Count : 0)));
+                if (this.m_parameter.Find("mod_mf10_hdr_aec_data") != null)
+                    this.mod_mf10_hdr_aec_dataCount = (uint)this.m_parameter.Find("mod_mf10_hdr_aec_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             
@@ -856,8 +856,8 @@ namespace mf_1_0_0
                 this.mod_mf10_drc_gain_dataList = new List<mod_mf10_drc_gain_dataTypeClass>();
                 // A missing "mod_mf10_drc_gain_data" entry gives an empty list. Otherwise one
                 // wrapper is made per child, in order.
-                this.mod_mf10_drc_gain_dataCount = ((uint)(((this.m_parameter.Find("mod_mf10_drc_gain_data") != null) 
-                                    ? this.m_parameter.Find("mod_mf10_drc_gain_data").Count : 0)));
+                if (this.m_parameter.Find("mod_mf10_drc_gain_data") != null)
+                    this.mod_mf10_drc_gain_dataCount = (uint)this.m_parameter.Find("mod_mf10_drc_gain_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             
@@ -974,8 +974,8 @@ namespace mf_1_0_0
             // The element count is read with Find, so a missing "mod_mf10_lens_zoom_data" entry
             // yields 0 and an empty list. Going through the count setter makes the parameter and
             // the wrapper list start out the same length.
-            this.mod_mf10_lens_zoom_dataCount = ((uint)(((this.m_parameter.Find("mod_mf10_lens_zoom_data") != null) 
-                                    ? this.m_parameter.Find("mod_mf10_lens_zoom_data").Count : 0)));
+            if (this.m_parameter.Find("mod_mf10_lens_zoom_data") != null)
+                this.mod_mf10_lens_zoom_dataCount = (uint)this.m_parameter.Find("mod_mf10_lens_zoom_data").Count;
             this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
         }
         

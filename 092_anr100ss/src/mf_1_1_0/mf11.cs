@@ -412,9 +412,9 @@ namespace mf_1_1_0
                 // a fresh wrapper for every existing element. Wrappers from an earlier binding are
                 // dropped.
                 mod_mf11_cct_dataList = new List<mod_mf11_cct_dataTypeClass>();
-                // A missing array is treated as zero entries. The count setter is still called in
-                // that case and looks up the array by name.
-                mod_mf11_cct_dataCount = (uint)(m_parameter.Find("mod_mf11_cct_data") != null ? m_parameter.Find("mod_mf11_cct_data").Count : 0);
+                // A missing array is treated as zero entries. The count setter, which looks up the
+                // array by name, is not called in that case.
+                if (m_parameter.Find("mod_mf11_cct_data") != null) mod_mf11_cct_dataCount = (uint)m_parameter.Find("mod_mf11_cct_data").Count;
         		m_parameter.Modified += HeaderObject_Modified;
         	}
         	void HeaderObject_Modified(object sender, EventArgs e)
@@ -563,7 +563,7 @@ namespace mf_1_1_0
         		}
         		m_parameter = parameter;
                 mod_mf11_aec_dataList = new List<mod_mf11_aec_dataTypeClass>();
-                mod_mf11_aec_dataCount = (uint)(m_parameter.Find("mod_mf11_aec_data") != null ? m_parameter.Find("mod_mf11_aec_data").Count : 0);
+                if (m_parameter.Find("mod_mf11_aec_data") != null) mod_mf11_aec_dataCount = (uint)m_parameter.Find("mod_mf11_aec_data").Count;
         		m_parameter.Modified += HeaderObject_Modified;
         	}
         	void HeaderObject_Modified(object sender, EventArgs e)
@@ -693,7 +693,7 @@ namespace mf_1_1_0
         		}
         		m_parameter = parameter;
                 mod_mf11_hdr_aec_dataList = new List<mod_mf11_hdr_aec_dataTypeClass>();
-                mod_mf11_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_mf11_hdr_aec_data") != null ? m_parameter.Find("mod_mf11_hdr_aec_data").Count : 0);
+                if (m_parameter.Find("mod_mf11_hdr_aec_data") != null) mod_mf11_hdr_aec_dataCount = (uint)m_parameter.Find("mod_mf11_hdr_aec_data").Count;
         		m_parameter.Modified += HeaderObject_Modified;
         	}
         	void HeaderObject_Modified(object sender, EventArgs e)
@@ -822,7 +822,7 @@ namespace mf_1_1_0
         		}
         		m_parameter = parameter;
                 mod_mf11_drc_gain_dataList = new List<mod_mf11_drc_gain_dataTypeClass>();
-                mod_mf11_drc_gain_dataCount = (uint)(m_parameter.Find("mod_mf11_drc_gain_data") != null ? m_parameter.Find("mod_mf11_drc_gain_data").Count : 0);
+                if (m_parameter.Find("mod_mf11_drc_gain_data") != null) mod_mf11_drc_gain_dataCount = (uint)m_parameter.Find("mod_mf11_drc_gain_data").Count;
         		m_parameter.Modified += HeaderObject_Modified;
         	}
         	void HeaderObject_Modified(object sender, EventArgs e)
@@ -951,7 +951,7 @@ namespace mf_1_1_0
         		}
         		m_parameter = parameter;
                 mod_mf11_pre_scale_ratio_dataList = new List<mod_mf11_pre_scale_ratio_dataTypeClass>();
-                mod_mf11_pre_scale_ratio_dataCount = (uint)(m_parameter.Find("mod_mf11_pre_scale_ratio_data") != null ? m_parameter.Find("mod_mf11_pre_scale_ratio_data").Count : 0);
+                if (m_parameter.Find("mod_mf11_pre_scale_ratio_data") != null) mod_mf11_pre_scale_ratio_dataCount = (uint)m_parameter.Find("mod_mf11_pre_scale_ratio_data").Count;
         		m_parameter.Modified += HeaderObject_Modified;
         	}
         	void HeaderObject_Modified(object sender, EventArgs e)

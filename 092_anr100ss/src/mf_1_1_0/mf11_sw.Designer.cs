@@ -93,7 +93,7 @@ namespace mf_1_1_0
                 m_parameter = parameter;
 
                 this.mod_mf11_post_scale_ratio_dataList = new System.Collections.Generic.List<mod_mf11_post_scale_ratio_dataTypeClass>();
-                this.mod_mf11_post_scale_ratio_dataCount = (uint)((this.m_parameter.Find("mod_mf11_post_scale_ratio_data") != null) ? this.m_parameter.Find("mod_mf11_post_scale_ratio_data").Count : 0);
+                if (this.m_parameter.Find("mod_mf11_post_scale_ratio_data") != null) this.mod_mf11_post_scale_ratio_dataCount = (uint)this.m_parameter.Find("mod_mf11_post_scale_ratio_data").Count;
                 this.m_parameter.Modified += HeaderObject_Modified;
             }
 
@@ -243,7 +243,7 @@ namespace mf_1_1_0
                 m_parameter = parameter;
 
                 this.mod_mf11_lens_zoom_dataList = new System.Collections.Generic.List<mod_mf11_lens_zoom_dataTypeClass>();
-                this.mod_mf11_lens_zoom_dataCount = (uint)((this.m_parameter.Find("mod_mf11_lens_zoom_data") != null) ? this.m_parameter.Find("mod_mf11_lens_zoom_data").Count : 0);
+                if (this.m_parameter.Find("mod_mf11_lens_zoom_data") != null) this.mod_mf11_lens_zoom_dataCount = (uint)this.m_parameter.Find("mod_mf11_lens_zoom_data").Count;
                 this.m_parameter.Modified += HeaderObject_Modified;
             }
 
@@ -340,7 +340,7 @@ namespace mf_1_1_0
             m_parameter = parameter;
 
             this.mod_mf11_lens_posn_dataList = new System.Collections.Generic.List<mod_mf11_lens_posn_dataTypeClass>();
-            this.mod_mf11_lens_posn_dataCount = (uint)((this.m_parameter.Find("mod_mf11_lens_posn_data") != null) ? this.m_parameter.Find("mod_mf11_lens_posn_data").Count : 0);
+            if (this.m_parameter.Find("mod_mf11_lens_posn_data") != null) this.mod_mf11_lens_posn_dataCount = (uint)this.m_parameter.Find("mod_mf11_lens_posn_data").Count;
             this.m_parameter.Modified += HeaderObject_Modified;
         }
 

@@ -32,9 +32,9 @@ namespace pdpc_1_1_0
             m_parameter = parameter;
             // Created before the count assignment, because the setter reads and fills this list.
             mod_pdpc11_drc_gain_dataList = new List<mod_pdpc11_drc_gain_dataTypeClass>();
-            // An absent array sets the count to zero, but the setter still indexes the child and
-            // throws when it is missing.
-            mod_pdpc11_drc_gain_dataCount = (uint)(null != m_parameter.Find("mod_pdpc11_drc_gain_data") ? m_parameter.Find("mod_pdpc11_drc_gain_data").Count : 0);
+            // An absent array gives a count of zero; the setter indexes the child, so it is skipped
+            // then.
+            if (null != m_parameter.Find("mod_pdpc11_drc_gain_data")) mod_pdpc11_drc_gain_dataCount = (uint)m_parameter.Find("mod_pdpc11_drc_gain_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
         private void HeaderObject_Modified(object sender, EventArgs e)

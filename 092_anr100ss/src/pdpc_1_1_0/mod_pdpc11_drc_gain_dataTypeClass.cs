@@ -74,9 +74,9 @@ namespace pdpc_1_1_0
                 // Created before the count assignment, because that setter reads and appends to
                 // this list.
                 mod_pdpc11_hdr_aec_dataList = new List<mod_pdpc11_hdr_aec_dataTypeClass>();
-                // Builds one wrapper per existing element; an absent array sets the count to zero,
-                // which still looks up the child and throws.
-                mod_pdpc11_hdr_aec_dataCount = (uint)(null != m_parameter.Find("mod_pdpc11_hdr_aec_data") ? m_parameter.Find("mod_pdpc11_hdr_aec_data").Count : 0);
+                // Builds one wrapper per existing element; an absent array gives a count of zero
+                // without the setter, which looks up the child.
+                if (null != m_parameter.Find("mod_pdpc11_hdr_aec_data")) mod_pdpc11_hdr_aec_dataCount = (uint)m_parameter.Find("mod_pdpc11_hdr_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, EventArgs e)

@@ -75,9 +75,8 @@ namespace pdpc_1_1_0
                 // fills it.
                 mod_pdpc11_aec_dataList = new List<mod_pdpc11_aec_dataTypeClass>();
                 // Sizing through the setter builds one wrapper per existing element; an absent
-                // array leaves the list empty, yet setting the count to zero still indexes the
-                // child and throws if it is missing.
-                mod_pdpc11_aec_dataCount = (uint)(null != m_parameter.Find("mod_pdpc11_aec_data") ? m_parameter.Find("mod_pdpc11_aec_data").Count : 0);
+                // array leaves the list empty, as the setter, which indexes the child, is skipped.
+                if (null != m_parameter.Find("mod_pdpc11_aec_data")) mod_pdpc11_aec_dataCount = (uint)m_parameter.Find("mod_pdpc11_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, EventArgs e)

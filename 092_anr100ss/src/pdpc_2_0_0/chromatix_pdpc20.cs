@@ -191,7 +191,7 @@ namespace pdpc_2_0_0
                 // The list is rebuilt empty and then filled through the count setter, so every
                 // wrapper is bound to the node now under this parameter. If the child is absent,
                 // the target count is zero.
-                mod_pdpc20_aec_dataCount = (uint)(m_parameter.Find("mod_pdpc20_aec_data") != null ? m_parameter.Find("mod_pdpc20_aec_data").Count : 0);
+                if (m_parameter.Find("mod_pdpc20_aec_data") != null) mod_pdpc20_aec_dataCount = (uint)m_parameter.Find("mod_pdpc20_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
 
@@ -327,7 +327,7 @@ namespace pdpc_2_0_0
                 // The list is rebuilt empty and then filled through the count setter, so every
                 // wrapper is bound to the current tree. When no child node is found, the target
                 // count is zero.
-                mod_pdpc20_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_pdpc20_hdr_aec_data") != null ? m_parameter.Find("mod_pdpc20_hdr_aec_data").Count : 0);
+                if (m_parameter.Find("mod_pdpc20_hdr_aec_data") != null) mod_pdpc20_hdr_aec_dataCount = (uint)m_parameter.Find("mod_pdpc20_hdr_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
 
@@ -452,7 +452,7 @@ namespace pdpc_2_0_0
             mod_pdpc20_drc_gain_dataList = new List<mod_pdpc20_drc_gain_dataTypeClass>();
             // The list is rebuilt empty and then filled through the count setter, so the wrappers
             // match the tree after every rebinding. An absent child gives a target count of zero.
-            mod_pdpc20_drc_gain_dataCount = (uint)(m_parameter.Find("mod_pdpc20_drc_gain_data") != null ? m_parameter.Find("mod_pdpc20_drc_gain_data").Count : 0);
+            if (m_parameter.Find("mod_pdpc20_drc_gain_data") != null) mod_pdpc20_drc_gain_dataCount = (uint)m_parameter.Find("mod_pdpc20_drc_gain_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
 

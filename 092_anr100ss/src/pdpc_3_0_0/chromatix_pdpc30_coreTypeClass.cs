@@ -46,10 +46,9 @@ namespace pdpc_3_0_0
             // The list is cleared before the count is set, so the setter rebuilds every entry
             // wrapper from the node.
             mod_pdpc30_drc_gain_dataList = new List<mod_pdpc30_drc_gain_dataTypeClass>();
-            // When the list child is absent the count becomes 0. The setter still indexes that
-            // child, which then fails, so a missing list only goes unnoticed if the lookup
-            // tolerates it.
-            mod_pdpc30_drc_gain_dataCount = (uint)((m_parameter.Find("mod_pdpc30_drc_gain_data") != null) ? m_parameter.Find("mod_pdpc30_drc_gain_data").Count : 0);
+            // When the list child is absent the count is 0. The setter indexes that child, so it is
+            // skipped and a missing list gives an empty one.
+            if (m_parameter.Find("mod_pdpc30_drc_gain_data") != null) mod_pdpc30_drc_gain_dataCount = (uint)m_parameter.Find("mod_pdpc30_drc_gain_data").Count;
             m_parameter.Modified += new EventHandler(HeaderObject_Modified);
         }
 

@@ -98,7 +98,7 @@ namespace pdpc_3_0_0
                 mod_pdpc30_hdr_aec_dataList = new List<mod_pdpc30_hdr_aec_dataTypeClass>();
                 // A missing child list gives a count of 0 here. Any later resize goes through the
                 // indexer and needs the child to exist.
-                mod_pdpc30_hdr_aec_dataCount = (uint)((m_parameter.Find("mod_pdpc30_hdr_aec_data") != null) ? m_parameter.Find("mod_pdpc30_hdr_aec_data").Count : 0);
+                if (m_parameter.Find("mod_pdpc30_hdr_aec_data") != null) mod_pdpc30_hdr_aec_dataCount = (uint)m_parameter.Find("mod_pdpc30_hdr_aec_data").Count;
                 m_parameter.Modified += new EventHandler(HeaderObject_Modified);
             }
 

@@ -96,7 +96,7 @@ namespace pdpc_3_0_0
                 // Start empty so the count setter wraps every existing child in order.
                 mod_pdpc30_aec_dataList = new List<mod_pdpc30_aec_dataTypeClass>();
                 // An absent list gives 0. Resizing still relies on the child node existing.
-                mod_pdpc30_aec_dataCount = (uint)((m_parameter.Find("mod_pdpc30_aec_data") != null) ? m_parameter.Find("mod_pdpc30_aec_data").Count : 0);
+                if (m_parameter.Find("mod_pdpc30_aec_data") != null) mod_pdpc30_aec_dataCount = (uint)m_parameter.Find("mod_pdpc30_aec_data").Count;
                 m_parameter.Modified += new EventHandler(HeaderObject_Modified);
             }
 

@@ -88,7 +88,7 @@ namespace pedestal_1_3_0
                 mod_pedestal13_cct_dataList = new List<mod_pedestal13_cct_dataTypeClass>();
                 // Routed through the Count setter so the list is filled to match the node. A
                 // missing node gives 0.
-                mod_pedestal13_cct_dataCount = (uint)(m_parameter.Find("mod_pedestal13_cct_data") == null ? 0 : m_parameter.Find("mod_pedestal13_cct_data").Count);
+                if (m_parameter.Find("mod_pedestal13_cct_data") != null) mod_pedestal13_cct_dataCount = (uint)m_parameter.Find("mod_pedestal13_cct_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
 

@@ -88,7 +88,7 @@ namespace pedestal_1_3_0
                 // node.
                 mod_pedestal13_led_idx_dataList = new List<mod_pedestal13_led_idx_dataTypeClass>();
                 // Filled through the Count setter. A missing node gives zero entries.
-                mod_pedestal13_led_idx_dataCount = (uint)(m_parameter.Find("mod_pedestal13_led_idx_data") == null ? 0 : m_parameter.Find("mod_pedestal13_led_idx_data").Count);
+                if (m_parameter.Find("mod_pedestal13_led_idx_data") != null) mod_pedestal13_led_idx_dataCount = (uint)m_parameter.Find("mod_pedestal13_led_idx_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
 

@@ -101,7 +101,7 @@ namespace pedestal_1_3_0
                 // the old wrappers.
                 mod_pedestal13_aec_dataList = new List<mod_pedestal13_aec_dataTypeClass>();
                 // The Count setter fills the list. A missing node counts as zero entries.
-                mod_pedestal13_aec_dataCount = (uint)(m_parameter.Find("mod_pedestal13_aec_data") == null ? 0 : m_parameter.Find("mod_pedestal13_aec_data").Count);
+                if (m_parameter.Find("mod_pedestal13_aec_data") != null) mod_pedestal13_aec_dataCount = (uint)m_parameter.Find("mod_pedestal13_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
 

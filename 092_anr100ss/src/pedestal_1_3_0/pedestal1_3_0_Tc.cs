@@ -71,7 +71,7 @@ namespace pedestal_1_3_0
 
    // A missing child yields a count of 0; Find is called twice, once for the null test and once
    // for the count.
-   mod_pedestal13_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_pedestal13_hdr_aec_data") != null ? m_parameter.Find("mod_pedestal13_hdr_aec_data").Count : 0);
+   if (m_parameter.Find("mod_pedestal13_hdr_aec_data") != null) mod_pedestal13_hdr_aec_dataCount = (uint)m_parameter.Find("mod_pedestal13_hdr_aec_data").Count;
    // Subscribing last means events raised while children are built are not forwarded upward.
    m_parameter.Modified += HeaderObject_Modified;
   }
@@ -249,7 +249,7 @@ namespace pedestal_1_3_0
   mod_pedestal13_drc_gain_dataList = new System.Collections.Generic.List<mod_pedestal13_drc_gain_dataTypeClass>();
 
 
-  mod_pedestal13_drc_gain_dataCount = (uint)(m_parameter.Find("mod_pedestal13_drc_gain_data") != null ? m_parameter.Find("mod_pedestal13_drc_gain_data").Count : 0);
+  if (m_parameter.Find("mod_pedestal13_drc_gain_data") != null) mod_pedestal13_drc_gain_dataCount = (uint)m_parameter.Find("mod_pedestal13_drc_gain_data").Count;
   m_parameter.Modified += HeaderObject_Modified;
  }
 

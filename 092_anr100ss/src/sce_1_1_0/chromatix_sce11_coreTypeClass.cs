@@ -62,7 +62,7 @@ namespace sce_1_1_0
             mod_sce11_aec_dataList = new System.Collections.Generic.List<sce_1_1_0.mod_sce11_aec_dataTypeClass>();
             // Setting the count to its existing value creates the wrappers without adding or
             // removing tree elements.
-            mod_sce11_aec_dataCount = (uint)(m_parameter.Find("mod_sce11_aec_data") == null ? 0 : m_parameter.Find("mod_sce11_aec_data").Count);
+            if (m_parameter.Find("mod_sce11_aec_data") != null) mod_sce11_aec_dataCount = (uint)m_parameter.Find("mod_sce11_aec_data").Count;
 
             m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
         }

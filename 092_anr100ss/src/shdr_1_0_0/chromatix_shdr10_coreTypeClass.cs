@@ -71,7 +71,7 @@ namespace shdr_1_0_0
             // Find returns null when the node is absent, which gives a count of zero. Setting the
             // count through the property setter then builds one wrapper per existing element
             // without resizing the tree.
-            mod_shdr10_drc_gain_dataCount = (uint)(m_parameter.Find("mod_shdr10_drc_gain_data") == null ? 0 : m_parameter.Find("mod_shdr10_drc_gain_data").Count);
+            if (m_parameter.Find("mod_shdr10_drc_gain_data") != null) mod_shdr10_drc_gain_dataCount = (uint)m_parameter.Find("mod_shdr10_drc_gain_data").Count;
 
             // Subscribed last, so the count setter above raises no notification through this
             // wrapper during initialization.

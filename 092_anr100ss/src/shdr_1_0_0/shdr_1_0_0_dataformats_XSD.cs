@@ -596,9 +596,9 @@ namespace shdr_1_0_0
                 // The list is emptied first so that assigning the count rebuilds one wrapper for
                 // each existing child.
                 this.mod_shdr10_aec_dataList = new System.Collections.Generic.List<mod_shdr10_aec_dataTypeClass>();
-                // A missing element gives a count of zero here, but the count setter still indexes
-                // the element directly and would throw when the count is assigned.
-                this.mod_shdr10_aec_dataCount = (uint)((null != m_parameter.Find("mod_shdr10_aec_data")) ? m_parameter.Find("mod_shdr10_aec_data").Count : 0);
+                // A missing element gives a count of zero here; the count setter indexes the
+                // element directly, so it is only used when the element exists.
+                if (null != m_parameter.Find("mod_shdr10_aec_data")) this.mod_shdr10_aec_dataCount = (uint)m_parameter.Find("mod_shdr10_aec_data").Count;
 
                 m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
             }
@@ -843,9 +843,8 @@ namespace shdr_1_0_0
 
                 this.mod_shdr10_hdr_aec_dataList = new System.Collections.Generic.List<mod_shdr10_hdr_aec_dataTypeClass>();
                 // Assigning the count after the list has been cleared creates one wrapper for each
-                // existing tree child. A missing element gives zero here but makes the setter
-                // throw.
-                this.mod_shdr10_hdr_aec_dataCount = (uint)((null != m_parameter.Find("mod_shdr10_hdr_aec_data")) ? m_parameter.Find("mod_shdr10_hdr_aec_data").Count : 0);
+                // existing tree child. A missing element gives zero here without the setter.
+                if (null != m_parameter.Find("mod_shdr10_hdr_aec_data")) this.mod_shdr10_hdr_aec_dataCount = (uint)m_parameter.Find("mod_shdr10_hdr_aec_data").Count;
 
                 m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
             }

@@ -257,9 +257,9 @@ namespace swmctf_1_0_0
                 // The list is rebuilt empty and then filled through the Count setter. Wrappers
                 // returned before a rebind refer to the old elements.
                 mod_swmctf10_aec_dataList = new List<mod_swmctf10_aec_dataTypeClass>();
-                // An absent array gives 0. The setter below then still indexes the node, so the
-                // indexer must tolerate a missing child when the count is 0.
-                mod_swmctf10_aec_dataCount = (uint)(m_parameter.Find("mod_swmctf10_aec_data") != null ? m_parameter.Find("mod_swmctf10_aec_data").Count : 0);
+                // An absent array gives 0. The setter below indexes the node, so it is only used
+                // when the node exists.
+                if (m_parameter.Find("mod_swmctf10_aec_data") != null) mod_swmctf10_aec_dataCount = (uint)m_parameter.Find("mod_swmctf10_aec_data").Count;
                 m_parameter.Modified += new EventHandler(HeaderObject_Modified); 
             }
             void HeaderObject_Modified (object sender, EventArgs e)
@@ -405,7 +405,7 @@ namespace swmctf_1_0_0
                 }
                 m_parameter = parameter;
                 mod_swmctf10_hdr_aec_dataList = new List<mod_swmctf10_hdr_aec_dataTypeClass>();
-                mod_swmctf10_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_swmctf10_hdr_aec_data") != null ? m_parameter.Find("mod_swmctf10_hdr_aec_data").Count : 0);
+                if (m_parameter.Find("mod_swmctf10_hdr_aec_data") != null) mod_swmctf10_hdr_aec_dataCount = (uint)m_parameter.Find("mod_swmctf10_hdr_aec_data").Count;
                 m_parameter.Modified += new EventHandler(HeaderObject_Modified); 
             }
             void HeaderObject_Modified (object sender, EventArgs e)
@@ -538,7 +538,7 @@ namespace swmctf_1_0_0
                 }
                 m_parameter = parameter;
                 mod_swmctf10_drc_gain_dataList = new List<mod_swmctf10_drc_gain_dataTypeClass>();
-                mod_swmctf10_drc_gain_dataCount = (uint)(m_parameter.Find("mod_swmctf10_drc_gain_data") != null ? m_parameter.Find("mod_swmctf10_drc_gain_data").Count : 0);
+                if (m_parameter.Find("mod_swmctf10_drc_gain_data") != null) mod_swmctf10_drc_gain_dataCount = (uint)m_parameter.Find("mod_swmctf10_drc_gain_data").Count;
                 m_parameter.Modified += new EventHandler(HeaderObject_Modified); 
             }
             void HeaderObject_Modified (object sender, EventArgs e)

@@ -91,9 +91,9 @@ namespace swmctf_1_0_0
             // adds one wrapper for each child that already exists in the tree.
             this.mod_swmctf10_total_scale_ratio_dataList = new System.Collections.Generic.List<mod_swmctf10_total_scale_ratio_dataTypeClass>();
             // Find is used here so that a tree without this element gives a count of zero instead
-            // of failing. The count setter still indexes the element directly, so a tree without
-            // it would throw as soon as the count is assigned.
-            this.mod_swmctf10_total_scale_ratio_dataCount = (uint)((null != m_parameter.Find("mod_swmctf10_total_scale_ratio_data")) ? m_parameter.Find("mod_swmctf10_total_scale_ratio_data").Count : 0);
+            // of failing. The count setter indexes the element directly, so it is only used when
+            // the element exists.
+            if (null != m_parameter.Find("mod_swmctf10_total_scale_ratio_data")) this.mod_swmctf10_total_scale_ratio_dataCount = (uint)m_parameter.Find("mod_swmctf10_total_scale_ratio_data").Count;
 
             // Subscribing last means no Modified event reaches clients while the child wrappers
             // are still being built.

@@ -187,9 +187,9 @@ public class mod_swmfnr20_hdr_aec_dataTypeClass
             // bound to elements 0, 1, 2.
             mod_swmfnr20_aec_dataList = new List<mod_swmfnr20_aec_dataTypeClass>();
             // Assigning to the Count property, not the field, is what fills the list. The setter
-            // indexes the array with [], so a missing array reaches the setter as 0 and then still
-            // needs the node to exist.
-            mod_swmfnr20_aec_dataCount = (UInt32)(m_parameter.Find("mod_swmfnr20_aec_data") != null ? m_parameter.Find("mod_swmfnr20_aec_data").Count : 0);
+            // indexes the array with [], so it is only used when the array exists; a missing array
+            // gives 0.
+            if (m_parameter.Find("mod_swmfnr20_aec_data") != null) mod_swmfnr20_aec_dataCount = (UInt32)m_parameter.Find("mod_swmfnr20_aec_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
 
@@ -321,7 +321,7 @@ public class mod_swmfnr20_drc_gain_dataTypeClass
             }
             m_parameter = parameter;
             mod_swmfnr20_hdr_aec_dataList = new List<mod_swmfnr20_hdr_aec_dataTypeClass>();
-            mod_swmfnr20_hdr_aec_dataCount = (UInt32)(m_parameter.Find("mod_swmfnr20_hdr_aec_data") != null ? m_parameter.Find("mod_swmfnr20_hdr_aec_data").Count : 0);
+            if (m_parameter.Find("mod_swmfnr20_hdr_aec_data") != null) mod_swmfnr20_hdr_aec_dataCount = (UInt32)m_parameter.Find("mod_swmfnr20_hdr_aec_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
 
@@ -437,7 +437,7 @@ public class mod_swmfnr20_total_scale_ratio_dataTypeClass
             }
             m_parameter = parameter;
             mod_swmfnr20_drc_gain_dataList = new List<mod_swmfnr20_drc_gain_dataTypeClass>();
-            mod_swmfnr20_drc_gain_dataCount = (UInt32)(m_parameter.Find("mod_swmfnr20_drc_gain_data") != null ? m_parameter.Find("mod_swmfnr20_drc_gain_data").Count : 0);
+            if (m_parameter.Find("mod_swmfnr20_drc_gain_data") != null) mod_swmfnr20_drc_gain_dataCount = (UInt32)m_parameter.Find("mod_swmfnr20_drc_gain_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
 
@@ -553,7 +553,7 @@ public class chromatix_swmfnr20_coreTypeClass
         mod_swmfnr20_total_scale_ratio_dataList = new List<mod_swmfnr20_total_scale_ratio_dataTypeClass>();
         // Binding here builds the whole nested wrapper tree at once, since each new child runs its
         // own Initialize.
-        mod_swmfnr20_total_scale_ratio_dataCount = (UInt32)(m_parameter.Find("mod_swmfnr20_total_scale_ratio_data") != null ? m_parameter.Find("mod_swmfnr20_total_scale_ratio_data").Count : 0);
+        if (m_parameter.Find("mod_swmfnr20_total_scale_ratio_data") != null) mod_swmfnr20_total_scale_ratio_dataCount = (UInt32)m_parameter.Find("mod_swmfnr20_total_scale_ratio_data").Count;
         m_parameter.Modified += HeaderObject_Modified;
     }
 

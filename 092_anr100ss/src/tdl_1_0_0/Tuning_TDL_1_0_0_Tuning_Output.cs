@@ -152,7 +152,7 @@ namespace tdl_1_0_0
 				// Going through the setter builds one wrapper per existing element. For example, 3
 				// tree elements give wrappers bound to p[0], p[1] and p[2]. An absent child is
 				// treated as 0.
-				mod_tdl10_aec_dataCount = (uint)(m_parameter.Find("mod_tdl10_aec_data") != null ? m_parameter.Find("mod_tdl10_aec_data").Count : 0);
+				if (m_parameter.Find("mod_tdl10_aec_data") != null) mod_tdl10_aec_dataCount = (uint)m_parameter.Find("mod_tdl10_aec_data").Count;
 
 				m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
 			}
@@ -348,7 +348,7 @@ namespace tdl_1_0_0
 				// existing tree element.
 				mod_tdl10_led_idx_dataList = new System.Collections.Generic.List<tdl_1_0_0.mod_tdl10_led_idx_dataTypeClass>();
 				// An absent child is treated as an empty list.
-				mod_tdl10_led_idx_dataCount = (uint)(m_parameter.Find("mod_tdl10_led_idx_data") != null ? m_parameter.Find("mod_tdl10_led_idx_data").Count : 0);
+				if (m_parameter.Find("mod_tdl10_led_idx_data") != null) mod_tdl10_led_idx_dataCount = (uint)m_parameter.Find("mod_tdl10_led_idx_data").Count;
 
 				m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
 			}
@@ -536,7 +536,7 @@ namespace tdl_1_0_0
 				mod_tdl10_hdr_aec_dataList = new System.Collections.Generic.List<tdl_1_0_0.mod_tdl10_hdr_aec_dataTypeClass>();
 				// Rebuilding through the setter gives one wrapper per existing element, for
 				// example 2 elements bound to p[0] and p[1]. A missing child counts as 0.
-				mod_tdl10_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_tdl10_hdr_aec_data") != null ? m_parameter.Find("mod_tdl10_hdr_aec_data").Count : 0);
+				if (m_parameter.Find("mod_tdl10_hdr_aec_data") != null) mod_tdl10_hdr_aec_dataCount = (uint)m_parameter.Find("mod_tdl10_hdr_aec_data").Count;
 
 				m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
 			}
@@ -666,7 +666,7 @@ namespace tdl_1_0_0
 			mod_tdl10_drc_gain_dataList = new System.Collections.Generic.List<tdl_1_0_0.mod_tdl10_drc_gain_dataTypeClass>();
 			// The setter builds wrappers for the existing elements. An absent child yields an
 			// empty list.
-			mod_tdl10_drc_gain_dataCount = (uint)(m_parameter.Find("mod_tdl10_drc_gain_data") != null ? m_parameter.Find("mod_tdl10_drc_gain_data").Count : 0);
+			if (m_parameter.Find("mod_tdl10_drc_gain_data") != null) mod_tdl10_drc_gain_dataCount = (uint)m_parameter.Find("mod_tdl10_drc_gain_data").Count;
 
 			m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
 		}

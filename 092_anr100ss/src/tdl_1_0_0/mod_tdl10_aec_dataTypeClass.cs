@@ -105,7 +105,7 @@ namespace tdl_1_0_0
                 this.mod_tdl10_cct_dataList = new System.Collections.Generic.List<mod_tdl10_cct_dataTypeClass>();
                 // Missing child counts as 0; later edits index the child by name and throw if it
                 // is absent.
-                this.mod_tdl10_cct_dataCount = ((uint)(((this.m_parameter.Find("mod_tdl10_cct_data") != null) ? this.m_parameter.Find("mod_tdl10_cct_data").Count : 0)));
+                if (this.m_parameter.Find("mod_tdl10_cct_data") != null) this.mod_tdl10_cct_dataCount = (uint)this.m_parameter.Find("mod_tdl10_cct_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             

@@ -49,7 +49,7 @@ namespace tf_1_0_0
             this.mod_tf10_lens_posn_dataList = new System.Collections.Generic.List<mod_tf10_lens_posn_dataTypeClass>();
             // Sizing through the setter wraps every existing item in order; a missing child counts
             // as 0.
-            this.mod_tf10_lens_posn_dataCount = ((uint)(((this.m_parameter.Find("mod_tf10_lens_posn_data") != null) ? this.m_parameter.Find("mod_tf10_lens_posn_data").Count : 0)));
+            if (this.m_parameter.Find("mod_tf10_lens_posn_data") != null) this.mod_tf10_lens_posn_dataCount = (uint)this.m_parameter.Find("mod_tf10_lens_posn_data").Count;
             this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
         }
         

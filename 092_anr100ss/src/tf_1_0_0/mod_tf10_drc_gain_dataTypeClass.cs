@@ -93,7 +93,7 @@ namespace tf_1_0_0
                 mod_tf10_hdr_aec_dataList = new System.Collections.Generic.List<mod_tf10_hdr_aec_dataTypeClass>();
                 // A missing child gives zero entries; a later resize still indexes the child and
                 // needs it present.
-                mod_tf10_hdr_aec_dataCount = (uint)((m_parameter.Find("mod_tf10_hdr_aec_data") != null) ? (m_parameter.Find("mod_tf10_hdr_aec_data").Count) : (0));
+                if (m_parameter.Find("mod_tf10_hdr_aec_data") != null) mod_tf10_hdr_aec_dataCount = (uint)m_parameter.Find("mod_tf10_hdr_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
 

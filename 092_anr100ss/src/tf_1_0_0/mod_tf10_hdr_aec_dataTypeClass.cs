@@ -94,7 +94,7 @@ namespace tf_1_0_0
                 mod_tf10_aec_dataList = new System.Collections.Generic.List<mod_tf10_aec_dataTypeClass>();
                 // Zero when the child is absent; resizing later still requires that child to
                 // exist.
-                mod_tf10_aec_dataCount = (uint)((m_parameter.Find("mod_tf10_aec_data") != null) ? (m_parameter.Find("mod_tf10_aec_data").Count) : (0));
+                if (m_parameter.Find("mod_tf10_aec_data") != null) mod_tf10_aec_dataCount = (uint)m_parameter.Find("mod_tf10_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
 

@@ -120,9 +120,9 @@ namespace tf_1_0_0
                 // A fresh list is required: the Count setter below only trims or appends, so stale
                 // wrappers from an earlier node would otherwise be kept.
                 this.mod_tf10_lens_zoom_dataList = new System.Collections.Generic.List<mod_tf10_lens_zoom_dataTypeClass>();
-                // A missing child gives 0 here, yet the setter still indexes the child by name, so
-                // the node is expected to exist.
-                this.mod_tf10_lens_zoom_dataCount = ((uint)(((this.m_parameter.Find("mod_tf10_lens_zoom_data") != null) ? this.m_parameter.Find("mod_tf10_lens_zoom_data").Count : 0)));
+                // A missing child gives 0 here; the setter indexes the child by name, so it is only
+                // used when the node exists.
+                if (this.m_parameter.Find("mod_tf10_lens_zoom_data") != null) this.mod_tf10_lens_zoom_dataCount = (uint)this.m_parameter.Find("mod_tf10_lens_zoom_data").Count;
                 this.m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             

@@ -94,7 +94,7 @@ namespace tf_1_0_0
                 mod_tf10_pre_scale_ratio_dataList = new System.Collections.Generic.List<mod_tf10_pre_scale_ratio_dataTypeClass>();
                 // A missing child leaves the list empty; resizing afterwards still needs that
                 // child present.
-                mod_tf10_pre_scale_ratio_dataCount = (uint)((m_parameter.Find("mod_tf10_pre_scale_ratio_data") != null) ? (m_parameter.Find("mod_tf10_pre_scale_ratio_data").Count) : (0));
+                if (m_parameter.Find("mod_tf10_pre_scale_ratio_data") != null) mod_tf10_pre_scale_ratio_dataCount = (uint)m_parameter.Find("mod_tf10_pre_scale_ratio_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
 

@@ -94,7 +94,7 @@ namespace tf_1_0_0
                 mod_tf10_drc_gain_dataList = new System.Collections.Generic.List<mod_tf10_drc_gain_dataTypeClass>();
                 // An absent child counts as zero entries, but later resizes still require it to
                 // exist.
-                mod_tf10_drc_gain_dataCount = (uint)((m_parameter.Find("mod_tf10_drc_gain_data") != null) ? (m_parameter.Find("mod_tf10_drc_gain_data").Count) : (0));
+                if (m_parameter.Find("mod_tf10_drc_gain_data") != null) mod_tf10_drc_gain_dataCount = (uint)m_parameter.Find("mod_tf10_drc_gain_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
 

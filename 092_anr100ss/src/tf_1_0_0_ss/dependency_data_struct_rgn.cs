@@ -166,7 +166,7 @@ namespace tf_1_0_0_ss {
         // The count setter is reused here to build one wrapper per existing child. A missing node
         // gives a count of 0, which leaves the list empty. The list is recreated first so the
         // setter starts from zero.
-        mod_tf10_cct_dataCount = (uint)(m_parameter.Find("mod_tf10_cct_data") != null ? m_parameter.Find("mod_tf10_cct_data").Count : 0);
+        if (m_parameter.Find("mod_tf10_cct_data") != null) mod_tf10_cct_dataCount = (uint)m_parameter.Find("mod_tf10_cct_data").Count;
         m_parameter.Modified += HeaderObject_Modified;
       }
       private void HeaderObject_Modified(object sender, System.EventArgs e) {
@@ -266,7 +266,7 @@ namespace tf_1_0_0_ss {
         mod_tf10_hdr_aec_dataList = new System.Collections.Generic.List<mod_tf10_hdr_aec_dataTypeClass>();
         // Wrappers for every existing mod_tf10_hdr_aec_data child are built by assigning the
         // count. If Find returns null the count is 0 and no wrapper is made.
-        mod_tf10_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_tf10_hdr_aec_data") != null ? m_parameter.Find("mod_tf10_hdr_aec_data").Count : 0);
+        if (m_parameter.Find("mod_tf10_hdr_aec_data") != null) mod_tf10_hdr_aec_dataCount = (uint)m_parameter.Find("mod_tf10_hdr_aec_data").Count;
         m_parameter.Modified += HeaderObject_Modified;
       }
       private void HeaderObject_Modified(object sender, System.EventArgs e) {
@@ -364,7 +364,7 @@ namespace tf_1_0_0_ss {
         // The wrapper list is rebuilt from scratch on each Initialize. Passing the node's current
         // count to the setter creates one wrapper per child, and a missing node yields an empty
         // list.
-        mod_tf10_drc_gain_dataCount = (uint)(m_parameter.Find("mod_tf10_drc_gain_data") != null ? m_parameter.Find("mod_tf10_drc_gain_data").Count : 0);
+        if (m_parameter.Find("mod_tf10_drc_gain_data") != null) mod_tf10_drc_gain_dataCount = (uint)m_parameter.Find("mod_tf10_drc_gain_data").Count;
         m_parameter.Modified += HeaderObject_Modified;
       }
       private void HeaderObject_Modified(object sender, System.EventArgs e) {
@@ -460,7 +460,7 @@ namespace tf_1_0_0_ss {
         mod_tf10_aec_dataList = new System.Collections.Generic.List<mod_tf10_aec_dataTypeClass>();
         // The list must be replaced before the count is assigned. Otherwise wrappers left from a
         // previous node would be counted as already present.
-        mod_tf10_aec_dataCount = (uint)(m_parameter.Find("mod_tf10_aec_data") != null ? m_parameter.Find("mod_tf10_aec_data").Count : 0);
+        if (m_parameter.Find("mod_tf10_aec_data") != null) mod_tf10_aec_dataCount = (uint)m_parameter.Find("mod_tf10_aec_data").Count;
         m_parameter.Modified += HeaderObject_Modified;
       }
       private void HeaderObject_Modified(object sender, System.EventArgs e) {
@@ -553,7 +553,7 @@ namespace tf_1_0_0_ss {
         mod_tf10_custom_aec2_dataList = new System.Collections.Generic.List<mod_tf10_custom_aec2_dataTypeClass>();
         // A count of 0 stands in when the named child is not found, so no wrappers are created for
         // it.
-        mod_tf10_custom_aec2_dataCount = (uint)(m_parameter.Find("mod_tf10_custom_aec2_data") != null ? m_parameter.Find("mod_tf10_custom_aec2_data").Count : 0);
+        if (m_parameter.Find("mod_tf10_custom_aec2_data") != null) mod_tf10_custom_aec2_dataCount = (uint)m_parameter.Find("mod_tf10_custom_aec2_data").Count;
         m_parameter.Modified += HeaderObject_Modified;
       }
       private void HeaderObject_Modified(object sender, System.EventArgs e) {
@@ -645,7 +645,7 @@ namespace tf_1_0_0_ss {
         mod_tf10_pre_scale_ratio_dataList = new System.Collections.Generic.List<mod_tf10_pre_scale_ratio_dataTypeClass>();
         // The child count is read through Find so that a missing child gives 0 entries rather than
         // a lookup on a node that isn't there.
-        mod_tf10_pre_scale_ratio_dataCount = (uint)(m_parameter.Find("mod_tf10_pre_scale_ratio_data") != null ? m_parameter.Find("mod_tf10_pre_scale_ratio_data").Count : 0);
+        if (m_parameter.Find("mod_tf10_pre_scale_ratio_data") != null) mod_tf10_pre_scale_ratio_dataCount = (uint)m_parameter.Find("mod_tf10_pre_scale_ratio_data").Count;
         m_parameter.Modified += HeaderObject_Modified;
       }
       private void HeaderObject_Modified(object sender, System.EventArgs e) {

@@ -98,8 +98,8 @@ namespace tf_1_0_0_ss
                 mod_tf10_post_scale_ratio_dataList = new List<mod_tf10_post_scale_ratio_dataTypeClass>();
                 // The list is rebuilt from empty and then sized through the count setter, so one
                 // wrapper is created for each element already in the tree. A missing child gives a
-                // count of zero, but the setter still indexes the child and fails if it is absent.
-                mod_tf10_post_scale_ratio_dataCount = (uint)(m_parameter.Find("mod_tf10_post_scale_ratio_data") != null ? m_parameter.Find("mod_tf10_post_scale_ratio_data").Count : 0);
+                // count of zero; the setter indexes the child, so it is skipped then.
+                if (m_parameter.Find("mod_tf10_post_scale_ratio_data") != null) mod_tf10_post_scale_ratio_dataCount = (uint)m_parameter.Find("mod_tf10_post_scale_ratio_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, EventArgs e)
@@ -256,7 +256,7 @@ namespace tf_1_0_0_ss
                 mod_tf10_lens_zoom_dataList = new List<mod_tf10_lens_zoom_dataTypeClass>();
                 // This is the same rebuild as the post-scale list: start empty, then size from the
                 // tree's current element count, which is zero when the child is not found.
-                mod_tf10_lens_zoom_dataCount = (uint)(m_parameter.Find("mod_tf10_lens_zoom_data") != null ? m_parameter.Find("mod_tf10_lens_zoom_data").Count : 0);
+                if (m_parameter.Find("mod_tf10_lens_zoom_data") != null) mod_tf10_lens_zoom_dataCount = (uint)m_parameter.Find("mod_tf10_lens_zoom_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, EventArgs e)
@@ -352,7 +352,7 @@ namespace tf_1_0_0_ss
             mod_tf10_lens_posn_dataList = new List<mod_tf10_lens_posn_dataTypeClass>();
             // The top-level list of lens positions is built from the tree through the count
             // setter. Each entry in turn builds its own nested zoom and post-scale lists.
-            mod_tf10_lens_posn_dataCount = (uint)(m_parameter.Find("mod_tf10_lens_posn_data") != null ? m_parameter.Find("mod_tf10_lens_posn_data").Count : 0);
+            if (m_parameter.Find("mod_tf10_lens_posn_data") != null) mod_tf10_lens_posn_dataCount = (uint)m_parameter.Find("mod_tf10_lens_posn_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
         private void HeaderObject_Modified(object sender, EventArgs e)

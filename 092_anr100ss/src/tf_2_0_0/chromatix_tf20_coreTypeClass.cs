@@ -27,7 +27,7 @@ namespace tf_2_0_0
             mod_tf20_lens_posn_dataList = new System.Collections.Generic.List<mod_tf20_lens_posn_dataTypeClass>();
             // A missing list node counts as zero entries; the setter call then builds one wrapper
             // per existing entry.
-            this.mod_tf20_lens_posn_dataCount = (uint)(m_parameter.Find("mod_tf20_lens_posn_data")==null ? 0 : m_parameter.Find("mod_tf20_lens_posn_data").Count);
+            if (m_parameter.Find("mod_tf20_lens_posn_data")!=null) this.mod_tf20_lens_posn_dataCount = (uint)m_parameter.Find("mod_tf20_lens_posn_data").Count;
             m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
         }
         private void HeaderObject_Modified(object sender, System.EventArgs e)

@@ -33,7 +33,7 @@ namespace tf_2_0_0
                 // Find is used instead of the indexer so a missing child yields a count of zero;
                 // the setter below then rebuilds the wrapper list to match the tree's current
                 // length.
-                this.mod_tf20_lens_zoom_dataCount = (uint)(m_parameter.Find("mod_tf20_lens_zoom_data")==null ? 0 : m_parameter.Find("mod_tf20_lens_zoom_data").Count);
+                if (m_parameter.Find("mod_tf20_lens_zoom_data")!=null) this.mod_tf20_lens_zoom_dataCount = (uint)m_parameter.Find("mod_tf20_lens_zoom_data").Count;
                 m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e)

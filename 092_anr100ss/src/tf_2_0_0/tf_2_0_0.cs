@@ -274,9 +274,9 @@ public class mod_tf20_aec_dataTypeClass
             // previous parameter no longer belong to this object's list.
             mod_tf20_cct_dataList = new List<mod_tf20_cct_dataTypeClass>();
             // Setting the count property here builds one wrapper per existing element; when the
-            // child is absent the count is 0, but the setter still indexes m_parameter by that
-            // name, so it depends on that lookup behaving for a missing child.
-            mod_tf20_cct_dataCount = (uint)(m_parameter.Find("mod_tf20_cct_data") != null ? m_parameter.Find("mod_tf20_cct_data").Count : 0);
+            // child is absent the count is 0, and the setter, which indexes m_parameter by that
+            // name, is skipped.
+            if (m_parameter.Find("mod_tf20_cct_data") != null) mod_tf20_cct_dataCount = (uint)m_parameter.Find("mod_tf20_cct_data").Count;
             m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
         }
         
@@ -425,7 +425,7 @@ public class mod_tf20_hdr_aec_dataTypeClass
             if (m_parameter != null) m_parameter.Modified -= new EventHandler(this.HeaderObject_Modified);
             m_parameter = parameter;
             mod_tf20_aec_dataList = new List<mod_tf20_aec_dataTypeClass>();
-            mod_tf20_aec_dataCount = (uint)(m_parameter.Find("mod_tf20_aec_data") != null ? m_parameter.Find("mod_tf20_aec_data").Count : 0);
+            if (m_parameter.Find("mod_tf20_aec_data") != null) mod_tf20_aec_dataCount = (uint)m_parameter.Find("mod_tf20_aec_data").Count;
             m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
         }
         
@@ -546,7 +546,7 @@ public class mod_tf20_drc_gain_dataTypeClass
             if (m_parameter != null) m_parameter.Modified -= new EventHandler(this.HeaderObject_Modified);
             m_parameter = parameter;
             mod_tf20_hdr_aec_dataList = new List<mod_tf20_hdr_aec_dataTypeClass>();
-            mod_tf20_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_tf20_hdr_aec_data") != null ? m_parameter.Find("mod_tf20_hdr_aec_data").Count : 0);
+            if (m_parameter.Find("mod_tf20_hdr_aec_data") != null) mod_tf20_hdr_aec_dataCount = (uint)m_parameter.Find("mod_tf20_hdr_aec_data").Count;
             m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
         }
         
@@ -667,7 +667,7 @@ public class mod_tf20_pre_scale_ratio_dataTypeClass
             if (m_parameter != null) m_parameter.Modified -= new EventHandler(this.HeaderObject_Modified);
             m_parameter = parameter;
             mod_tf20_drc_gain_dataList = new List<mod_tf20_drc_gain_dataTypeClass>();
-            mod_tf20_drc_gain_dataCount = (uint)(m_parameter.Find("mod_tf20_drc_gain_data") != null ? m_parameter.Find("mod_tf20_drc_gain_data").Count : 0);
+            if (m_parameter.Find("mod_tf20_drc_gain_data") != null) mod_tf20_drc_gain_dataCount = (uint)m_parameter.Find("mod_tf20_drc_gain_data").Count;
             m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
         }
         
@@ -788,7 +788,7 @@ public class mod_tf20_post_scale_ratio_dataTypeClass
             if (m_parameter != null) m_parameter.Modified -= new EventHandler(this.HeaderObject_Modified);
             m_parameter = parameter;
             mod_tf20_pre_scale_ratio_dataList = new List<mod_tf20_pre_scale_ratio_dataTypeClass>();
-            mod_tf20_pre_scale_ratio_dataCount = (uint)(m_parameter.Find("mod_tf20_pre_scale_ratio_data") != null ? m_parameter.Find("mod_tf20_pre_scale_ratio_data").Count : 0);
+            if (m_parameter.Find("mod_tf20_pre_scale_ratio_data") != null) mod_tf20_pre_scale_ratio_dataCount = (uint)m_parameter.Find("mod_tf20_pre_scale_ratio_data").Count;
             m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
         }
         
@@ -909,7 +909,7 @@ public class mod_tf20_lens_zoom_dataTypeClass
             if (m_parameter != null) m_parameter.Modified -= new EventHandler(this.HeaderObject_Modified);
             m_parameter = parameter;
             mod_tf20_post_scale_ratio_dataList = new List<mod_tf20_post_scale_ratio_dataTypeClass>();
-            mod_tf20_post_scale_ratio_dataCount = (uint)(m_parameter.Find("mod_tf20_post_scale_ratio_data") != null ? m_parameter.Find("mod_tf20_post_scale_ratio_data").Count : 0);
+            if (m_parameter.Find("mod_tf20_post_scale_ratio_data") != null) mod_tf20_post_scale_ratio_dataCount = (uint)m_parameter.Find("mod_tf20_post_scale_ratio_data").Count;
             m_parameter.Modified += new EventHandler(this.HeaderObject_Modified);
         }
         

@@ -131,9 +131,9 @@ namespace tintless_2_0_0
 				}
 				m_parameter = parameter;
 				mod_tintless20_aec_dataList = new List<mod_tintless20_aec_dataTypeClass>();
-				// A missing array yields zero, but the setter still indexes
-				// "mod_tintless20_aec_data", so that child must resolve even when empty.
-				mod_tintless20_aec_dataCount = (uint)(m_parameter.Find("mod_tintless20_aec_data") != null ? m_parameter.Find("mod_tintless20_aec_data").Count : 0);
+				// A missing array yields zero; the setter indexes "mod_tintless20_aec_data", so it
+				// is only used when that child exists.
+				if (m_parameter.Find("mod_tintless20_aec_data") != null) mod_tintless20_aec_dataCount = (uint)m_parameter.Find("mod_tintless20_aec_data").Count;
 				m_parameter.Modified += HeaderObject_Modified;
 			}
 			void HeaderObject_Modified(object sender, EventArgs e) {
@@ -223,7 +223,7 @@ namespace tintless_2_0_0
 			mod_tintless20_hdr_aec_dataList = new List<mod_tintless20_hdr_aec_dataTypeClass>();
 			// Each HDR entry built here in turn builds its own nested AEC list, so assigning
 			// Parameter rebuilds the whole subtree.
-			mod_tintless20_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_tintless20_hdr_aec_data") != null ? m_parameter.Find("mod_tintless20_hdr_aec_data").Count : 0);
+			if (m_parameter.Find("mod_tintless20_hdr_aec_data") != null) mod_tintless20_hdr_aec_dataCount = (uint)m_parameter.Find("mod_tintless20_hdr_aec_data").Count;
 			m_parameter.Modified += HeaderObject_Modified;
 		}
 		void HeaderObject_Modified(object sender, EventArgs e) {

@@ -33,9 +33,8 @@ namespace tmc_1_0_0
 			// fresh for the new node rather than reused from the old one.
 			mod_tmc10_aec_dataList = new List<mod_tmc10_aec_dataTypeClass>();
 			// Find is used here because the array may be absent; absent gives a count of zero. The
-			// count setter that follows still indexes the node, so it relies on that lookup
-			// succeeding even when zero.
-			mod_tmc10_aec_dataCount = (uint)(m_parameter.Find("mod_tmc10_aec_data") != null ? m_parameter.Find("mod_tmc10_aec_data").Count : 0);
+			// count setter indexes the node, so it is only used when the node exists.
+			if (m_parameter.Find("mod_tmc10_aec_data") != null) mod_tmc10_aec_dataCount = (uint)m_parameter.Find("mod_tmc10_aec_data").Count;
 			m_parameter.Modified += HeaderObject_Modified;
 		}
 		void HeaderObject_Modified(object sender, EventArgs e) {

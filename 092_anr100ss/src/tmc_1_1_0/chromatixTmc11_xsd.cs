@@ -103,9 +103,9 @@ namespace tmc_1_1_0 {
                 // list and would fail on null.
                 this.mod_tmc11_aec_dataList = new List<mod_tmc11_aec_dataTypeClass>();
                 // Find is checked for null so a tree without this array gives zero entries here.
-                // The count setter below then indexes the same child by name, so it still expects
-                // the node to exist.
-                mod_tmc11_aec_dataCount = (uint)((m_parameter.Find("mod_tmc11_aec_data") != null) ? m_parameter.Find("mod_tmc11_aec_data").Count : 0);
+                // The count setter below indexes the same child by name, so it is only used when
+                // the node exists.
+                if (m_parameter.Find("mod_tmc11_aec_data") != null) mod_tmc11_aec_dataCount = (uint)m_parameter.Find("mod_tmc11_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, EventArgs e) {
@@ -249,7 +249,7 @@ namespace tmc_1_1_0 {
                 this.mod_tmc11_hdr_aec_dataList = new List<mod_tmc11_hdr_aec_dataTypeClass>();
                 // A missing array child gives zero here. Later resizes still expect the node,
                 // because they index it by name.
-                mod_tmc11_hdr_aec_dataCount = (uint)((m_parameter.Find("mod_tmc11_hdr_aec_data") != null) ? m_parameter.Find("mod_tmc11_hdr_aec_data").Count : 0);
+                if (m_parameter.Find("mod_tmc11_hdr_aec_data") != null) mod_tmc11_hdr_aec_dataCount = (uint)m_parameter.Find("mod_tmc11_hdr_aec_data").Count;
                 m_parameter.Modified += HeaderObject_Modified;
             }
             private void HeaderObject_Modified(object sender, EventArgs e) {
@@ -690,7 +690,7 @@ namespace tmc_1_1_0 {
             this.mod_tmc11_drc_gain_dataList = new List<mod_tmc11_drc_gain_dataTypeClass>();
             // Building the wrappers through the count setter binds each one to its element in the
             // same way a later resize would.
-            mod_tmc11_drc_gain_dataCount = (uint)((m_parameter.Find("mod_tmc11_drc_gain_data") != null) ? m_parameter.Find("mod_tmc11_drc_gain_data").Count : 0);
+            if (m_parameter.Find("mod_tmc11_drc_gain_data") != null) mod_tmc11_drc_gain_dataCount = (uint)m_parameter.Find("mod_tmc11_drc_gain_data").Count;
             m_parameter.Modified += HeaderObject_Modified;
         }
         private void HeaderObject_Modified(object sender, EventArgs e) {

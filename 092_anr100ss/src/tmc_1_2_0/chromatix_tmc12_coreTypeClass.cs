@@ -29,7 +29,7 @@ namespace tmc_1_2_0
       // their own nodes.
       mod_tmc12_drc_gain_dataList = new System.Collections.Generic.List<mod_tmc12_drc_gain_dataTypeClass>();
       // Setting the count creates one wrapper for each existing child, in tree order.
-      mod_tmc12_drc_gain_dataCount = (uint)((m_parameter.Find("mod_tmc12_drc_gain_data") != null) ? m_parameter.Find("mod_tmc12_drc_gain_data").Count : 0);
+      if (m_parameter.Find("mod_tmc12_drc_gain_data") != null) mod_tmc12_drc_gain_dataCount = (uint)m_parameter.Find("mod_tmc12_drc_gain_data").Count;
       m_parameter.Modified+=HeaderObject_Modified;
     }
 

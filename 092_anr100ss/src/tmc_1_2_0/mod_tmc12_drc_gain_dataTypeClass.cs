@@ -67,7 +67,7 @@ namespace tmc_1_2_0
         mod_tmc12_hdr_aec_dataList = new System.Collections.Generic.List<mod_tmc12_hdr_aec_dataTypeClass>();
         // A missing node gives count 0. Each added wrapper builds its own nested list in turn, so
         // the whole subtree is wrapped here.
-        mod_tmc12_hdr_aec_dataCount = (uint)((m_parameter.Find("mod_tmc12_hdr_aec_data") != null) ? m_parameter.Find("mod_tmc12_hdr_aec_data").Count : 0);
+        if (m_parameter.Find("mod_tmc12_hdr_aec_data") != null) mod_tmc12_hdr_aec_dataCount = (uint)m_parameter.Find("mod_tmc12_hdr_aec_data").Count;
         m_parameter.Modified+=HeaderObject_Modified;
       }
 

@@ -68,9 +68,9 @@ namespace tmc_1_2_0
         // The list is emptied before the count is set, so the setter below rebuilds every wrapper
         // from index 0.
         mod_tmc12_aec_dataList = new System.Collections.Generic.List<mod_tmc12_aec_dataTypeClass>();
-        // A missing node gives 0. The setter still indexes the node by name, so whether count 0
-        // works on a missing node depends on the Parameter indexer.
-        mod_tmc12_aec_dataCount = (uint)((m_parameter.Find("mod_tmc12_aec_data") != null) ? m_parameter.Find("mod_tmc12_aec_data").Count : 0);
+        // A missing node gives 0. The setter indexes the node by name, so it is only used when the
+        // node exists.
+        if (m_parameter.Find("mod_tmc12_aec_data") != null) mod_tmc12_aec_dataCount = (uint)m_parameter.Find("mod_tmc12_aec_data").Count;
         m_parameter.Modified+=HeaderObject_Modified;
       }
 

@@ -151,7 +151,7 @@ namespace upscale_2_0_0
                 // The list was just emptied, so setting the count to the tree's existing element
                 // count builds one wrapper per element already present. That count is 0 when Find
                 // returns null.
-                mod_upscale20_aec_dataCount = (uint)(m_parameter.Find("mod_upscale20_aec_data") != null ? m_parameter.Find("mod_upscale20_aec_data").Count : 0);
+                if (m_parameter.Find("mod_upscale20_aec_data") != null) mod_upscale20_aec_dataCount = (uint)m_parameter.Find("mod_upscale20_aec_data").Count;
 
                 m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
             }
@@ -248,7 +248,7 @@ namespace upscale_2_0_0
             // The list was just emptied, so setting the count to the tree's existing element count
             // builds one wrapper per element already present. That count is 0 when Find returns
             // null.
-            mod_upscale20_total_scale_ratio_dataCount = (uint)(m_parameter.Find("mod_upscale20_total_scale_ratio_data") != null ? m_parameter.Find("mod_upscale20_total_scale_ratio_data").Count : 0);
+            if (m_parameter.Find("mod_upscale20_total_scale_ratio_data") != null) mod_upscale20_total_scale_ratio_dataCount = (uint)m_parameter.Find("mod_upscale20_total_scale_ratio_data").Count;
 
             m_parameter.Modified += new System.EventHandler(HeaderObject_Modified);
         }

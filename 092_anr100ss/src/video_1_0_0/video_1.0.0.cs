@@ -108,7 +108,7 @@ namespace video_1_0_0
                 // wrapper for every existing child.
                 mod_video10_aec_dataList = new System.Collections.Generic.List<mod_video10_aec_dataTypeClass>();
                 // Takes the count from the found node, or 0 when Find returns null.
-                mod_video10_aec_dataCount = (uint)(m_parameter.Find("mod_video10_aec_data") != null ? m_parameter.Find("mod_video10_aec_data").Count : 0);
+                if (m_parameter.Find("mod_video10_aec_data") != null) mod_video10_aec_dataCount = (uint)m_parameter.Find("mod_video10_aec_data").Count;
                 m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e)
@@ -265,7 +265,7 @@ namespace video_1_0_0
                 // child.
                 mod_video10_pre_scale_ratio_dataList = new System.Collections.Generic.List<mod_video10_pre_scale_ratio_dataTypeClass>();
                 // Uses 0 when the node has no mod_video10_pre_scale_ratio_data child.
-                mod_video10_pre_scale_ratio_dataCount = (uint)(m_parameter.Find("mod_video10_pre_scale_ratio_data") != null ? m_parameter.Find("mod_video10_pre_scale_ratio_data").Count : 0);
+                if (m_parameter.Find("mod_video10_pre_scale_ratio_data") != null) mod_video10_pre_scale_ratio_dataCount = (uint)m_parameter.Find("mod_video10_pre_scale_ratio_data").Count;
                 m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e)
@@ -410,7 +410,7 @@ namespace video_1_0_0
                 // child.
                 mod_video10_hdr_aec_dataList = new System.Collections.Generic.List<mod_video10_hdr_aec_dataTypeClass>();
                 // Uses 0 when the child node is absent.
-                mod_video10_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_video10_hdr_aec_data") != null ? m_parameter.Find("mod_video10_hdr_aec_data").Count : 0);
+                if (m_parameter.Find("mod_video10_hdr_aec_data") != null) mod_video10_hdr_aec_dataCount = (uint)m_parameter.Find("mod_video10_hdr_aec_data").Count;
                 m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e)
@@ -554,7 +554,7 @@ namespace video_1_0_0
                 // children.
                 mod_video10_lens_zoom_dataList = new System.Collections.Generic.List<mod_video10_lens_zoom_dataTypeClass>();
                 // Uses 0 when the child node is absent.
-                mod_video10_lens_zoom_dataCount = (uint)(m_parameter.Find("mod_video10_lens_zoom_data") != null ? m_parameter.Find("mod_video10_lens_zoom_data").Count : 0);
+                if (m_parameter.Find("mod_video10_lens_zoom_data") != null) mod_video10_lens_zoom_dataCount = (uint)m_parameter.Find("mod_video10_lens_zoom_data").Count;
                 m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
             }
             private void HeaderObject_Modified(object sender, System.EventArgs e)
@@ -651,7 +651,7 @@ namespace video_1_0_0
             // The list is emptied so the count setter wraps every existing child.
             mod_video10_lens_posn_dataList = new System.Collections.Generic.List<mod_video10_lens_posn_dataTypeClass>();
             // Uses 0 when the node has no lens position child.
-            mod_video10_lens_posn_dataCount = (uint)(m_parameter.Find("mod_video10_lens_posn_data") != null ? m_parameter.Find("mod_video10_lens_posn_data").Count : 0);
+            if (m_parameter.Find("mod_video10_lens_posn_data") != null) mod_video10_lens_posn_dataCount = (uint)m_parameter.Find("mod_video10_lens_posn_data").Count;
             m_parameter.Modified += new System.EventHandler(this.HeaderObject_Modified);
         }
         private void HeaderObject_Modified(object sender, System.EventArgs e)

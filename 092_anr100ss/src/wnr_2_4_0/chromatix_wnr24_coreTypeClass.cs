@@ -51,7 +51,7 @@ namespace wnr_2_4_0
             mod_wnr24_post_scale_ratio_dataList = new List<mod_wnr24_post_scale_ratio_dataTypeClass>();
             // Sets the count to the node's own child count to build one wrapper per child. An
             // absent node gives zero.
-            mod_wnr24_post_scale_ratio_dataCount = (uint)(m_parameter.Find("mod_wnr24_post_scale_ratio_data") != null ? m_parameter.Find("mod_wnr24_post_scale_ratio_data").Count : 0);
+            if (m_parameter.Find("mod_wnr24_post_scale_ratio_data") != null) mod_wnr24_post_scale_ratio_dataCount = (uint)m_parameter.Find("mod_wnr24_post_scale_ratio_data").Count;
             m_parameter.Modified += new EventHandler(HeaderObject_Modified);
         }
         void HeaderObject_Modified(object sender, EventArgs e)

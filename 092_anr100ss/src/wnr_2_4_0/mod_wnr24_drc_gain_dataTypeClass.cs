@@ -57,7 +57,7 @@ namespace wnr_2_4_0
                 mod_wnr24_hdr_aec_dataList = new List<mod_wnr24_hdr_aec_dataTypeClass>();
                 // Rebuilds the wrappers by setting the count to the node's current child count, or
                 // to zero when the node is absent.
-                mod_wnr24_hdr_aec_dataCount = (uint)(m_parameter.Find("mod_wnr24_hdr_aec_data") != null ? m_parameter.Find("mod_wnr24_hdr_aec_data").Count : 0);
+                if (m_parameter.Find("mod_wnr24_hdr_aec_data") != null) mod_wnr24_hdr_aec_dataCount = (uint)m_parameter.Find("mod_wnr24_hdr_aec_data").Count;
                 m_parameter.Modified += new EventHandler(HeaderObject_Modified);
             }
             void HeaderObject_Modified(object sender, EventArgs e)

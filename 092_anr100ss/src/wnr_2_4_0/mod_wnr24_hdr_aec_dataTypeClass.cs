@@ -56,7 +56,7 @@ namespace wnr_2_4_0
                 mod_wnr24_aec_dataList = new List<mod_wnr24_aec_dataTypeClass>();
                 // Assigning the node's own child count builds one wrapper per existing child. A
                 // missing node counts as zero.
-                mod_wnr24_aec_dataCount = (uint)(m_parameter.Find("mod_wnr24_aec_data") != null ? m_parameter.Find("mod_wnr24_aec_data").Count : 0);
+                if (m_parameter.Find("mod_wnr24_aec_data") != null) mod_wnr24_aec_dataCount = (uint)m_parameter.Find("mod_wnr24_aec_data").Count;
                 // Subscribing after the list is built means no change event is raised during the
                 // rebuild.
                 m_parameter.Modified += new EventHandler(HeaderObject_Modified);

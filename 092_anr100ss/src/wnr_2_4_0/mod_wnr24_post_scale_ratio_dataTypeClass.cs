@@ -57,7 +57,7 @@ namespace wnr_2_4_0
                 mod_wnr24_pre_scale_ratio_dataList = new List<mod_wnr24_pre_scale_ratio_dataTypeClass>();
                 // Assigning the existing child count wraps each child. When the node is absent,
                 // the count is zero and nothing is added.
-                mod_wnr24_pre_scale_ratio_dataCount = (uint)(m_parameter.Find("mod_wnr24_pre_scale_ratio_data") != null ? m_parameter.Find("mod_wnr24_pre_scale_ratio_data").Count : 0);
+                if (m_parameter.Find("mod_wnr24_pre_scale_ratio_data") != null) mod_wnr24_pre_scale_ratio_dataCount = (uint)m_parameter.Find("mod_wnr24_pre_scale_ratio_data").Count;
                 // The handler is attached after the rebuild, so no change event fires while the
                 // list is being filled.
                 m_parameter.Modified += new EventHandler(HeaderObject_Modified);

@@ -57,7 +57,7 @@ namespace wnr_2_4_0
                 mod_wnr24_total_scale_ratio_dataList = new List<mod_wnr24_total_scale_ratio_dataTypeClass>();
                 // Reuse the node's child count so that every existing child gets a wrapper. A
                 // missing node is treated as zero entries.
-                mod_wnr24_total_scale_ratio_dataCount = (uint)(m_parameter.Find("mod_wnr24_total_scale_ratio_data") != null ? m_parameter.Find("mod_wnr24_total_scale_ratio_data").Count : 0);
+                if (m_parameter.Find("mod_wnr24_total_scale_ratio_data") != null) mod_wnr24_total_scale_ratio_dataCount = (uint)m_parameter.Find("mod_wnr24_total_scale_ratio_data").Count;
                 // Subscribing after the rebuild keeps construction from raising change events.
                 m_parameter.Modified += new EventHandler(HeaderObject_Modified);
             }

@@ -57,7 +57,7 @@ namespace wnr_2_4_0
                 mod_wnr24_drc_gain_dataList = new List<mod_wnr24_drc_gain_dataTypeClass>();
                 // Setting the count to the node's own child count creates a wrapper for each
                 // existing child. An absent node gives zero.
-                mod_wnr24_drc_gain_dataCount = (uint)(m_parameter.Find("mod_wnr24_drc_gain_data") != null ? m_parameter.Find("mod_wnr24_drc_gain_data").Count : 0);
+                if (m_parameter.Find("mod_wnr24_drc_gain_data") != null) mod_wnr24_drc_gain_dataCount = (uint)m_parameter.Find("mod_wnr24_drc_gain_data").Count;
                 // The subscription comes last, so building the list raises no change events to
                 // listeners.
                 m_parameter.Modified += new EventHandler(HeaderObject_Modified);
