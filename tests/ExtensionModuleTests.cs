@@ -40,6 +40,38 @@ namespace Tests
             Assert.Equal(1u, (uint)separator.R_map[0]);
         }
 
+        /// <summary>
+        /// The same job on a PD library whose schema has no extension parameters: the library binds
+        /// with none and takes the hardware patterns.
+        /// </summary>
+        [Fact]
+        public void PdPatternCompilesIntoALibraryWithoutExtensionParams()
+        {
+            string folder = TestData.CopyFolder("AF");
+            try
+            {
+                string xsd = Path.Combine(folder, "pdlib.xsd"), xml = Path.Combine(folder, "pdlib.xml");
+                File.WriteAllText(xsd, File.ReadAllText(xsd).Replace("<xs:element name=\"extensionParam\" type=\"extensionParamType\" minOccurs=\"1\" maxOccurs=\"4\"/>", ""));
+                File.WriteAllText(xml, File.ReadAllText(xml).Replace("<extensionParam><data>0</data></extensionParam>", ""));
+                ParameterSet configuration = ParameterSet.GetDefault(ParameterConfig.Default);
+                Assert.True(configuration.Load(new[] { Path.Combine(folder, "pdconfig.xml") }));
+                AFPDLibPatternCompiler compiler = new AFPDLibPatternCompiler(new camxpdafconfig100(configuration));
+                compiler.Compile();
+                ErrorList errors = new ErrorList();
+                Parameter library = ParameterFile.LoadXML(null, xml, null, errors, null)[0];
+                Assert.Empty(errors);
+
+                Assert.True(compiler.UpdateHWPatternParameters(library));
+
+                Assert.Null(library.Find("extensionParam"));
+                Assert.Equal(3, library.Find("hardwarePattern").Count);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
         [Fact]
         public void CommandLineAssistantQuotesPathsAndChecksImageExtensions()
         {
