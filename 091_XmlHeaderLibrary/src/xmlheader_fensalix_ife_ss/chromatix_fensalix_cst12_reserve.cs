@@ -286,6 +286,7 @@ namespace xmlheader_fensalix_ife_ss {
             }
             set {
                 this.lengthField = value;
+                this.lengthFieldSpecified = true;
             }
         }
         
