@@ -221,7 +221,7 @@ namespace ChromatixFramework
                                         ISPName,
                                         sensorType,
                                         sensorPath,
-                                        (RalnoZa.SensorData)sensorData,
+                                        sensorData,
                                         validate,
                                         null,
                                         ModuleManager.Instance);

@@ -38,7 +38,7 @@ namespace ChromatixFramework
             {
                 bool defaultVal = true;
                 // Defaults to true when no value is stored.
-                return (bool)Settings.Instance.GetValue<bool>(null, null, null, "Global", "XMLAttributesInline", defaultVal);
+                return Settings.Instance.GetValue<bool>(null, null, null, "Global", "XMLAttributesInline", defaultVal);
             }
             set
             {
@@ -54,7 +54,7 @@ namespace ChromatixFramework
             {
                 // Default used only when no value is stored.
                 uint defaultVal = 0x0160;
-                return (uint)Settings.Instance.GetValue<uint>(null, null, null, "Global", "XMLAttributeFlags", defaultVal);
+                return Settings.Instance.GetValue<uint>(null, null, null, "Global", "XMLAttributeFlags", defaultVal);
             }
             set
             {
@@ -69,7 +69,7 @@ namespace ChromatixFramework
             get
             {
                 bool defaultVal = false;
-                return (bool)Settings.Instance.GetValue<bool>(null, null, null, "Global", "ValidateFiles", defaultVal);
+                return Settings.Instance.GetValue<bool>(null, null, null, "Global", "ValidateFiles", defaultVal);
             }
             set
             {

@@ -223,7 +223,7 @@ namespace ChromatixFramework
 
                 if (inputFormat == ImageDataFormat.YCBCR_IMG_YUYV || inputFormat == ImageDataFormat.YCBCR_IMG_UYVY)
                 {
-                    image = LoadFromRawBuffer(fileName, (int)runningData.Width, (int)runningData.Height, runningData.BPP, inputFormat, (int)runningData.Pack, YCbCrImageReaderInfo.LayoutFormat.Interleaved);
+                    image = LoadFromRawBuffer(fileName, runningData.Width, runningData.Height, runningData.BPP, inputFormat, (int)runningData.Pack, YCbCrImageReaderInfo.LayoutFormat.Interleaved);
                 }
                 else
                 {
@@ -411,13 +411,13 @@ namespace ChromatixFramework
                 SensorData sd = ChromatixMain.Instance.GetCurrentSensor();
                 // The input display uses the output pack format and layout, and sensor width and
                 // height, for both images.
-                ChromatixImage displayImg = LoadFromRawBuffer(inputFilePath, (int)sd.Width, (int)sd.Height,
-                                                              isp.InputBpp, isp.InputFormat, (int)isp.OutputPackFormat, isp.YUVOutputLayoutFormat);
+                ChromatixImage displayImg = LoadFromRawBuffer(inputFilePath, sd.Width, sd.Height,
+                                                              isp.InputBpp, isp.InputFormat, isp.OutputPackFormat, isp.YUVOutputLayoutFormat);
 
                 endModule.Service.ShowImage(isp, displayImg, ImageMarkerType.SourceImage, true);
 
-                ChromatixImage outputimage = LoadFromRawBuffer(outputImage.FilePath, (int)sd.Width, (int)sd.Height,
-                                                               isp.OutputBpp, isp.OutputFormat, (int)isp.OutputPackFormat, isp.YUVOutputLayoutFormat);
+                ChromatixImage outputimage = LoadFromRawBuffer(outputImage.FilePath, sd.Width, sd.Height,
+                                                               isp.OutputBpp, isp.OutputFormat, isp.OutputPackFormat, isp.YUVOutputLayoutFormat);
 
                 endModule.Service.ShowImage(isp, outputimage, ImageMarkerType.SourceImage, true);
             }
@@ -483,7 +483,7 @@ namespace ChromatixFramework
         public ChromatixImage CreateYUVImage(string fileName, SensorData sd, ImageDataFormat format, YCbCrImageReaderInfo.LayoutFormat layout)
         {
             ChromatixImage image;
-            YCbCrImageReaderInfo info = new YCbCrImageReaderInfo(format, layout, (int)sd.Width, (int)sd.Height,
+            YCbCrImageReaderInfo info = new YCbCrImageReaderInfo(format, layout, sd.Width, sd.Height,
                                                                  sd.BPP);
             image = info.ReadYUVImage(fileName);
 

@@ -546,7 +546,7 @@ namespace ChromatixFramework
                             {
                                 // A Disabled attribute that reads true drops the module entirely;
                                 // it is not kept with Enable set to false.
-                                fEnabled = !((bool) Utilities.ConvertToBool(strval));
+                                fEnabled = !Utilities.ConvertToBool(strval);
                             }
 
                             if (fEnabled)
@@ -556,7 +556,7 @@ namespace ChromatixFramework
                                 strval = Utilities.GetAttribute<Attributes>(Attributes.Hidden, xModule);
                                 if (!string.IsNullOrEmpty(strval))
                                 {
-                                    module.Hidden = (bool)Utilities.ConvertToBool(strval);
+                                    module.Hidden = Utilities.ConvertToBool(strval);
                                 }
                                 module.Simulator = GetSimulator(xModule);
 
@@ -604,7 +604,7 @@ namespace ChromatixFramework
             strval = Utilities.GetAttribute<Attributes>(Attributes.SimulatorEnable, node);
             if (null != simulator && !string.IsNullOrEmpty(strval))
             {
-                simulator.Enable = (bool)Utilities.ConvertToBool(strval);;
+                simulator.Enable = Utilities.ConvertToBool(strval);;
             }
 
             return simulator;
