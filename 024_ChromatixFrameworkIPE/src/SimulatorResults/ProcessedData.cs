@@ -33,7 +33,7 @@ namespace ChromatixFrameworkIPE.SimulatorResults
                     // After loading from XML the cache starts empty, so the image container is
                     // created here.
                     ChromatixYuvImage image = m_simulatorProcessedImages[pass];
-                    FileInfo file = SimulatorProcessedResult[(int)pass].Files[frameIndex];
+                    FileInfo file = SimulatorProcessedResult[pass].Files[frameIndex];
                     var pps = Info.ActualInfo[pass];
                     if (image == null)
                     {
@@ -43,13 +43,13 @@ namespace ChromatixFrameworkIPE.SimulatorResults
                     if (!File.Exists(file.FullName))
                     {
                         using (AutotuneConnectionPps autotune = new AutotuneConnectionPps(
-                            file.Directory, model.IspCore, new DataModel.Autotune.AutotuneRef(model.IspCore), GetImage(pass), (int)frameIndex, file, Info.PixelLayoutFormat, pps))
+                            file.Directory, model.IspCore, new DataModel.Autotune.AutotuneRef(model.IspCore), GetImage(pass), frameIndex, file, Info.PixelLayoutFormat, pps))
                         {
                             autotune.SaveDoc();
                             autotune.GetResults();
                         }
                     }
-                    data = image.AddFrame(pps, file, (int)frameIndex);
+                    data = image.AddFrame(pps, file, frameIndex);
                 }
                 return data;
             }
