@@ -81,11 +81,11 @@ namespace AnrTfCore
             }
             else
             {
-                int ind1 = filteredList[((int)(count / 2)) - 1];
-                int ind2 = filteredList[((int)(count / 2))];
+                int ind1 = filteredList[(count / 2) - 1];
+                int ind2 = filteredList[count / 2];
                 // Median of an even list is the integer mean of the two middle values, e.g. 3 and
                 // 6 give 4.
-                Median = ((int)((ind1 + ind2) / 2));
+                Median = (ind1 + ind2) / 2;
             }
             // Avg is not a true average here; it reuses the median.
             Avg = Median;
@@ -120,7 +120,7 @@ namespace AnrTfCore
             Min = list[0];
             Max = list[list.Count - 1];
             // Takes the lower middle element, e.g. 8 values give index 3.
-            Median = list[(int)(list.Count / 2) - 1];
+            Median = list[(list.Count / 2) - 1];
             // Integer division truncates toward zero, e.g. sum 17 over 8 values gives 2.
             Avg = sum / list.Count;
         }
