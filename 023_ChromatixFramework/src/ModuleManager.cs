@@ -407,7 +407,7 @@ namespace ChromatixFramework
                     {
                         // Bit 1 of CallbackMask opts a module into session events. Changed and
                         // saved share this bit.
-                        if((mod.CallbackMask & 1u) > 0)
+                        if((mod.CallbackMask & CallbackFlags.SESSION) > 0)
                         {
                             ManualResetEvent sessionChangedFinished = new ManualResetEvent(false);
                             events.Add(sessionChangedFinished);
@@ -444,7 +444,7 @@ namespace ChromatixFramework
                 {
                     foreach (IChromatixModule mod in mods)
                     {
-                        if ((mod.CallbackMask & 1u) > 0)
+                        if ((mod.CallbackMask & CallbackFlags.SESSION) > 0)
                         {
                             ManualResetEvent sessionChangedFinished = new ManualResetEvent(false);
                             events.Add(sessionChangedFinished);
@@ -475,7 +475,7 @@ namespace ChromatixFramework
                     {
                         // Bit 2 covers both image selected and image closed. These calls are
                         // synchronous, and nothing waits on an event.
-                        if ((mod.CallbackMask & 2u) > 0)
+                        if ((mod.CallbackMask & CallbackFlags.SELECTED_IMAGE) > 0)
                         {
                             mod.ImageSelected(imageView);
                         }
@@ -493,7 +493,7 @@ namespace ChromatixFramework
                 {
                     foreach (IChromatixModule mod in mods)
                     {
-                        if ((mod.CallbackMask & 2u) > 0)
+                        if ((mod.CallbackMask & CallbackFlags.IMAGE) > 0)
                         {
                             mod.ImageClosed(imageData);
                         }
@@ -513,7 +513,7 @@ namespace ChromatixFramework
                     {
                         // Bit 8 is tested for control selection, but bit 4 is tested in
                         // SendControlClosed.
-                        if ((mod.CallbackMask & 8u) > 0)
+                        if ((mod.CallbackMask & CallbackFlags.CONTROL_SELECTED) > 0)
                         {
                             mod.ControlSelected(control);
                         }
@@ -531,7 +531,7 @@ namespace ChromatixFramework
                 {
                     foreach (IChromatixModule mod in mods)
                     {
-                        if ((mod.CallbackMask & 4u) > 0)
+                        if ((mod.CallbackMask & CallbackFlags.CONTROL_CLOSED) > 0)
                         {
                             mod.ControlClosed(control);
                         }
@@ -551,7 +551,7 @@ namespace ChromatixFramework
                     {
                         // Bit 16 subscribes to region selection. The sending module is also called
                         // if its own bit is set.
-                        if ((mod.CallbackMask & 16u) > 0)
+                        if ((mod.CallbackMask & CallbackFlags.REGION_SELECTED) > 0)
                         {
                             mod.RegionSelected(sender, parameter, region);
                         }
@@ -584,7 +584,7 @@ namespace ChromatixFramework
                     {
                         // Bit 32 subscribes to restore points, for both the create and the load
                         // direction.
-                        if ((mod.CallbackMask & 32u) > 0)
+                        if ((mod.CallbackMask & CallbackFlags.RESTORE_POINT) > 0)
                         {
                             ManualResetEvent restorePointFinished = new ManualResetEvent(false);
                             events.Add(restorePointFinished);
