@@ -115,9 +115,8 @@ namespace ChromatixFramework
             string locationPath = GetAppPath();
             string[] extensionPaths = new string[] { locationPath,
                                                      locationPath + @"\extensions" };
-            string[] extensionPaths1 = extensionPaths;
-            moduleManager.Load(extensionPaths1, ModuleType.UtilityExtension);
-            moduleManager.Load(extensionPaths1, ModuleType.TabExtension);
+            moduleManager.Load(extensionPaths, ModuleType.UtilityExtension);
+            moduleManager.Load(extensionPaths, ModuleType.TabExtension);
         }
 
         /// <summary>

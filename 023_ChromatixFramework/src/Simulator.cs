@@ -753,8 +753,7 @@ namespace ChromatixFramework
             bool autoLoad;
             string filePath;
             ColorTemperature colorTemperature = ColorTemperature.D65;
-            ChromatixImage image = ChromatixImage.Load("Load image file", sensor, ImageFileFormat.Raw, false, out colorTemperature, out filePath, out autoLoad);
-            return image;
+            return ChromatixImage.Load("Load image file", sensor, ImageFileFormat.Raw, false, out colorTemperature, out filePath, out autoLoad);
 
         }
 
