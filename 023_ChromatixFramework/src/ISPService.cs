@@ -325,13 +325,13 @@ namespace ChromatixFramework
                             height = settings.OutLumaHeight;
 
                         }
-                        string[] fileName1 = new string[] { outputFile };
+                        string[] outputFiles = new string[] { outputFile };
                         if (outputFile != null)
                         {
                             outputImage = LoadFromRawBuffer(outputFile, width, height, bpp, format, pack, isp.YUVOutputLayoutFormat);
                             if (outputImage != null)
                             {
-                                outputImage.OutImages = fileName1;
+                                outputImage.OutImages = outputFiles;
                                 // FilePath points to the source file, while OutImages holds the
                                 // simulator's output file.
                                 outputImage.FilePath = fileName;

@@ -99,12 +99,12 @@ namespace ChromatixFramework
 
             bool importResource = false;
 
-            Parameter[] params2 = ParameterScenario.LoadFiles(xmlFileNames, mainScenario.GetSet(ParameterSelector.GetDefault(Sim.ParameterConfig), true, false), false, resLoc, importResource, ModuleManager.Instance, true);
-            foreach (Parameter tmp in params2)
+            Parameter[] loadedParams = ParameterScenario.LoadFiles(xmlFileNames, mainScenario.GetSet(ParameterSelector.GetDefault(Sim.ParameterConfig), true, false), false, resLoc, importResource, ModuleManager.Instance, true);
+            foreach (Parameter param in loadedParams)
             {
-                ConfigParams.Add(tmp);
+                ConfigParams.Add(param);
             }
-            SetupConfig( params2 );
+            SetupConfig( loadedParams );
         }
 
         private void SetupConfig( Parameter[] paramList )

@@ -359,19 +359,19 @@ namespace ChromatixFramework.ChromatixProject
             {
                 // sensorData.xml is preferred. The older text sensorData.txt is only used when no
                 // XML exists.
-                string fn = GetSensorDataFile(thisScenario.FSPath, false);
-                string fn2 = GetSensorDataFile(thisScenario.FSPath);
+                string sensorDataTextFile = GetSensorDataFile(thisScenario.FSPath, false);
+                string sensorDataXmlFile = GetSensorDataFile(thisScenario.FSPath);
 
-                if (System.IO.File.Exists(fn2))
+                if (System.IO.File.Exists(sensorDataXmlFile))
                 {
                     SensorData data = new SensorData(false, 0, 0, 0, false);
-                    data.FromFile(fn2, parameterScenario.IsDefault);
+                    data.FromFile(sensorDataXmlFile, parameterScenario.IsDefault);
                     thisScenario.SensorData = data;
                 }
-                else if (System.IO.File.Exists(fn))
+                else if (System.IO.File.Exists(sensorDataTextFile))
                 {
                     SensorData data = new SensorData(false, 0, 0, 0, false);
-                    data.FromFile(fn, parameterScenario.IsDefault);
+                    data.FromFile(sensorDataTextFile, parameterScenario.IsDefault);
                     thisScenario.SensorData = data;
                 }
                 else
@@ -393,7 +393,7 @@ namespace ChromatixFramework.ChromatixProject
                             {
                                 thisScenario.SensorData = form.Data;
 
-                                thisScenario.SensorData.ToXMLFile(fn2);
+                                thisScenario.SensorData.ToXMLFile(sensorDataXmlFile);
                             }
                         }
                     }));
