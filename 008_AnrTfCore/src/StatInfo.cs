@@ -81,11 +81,11 @@ namespace AnrTfCore
             }
             else
             {
-                int ind1 = filteredList[(count / 2) - 1];
-                int ind2 = filteredList[count / 2];
+                int lowerMiddle = filteredList[(count / 2) - 1];
+                int upperMiddle = filteredList[count / 2];
                 // Median of an even list is the integer mean of the two middle values, e.g. 3 and
                 // 6 give 4.
-                Median = (ind1 + ind2) / 2;
+                Median = (lowerMiddle + upperMiddle) / 2;
             }
             // Avg is not a true average here; it reuses the median.
             Avg = Median;
@@ -109,9 +109,9 @@ namespace AnrTfCore
                         int ind = l + j;
                         // Values above 32767 wrap to negative when cast to short, which changes
                         // both sorting and the sum.
-                        short tst = (short)channel[ind];
-                        list.Add(tst);
-                        sum += tst;
+                        short pixel = (short)channel[ind];
+                        list.Add(pixel);
+                        sum += pixel;
                     }
                 }
             }
