@@ -34,8 +34,8 @@ namespace LdcBaseGui
     /// </summary>
     public override bool Equals(object obj)
     {
-      string ss = obj?.ToString() ?? string.Empty;
-      return Display == ss || Name == ss;
+      string text = obj?.ToString() ?? string.Empty;
+      return Display == text || Name == text;
     }
 
     public override int GetHashCode()
