@@ -149,10 +149,10 @@ namespace ChromatixExtension
                 RalnoZa.Parameter presetCoreParameter = PresetCoreParameterTable[parameter.CoreParameter.TypeName];
 
                 FindTriggerRegionData(presetCoreParameter);
-                RalnoZa.Parameter temp = TriggerRegionData;
+                RalnoZa.Parameter presetRegionData = TriggerRegionData;
 
                 FindTriggerRegionData(parameter);
-                TriggerRegionData.CopyFrom(temp, true, false);
+                TriggerRegionData.CopyFrom(presetRegionData, true, false);
             }
         }
 
