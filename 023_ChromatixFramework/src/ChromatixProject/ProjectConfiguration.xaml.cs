@@ -47,10 +47,10 @@ namespace ChromatixFramework.ChromatixProject
             this.Validate = false;
             this.InitializeComponent();
             this.m_project = null;
-            ComboBoxItem item1 = new ComboBoxItem();
-            item1.Content = "Bayer";
-            item1.Tag = "Bayer";
-            this.comboBoxSensorType.Items.Add(item1);
+            ComboBoxItem bayerItem = new ComboBoxItem();
+            bayerItem.Content = "Bayer";
+            bayerItem.Tag = "Bayer";
+            this.comboBoxSensorType.Items.Add(bayerItem);
             this.MainGridTop.RowDefinitions[0].Height = new System.Windows.GridLength(1);
         }
 
@@ -61,10 +61,10 @@ namespace ChromatixFramework.ChromatixProject
             this.m_project = project;
             Title = "Update project";
             this.ProjectConfigType = "Please provide new target and schema information.";      
-            ComboBoxItem item1 = new ComboBoxItem();
-            item1.Content = "Bayer";
-            item1.Tag = "Bayer";
-            this.comboBoxSensorType.Items.Add(item1);
+            ComboBoxItem bayerItem = new ComboBoxItem();
+            bayerItem.Content = "Bayer";
+            bayerItem.Tag = "Bayer";
+            this.comboBoxSensorType.Items.Add(bayerItem);
             // In update mode the sensor type cannot be changed, so its label and combo box are
             // hidden.
             if (this.m_project != null)
