@@ -366,8 +366,8 @@ namespace ChromatixExtension.Modules.InitialTuningV2
             // measured average of that patch is used directly.
             if (I1x == I2x && I2x == I3x && I1y == I2y && I2y == I3y)
             {
-                outx = ImageData[(int)I1x].AverageRGBG[(int)I1y].RG;
-                outy = ImageData[(int)I1x].AverageRGBG[(int)I1y].BG;
+                outx = ImageData[I1x].AverageRGBG[I1y].RG;
+                outy = ImageData[I1x].AverageRGBG[I1y].BG;
                 return;
             }
 
@@ -378,12 +378,12 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                                                   param.Illuminant[I2x].Patch[I2y].Point.BG,
                                                   param.Illuminant[I3x].Patch[I3y].Point.RG,
                                                   param.Illuminant[I3x].Patch[I3y].Point.BG,
-                                                  ImageData[(int)I1x].AverageRGBG[(int)I1y].RG,
-                                                  ImageData[(int)I1x].AverageRGBG[(int)I1y].BG,
-                                                  ImageData[(int)I2x].AverageRGBG[(int)I2y].RG,
-                                                  ImageData[(int)I2x].AverageRGBG[(int)I2y].BG,
-                                                  ImageData[(int)I3x].AverageRGBG[(int)I3y].RG,
-                                                  ImageData[(int)I3x].AverageRGBG[(int)I3y].BG,
+                                                  ImageData[I1x].AverageRGBG[I1y].RG,
+                                                  ImageData[I1x].AverageRGBG[I1y].BG,
+                                                  ImageData[I2x].AverageRGBG[I2y].RG,
+                                                  ImageData[I2x].AverageRGBG[I2y].BG,
+                                                  ImageData[I3x].AverageRGBG[I3y].RG,
+                                                  ImageData[I3x].AverageRGBG[I3y].BG,
                                                   px, py, ref outx, ref outy);
 
             // Negative mapped ratios are clamped to 0.
