@@ -483,8 +483,8 @@ namespace RalnoZa
                         var indexTrigger = indexTemp.Find(TRIGGER_POINT_METADATA_NAME);
                         MetadataObject indexLower = indexTrigger.Find("Start");
                         MetadataObject indexUpper = indexTrigger.Find("End");
-                        CCTLui[i * 2] = (indexLower != null) ? (float)Utilities.ConvertToFloat(indexLower.Value) : 0;
-                        CCTLui[i * 2 + 1] = (indexUpper != null) ? (float)Utilities.ConvertToFloat(indexUpper.Value) : 0;
+                        CCTLui[i * 2] = (indexLower != null) ? Utilities.ConvertToFloat(indexLower.Value) : 0;
+                        CCTLui[i * 2 + 1] = (indexUpper != null) ? Utilities.ConvertToFloat(indexUpper.Value) : 0;
                         MetadataObject lCCTDisTrgDataset = indexTemp.Find("Trigger Data Count");
                         int lCCTDistDataCount = (lCCTDisTrgDataset != null) ? Utilities.ConvertToInt(lCCTDisTrgDataset.Value) : 0;
                         MetadataObject lCCTDisTrgData = distTrigData[luxDist].FindName("AWB Trigger Float Data")[i];
@@ -554,8 +554,8 @@ namespace RalnoZa
                     var Index1 = luxTrigData[luxDist].Find(TRIGGER_POINT_METADATA_NAME);
                     var Index2 = luxTrigData[luxDist + 1].Find(TRIGGER_POINT_METADATA_NAME).Find("Start");
                     var Index3 = Index1.Find("End");
-                    float dataTemp1 =(float)(Index3.FloatValue);
-                    float  dataTemp2 =(float)( Index2.FloatValue);
+                    float dataTemp1 =Index3.FloatValue;
+                    float  dataTemp2 =Index2.FloatValue;
                     ratio = GetInterpolationRatio(LuxIndex, dataTemp1, dataTemp2);
 
                     for (i = 0; i < CCTTriggerPointNum; i++)
