@@ -64,8 +64,7 @@ namespace ChromatixExtension.Modules
         {
             get
             {
-                List<string> titleStrings = new List<string> { "Trigger", "Data" };
-                return titleStrings;
+                return new List<string> { "Trigger", "Data" };
             }
         }
         #endregion
