@@ -739,10 +739,9 @@ namespace RalnoZa
             }
             if (CCT == 4000)
             {
-                // Index 5 is AWBLightType.F as used here, and line 3 is D50_F. The perpendicular
-                // to that line through this point forms the 4000K boundary.
-                baseineInfo.point = ReferencePoints[5];
-                baseineInfo.interLineA = -1 / m_pLineDesA[3];
+                // The perpendicular to the D50_F line through the F point forms the 4000K boundary.
+                baseineInfo.point = ReferencePoints[(int)AWBLightType.F];
+                baseineInfo.interLineA = -1 / m_pLineDesA[(int)ReferenceLineIndex.D50_F];
                 baseineInfo.interLineB = -1;
                 baseineInfo.interLineC = (float)baseineInfo.point.Y - baseineInfo.interLineA * (float)baseineInfo.point.X;
                 // The 4000K baseline is passed back to the caller, but the 5000K pass does not
@@ -755,7 +754,7 @@ namespace RalnoZa
             else
             {
                 baseineInfo.point = ReferencePoints.D50;
-                baseineInfo.interLineA = -1 / m_pLineDesA[2];
+                baseineInfo.interLineA = -1 / m_pLineDesA[(int)ReferenceLineIndex.D65_D50];
                 baseineInfo.interLineB = -1;
                 baseineInfo.interLineC = (float)baseineInfo.point.Y - baseineInfo.interLineA * (float)baseineInfo.point.X;
             }
@@ -784,7 +783,7 @@ namespace RalnoZa
                                 firstPoint[j] = i;
                                 if (j > 4)
                                 {
-                                    newLineInfo.interLineA = (float)(DistanceWeightPoints[i - 1][j].Y - ReferencePoints[5].Y) / (float)(DistanceWeightPoints[i - 1][j].X - ReferencePoints[5].X);
+                                    newLineInfo.interLineA = (float)(DistanceWeightPoints[i - 1][j].Y - ReferencePoints[(int)AWBLightType.F].Y) / (float)(DistanceWeightPoints[i - 1][j].X - ReferencePoints[(int)AWBLightType.F].X);
                                     newLineInfo.interLineB = (float)-1;
                                     newLineInfo.interLineC = (float)DistanceWeightPoints[i][j].Y - (newLineInfo.interLineA * (float)DistanceWeightPoints[i][j].X);
                                 }
