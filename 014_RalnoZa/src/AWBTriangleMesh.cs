@@ -624,7 +624,7 @@ namespace RalnoZa
                 for (int i = 0; i < count; i++)
                 {
                     Parameter vertexIdx = triglData[i].Find(VERTEX_INDEX_NAME);
-                    Triad triad = new Triad(vertexIdx[0].IntValue, vertexIdx[1].IntValue, vertexIdx[2].IntValue);
+                    Triad triad = new Triad(vertexIdx[A].IntValue, vertexIdx[B].IntValue, vertexIdx[C].IntValue);
                     // Index 255 in any vertex slot marks an unused triangle entry, so such entries
                     // are not loaded.
                     if (triad.a != 255 && triad.b != 255 && triad.c != 255)
@@ -1826,13 +1826,13 @@ namespace RalnoZa
                     Parameter sideIdx = triglData[i].Find(SIDE_INDEX_NAME);
 
 
-                    vertexIdx[0].Value = m_triangles[i].a;
-                    vertexIdx[1].Value = m_triangles[i].b;
-                    vertexIdx[2].Value = m_triangles[i].c;
+                    vertexIdx[A].Value = m_triangles[i].a;
+                    vertexIdx[B].Value = m_triangles[i].b;
+                    vertexIdx[C].Value = m_triangles[i].c;
 
-                    sideIdx[0].Value = m_triangles[i].ab;
-                    sideIdx[1].Value = m_triangles[i].bc;
-                    sideIdx[2].Value = m_triangles[i].ac;
+                    sideIdx[AB].Value = m_triangles[i].ab;
+                    sideIdx[BC].Value = m_triangles[i].bc;
+                    sideIdx[AC].Value = m_triangles[i].ac;
                 }
                 triglData.BlockACCEvent = false;
                 vertexData.BlockACCEvent = false;
