@@ -239,7 +239,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
         private void GetAffineSeedAndSourceVertexData()
         {
             List<Object> source = ConfigData.GetPointsConfigData() as List<Object>;
-            int tmp = 0;
+            int vertex = 0;
             foreach (Object it in source)
             {
                 if (it is PointData)
@@ -249,16 +249,16 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                     // the parameter name; this order must match vertexData indices.
                     if (point.Description.Contains(TriglGainAdjustParameter.Name))
                     {
-                        m_affineSeed[tmp][0] = point.IndexPoints[0].IlluminantNum;
-                        m_affineSeed[tmp][1] = point.IndexPoints[0].PatchNum;
-                        m_affineSeed[tmp][2] = point.IndexPoints[1].IlluminantNum;
-                        m_affineSeed[tmp][3] = point.IndexPoints[1].PatchNum;
-                        m_affineSeed[tmp][4] = point.IndexPoints[2].IlluminantNum;
-                        m_affineSeed[tmp][5] = point.IndexPoints[2].PatchNum;
+                        m_affineSeed[vertex][0] = point.IndexPoints[0].IlluminantNum;
+                        m_affineSeed[vertex][1] = point.IndexPoints[0].PatchNum;
+                        m_affineSeed[vertex][2] = point.IndexPoints[1].IlluminantNum;
+                        m_affineSeed[vertex][3] = point.IndexPoints[1].PatchNum;
+                        m_affineSeed[vertex][4] = point.IndexPoints[2].IlluminantNum;
+                        m_affineSeed[vertex][5] = point.IndexPoints[2].PatchNum;
 
-                        m_srcVertexRG[tmp] = point.Point.RG;
-                        m_srcVertexBG[tmp] = point.Point.BG;
-                        tmp++;
+                        m_srcVertexRG[vertex] = point.Point.RG;
+                        m_srcVertexBG[vertex] = point.Point.BG;
+                        vertex++;
                     }
                 }
             }
