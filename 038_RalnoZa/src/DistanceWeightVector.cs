@@ -838,9 +838,9 @@ namespace RalnoZa
         /// </summary>
         private void SetProperDistanceMap(float[] arr)
         {
-            lineData baseLineInfo44000k = new lineData();
-            RemoveInvalidLine(arr, 4000, ref baseLineInfo44000k);
-            RemoveInvalidLine(arr, 5000, ref baseLineInfo44000k);
+            lineData baseLineInfo4000k = new lineData();
+            RemoveInvalidLine(arr, 4000, ref baseLineInfo4000k);
+            RemoveInvalidLine(arr, 5000, ref baseLineInfo4000k);
         }
 
         /// <summary>
