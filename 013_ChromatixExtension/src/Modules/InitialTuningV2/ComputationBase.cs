@@ -456,8 +456,8 @@ namespace ChromatixExtension.Modules.InitialTuningV2
             window.Owner = Application.Current.MainWindow;
             window.WindowStartupLocation = WindowStartupLocation.CenterOwner;
             window.Closing += new System.ComponentModel.CancelEventHandler(TrianglesValidatorWindow_Closing);
-            TrianglesValidator xLayout = new TrianglesValidator(this, AWBParameter);
-            window.Content = xLayout;
+            TrianglesValidator trianglesValidator = new TrianglesValidator(this, AWBParameter);
+            window.Content = trianglesValidator;
 
             // Show main "Triangles Overlap Resolving" window. 
             Application.Current.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() =>
