@@ -244,15 +244,15 @@ namespace ChromatixExtension.Modules
         private string CreateOpenFileDialog()
         {
             string path = null;
-            Microsoft.Win32.OpenFileDialog openFileDialog1 = new Microsoft.Win32.OpenFileDialog();
-            openFileDialog1.Multiselect = false;
-            openFileDialog1.Filter = "RAW file (*.raw)|*.raw";
-            if (true == openFileDialog1.ShowDialog())
+            Microsoft.Win32.OpenFileDialog openFileDialog = new Microsoft.Win32.OpenFileDialog();
+            openFileDialog.Multiselect = false;
+            openFileDialog.Filter = "RAW file (*.raw)|*.raw";
+            if (true == openFileDialog.ShowDialog())
             {
-                string ext = Path.GetExtension(openFileDialog1.FileNames[0]).ToLower();
+                string ext = Path.GetExtension(openFileDialog.FileNames[0]).ToLower();
                 if (ext == ".raw")
                 {
-                    path = Path.GetFullPath(openFileDialog1.FileNames[0]);
+                    path = Path.GetFullPath(openFileDialog.FileNames[0]);
                 }
                 else
                 {
@@ -269,15 +269,15 @@ namespace ChromatixExtension.Modules
         private string CreateOpenFileDialogForMetadata()
         {
             string path = null;
-            Microsoft.Win32.OpenFileDialog openFileDialog1 = new Microsoft.Win32.OpenFileDialog();
-            openFileDialog1.Multiselect = false;
-            openFileDialog1.Filter = "XML files (*.xml)|*.xml";
-            if (true == openFileDialog1.ShowDialog())
+            Microsoft.Win32.OpenFileDialog openFileDialog = new Microsoft.Win32.OpenFileDialog();
+            openFileDialog.Multiselect = false;
+            openFileDialog.Filter = "XML files (*.xml)|*.xml";
+            if (true == openFileDialog.ShowDialog())
             {
-                string ext = Path.GetExtension(openFileDialog1.FileNames[0]).ToLower();
+                string ext = Path.GetExtension(openFileDialog.FileNames[0]).ToLower();
                 if (ext == ".xml")
                 {
-                    path = Path.GetFullPath(openFileDialog1.FileNames[0]);
+                    path = Path.GetFullPath(openFileDialog.FileNames[0]);
                 }
                 else
                 {
