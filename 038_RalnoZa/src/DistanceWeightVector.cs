@@ -307,14 +307,14 @@ namespace RalnoZa
                 // The upper band's count is used as the shared count, on the basis that both
                 // merged lists now hold the same set of points.
                 CCTTriggerPointNum = preNumDLtli;
-                Parameter indexTemp1 = luxTrigData[luxDist].Find(TRIGGER_POINT_PARAMETER_NAME);
-                Parameter indexTemp2 = luxTrigData[luxDist + 1].Find(TRIGGER_POINT_PARAMETER_NAME);
-                float dataTemp1 = indexTemp1[1].FloatValue;
-                float dataTemp2 = indexTemp2[0].FloatValue;
+                Parameter lowerTriggerPt = luxTrigData[luxDist].Find(TRIGGER_POINT_PARAMETER_NAME);
+                Parameter upperTriggerPt = luxTrigData[luxDist + 1].Find(TRIGGER_POINT_PARAMETER_NAME);
+                float lowerBandEnd = lowerTriggerPt[1].FloatValue;
+                float upperBandStart = upperTriggerPt[0].FloatValue;
                 // The ratio is 1 at the end of the lower band and 0 at the start of the upper
                 // band. Example: with s = 200, e = 300 and LuxIndex = 250, the ratio is 0.5. If
                 // the two bounds are equal, this divides by zero.
-                ratio = GetInterpolationRatio(LuxIndex, dataTemp1, dataTemp2);
+                ratio = GetInterpolationRatio(LuxIndex, lowerBandEnd, upperBandStart);
 
                 for (i = 0; i < CCTTriggerPointNum; i++)
                 {
@@ -551,12 +551,12 @@ namespace RalnoZa
                     Array.Copy(PreDisLti, DisLti, PreDisLti.Length);
 
                     CCTTriggerPointNum = preNumDLtli;
-                    var Index1 = luxTrigData[luxDist].Find(TRIGGER_POINT_METADATA_NAME);
-                    var Index2 = luxTrigData[luxDist + 1].Find(TRIGGER_POINT_METADATA_NAME).Find("Start");
-                    var Index3 = Index1.Find("End");
-                    float dataTemp1 =Index3.FloatValue;
-                    float  dataTemp2 =Index2.FloatValue;
-                    ratio = GetInterpolationRatio(LuxIndex, dataTemp1, dataTemp2);
+                    var lowerTriggerPt = luxTrigData[luxDist].Find(TRIGGER_POINT_METADATA_NAME);
+                    var upperStart = luxTrigData[luxDist + 1].Find(TRIGGER_POINT_METADATA_NAME).Find("Start");
+                    var lowerEnd = lowerTriggerPt.Find("End");
+                    float lowerBandEnd =lowerEnd.FloatValue;
+                    float  upperBandStart =upperStart.FloatValue;
+                    ratio = GetInterpolationRatio(LuxIndex, lowerBandEnd, upperBandStart);
 
                     for (i = 0; i < CCTTriggerPointNum; i++)
                     {
