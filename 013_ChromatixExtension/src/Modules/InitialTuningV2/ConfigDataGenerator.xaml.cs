@@ -150,10 +150,10 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                     // must finish before parsing starts, because parsing reads SGChartImages.
                     this.SetMarkersForSGChartImages();
 
-                    Thread T1 = new Thread(new ThreadStart(this.ParseSGChartImages));
-                    T1.Start();
+                    Thread parseThread = new Thread(new ThreadStart(this.ParseSGChartImages));
+                    parseThread.Start();
 
-                    Thread T2 = new Thread(new ThreadStart(delegate ()
+                    Thread generateThread = new Thread(new ThreadStart(delegate ()
                     {
                         try
                         {
@@ -200,17 +200,17 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                             }));
                         }
                     }));
-                    T2.Start();
+                    generateThread.Start();
                     threadsStarted = true;
                 }
                 else if (true == this.radiobuttonEdit.IsChecked)
                 {
                     this.SetMarkersForSGChartImages();
 
-                    Thread T1 = new Thread(new ThreadStart(this.ParseSGChartImages));
-                    T1.Start();
+                    Thread parseThread = new Thread(new ThreadStart(this.ParseSGChartImages));
+                    parseThread.Start();
 
-                    Thread T2 = new Thread(new ThreadStart(delegate ()
+                    Thread generateThread = new Thread(new ThreadStart(delegate ()
                     {
                         try
                         {
@@ -239,7 +239,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                             }));
                         }
                     }));
-                    T2.Start();
+                    generateThread.Start();
                     threadsStarted = true;
                 }
             }
@@ -978,23 +978,23 @@ namespace ChromatixExtension.Modules.InitialTuningV2
 
         public void LaunchPointConfigDataEditor()
         {
-            QWindow win1 = new QWindow();
+            QWindow window = new QWindow();
 
-            win1.Width = 1200;
-            win1.Height = 800;
-            win1.Title = "Point Configuration Data Editor";
-            win1.Owner = Application.Current.MainWindow;
-            win1.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-            win1.Closing += new CancelEventHandler(this.PointConfigDataEditorWindow_Closing);
+            window.Width = 1200;
+            window.Height = 800;
+            window.Title = "Point Configuration Data Editor";
+            window.Owner = Application.Current.MainWindow;
+            window.WindowStartupLocation = WindowStartupLocation.CenterOwner;
+            window.Closing += new CancelEventHandler(this.PointConfigDataEditorWindow_Closing);
 
             PointConfigDataEditor PointConfigDataEditor = new PointConfigDataEditor(this.ConfigDataFilePath, this.AWBParameter);
-            win1.Content = PointConfigDataEditor;
+            window.Content = PointConfigDataEditor;
 
             // Invoking through the dispatcher lets the editor be shown modally when this is called
             // off the UI thread.
             Application.Current.Dispatcher.Invoke(DispatcherPriority.Normal, new Action((delegate
             {
-                win1.ShowDialog();
+                window.ShowDialog();
             })));
         }
         #endregion
