@@ -59,10 +59,10 @@ namespace ChromatixExtension.Modules.InitialTuningV2
 
                 // A missing projectPath node is not treated as an error. Nothing is saved in that
                 // case and the call returns normally.
-                XmlNode tempNode = AWBCommon.GetXMLNode(configData.ChildNodes, "projectPath");
-                if (tempNode != null)
+                XmlNode projectPathNode = AWBCommon.GetXMLNode(configData.ChildNodes, "projectPath");
+                if (projectPathNode != null)
                 {
-                    tempNode.InnerText = inputPath;
+                    projectPathNode.InnerText = inputPath;
 
                     // Save the modified data to the config file
                     configData.Save(ConfigurationDataFilePath);
@@ -157,7 +157,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                     distanceDataNode.FirstChild.InnerText = deltaRgBg.ToString(CultureInfo.InvariantCulture);
 
                     // Generate the distance data 
-                    XmlNode temp = AWBCommon.GetXMLNode(distanceDataNode, "distData");
+                    XmlNode distDataTemplate = AWBCommon.GetXMLNode(distanceDataNode, "distData");
 
                     // Every existing distData entry is removed, so repeated calls rebuild the list
                     // rather than growing it.
@@ -165,7 +165,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
 
                     // The "SFDistWVV1" parameter supplies the trigger hierarchy. The template node
                     // only supplies the XML shape for each entry.
-                    List<XmlNode> nodes = GetDistanceDataNodes(parameter["SFDistWVV1"], temp);
+                    List<XmlNode> nodes = GetDistanceDataNodes(parameter["SFDistWVV1"], distDataTemplate);
                     foreach (XmlNode node in nodes)
                     {
                         distanceDataNode.AppendChild(node);
@@ -468,8 +468,8 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                         PointData pointData = input as PointData;
                         // Every child is expected to have a description node. GetXMLNode is called
                         // on each child without a null check before InnerText is read.
-                        XmlNode tempNode = AWBCommon.GetXMLNode(node, "description");
-                        if (pointData.Description == tempNode.InnerText)
+                        XmlNode descriptionNode = AWBCommon.GetXMLNode(node, "description");
+                        if (pointData.Description == descriptionNode.InnerText)
                         {
                             // indexPoints children are paired with IndexPoints by position.
                             // Element j in the list fills the j-th indexPoints node, and the first
@@ -494,8 +494,8 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                         GainData gainData = input as GainData;
                         // Gain entries are matched by description in the same way as point
                         // entries, using the same positional indexPoints layout.
-                        XmlNode tempNode = AWBCommon.GetXMLNode(node, "description");
-                        if (gainData.Description == tempNode.InnerText)
+                        XmlNode descriptionNode = AWBCommon.GetXMLNode(node, "description");
+                        if (gainData.Description == descriptionNode.InnerText)
                         {
                             int j = 0;
                             foreach (XmlNode node2 in node.ChildNodes)
@@ -542,10 +542,10 @@ namespace ChromatixExtension.Modules.InitialTuningV2
             XmlNode parentNode = AWBCommon.GetXMLNode(configData.ChildNodes, "luxConfigData");
             if (parentNode != null)
             {
-                XmlNode tempNode = AWBCommon.GetXMLNode(parentNode, "baseLuxIdx");
-                if (tempNode != null)
+                XmlNode baseLuxIndexNode = AWBCommon.GetXMLNode(parentNode, "baseLuxIdx");
+                if (baseLuxIndexNode != null)
                 {
-                    tempNode.InnerText = luxIndex.ToString(CultureInfo.InvariantCulture);
+                    baseLuxIndexNode.InnerText = luxIndex.ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
