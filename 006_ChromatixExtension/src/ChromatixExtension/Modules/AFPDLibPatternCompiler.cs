@@ -462,19 +462,19 @@ namespace ChromatixExtension.Modules
             else
             {
                 //Complecated case: We have part of buffer to sample pixels, need to count how many line index will be used.
-                HashSet<uint> tempLIndexCount = new HashSet<uint>();
+                HashSet<uint> usedLineIndices = new HashSet<uint>();
                 // This assumes RPixel has at least as many entries as LPixel, because both lists
                 // are indexed with the same index.
                 for (var index = 0; index < LPixel.Count; index++)
                 {
 
-                    tempLIndexCount.Add(LPixel[index].Y);
-                    tempLIndexCount.Add(RPixel[index].Y);
+                    usedLineIndices.Add(LPixel[index].Y);
+                    usedLineIndices.Add(RPixel[index].Y);
                 }
 
-                foreach (var KeyValue in tempLIndexCount)
+                foreach (var usedLineIndex in usedLineIndices)
                 {
-                    lineIndex.Add(KeyValue);
+                    lineIndex.Add(usedLineIndex);
                     // Sorting inside the loop still leaves the list ascending at the end, so the Y
                     // offsets always rise.
                     lineIndex.Sort(); //Sorting the line index from smallest to largest
