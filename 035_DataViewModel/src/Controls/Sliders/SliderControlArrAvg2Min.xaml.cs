@@ -99,20 +99,20 @@ namespace DataViewModel.Controls.Sliders
                 value = value / m_xmlData1.Fraction;
                 value += 0.5;
 
-                long value2 = (long)value;
-                long value1 = GetValue();
+                long newValue = (long)value;
+                long currentMin = GetValue();
 
                 // With a zero minimum no ratio exists, so the new raw value is added to every
                 // element of both arrays instead of scaling them.
-                if (value1 == 0)
+                if (currentMin == 0)
                 {
                     for (int i = 0; i < m_xmlData1.ArrLength; i++)
                     {
-                        m_xmlData1.SetValue(i, m_xmlData1.GetValue(i) + value2);
+                        m_xmlData1.SetValue(i, m_xmlData1.GetValue(i) + newValue);
                     }
                     for (int i = 0; i < m_xmlData2.ArrLength; i++)
                     {
-                        m_xmlData2.SetValue(i, m_xmlData2.GetValue(i) + value2);
+                        m_xmlData2.SetValue(i, m_xmlData2.GetValue(i) + newValue);
                     }
                 }
                 else
@@ -120,20 +120,20 @@ namespace DataViewModel.Controls.Sliders
                     // Scales every element by new/old minimum and rounds up; zero elements count
                     // as 1 so they still grow, e.g. min 4, target 6, element 0 becomes
                     // ceil(1*1.5)=2.
-                    double d = (double)value2 / (double)value1;
+                    double d = (double)newValue / (double)currentMin;
                     if (d < 0)
                     {
                         return;
                     }
                     for (int i = 0; i < m_xmlData1.ArrLength; i++)
                     {
-                        long value3 = m_xmlData1.GetValue(i);
-                        m_xmlData1.SetValue(i, Convert.ToUInt32(Math.Ceiling(Math.Max(value3, 1) * d)));
+                        long element = m_xmlData1.GetValue(i);
+                        m_xmlData1.SetValue(i, Convert.ToUInt32(Math.Ceiling(Math.Max(element, 1) * d)));
                     }
                     for (int i = 0; i < m_xmlData2.ArrLength; i++)
                     {
-                        long value3 = m_xmlData2.GetValue(i);
-                        m_xmlData2.SetValue(i, Convert.ToUInt32(Math.Ceiling(Math.Max(value3, 1) * d)));
+                        long element = m_xmlData2.GetValue(i);
+                        m_xmlData2.SetValue(i, Convert.ToUInt32(Math.Ceiling(Math.Max(element, 1) * d)));
                     }
                 }
             }
