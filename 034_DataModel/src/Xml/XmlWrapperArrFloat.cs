@@ -284,7 +284,7 @@ namespace DataModel.Xml
             if (double.TryParse(value, out num))
             {
                 // The fractional part of the target average is kept.
-                var val = (double)(num / Fraction);
+                var val = num / Fraction;
                 SetValueAvg(val);
             }
         }
