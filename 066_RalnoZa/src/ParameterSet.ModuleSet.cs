@@ -159,7 +159,7 @@ namespace RalnoZa
             return ret;
         }
 
-        public bool Load(string[] searchPaths, bool subDirs = false, string includePath = null, bool loadingBinaryOrProject = false, bool validate = false, IProgress progress = null, bool reportErrors = false, uint types = 15u)
+        public bool Load(string[] searchPaths, bool subDirs = false, string includePath = null, bool loadingBinaryOrProject = false, bool validate = false, IProgress progress = null, bool reportErrors = false, uint types = (uint)(ParameterFile.FileType.Basic | ParameterFile.FileType.Combined | ParameterFile.FileType.Set | ParameterFile.FileType.Binary))
         {
             bool ret = false;
             try
