@@ -810,8 +810,7 @@ namespace RalnoZa
         {
             get
             {
-                bool hasAttributes = (m_attributes > 0);
-                return hasAttributes;
+                return (m_attributes > 0);
             }
         }
 
@@ -854,8 +853,7 @@ namespace RalnoZa
             {
                 // Structures, enums, parameters with attribute metadata, and annotated ones get
                 // the full comment block.
-                bool hasComment = IsStructure || IsEnum || HasAttributes || Annotations.Length > 0;
-                return hasComment;
+                return IsStructure || IsEnum || HasAttributes || Annotations.Length > 0;
             }
         }
         /// <summary>
@@ -887,16 +885,14 @@ namespace RalnoZa
         {
             get
             {
-                bool isTwoDimensional = IsArray && Children.Length > 0 && Children[0].Count == 1 && Children[0][0].IsDimension2;
-                return isTwoDimensional;
+                return IsArray && Children.Length > 0 && Children[0].Count == 1 && Children[0][0].IsDimension2;
             }
         }
         public bool IsDimension2
         {
             get
             {
-                bool isDimension2 = IsArray && IsSimpleType && m_parent != null && m_parent.m_parent != null && m_parent.Count == 1 && m_parent.m_parent.IsArray;
-                return isDimension2;
+                return IsArray && IsSimpleType && m_parent != null && m_parent.m_parent != null && m_parent.Count == 1 && m_parent.m_parent.IsArray;
             }
         }
 
@@ -994,8 +990,7 @@ namespace RalnoZa
         {
             get
             {
-                bool isList = m_isList || (TypeParameter != null && TypeParameter.IsList);
-                return isList;
+                return m_isList || (TypeParameter != null && TypeParameter.IsList);
             }
         }
         public bool IsFixedList
@@ -1070,16 +1065,14 @@ namespace RalnoZa
         {
             get
             {
-                bool minUnbounded = (m_minValue == null || m_minValue.ToString() == UNBOUNDED);
-                return minUnbounded;
+                return (m_minValue == null || m_minValue.ToString() == UNBOUNDED);
             }
         }
         public bool MaxUnbounded
         {
             get
             {
-                bool maxUnbounded = (m_maxValue == null || m_maxValue.ToString() == UNBOUNDED);
-                return maxUnbounded;
+                return (m_maxValue == null || m_maxValue.ToString() == UNBOUNDED);
             }
         }
         /// <summary>
@@ -3473,8 +3466,7 @@ namespace RalnoZa
         }
         private bool ValidateArray()
         {
-            bool valid = true;
-            return valid;
+            return true;
         }
 
         // Source Writing Functions
