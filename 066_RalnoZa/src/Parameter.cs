@@ -3380,7 +3380,7 @@ namespace RalnoZa
         }
         public static void WriteSource(StreamWriter writer, int level, string value)
         {
-            WriteIndent(writer, 4, level);
+            WriteIndent(writer, ParameterData.SOURCE_INDENT, level);
             writer.WriteLine(value);
         }
         public static void WriteIndent(StreamWriter writer, int spaces, int level)
@@ -3394,20 +3394,20 @@ namespace RalnoZa
 
         public static void BeginComment(StreamWriter writer, int level)
         {
-            WriteIndent(writer, 4, level);
+            WriteIndent(writer, ParameterData.SOURCE_INDENT, level);
             // The rule is shortened by the indent. For example, level 2 indents 8 characters and
             // drops 8 slashes, so every rule ends in the same column. A level above 32 makes
             // Substring throw.
-            writer.WriteLine(    "////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////".Substring(level * 4));
+            writer.WriteLine(    "////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////".Substring(level * ParameterData.SOURCE_INDENT));
         }
         public static void EndComment(StreamWriter writer, int level)
         {
-            WriteIndent(writer, 4, level);
-            writer.WriteLine(    "////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////".Substring(level * 4));
+            WriteIndent(writer, ParameterData.SOURCE_INDENT, level);
+            writer.WriteLine(    "////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////////".Substring(level * ParameterData.SOURCE_INDENT));
         }
         public static void CommentLine(StreamWriter writer, int level, string comment, bool copyright = false)
         {
-            WriteIndent(writer, 4, level);
+            WriteIndent(writer, ParameterData.SOURCE_INDENT, level);
             if (copyright)
             {
                 writer.WriteLine("// " + comment);
@@ -3445,7 +3445,7 @@ namespace RalnoZa
                     {
                         spaces2 = " -->";
                     }
-                    WriteLine(writer, 2, level, spaces1 + s + spaces2);
+                    WriteLine(writer, ParameterData.XML_INDENT, level, spaces1 + s + spaces2);
                 }
             }
         }
@@ -3570,32 +3570,32 @@ namespace RalnoZa
                 // The schema location is written relative to the output folder when that folder is
                 // known. Otherwise the schema directory is used as it is.
                 string relativePath = file == null ? typeFile :  Utilities.GetRelativePath(typeFile, file);
-                WriteLine(writer, 2, 0, "<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
-                WriteLine(writer, 2, 0, "<!--");
-                WriteLine(writer, 2, 0, "========================================================================");
+                WriteLine(writer, ParameterData.XML_INDENT, 0, "<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
+                WriteLine(writer, ParameterData.XML_INDENT, 0, "<!--");
+                WriteLine(writer, ParameterData.XML_INDENT, 0, "========================================================================");
                 // A range is written only when the two years differ. When the start is unknown,
                 // the current year is used.
                 if (m_copyrightStart > 0 && m_copyrightEnd > 0 && m_copyrightStart != m_copyrightEnd )
                 {
-                    WriteLine(writer, 2, 0, "   Copyright (c) " + m_copyrightStart.ToString() + "-" + m_copyrightEnd.ToString() + " Talvavan Technologies, Inc.");
+                    WriteLine(writer, ParameterData.XML_INDENT, 0, "   Copyright (c) " + m_copyrightStart.ToString() + "-" + m_copyrightEnd.ToString() + " Talvavan Technologies, Inc.");
                 }
                 else if (m_copyrightStart > 0)
                 {
-                    WriteLine(writer, 2, 0, "   Copyright (c) " + m_copyrightStart.ToString() + " Talvavan Technologies, Inc.");
+                    WriteLine(writer, ParameterData.XML_INDENT, 0, "   Copyright (c) " + m_copyrightStart.ToString() + " Talvavan Technologies, Inc.");
                 }
                 else
                 {
-                    WriteLine(writer, 2, 0, "   Copyright (c) " + DateTime.Now.Year.ToString() + " Talvavan Technologies, Inc.");
+                    WriteLine(writer, ParameterData.XML_INDENT, 0, "   Copyright (c) " + DateTime.Now.Year.ToString() + " Talvavan Technologies, Inc.");
                 }
-                WriteLine(writer, 2, 0, "   All Rights Reserved.");
-                WriteLine(writer, 2, 0, "   Confidential and Proprietary - Talvavan Technologies, Inc.");
-                WriteLine(writer, 2, 0, "========================================================================");
-                WriteLine(writer, 2, 0, "-->");
-                WriteLine(writer, 2, 0,
+                WriteLine(writer, ParameterData.XML_INDENT, 0, "   All Rights Reserved.");
+                WriteLine(writer, ParameterData.XML_INDENT, 0, "   Confidential and Proprietary - Talvavan Technologies, Inc.");
+                WriteLine(writer, ParameterData.XML_INDENT, 0, "========================================================================");
+                WriteLine(writer, ParameterData.XML_INDENT, 0, "-->");
+                WriteLine(writer, ParameterData.XML_INDENT, 0,
                     "<" + moduleName);
-                WriteLine(writer, 2, 1,
+                WriteLine(writer, ParameterData.XML_INDENT, 1,
                     "xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"");
-                WriteLine(writer, 2, 1,
+                WriteLine(writer, ParameterData.XML_INDENT, 1,
                     "xsi:noNamespaceSchemaLocation=\"" + System.IO.Path.Combine(relativePath, System.IO.Path.GetFileName(TypeParameterFile.File)) + "\">");
                 if (m_children != null)
                 {
@@ -3604,7 +3604,7 @@ namespace RalnoZa
                         child.WriteXML(writer, 1, attributesInline, attributeFlags);
                     }
                 }
-                WriteLine(writer, 2, 0, "</" + moduleName + ">");
+                WriteLine(writer, ParameterData.XML_INDENT, 0, "</" + moduleName + ">");
                 // Closes the writer passed in, so callers cannot use it after this call.
                 writer.Close();
             }
@@ -3640,19 +3640,19 @@ namespace RalnoZa
                 }
                 if (!IsArrayElement)
                 {
-                    Write(writer, 2, level, "<" + Name);
+                    Write(writer, ParameterData.XML_INDENT, level, "<" + Name);
                 }
                 else
                 {
-                    Write(writer, 2, level, "<" + m_parent.Name);
+                    Write(writer, ParameterData.XML_INDENT, level, "<" + m_parent.Name);
                 }
                 WriteXMLValueAttributes(writer, attributesInline, attributeFlags);
                 // Without child elements or text, the tag closes itself as "<x/>".
                 if (!hasAttributes && Text == null)
                 {
-                     Write(writer, 2, 0, "/");
+                     Write(writer, ParameterData.XML_INDENT, 0, "/");
                 }
-                Write(writer, 2, 0, ">");
+                Write(writer, ParameterData.XML_INDENT, 0, ">");
                 // A sequence array interleaves its member arrays. Element i of each member is
                 // written before element i+1 of any member. The number of rows comes from the
                 // first member.
@@ -3723,11 +3723,11 @@ namespace RalnoZa
                             strValue = enumValue.Value.ToString();
                         }
                     }
-                    Write(writer, 2, 0, strValue);
+                    Write(writer, ParameterData.XML_INDENT, 0, strValue);
                 }
                 else
                 {
-                    Write(writer, 2, 0, Text);
+                    Write(writer, ParameterData.XML_INDENT, 0, Text);
                 }
                 
                 if (hasAttributes || Text != null)
@@ -3737,11 +3737,11 @@ namespace RalnoZa
                     int endLevel = IsStructure ? level : 0; 
                     if (!IsArrayElement)
                     {
-                        WriteLine(writer, 2, endLevel, "</" + Name + ">");
+                        WriteLine(writer, ParameterData.XML_INDENT, endLevel, "</" + Name + ">");
                     }
                     else
                     {
-                        WriteLine(writer, 2, endLevel, "</" + m_parent.Name + ">");
+                        WriteLine(writer, ParameterData.XML_INDENT, endLevel, "</" + m_parent.Name + ">");
                     }
                 }
                 else
@@ -3813,7 +3813,7 @@ namespace RalnoZa
         {
             if (HasAttributes)
             {
-                Write(writer, 2, level, "<!-- ");
+                Write(writer, ParameterData.XML_INDENT, level, "<!-- ");
                 WriteAttributes(writer, attributeFlags);
                 writer.WriteLine(" -->");
 
