@@ -112,14 +112,14 @@ namespace DataModel.Xml
             // Drops the trailing space after the last element.
             sb.Length--;
 
-            var num = Node.Value;
+            var oldText = Node.Value;
             if (SetValueBase(sb.ToString()))
             {
-                if (SetWithRankeCheck(oldValue, newValue, num))
+                if (SetWithRankeCheck(oldValue, newValue, oldText))
                 {
                     m_value[index] = newValue;
 
-                    OnValueUpdated(num, Node.Value);
+                    OnValueUpdated(oldText, Node.Value);
                 }
             }
         }

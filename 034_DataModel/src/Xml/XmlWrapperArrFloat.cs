@@ -106,14 +106,14 @@ namespace DataModel.Xml
             }
             sb.Length--;
 
-            var num = Node.Value;
+            var oldText = Node.Value;
             if (SetValueBase(sb.ToString()))
             {
-                if (SetWithRankeCheck(oldValue, newValue, num))
+                if (SetWithRankeCheck(oldValue, newValue, oldText))
                 {
                     m_value[index] = newValue;
 
-                    OnValueUpdated(num, Node.Value);
+                    OnValueUpdated(oldText, Node.Value);
                 }
             }
         }
@@ -261,14 +261,14 @@ namespace DataModel.Xml
             }
             sb.Length--;
 
-            var num = Node.Value;
+            var oldText = Node.Value;
             if (SetValueBase(sb.ToString()))
             {
-                if (SetWithRankeCheck(oldValue, newValue, num))
+                if (SetWithRankeCheck(oldValue, newValue, oldText))
                 {
                     m_value[index] = newValue;
 
-                    OnValueUpdated(num, Node.Value);
+                    OnValueUpdated(oldText, Node.Value);
                 }
             }
         }
