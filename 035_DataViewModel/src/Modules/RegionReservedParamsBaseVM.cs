@@ -76,8 +76,6 @@ namespace DataViewModel.Modules
                 // Nodes are added in the same order as grid rows, which Search relies on to match
                 // row i to node i.
                 m_nodesList.Add(paramm);
-                var curr = $"{paramm.Name.Replace("_", " ")}";
-                var prop1 = curr.Replace(" ", "").ToLower();
 
                 string text = paramm.Name.Replace("_", " ");
                 Label label = new Label
