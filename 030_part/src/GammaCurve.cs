@@ -267,7 +267,7 @@ public partial class GammaCurve
 
   public string GetDataAsString(ColorChannel color, int tableSize, int bitSize)
   {
-    int[] num = DataSource(color);
+    int[] data = DataSource(color);
     string result = null;
     string text;
     // Field width fits the largest value: 14 bits up to 16383 takes 5 digits, 12 bits 4 digits,
@@ -291,51 +291,51 @@ public partial class GammaCurve
     }
     // Positive shift drops bits, negative adds them; e.g. 12-bit gamma output as 10-bit shifts
     // right by 2.
-    int num2 = m_parent.GammaBitSize - bitSize;
-    // Keeps every num3-th entry; e.g. a 256-entry table takes every 4th of 1024 values. tableSize
-    // above 1024 makes num3 zero and the modulo throws.
-    int num3 = 1024 / tableSize;
+    int shift = m_parent.GammaBitSize - bitSize;
+    // Keeps every step-th entry; e.g. a 256-entry table takes every 4th of 1024 values. tableSize
+    // above 1024 makes step zero and the modulo throws.
+    int step = 1024 / tableSize;
     int length = 0;
     int i = 0;
-    if (i < num.Length)
+    if (i < data.Length)
     {
       do
       {
-        int num4 = num[i];
-        if (num2 < 0)
+        int value = data[i];
+        if (shift < 0)
         {
-          num4 = num4 << -num2;
+          value = value << -shift;
         }
         else
         {
-          num4 = num4 >> num2;
+          value = value >> shift;
         }
-        if (i % num3 == 0)
+        if (i % step == 0)
         {
           length++;
           // The last entry gets no comma; a line break follows every 16th entry.
           if (length == tableSize)
           {
             string arg = result;
-            string arg2 = string.Format(text + "\n", num4);
+            string arg2 = string.Format(text + "\n", value);
             result = arg + arg2;
           }
           else if (length % 16 == 0)
           {
             string arg3 = result;
-            string arg4 = string.Format(text + ",\n", num4);
+            string arg4 = string.Format(text + ",\n", value);
             result = arg3 + arg4;
           }
           else
           {
             string arg5 = result;
-            string arg6 = string.Format(text + ", ", num4);
+            string arg6 = string.Format(text + ", ", value);
             result = arg5 + arg6;
           }
         }
         i++;
       }
-      while (i < num.Length);
+      while (i < data.Length);
     }
     // Returns null for an empty table.
     return result;
@@ -343,20 +343,20 @@ public partial class GammaCurve
 
   public string GetDataAsString(ColorChannel color)
   {
-    int[] num = DataSource(color);
+    int[] data = DataSource(color);
     string result = null;
     int i = 0;
-    if (i < num.Length)
+    if (i < data.Length)
     {
       do
       {
         string arg = result;
         // Each value is preceded by a space, so the string starts with one.
-        string arg2 = string.Format(" {0}", num[i]);
+        string arg2 = string.Format(" {0}", data[i]);
         result = arg + arg2;
         i++;
       }
-      while (i < num.Length);
+      while (i < data.Length);
     }
     return result;
   }
