@@ -261,8 +261,7 @@ public partial class GammaCurve
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   public unsafe bool GetDataDownsampled(int* px, int* py, int nPoints)
   {
-    bool result = GetDataDownsampled(ColorChannel.All, px, py, nPoints);
-    return result;
+    return GetDataDownsampled(ColorChannel.All, px, py, nPoints);
   }
 
   public string GetDataAsString(ColorChannel color, int tableSize, int bitSize)
@@ -316,21 +315,15 @@ public partial class GammaCurve
           // The last entry gets no comma; a line break follows every 16th entry.
           if (length == tableSize)
           {
-            string arg = result;
-            string arg2 = string.Format(text + "\n", value);
-            result = arg + arg2;
+            result += string.Format(text + "\n", value);
           }
           else if (length % 16 == 0)
           {
-            string arg3 = result;
-            string arg4 = string.Format(text + ",\n", value);
-            result = arg3 + arg4;
+            result += string.Format(text + ",\n", value);
           }
           else
           {
-            string arg5 = result;
-            string arg6 = string.Format(text + ", ", value);
-            result = arg5 + arg6;
+            result += string.Format(text + ", ", value);
           }
         }
         i++;
@@ -350,10 +343,8 @@ public partial class GammaCurve
     {
       do
       {
-        string arg = result;
         // Each value is preceded by a space, so the string starts with one.
-        string arg2 = string.Format(" {0}", data[i]);
-        result = arg + arg2;
+        result += string.Format(" {0}", data[i]);
         i++;
       }
       while (i < data.Length);
