@@ -237,7 +237,7 @@ public partial class GammaCurve
       if (m_cp.Count > 0)
       {
         int[] data = DataTarget(ColorChannel.All);
-        Module1.dup(m_parent.m_interp, m_cp, m_parent.XScale, m_parent.YScale, data);
+        Module1.InterpolateControlPoints(m_parent.m_interp, m_cp, m_parent.XScale, m_parent.YScale, data);
       }
       // When not unified, green and blue lists must exist (UnUnify creates them), or Count throws.
       if (!m_bUnified)
@@ -245,12 +245,12 @@ public partial class GammaCurve
         if (m_cpG.Count > 0)
         {
           int[] data = DataTarget(ColorChannel.Green);
-          Module1.dup(m_parent.m_interp, m_cpG, m_parent.XScale, m_parent.YScale, data);
+          Module1.InterpolateControlPoints(m_parent.m_interp, m_cpG, m_parent.XScale, m_parent.YScale, data);
         }
         if (m_cpB.Count > 0)
         {
           int[] data = DataTarget(ColorChannel.Blue);
-          Module1.dup(m_parent.m_interp, m_cpB, m_parent.XScale, m_parent.YScale, data);
+          Module1.InterpolateControlPoints(m_parent.m_interp, m_cpB, m_parent.XScale, m_parent.YScale, data);
         }
       }
       // Cleared even if no channel had points, so nothing is recomputed until points change again.

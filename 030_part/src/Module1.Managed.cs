@@ -179,7 +179,7 @@ internal partial class Module1
   /// cubic spline, two a straight line, one a flat table. Entries before the first or after the
   /// last point hold that point's value, and every entry is rounded and clamped to 0..nMaxY.
   /// </summary>
-  internal static void dup(Interpolator interp, ArrayList cp, double xScale, double yScale, int[] data)
+  internal static void InterpolateControlPoints(Interpolator interp, ArrayList cp, double xScale, double yScale, int[] data)
   {
     if (cp == null || cp.Count == 0 || data == null)
     {
