@@ -4,8 +4,7 @@ public partial class TwoDLutHelper
 
   public unsafe TwoDLutHelper()
   {
-    lut2d_cfg* l2dCfg = default(lut2d_cfg*);
-    m_plut2DConfig = l2dCfg;
+    m_plut2DConfig = default(lut2d_cfg*);
   }
 
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -64,14 +63,10 @@ public partial class TwoDLutHelper
     public Lut2DConfig()
     {
       // Fixed sizes: 25 hue and 16 saturation 1D entries, and 384 entries in each 2D table.
-      double[] lut1D_H = new double[25];
-      lut_1d_h = lut1D_H;
-      double[] lut1D_S = new double[16];
-      lut_1d_s = lut1D_S;
-      double[] lut2D_H = new double[384];
-      lut_2d_h = lut2D_H;
-      double[] lut2D_S = new double[384];
-      lut_2d_s = lut2D_S;
+      lut_1d_h = new double[25];
+      lut_1d_s = new double[16];
+      lut_2d_h = new double[384];
+      lut_2d_s = new double[384];
     }
   }
 }
