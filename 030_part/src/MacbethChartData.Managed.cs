@@ -53,7 +53,7 @@ public partial class MacbethChartData
   /// <summary>
   /// Releases the three tables.
   /// </summary>
-  private unsafe void elr()
+  private unsafe void ReleaseTables()
   {
     Module1.DeleteDoubleMatrix(m_RefLab);
     Module1.DeleteDoubleMatrix(m_RGB);

@@ -9,10 +9,10 @@ public partial class MacbethChartData : System.IDisposable
   protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
   {
     // The native chart buffers are released only on an explicit Dispose, since no finalizer path
-    // calls elr.
+    // calls ReleaseTables.
     if (disposing)
     {
-      this.elr();
+      this.ReleaseTables();
     }
   }
 
