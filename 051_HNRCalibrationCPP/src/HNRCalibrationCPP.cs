@@ -16,24 +16,18 @@ namespace HNRCalibrationCPP
             // The path is converted to ANSI, so characters outside the system code page do not
             // survive.
             IntPtr pFileName = Marshal.StringToHGlobalAnsi(filePath);
-            int result = Module1.HNRCali_set_image_file((sbyte*)pFileName.ToPointer(), width, height);
-
-            return result;
+            return Module1.HNRCali_set_image_file((sbyte*)pFileName.ToPointer(), width, height);
         }
 
         public int GetStandardDeviationOfROI(int width, int height, int anchor_x, int anchor_y)
         {
-            int result = Module1.HNRCali_cali(width, height, anchor_x, anchor_y);
-
-            return result;
+            return Module1.HNRCali_cali(width, height, anchor_x, anchor_y);
         }
 
         public int GetBlockSize()
         {
             // This is a fixed value and is not read from the engine.
-            int result = 8;
-
-            return result;
+            return 8;
         }
 
         protected virtual void Dispose(bool disposing)
