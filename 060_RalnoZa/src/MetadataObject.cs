@@ -353,7 +353,7 @@ namespace RalnoZa
             }
         }
 
-        // Fix for QE-2448 - issues with duplicate tags on some versions of ACR_ISO3200
+        // Some versions of ACR_ISO3200 hold duplicate tags.
         // When we load AEC metadata the contents of the tags are ignored and so are the duplicates
         // However, when we edit the values and save them back then it fails.  This should fix it :P
         public ushort ID
