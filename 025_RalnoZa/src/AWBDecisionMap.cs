@@ -344,15 +344,15 @@ namespace RalnoZa
                     {
                         // A valid entry with CCT of 12000 or above matches no band and stays
                         // MedGray.
-                        if ((x_cct >= (int)4500) && (x_cct < (int)12000))
+                        if ((x_cct >= 4500) && (x_cct < 12000))
                         {
                             color = QCColor.Blue;
                         }
-                        else if ((x_cct > (int)3425) && (x_cct < (int)4500))
+                        else if ((x_cct > 3425) && (x_cct < 4500))
                         {
                             color = QCColor.Yellow;
                         }
-                        else if (x_cct <= (int)3425)
+                        else if (x_cct <= 3425)
                         {
                             color = QCColor.Red;
                         }

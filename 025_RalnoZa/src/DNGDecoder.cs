@@ -217,8 +217,8 @@ namespace RalnoZa
             DNGTagDescription.Orientation orientation = IFD.GetValue(DNGTagDescription.IDs.Orientation, DNGTagDescription.Orientation.Normal);
             if (patternIFD != null && patternDimIFD != null && patternDimIFD.Count == 2)
             {
-                ushort patternHorz = (ushort)patternDimIFD.GetValue((int)0, (ushort)0);
-                ushort patternVert = (ushort)patternDimIFD.GetValue((int)1, (ushort)0);
+                ushort patternHorz = patternDimIFD.GetValue(0, (ushort)0);
+                ushort patternVert = patternDimIFD.GetValue(1, (ushort)0);
                 if ((long)patternIFD.Count == (patternHorz * patternVert))
                 {
                     sbyte a = patternIFD.GetValue<sbyte>(0);

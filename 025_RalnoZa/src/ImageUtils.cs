@@ -173,13 +173,13 @@ namespace RalnoZa
                         offYLine = y * lineSize;
                         for (int x = pixelX; x < pixelX + deltaW; x++)
                         {
-                            valR = (ushort)pRGB12[(offYLine + x) * 3];
+                            valR = pRGB12[(offYLine + x) * 3];
                             RHist += (ulong)valR;
 
-                            valG = (ushort)pRGB12[(offYLine + x) * 3 + 1];
+                            valG = pRGB12[(offYLine + x) * 3 + 1];
                             GHist += (ulong)valG;
 
-                            valB = (ushort)pRGB12[(offYLine + x) * 3 + 2];
+                            valB = pRGB12[(offYLine + x) * 3 + 2];
                             BHist += (ulong)valB;
 
                             if (valR > scale2 || valG > scale2 || valB > scale2)
@@ -198,13 +198,13 @@ namespace RalnoZa
                         offYLine = y * lineSize;
                         for (int x = pixelX; x < pixelX + deltaW; x++)
                         {
-                            diff = (ushort)pRGB12[(offYLine + x) * 3] / scale - (*(pMacbethRGB.m_RGB + index))[0];
+                            diff = pRGB12[(offYLine + x) * 3] / scale - (*(pMacbethRGB.m_RGB + index))[0];
                             RVar += diff * diff;
 
-                            diff = (ushort)pRGB12[(offYLine + x) * 3 + 1] / scale - (*(pMacbethRGB.m_RGB + index))[1];
+                            diff = pRGB12[(offYLine + x) * 3 + 1] / scale - (*(pMacbethRGB.m_RGB + index))[1];
                             GVar += diff * diff;
 
-                            diff = (ushort)pRGB12[(offYLine + x) * 3 + 2] / scale - (*(pMacbethRGB.m_RGB + index))[2];
+                            diff = pRGB12[(offYLine + x) * 3 + 2] / scale - (*(pMacbethRGB.m_RGB + index))[2];
                             BVar += diff * diff;
                         }
                     }
