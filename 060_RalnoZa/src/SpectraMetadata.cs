@@ -309,8 +309,7 @@ namespace RalnoZa
             p = Payload.FromBuffer<UInt16>(ref dim2, buffer, p, false);
           }
 
-          MetadataDataSet.SpectraTypeTableRow dr = (MetadataDataSet.SpectraTypeTableRow)
-            m_dataSet.SpectraTypeTable.NewSpectraTypeTableRow();
+          MetadataDataSet.SpectraTypeTableRow dr = m_dataSet.SpectraTypeTable.NewSpectraTypeTableRow();
 
           dr.ItemArray = new object[] { tagID, fieldID, type, dim1, dim2 };
 
@@ -404,11 +403,11 @@ namespace RalnoZa
             // For strings, Dim1 is the character count, not an array dimension, so string fields
             // never become arrays below.
             bool stringType = dr.Type == 2;
-            UInt32 strSize = (UInt32)SpectraMetadataObject.GetSize((SpectraMetadataObject.SpectraType)dr.Type);
+            UInt32 strSize = SpectraMetadataObject.GetSize((SpectraMetadataObject.SpectraType)dr.Type);
             if (stringType)
               strSize = dr.Dim1;
 
-            TagDescription fieldDescription = GetFieldDescription(typeID, (Byte)dr.FieldID);
+            TagDescription fieldDescription = GetFieldDescription(typeID, dr.FieldID);
 
             // A field whose type equals its own type ID is skipped to avoid endless recursion.
             if (dr.Type != typeID)
