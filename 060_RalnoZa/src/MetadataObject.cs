@@ -899,9 +899,7 @@ namespace RalnoZa
 
         public virtual object Clone()
         {
-            // Interesting that we need this temp variable - isn't C# implicit type conversion clever?
-            object value = new MetadataObject(this);
-            return value;
+            return new MetadataObject(this);
         }
 
         public virtual void CopyFrom(MetadataObject rhs, bool copyChildren = true)
