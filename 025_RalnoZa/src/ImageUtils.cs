@@ -217,7 +217,7 @@ namespace RalnoZa
             int clippedThreshold = 5;
             // The chart is flagged clipped when more than 0.5% of all sampled pixels across 24
             // patches are near saturation.
-            if (((double)hitCount / (24 * pixel_size) > clippedThreshold / 1000.0))
+            if (((double)hitCount / (MacbethChartData.PatchCount * pixel_size) > clippedThreshold / 1000.0))
             {
                 isClipped = true;
             }
