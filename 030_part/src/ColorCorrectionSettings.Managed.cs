@@ -15,7 +15,7 @@ public partial class ColorCorrectionSettings
   /// Starts from unit white-balance gains, the identity matrix, no bias, saturation off (-1), no
   /// noise weight, the chart reference for illum, and the sRGB matrices as the custom transforms.
   /// </summary>
-  private unsafe void ctor(COLOR_COORDINATE_SPACE colorSpace, Illum illum, int transformtype)
+  private unsafe void Init(COLOR_COORDINATE_SPACE colorSpace, Illum illum, int transformtype)
   {
     m_colorSpace = colorSpace;
     m_illum = illum;

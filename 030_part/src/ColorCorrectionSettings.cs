@@ -29,13 +29,13 @@ public partial class ColorCorrectionSettings
   public unsafe double** m_CustXYZ2sRGB;
 
   /// <summary>
-  /// The gamma and advanced settings are created before ctor runs, so ctor can rely on both being
+  /// The gamma and advanced settings are created before Init runs, so Init can rely on both being
   /// non-null.
   /// </summary>
   public ColorCorrectionSettings(COLOR_COORDINATE_SPACE colorSpace, int illum, int transformtype)
   {
     m_gamma = new GammaLUT();
     m_advanced = new ColorCorrectionAdvancedSettings();
-    ctor(colorSpace, (Illum)illum, transformtype);
+    Init(colorSpace, (Illum)illum, transformtype);
   }
 }
