@@ -154,8 +154,7 @@ namespace ANR
             var width = info.PassSizes[pass].Width;
             var height = info.PassSizes[pass].Height;
             var seartchString = m_fileName + $"_{width}?{height}.stripe0.yuv";
-            var file = targetFolder.GetFiles(seartchString).FirstOrDefault();
-            return file;
+            return targetFolder.GetFiles(seartchString).FirstOrDefault();
         }
 
         /// <summary>

@@ -227,8 +227,7 @@ namespace AnrGui.Traces {
       // Offsets are relative to the kernel centre. Anything outside the square gives null instead
       // of an index error. For luma (size 9) the offset -4 maps to column 0 and +4 maps to column
       // 8.
-      KernelDecisionCell cell = (x < 0 || y < 0 || x >= size || y >= size) ? null : (filter == Filter.LUMA ? LumaCells2D : ChromaCells2D)[x, y];
-      return cell;
+      return (x < 0 || y < 0 || x >= size || y >= size) ? null : (filter == Filter.LUMA ? LumaCells2D : ChromaCells2D)[x, y];
     }
 
     internal AnrKernelDecisionsVM(ANRModel model, Action guiRefresh)

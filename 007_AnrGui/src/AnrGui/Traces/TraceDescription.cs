@@ -25,8 +25,7 @@ namespace AnrGui.Traces
         {
             // The element count is the number of labels, so each label maps to one plane in order.
             int[][,] convertedTrace = TraceConverter.Convert(path, width, height, Labels.Length, ElementsType, Packaging);
-            Trace trace = new Trace(Name, convertedTrace, Labels);
-            return trace;
+            return new Trace(Name, convertedTrace, Labels);
         }
 
 
