@@ -52,8 +52,7 @@ namespace AutotuneU1
         /// </summary>
         public ChromatixFramework.IChromatixModule GetModule()
         {
-            AutotuneU1Block module = new AutotuneU1Block();
-            return module;
+            return new AutotuneU1Block();
 
         }
         public EntryPoint()
