@@ -213,9 +213,7 @@ namespace EisCore
                 iniFile.calibration_blur_masking_output_csv = calibration_blur_masking_output.FullName;
                 iniFile.offset = 0;
 
-                var processOutput = await ep.Run(iniFile.ToString());
-
-                return processOutput;
+                return await ep.Run(iniFile.ToString());
             }
         }
 
@@ -284,9 +282,7 @@ namespace EisCore
                 var processOutput = await ep.Run(iniFile.ToString());
 
                 // Built even if the tool wrote no output file; the caller has to check the values.
-                CalibrateOutputFile calibrateResults = new CalibrateOutputFile(outputFile.FullName);
-
-                return calibrateResults;
+                return new CalibrateOutputFile(outputFile.FullName);
             }
         }
 
@@ -304,8 +300,7 @@ namespace EisCore
                 var processOutput = await ep.Run(iniFile.ToString());
 
                 // A null process output gives null results, and a missing CSV gives empty curves.
-                var blurResults = processOutput == null ? null : new BlurResults(calibration_blur_masking_output.FullName, blur_masking_0_exposure_time_th.Value, blur_masking_0_start_decrease_at_blur.Value, blur_masking_0_end_decrease_at_blur.Value);
-                return blurResults;
+                return processOutput == null ? null : new BlurResults(calibration_blur_masking_output.FullName, blur_masking_0_exposure_time_th.Value, blur_masking_0_start_decrease_at_blur.Value, blur_masking_0_end_decrease_at_blur.Value);
             }
 
         }
