@@ -16,8 +16,7 @@ namespace ICA.Dialogs
         /// </summary>
         public static UIElement GetChild(this Grid grid, int row, int column)
         {
-            UIElement result = grid.Children.Cast<UIElement>().First(e => Grid.GetRow(e) == row && Grid.GetColumn(e) == column);
-            return result;
+            return grid.Children.Cast<UIElement>().First(e => Grid.GetRow(e) == row && Grid.GetColumn(e) == column);
         }
     }
 
