@@ -220,8 +220,8 @@ namespace TF
                 {
                     // Without a user choice, a reserve value of 0 counts as ghost detection
                     // disabled.
-                    disableLumaOof = ((XmlWrapperFix)TfCore.GetTfReserveData(pass).disable_luma_ghost_detection).Value == 0;
-                    disableChromaOof = ((XmlWrapperFix)TfCore.GetTfReserveData(pass).disable_chroma_ghost_detection).Value == 0;
+                    disableLumaOof = TfCore.GetTfReserveData(pass).disable_luma_ghost_detection.Value == 0;
+                    disableChromaOof = TfCore.GetTfReserveData(pass).disable_chroma_ghost_detection.Value == 0;
                 }
                 else
                 {
@@ -229,8 +229,8 @@ namespace TF
                     // value.
                     disableLumaOof = pass != Pass.FULL || enableGhostDetection == true;
                     disableChromaOof = pass != Pass.FULL || enableGhostDetection == true;
-                    ((XmlWrapperFix)TfCore.GetTfReserveData(pass).disable_luma_ghost_detection).Value = disableLumaOof ? 0 : 1;
-                    ((XmlWrapperFix)TfCore.GetTfReserveData(pass).disable_chroma_ghost_detection).Value = disableChromaOof ? 0 : 1;
+                    TfCore.GetTfReserveData(pass).disable_luma_ghost_detection.Value = disableLumaOof ? 0 : 1;
+                    TfCore.GetTfReserveData(pass).disable_chroma_ghost_detection.Value = disableChromaOof ? 0 : 1;
                 }
 
                 // For example FULL (index 0) takes table entry 2 either way, while a later pass
@@ -238,23 +238,23 @@ namespace TF
                 int lumaDecisionOof = disableLumaOof ? bnrDecisionOff[(int)pass] : anrDecisionOff[(int)pass];
                 int chromaDecisionOof = disableChromaOof ? bnrDecisionOff[(int)pass] : anrDecisionOff[(int)pass];
 
-                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c1).Value
-                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_y_c1_tab_0_fs_decision_params_y_c1).GetValue(lumaDecisionOof);
-                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c2).Value
-                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_y_c2_tab_0_fs_decision_params_y_c2).GetValue(lumaDecisionOof);
-                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c3).Value
-                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_y_c3_tab_0_fs_decision_params_y_c3).GetValue(lumaDecisionOof);
-                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c4).Value
-                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_y_c4_tab_0_fs_decision_params_y_c4).GetValue(lumaDecisionOof);
+                TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c1.Value
+                    = TfCore.GetTfRegionData(pass).fs_decision_params_y_c1_tab_0_fs_decision_params_y_c1.GetValue(lumaDecisionOof);
+                TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c2.Value
+                    = TfCore.GetTfRegionData(pass).fs_decision_params_y_c2_tab_0_fs_decision_params_y_c2.GetValue(lumaDecisionOof);
+                TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c3.Value
+                    = TfCore.GetTfRegionData(pass).fs_decision_params_y_c3_tab_0_fs_decision_params_y_c3.GetValue(lumaDecisionOof);
+                TfCore.GetTfRegionData(pass).fs_decision_params_oof_y_c4.Value
+                    = TfCore.GetTfRegionData(pass).fs_decision_params_y_c4_tab_0_fs_decision_params_y_c4.GetValue(lumaDecisionOof);
 
-                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c1).Value
-                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_c_c1_tab_0_fs_decision_params_c_c1).GetValue(chromaDecisionOof);
-                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c2).Value
-                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_c_c2_tab_0_fs_decision_params_c_c2).GetValue(chromaDecisionOof);
-                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c3).Value
-                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_c_c3_tab_0_fs_decision_params_c_c3).GetValue(chromaDecisionOof);
-                ((XmlWrapperFix)TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c4).Value
-                    = ((XmlWrapperArrFix)TfCore.GetTfRegionData(pass).fs_decision_params_c_c4_tab_0_fs_decision_params_c_c4).GetValue(chromaDecisionOof);
+                TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c1.Value
+                    = TfCore.GetTfRegionData(pass).fs_decision_params_c_c1_tab_0_fs_decision_params_c_c1.GetValue(chromaDecisionOof);
+                TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c2.Value
+                    = TfCore.GetTfRegionData(pass).fs_decision_params_c_c2_tab_0_fs_decision_params_c_c2.GetValue(chromaDecisionOof);
+                TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c3.Value
+                    = TfCore.GetTfRegionData(pass).fs_decision_params_c_c3_tab_0_fs_decision_params_c_c3.GetValue(chromaDecisionOof);
+                TfCore.GetTfRegionData(pass).fs_decision_params_oof_c_c4.Value
+                    = TfCore.GetTfRegionData(pass).fs_decision_params_c_c4_tab_0_fs_decision_params_c_c4.GetValue(chromaDecisionOof);
             }
 
             // Saves even after an error so the ghost detection and decision changes persist.

@@ -263,15 +263,15 @@ namespace TfGui
                 {
                     foreach (var v0 in y)
                     {
-                        bw.Write((ushort)v0);
+                        bw.Write(v0);
                     }
                     foreach (var v1 in u)
                     {
-                        bw.Write((ushort)v1);
+                        bw.Write(v1);
                     }
                     foreach (var v2 in v)
                     {
-                        bw.Write((ushort)v2);
+                        bw.Write(v2);
                     }
                 }
             }
