@@ -443,7 +443,7 @@ namespace AnrGui.Traces {
               // data buffer is taken as that line's value.
               for (int i1 = 0; i1 < parser.Labels.Length; i1++) {
                 names.Add(String.Format("{0}-{1}",type, parser.Labels[i1]));
-                int value = res.GetDataBuffer((Pass)pass, x, y)[i1];
+                int value = res.GetDataBuffer(pass, x, y)[i1];
                 values.Add(value);
               }
             }
