@@ -227,8 +227,8 @@ namespace ICA.Dialogs
                             // call.
                             if (double.IsNaN(m_Grid[j, i].X))
                             {
-                                m_Grid[j, i].X = j * 256;
-                                m_Grid[j, i].Y = i * 256;
+                                m_Grid[j, i].X = j * IcaBasicView.VIRTUAL_DOMAIN_CELL_WIDTH;
+                                m_Grid[j, i].Y = i * IcaBasicView.VIRTUAL_DOMAIN_CELL_HEIGHT;
                             }
 
                             double vx = VirtualToImageX(m_Grid[j, i].X / 8);
