@@ -45,8 +45,8 @@ namespace AutoTune.PatchMarkingLibrary
         private List<Point> resMtfCenterPoints = new List<Point>(), noiseStartPoints = new List<Point>(), chartsOrPlainsStartPoints = new List<Point>(chartOrPlainRegionsNum);
         private List<Rectangle> chartsOrPlains = new List<Rectangle>(chartOrPlainRegionsNum);
         private List<bool> chartsOrPlainsSet = new List<bool>(chartOrPlainRegionsNum);
-        private List<Rectangle> noisePatches = new List<Rectangle>(20);
-        private List<Rect> noisePatchesPoints = new List<Rect>(20);
+        private List<Rectangle> noisePatches = new List<Rectangle>(NUMVISUALNOISEPATCHES);
+        private List<Rect> noisePatchesPoints = new List<Rect>(NUMVISUALNOISEPATCHES);
 
         private AutoTune.Native.Interface.nativeInterface _nativInterface = null;
 
