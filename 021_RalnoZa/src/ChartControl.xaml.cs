@@ -156,7 +156,7 @@ namespace RalnoZa
 
                 foreach (SelectPointsClass selection in points)
                 {
-                    ChartLine line = (ChartLine)GetLine(selection.LineTitle);
+                    ChartLine line = GetLine(selection.LineTitle);
                     if (line != null)
                     {
                         foreach (int index in selection.PointIndexes)
@@ -2486,11 +2486,11 @@ namespace RalnoZa
 
                 if (XMinType == MinMaxType.Constant)
                 {
-                    xAxis.Minimum = (double)XMin;
+                    xAxis.Minimum = XMin;
                 }
                 else if (XMinType == MinMaxType.Offset)
                 {
-                    xAxis.Minimum = xMin + (double)XMin;
+                    xAxis.Minimum = xMin + XMin;
                 }
                 else if (XDecimals == null)
                 {
@@ -2506,11 +2506,11 @@ namespace RalnoZa
 
                 if (YMinType == MinMaxType.Constant)
                 {
-                    yAxis.Minimum = (double)YMin;
+                    yAxis.Minimum = YMin;
                 }
                 else if (YMinType == MinMaxType.Offset)
                 {
-                    yAxis.Minimum = yMin + (double)YMin;
+                    yAxis.Minimum = yMin + YMin;
                 }
                 else if (YDecimals == null)
                 {
@@ -2523,11 +2523,11 @@ namespace RalnoZa
 
                 if (Y2MinType == MinMaxType.Constant)
                 {
-                    y2Axis.Minimum = (double)Y2Min;
+                    y2Axis.Minimum = Y2Min;
                 }
                 else if (Y2MinType == MinMaxType.Offset)
                 {
-                    y2Axis.Minimum = y2Min + (double)Y2Min;
+                    y2Axis.Minimum = y2Min + Y2Min;
                 }
                 else if (YDecimals == null)
                 {
@@ -2540,11 +2540,11 @@ namespace RalnoZa
 
                 if (XMaxType == MinMaxType.Constant)
                 {
-                    xAxis.Maximum = (double)XMax;
+                    xAxis.Maximum = XMax;
                 }
                 else if (XMaxType == MinMaxType.Offset)
                 {
-                    xAxis.Maximum = xMax + (double)XMax;
+                    xAxis.Maximum = xMax + XMax;
                 }
                 else if (XDecimals == null)
                 {
@@ -2557,11 +2557,11 @@ namespace RalnoZa
 
                 if (YMaxType == MinMaxType.Constant)
                 {
-                    yAxis.Maximum = (double)YMax;
+                    yAxis.Maximum = YMax;
                 }
                 else if (YMaxType == MinMaxType.Offset)
                 {
-                    yAxis.Maximum = yMax + (double)YMax;
+                    yAxis.Maximum = yMax + YMax;
                 }
                 else if (YDecimals == null)
                 {
@@ -2574,11 +2574,11 @@ namespace RalnoZa
 
                 if (Y2MaxType == MinMaxType.Constant)
                 {
-                    y2Axis.Maximum = (double)Y2Max;
+                    y2Axis.Maximum = Y2Max;
                 }
                 else if (Y2MaxType == MinMaxType.Offset)
                 {
-                    y2Axis.Maximum = y2Max + (double)Y2Max;
+                    y2Axis.Maximum = y2Max + Y2Max;
                 }
                 else if (YDecimals == null)
                 {
@@ -2750,7 +2750,7 @@ namespace RalnoZa
                             SelectTriangle(-1, 0, 0);
                             SelectPoints(null);
                             HighlightControlPoint(null);
-                            m_triangleMeshData.AddPoint((double)p.X, (double)p.Y);
+                            m_triangleMeshData.AddPoint(p.X, p.Y);
                         }
                     }
                     else if (e.IsAltDown)
@@ -3173,7 +3173,7 @@ namespace RalnoZa
                     }
                     else if (m_triangleMesh != null && m_triangleMesh.Series.IsVisible)
                     {
-                        int triangle = m_triangleMeshData.FindTriangle((double)p.X, (double)p.Y);
+                        int triangle = m_triangleMeshData.FindTriangle(p.X, p.Y);
                         if (triangle >= 0)
                             PointInfoLabel.Text = "AWB Traingle: Index = " + triangle + ", A = " + m_triangleMeshData.Triangles[triangle].a + ", B = " +
                                     m_triangleMeshData.Triangles[triangle].b + ", C = " + m_triangleMeshData.Triangles[triangle].c;
