@@ -244,7 +244,7 @@ namespace _2DLut
             for (int i=0; i<slutNum; i++)
             {
                 float fValue = (float)ps[i].Value;
-                HuePlotControl.AddSaturation((float)fValue);
+                HuePlotControl.AddSaturation(fValue);
             }
         }
 
@@ -382,7 +382,7 @@ namespace _2DLut
                     // Only the offsets from the reference point are written back, which keeps the
                     // LUT in the same delta form that UpdateHueStaPlotDataFrom2dLutTable reads.
                     ph[i * li.Count + j].Value = (float)hsv.DeltaHue;
-                    ps[i * li.Count + j].Value = (float)hsv.DeltaSaturation;
+                    ps[i * li.Count + j].Value = hsv.DeltaSaturation;
                 }
             }
 
@@ -395,7 +395,7 @@ namespace _2DLut
                 {
                     HueSaturationValue hsv = li[j];
                     ph[i * li.Count + j].Value = (float)hsv.DeltaHue;
-                    ps[i * li.Count + j].Value = (float)hsv.DeltaSaturation;
+                    ps[i * li.Count + j].Value = hsv.DeltaSaturation;
                 }
             }
             HuePlotControl.SuspendRefresh = false;
@@ -1097,9 +1097,9 @@ namespace _2DLut
                 {
                     PixelData pixelData = vision.GetPixel((int)poi[0].X, (int)poi[0].Y, false);
 
-                    textBoxTargetR.Value = (double)pixelData.R;
-                    textBoxTargetG.Value = (double)pixelData.G;
-                    textBoxTargetB.Value = (double)pixelData.B;
+                    textBoxTargetR.Value = pixelData.R;
+                    textBoxTargetG.Value = pixelData.G;
+                    textBoxTargetB.Value = pixelData.B;
                     double h = 0, s = 0, l = 0;
 
                     RGB2HSV(pixelData.R, pixelData.G, pixelData.B, ref h, ref s, ref l);

@@ -114,7 +114,7 @@ namespace _2DLut
         /// </summary>
         public void SetCurrentTriggerParameter(Parameter p, Parameter reserve, string blockName)
         {
-            if ( (Parameter)null != p )
+            if ( null != p )
             {
                 // The region parameter is stored before the block name is checked, so it stays set
                 // even when the name is rejected.
