@@ -56,7 +56,7 @@ namespace RalnoZa
             IntPtr hWnd = new System.Windows.Interop.WindowInteropHelper(this).EnsureHandle();
             // Adds WS_EX_TRANSPARENT to the existing extended style instead of replacing it, so
             // the other style bits are kept.
-            int exStyle = (int)GetWindowLong(hWnd, GWL_EXSTYLE);
+            int exStyle = GetWindowLong(hWnd, GWL_EXSTYLE);
             // With WS_EX_TRANSPARENT set, mouse input passes through this overlay to the windows
             // below, so the dragged window keeps getting moves.
             SetWindowLong(hWnd, GWL_EXSTYLE, exStyle | WS_EX_TRANSPARENT);
