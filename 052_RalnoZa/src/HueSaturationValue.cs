@@ -46,7 +46,7 @@ namespace RalnoZa
             m_parent = parent;
             // Starting on the reference hue and saturation makes DeltaHue and DeltaSaturation
             // begin at zero. The parent must be non-null here.
-            m_hue = (int)m_parent.ReferenceHue;
+            m_hue = m_parent.ReferenceHue;
             m_saturation = saturation;
             m_referenceSat = saturation;
         }
