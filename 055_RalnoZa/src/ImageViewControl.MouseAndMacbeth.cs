@@ -460,8 +460,8 @@ namespace RalnoZa
                         double width = (right - left) / m_ratio;
                         double height = (bottom - top) / m_ratio;
 
-                        int crop_right = (int)m_imageData.ChannelCropWidth - right;
-                        int crop_bottom = (int)m_imageData.ChannelCropHeight - bottom;
+                        int crop_right = m_imageData.ChannelCropWidth - right;
+                        int crop_bottom = m_imageData.ChannelCropHeight - bottom;
 
                         Canvas.SetLeft(m_selectionRect, x);
                         Canvas.SetTop(m_selectionRect, y);
