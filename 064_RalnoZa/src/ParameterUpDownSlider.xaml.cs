@@ -33,7 +33,7 @@ namespace RalnoZa
             DependencyProperty.Register("CurrentValue",
                                         typeof(double),
                                         typeof(ParameterUpDownSlider),
-                                        new FrameworkPropertyMetadata((double)0.0,
+                                        new FrameworkPropertyMetadata(0.0,
                                                                        new PropertyChangedCallback(OnValueChanged),
                                                                        new CoerceValueCallback(OnCoerceValueProperty)));
 
