@@ -386,8 +386,7 @@ namespace _3DChartCtrl.Controller
 
             CreateBacksideMeshBuilder(wireframeMeshBuilder, data.X.NormalizedMin, data.Y.NormalizedMax, data.Z.NormalizedMin);
 
-            GeometryModel3D wireframeModel = new GeometryModel3D(wireframeMeshBuilder.ToMesh(), theme.BacksideWireframeMaterial);
-            return wireframeModel;
+            return new GeometryModel3D(wireframeMeshBuilder.ToMesh(), theme.BacksideWireframeMaterial);
         }
 
         /// <summary>
