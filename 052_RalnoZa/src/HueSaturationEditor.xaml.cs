@@ -223,8 +223,7 @@ namespace RalnoZa
                 }
                 Rect rectangle = new Rect( 0, 0, width, height );
                 rectangle.Inflate( -6, -6 );
-                Circle circle = new Circle( rectangle );
-                return circle;
+                return new Circle( rectangle );
             }
         }
 
