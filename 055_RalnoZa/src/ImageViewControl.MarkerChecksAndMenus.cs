@@ -30,8 +30,8 @@ namespace RalnoZa
             }
             // Both indices are cleared first so a stale hit from the previous mouse position can
             // never survive; -1 means no marker is grabbed.
-            m_resizeMarker = -1;
-            m_moveMarker = -1;
+            m_resizeMarker = MARKER_NONE;
+            m_moveMarker = MARKER_NONE;
 
             if (m_markerType == ImageMarkerType.Rectangle)
             {
@@ -111,8 +111,8 @@ namespace RalnoZa
             {
                 delta = 1;
             }
-            m_resizeMarker = -1;
-            m_moveMarker = -1;
+            m_resizeMarker = MARKER_NONE;
+            m_moveMarker = MARKER_NONE;
             if (m_poiMarkers != null)
             {
                 // A POI can only be moved, never resized. The loop does not break, so overlapping
@@ -142,8 +142,8 @@ namespace RalnoZa
             {
                 delta = 1;
             }
-            m_resizeMarker = -1;
-            m_moveMarker = -1;
+            m_resizeMarker = MARKER_NONE;
+            m_moveMarker = MARKER_NONE;
             // The edge tests come before the containment tests so grabbing an edge resizes instead
             // of moving the band.
             if (Math.Abs(m_multiRectMarkers[0].Bottom - imagePoint.Y) <= delta)
@@ -183,8 +183,8 @@ namespace RalnoZa
                 {
                     delta = 1;
                 }
-                m_resizeMarker = -1;
-                m_moveMarker = -1;
+                m_resizeMarker = MARKER_NONE;
+                m_moveMarker = MARKER_NONE;
 
                 // The end point at index 1 is checked first, so when both ends lie within the
                 // tolerance, as on a very short line, the end point is dragged. m_resizeLineEnd
@@ -320,7 +320,7 @@ namespace RalnoZa
                 m_resizeMarker = lr;
                 Mouse.OverrideCursor = Cursors.SizeNWSE;
             }
-            if (m_resizeMarker == -1)
+            if (m_resizeMarker == MARKER_NONE)
             {
                 // not on the corner, check if at the center 50% of the rectangle patch
                 int marker = -1;
@@ -381,8 +381,8 @@ namespace RalnoZa
         /// <param name="imagePoint">mouse position in image coordination</param>
         private void CheckMarkerChange(Point imagePoint)
         {
-            m_moveMarker = -1;
-            m_resizeMarker = -1;
+            m_moveMarker = MARKER_NONE;
+            m_resizeMarker = MARKER_NONE;
             if (m_markerType == ImageMarkerType.Macbeth || m_markerType == ImageMarkerType.MacbethDigital)
             {
                 // The colour-chart corner patch indices come from the current layout in
@@ -416,7 +416,7 @@ namespace RalnoZa
             }
             // The cross cursor is restored only when nothing is grabbed. Cropping is left out
             // because CheckChangeRectangle has already chosen its cursor.
-            if (m_moveMarker == -1 && m_resizeMarker == -1 && m_moveAction != MouseMoveAction.Cropping)
+            if (m_moveMarker == MARKER_NONE && m_resizeMarker == MARKER_NONE && m_moveAction != MouseMoveAction.Cropping)
             {
                 Mouse.OverrideCursor = Cursors.Cross;
             }
@@ -442,7 +442,7 @@ namespace RalnoZa
             {
                 if (m_fit)
                 {
-                    Zoom(0, true, new Point(), false);
+                    Zoom(ZOOM_FIT, true, new Point(), false);
                 }
                 else
                 {

@@ -37,8 +37,8 @@ namespace RalnoZa
                 m_poiMarkers = m_imageData.RemovePOIMarker(index);
                 // Clearing the grab and resize indices after a removal stops later mouse moves
                 // from indexing a shifted or shortened array.
-                m_resizeMarker = -1;
-                m_moveMarker = -1;
+                m_resizeMarker = MARKER_NONE;
+                m_moveMarker = MARKER_NONE;
                 m_moveAction = MouseMoveAction.None;
                 DrawMarkers(true);
                 SendMarkerChangedEvent();
@@ -97,8 +97,8 @@ namespace RalnoZa
                     m_multiRectMarkers = m_imageData.RemoveRectangleMarker(index);
                 else
                     m_multiRectMarkers = m_imageData.RemoveROIMarker(index);
-                m_resizeMarker = -1;
-                m_moveMarker = -1;
+                m_resizeMarker = MARKER_NONE;
+                m_moveMarker = MARKER_NONE;
                 m_moveAction = MouseMoveAction.None;
                 DrawMarkers(true);
                 SendMarkerChangedEvent();
@@ -113,7 +113,7 @@ namespace RalnoZa
         /// </summary>
         void MoveMacbeth(Point imagePoint)
         {
-            if (m_moveMarker != -1)
+            if (m_moveMarker != MARKER_NONE)
             {
                 Point distance = new Point(imagePoint.X - m_movePos.X, imagePoint.Y - m_movePos.Y);
 

@@ -216,12 +216,12 @@ namespace RalnoZa
         {
             // A zoom factor of 0 with the fit flag fits the image to the view. A factor of 1 shows
             // it at its original size.
-            Zoom(0, true, new Point(), true);
+            Zoom(ZOOM_FIT, true, new Point(), true);
         }
 
         private void OriginalSizeButton_Click(object sender, RoutedEventArgs e)
         {
-            Zoom(1, true, new Point(), true);
+            Zoom(ZOOM_FULL, true, new Point(), true);
         }
 
         private void BrightnessIcon_Click(object sender, RoutedEventArgs e)
@@ -504,11 +504,11 @@ namespace RalnoZa
                 }
                 else if (m_moveAction == MouseMoveAction.Changing)
                 {
-                    if (m_moveMarker != -1)
+                    if (m_moveMarker != MARKER_NONE)
                     {
                         MoveMarkers(point);
                     }
-                    else if (m_resizeMarker != -1)
+                    else if (m_resizeMarker != MARKER_NONE)
                     {
                         ResizeMarkers(point);
                     }
@@ -535,7 +535,7 @@ namespace RalnoZa
                 // markers are removed this way.
                 if (m_moveAction == MouseMoveAction.Changing)
                 {
-                    if (m_moveMarker != -1)
+                    if (m_moveMarker != MARKER_NONE)
                     {
                         if (m_markerType == ImageMarkerType.POI)
                         {
@@ -619,7 +619,7 @@ namespace RalnoZa
                 {
                     // With no marker under the cursor, a click on an addable marker type starts
                     // adding a new one. The rest of the handler is skipped.
-                    if (m_moveMarker == -1 && m_resizeMarker == -1)
+                    if (m_moveMarker == MARKER_NONE && m_resizeMarker == MARKER_NONE)
                     {
                         if (m_markerType == ImageMarkerType.Marker || m_markerType == ImageMarkerType.DCCMarker ||
                             m_markerType == ImageMarkerType.LightSourceMarker || m_markerType == ImageMarkerType.POI)
@@ -629,7 +629,7 @@ namespace RalnoZa
                             return;
                         }
                     }
-                    if (m_moveMarker != -1 || m_resizeMarker != -1)
+                    if (m_moveMarker != MARKER_NONE || m_resizeMarker != MARKER_NONE)
                     {
                         m_moveAction = MouseMoveAction.Changing;
                         m_movePos = point;
@@ -678,7 +678,7 @@ namespace RalnoZa
         {
             // Leaving the image while dragging a marker removes it, matching the out-of-bounds
             // branch of the move handler.
-            if (m_moveAction == MouseMoveAction.Changing && m_moveMarker != -1)
+            if (m_moveAction == MouseMoveAction.Changing && m_moveMarker != MARKER_NONE)
             {
                 if (m_markerType == ImageMarkerType.POI)
                 {

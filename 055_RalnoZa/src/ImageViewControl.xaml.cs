@@ -240,7 +240,7 @@ namespace RalnoZa
             double ratio = (double)ImageData.BitmapHeight / (double)ImageData.BitmapWidth;
 
             // The fit flag is set whenever amount is 0, in relative mode too.
-            m_fit = amount == 0;
+            m_fit = amount == ZOOM_FIT;
 
             // Center the zoom at the center of the containing window
             x = containerWidth / 2;
@@ -250,12 +250,12 @@ namespace RalnoZa
             if (absolute && m_imageData != null)
             {
                 // set to actual dimensions
-                if (amount == 1)
+                if (amount == ZOOM_FULL)
                 {
                     newWidth = m_imageData.BitmapWidth;
                 }
                 // set to fit
-                else if (amount == 0)
+                else if (amount == ZOOM_FIT)
                 {
                     // This picks the limiting side of the container. For an 800x600 container and
                     // a 4000x3000 bitmap, the ratio is 0.75 and 800*0.75 is not below 600, so
