@@ -482,7 +482,7 @@ namespace RalnoZa
                     (ContentGrid.Children[0] as QCTabControl).Highlight(index, header);
 
                     // if we have just one tab remaining and it's being dragged, remove the parent container
-                    if(index == -1)
+                    if(index == DockingManager.TAB_POS_END)
                     {
                         if((ContentGrid.Children[0] as QCTabControl).Count == 1)
                         {
@@ -911,7 +911,7 @@ namespace RalnoZa
                         {
                             var content = host.Content as FrameworkElement;
                             host.Content = null;
-                            Manager.Add(host.Title, content, false, DockingManager.Location.Tab, DockingManager.Location.Tab, -1, 25, double.NaN, double.NaN, true);
+                            Manager.Add(host.Title, content, false, DockingManager.Location.Tab, DockingManager.Location.Tab, DockingManager.TAB_POS_END, 25, double.NaN, double.NaN, true);
                         }
 
                         break;
@@ -1295,7 +1295,7 @@ namespace RalnoZa
             CloseTab();
 
             var host = new DockingHost { Manager = Manager, PinLocation = PinLocation };
-            host.Add(e.Title, e.Content, e.CanClose, DockingManager.Location.Tab, -1, -1, true);
+            host.Add(e.Title, e.Content, e.CanClose, DockingManager.Location.Tab, DockingManager.TAB_POS_END, -1, true);
 
             var win = new DockingWindow(host, width, height, true);
             win.Show();
@@ -1325,7 +1325,7 @@ namespace RalnoZa
                         child.Content = null;
 
                         ContentGrid.Children.Clear();
-                        Add(title, content, canClose, DockingManager.Location.Tab, -1, -1, true);
+                        Add(title, content, canClose, DockingManager.Location.Tab, DockingManager.TAB_POS_END, -1, true);
                     }
                 }
             }
@@ -1626,7 +1626,7 @@ namespace RalnoZa
             var host = new DockingHost();
             host.Manager = Manager;
             host.PinLocation = PinLocation;
-            host.Add(title, content, canClose, DockingManager.Location.Tab, -1, -1, true);
+            host.Add(title, content, canClose, DockingManager.Location.Tab, DockingManager.TAB_POS_END, -1, true);
 
             AddColumn(host, location, width, percent);
             host.UpdateTitleBarState();
@@ -1784,7 +1784,7 @@ namespace RalnoZa
             var host = new DockingHost();
             host.Manager = Manager;
             host.PinLocation = PinLocation;
-            host.Add(title, content, canClose, DockingManager.Location.Tab, -1, -1, true);
+            host.Add(title, content, canClose, DockingManager.Location.Tab, DockingManager.TAB_POS_END, -1, true);
 
             AddRow(host, location, height, percent);
             host.UpdateTitleBarState();
@@ -1930,7 +1930,7 @@ namespace RalnoZa
                             var host = new DockingHost { Manager = Manager, PinLocation = PinLocation };
                             // The location is Tab, so the size argument has no effect on the new
                             // host.
-                            host.Add(Title, item, CanClose, DockingManager.Location.Tab, -1, 25, true);
+                            host.Add(Title, item, CanClose, DockingManager.Location.Tab, DockingManager.TAB_POS_END, 25, true);
 
                             var win = new DockingWindow(host, width, height, true);
                             win.Show();
