@@ -1156,11 +1156,11 @@ namespace RalnoZa
                     if (m_sync != null)
                     {
                         Dock.Add("Histogram: " + m_imageData.DisplayName, m_histogram, true, Location.Right, Location.Top,
-                                 -1, 25, 700, 500, true);
+                                 DockingManager.TAB_POS_END, 25, 700, 500, true);
                     }
                     else
                     {
-                        Dock.Add("Histogram: " + m_imageData.DisplayName, m_histogram, true, this, Location.Bottom, -1, 25);
+                        Dock.Add("Histogram: " + m_imageData.DisplayName, m_histogram, true, this, Location.Bottom, DockingManager.TAB_POS_END, 25);
                     }
                 }
                 else
@@ -1199,11 +1199,11 @@ namespace RalnoZa
                     if (m_sync != null)
                     {
                         Dock.Add("Color Curve: " + m_imageData.DisplayName, m_colorCurve, true, Location.Right, Location.Top,
-                                 -1, 25, 700, 500, true);
+                                 DockingManager.TAB_POS_END, 25, 700, 500, true);
                     }
                     else
                     {
-                        Dock.Add("Color Curve: " + m_imageData.DisplayName, m_colorCurve, true, this, Location.Bottom, -1, 25);
+                        Dock.Add("Color Curve: " + m_imageData.DisplayName, m_colorCurve, true, this, Location.Bottom, DockingManager.TAB_POS_END, 25);
                     }
                 }
                 else

@@ -43,11 +43,11 @@ namespace RalnoZa
                     // a document next to this view.
                     if (m_sync != null)
                     {
-                        Dock.Add("MTF: " + m_imageData.DisplayName, m_mtfTest, true, DockingManager.Location.Right, DockingManager.Location.Bottom, -1, 25, 700, 500);
+                        Dock.Add("MTF: " + m_imageData.DisplayName, m_mtfTest, true, DockingManager.Location.Right, DockingManager.Location.Bottom, DockingManager.TAB_POS_END, 25, 700, 500);
                     }
                     else
                     {
-                        Dock.Add("MTF: " + m_imageData.DisplayName, m_mtfTest, true, this, DockingManager.Location.Tab, -1, 25);
+                        Dock.Add("MTF: " + m_imageData.DisplayName, m_mtfTest, true, this, DockingManager.Location.Tab, DockingManager.TAB_POS_END, 25);
                     }
                 }
                 else
@@ -85,11 +85,11 @@ namespace RalnoZa
                 {
                     if (m_sync != null)
                     {
-                        Dock.Add("Statistics: " + m_imageData.DisplayName, m_stats, true, DockingManager.Location.Right, DockingManager.Location.Bottom, -1, 25, 240, 540);
+                        Dock.Add("Statistics: " + m_imageData.DisplayName, m_stats, true, DockingManager.Location.Right, DockingManager.Location.Bottom, DockingManager.TAB_POS_END, 25, 240, 540);
                     }
                     else
                     {
-                        Dock.Add("Statistics: " + m_imageData.DisplayName, m_stats, true, this, DockingManager.Location.Tab, -1, 25);
+                        Dock.Add("Statistics: " + m_imageData.DisplayName, m_stats, true, this, DockingManager.Location.Tab, DockingManager.TAB_POS_END, 25);
                     }
                 }
                 else
