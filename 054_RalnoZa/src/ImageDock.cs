@@ -109,11 +109,11 @@ namespace RalnoZa
                   // With an explicit target the viewer is docked relative to that element;
                   // otherwise it goes into the DockHost location with a different size argument
                   // (50 against 25).
-                  m_manager.Add(host.ImageView.ImageData.DisplayName, host.ImageView, true, host.Target, host.RelativeLocation, -1, 50);
+                  m_manager.Add(host.ImageView.ImageData.DisplayName, host.ImageView, true, host.Target, host.RelativeLocation, DockingManager.TAB_POS_END, 50);
                }
                else
                {
-                  m_manager.Add(host.ImageView.ImageData.DisplayName, host.ImageView, true, host.DockHost, host.RelativeLocation, -1, 25, double.NaN, double.NaN, true);
+                  m_manager.Add(host.ImageView.ImageData.DisplayName, host.ImageView, true, host.DockHost, host.RelativeLocation, DockingManager.TAB_POS_END, 25, double.NaN, double.NaN, true);
                }
                // The Tag is set before Selection is assigned, so a later SelectTab only reselects
                // the docked viewer and does not add it a second time.
