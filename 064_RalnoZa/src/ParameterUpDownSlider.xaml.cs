@@ -88,7 +88,7 @@ namespace RalnoZa
 
             // This captures the XAML text box width so ShowSlider can restore it when the slider
             // is shown again.
-            m_textBoxWidth = MainGrid.ColumnDefinitions[1].Width.Value;
+            m_textBoxWidth = MainGrid.ColumnDefinitions[TEXTBOX_IDX].Width.Value;
 
             m_thumbWheelTimer = new System.Windows.Threading.DispatcherTimer();
             m_thumbWheelTimer.Tick += new EventHandler(thumbWheelTimer_Tick);
@@ -123,7 +123,7 @@ namespace RalnoZa
             ShowSlider = true;
             ShowSpinner = true;
 
-            m_textBoxWidth = MainGrid.ColumnDefinitions[1].Width.Value;
+            m_textBoxWidth = MainGrid.ColumnDefinitions[TEXTBOX_IDX].Width.Value;
 
             m_thumbWheelTimer = new System.Windows.Threading.DispatcherTimer();
             m_thumbWheelTimer.Tick += new EventHandler(thumbWheelTimer_Tick);
