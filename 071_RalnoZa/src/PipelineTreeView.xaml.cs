@@ -194,7 +194,7 @@ namespace RalnoZa
             GridViewColumn valueColumn = new GridViewColumn();
             // The 75 pixel width matches the 75 subtracted when sizing the first column.
             valueColumn.CellTemplateSelector = new PipelineTreeGridValueTemplateSelector();
-            valueColumn.Width = 75;
+            valueColumn.Width = SIMULATE_MENU_WIDTH;
             (listView.View as GridView).Columns.Add(valueColumn);
 
             // Subscribed after the first Pipelines assignment, so that initial build raises no
@@ -236,7 +236,7 @@ namespace RalnoZa
                 // Apply to First Column
                 try
                 {
-                    (listView.View as GridView).Columns[0].Width = Math.Max(10, listView.ActualWidth - 75);
+                    (listView.View as GridView).Columns[0].Width = Math.Max(MIN_COLUMN_WIDTH, listView.ActualWidth - SIMULATE_MENU_WIDTH);
                 }
                 catch { }
 
@@ -333,7 +333,7 @@ namespace RalnoZa
             // 10: a 300 pixel list gives 225, a 60 pixel list gives 10.
             if(gridView != null && gridView.Columns.Count > 0)
             {
-                gridView.Columns[0].Width = Math.Max(10, listView.ActualWidth - 75);
+                gridView.Columns[0].Width = Math.Max(MIN_COLUMN_WIDTH, listView.ActualWidth - SIMULATE_MENU_WIDTH);
             }
         }
 
@@ -407,7 +407,7 @@ namespace RalnoZa
         {
             try
             {
-                (listView.View as GridView).Columns[0].Width = Math.Max(10, listView.ActualWidth - 75);
+                (listView.View as GridView).Columns[0].Width = Math.Max(MIN_COLUMN_WIDTH, listView.ActualWidth - SIMULATE_MENU_WIDTH);
             }
             catch { }
         }
