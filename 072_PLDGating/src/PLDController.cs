@@ -109,7 +109,7 @@ namespace PLDGating
                         // Percent by which the measured level exceeds 16, relative to the measured
                         // level. For 18, that is (int)(100*2/18) = 11, which fails because the
                         // check is strict. Levels below 16 give negative values and pass.
-                        diff = (int)(100 * (blacklevel - 16) / blacklevel);
+                        diff = (int)(100 * (blacklevel - THRESHOLD) / blacklevel);
                         if (diff < 11) // some part the blacklevel is diff, set this as varient to avoid false positive often
                             pass_fail = "<font color=\"green\">PASS</font>";
                     }
@@ -284,18 +284,18 @@ namespace PLDGating
 
             result += "<tr>"
                 + "<td>" + "</td>"
-                + "<td>" + Math.Round(prevLumaAverage, 2) + "</td>"
-                + "<td>" + Math.Round(prevGreenAverage, 2) + "</td>"
-                + "<td>" + Math.Round(prevRGRatio, 2) + "</td>"
-                + "<td>" + Math.Round(prevBGRatio, 2) + "</td>"
-                + "<td>" + Math.Round(snapLumaAverage, 2) + "</td>"
-                + "<td>" + Math.Round(snapGreenAverage, 2) + "</td>"
-                + "<td>" + Math.Round(snapRGRatio, 2) + "</td>"
-                + "<td>" + Math.Round(snapBGRatio, 2) + "</td>"
-                + "<td>" + Math.Round(percentLuma, 2) + "</td>"
-                + "<td>" + Math.Round(percentGreen, 2) + "</td>"
-                + "<td>" + Math.Round(percentRGRatio, 2) + "</td>"
-                + "<td>" + Math.Round(percentBGRatio, 2) + "</td>"
+                + "<td>" + Math.Round(prevLumaAverage, SUMMARY_PRECISION) + "</td>"
+                + "<td>" + Math.Round(prevGreenAverage, SUMMARY_PRECISION) + "</td>"
+                + "<td>" + Math.Round(prevRGRatio, SUMMARY_PRECISION) + "</td>"
+                + "<td>" + Math.Round(prevBGRatio, SUMMARY_PRECISION) + "</td>"
+                + "<td>" + Math.Round(snapLumaAverage, SUMMARY_PRECISION) + "</td>"
+                + "<td>" + Math.Round(snapGreenAverage, SUMMARY_PRECISION) + "</td>"
+                + "<td>" + Math.Round(snapRGRatio, SUMMARY_PRECISION) + "</td>"
+                + "<td>" + Math.Round(snapBGRatio, SUMMARY_PRECISION) + "</td>"
+                + "<td>" + Math.Round(percentLuma, SUMMARY_PRECISION) + "</td>"
+                + "<td>" + Math.Round(percentGreen, SUMMARY_PRECISION) + "</td>"
+                + "<td>" + Math.Round(percentRGRatio, SUMMARY_PRECISION) + "</td>"
+                + "<td>" + Math.Round(percentBGRatio, SUMMARY_PRECISION) + "</td>"
                 + "<td>" + pass_fail_luma + "</td>"
                 + "<td>" + pass_fail_green + "</td>"
                 + "<td>" + pass_fail_rg_ratio + "</td>"
@@ -374,8 +374,8 @@ namespace PLDGating
                         {
                             int index = (x * ((src.Format.BitsPerPixel + 7) / 8)) + (rowStride * y);
 
-                            redSum += bits[index + 2];
-                            greenSum += bits[index + 1];
+                            redSum += bits[index + R_OFFSET];
+                            greenSum += bits[index + G_OFFSET];
                             blueSum += bits[index];
                         }
                     }
@@ -614,8 +614,8 @@ namespace PLDGating
                     {
                         int index = (x * ((src.Format.BitsPerPixel + 7) / 8)) + (rowStride * y);
 
-                        double R = bits[index + 2];
-                        double G = bits[index + 1];
+                        double R = bits[index + R_OFFSET];
+                        double G = bits[index + G_OFFSET];
                         double B = bits[index];
 
                         double lu = 0.2989 * R + 0.587 * G + 0.114 * B;
