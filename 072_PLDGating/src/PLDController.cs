@@ -722,7 +722,7 @@ namespace PLDGating
         //Retrieve the max peaks within the amp
         private List<double> FindPeaks(double[] input, List<double> locs)
         {
-            bool flag = false;
+            bool falling = false;
             List<double> peaks = new List<double>();
 
             for (int i = 1; i < input.Length; ++i)
@@ -732,9 +732,9 @@ namespace PLDGating
                 // Plateaus count once.
                 if ((input[i] - input[i - 1]) < 0) // if difference btw two indices is negative
                 {
-                    if (!flag)
+                    if (!falling)
                     {
-                        flag = true;
+                        falling = true;
                         if (i != 1)
                         {
                             peaks.Add(input[i - 1]);
@@ -744,7 +744,7 @@ namespace PLDGating
                 }
                 else if ((input[i] - input[i - 1]) > 0) // if difference btw two indices is positive
                 {
-                    flag = false;
+                    falling = false;
                 }
             }
             return peaks;
