@@ -288,8 +288,7 @@ namespace PLDGating
                 throw new Exception("Brightness chromatix image is null");
             }
 
-            double[] result = new double[] { RG, BG, Lum, G };
-            return result;
+            return new double[] { RG, BG, Lum, G };
         }
     }
 }
