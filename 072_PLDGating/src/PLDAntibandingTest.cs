@@ -161,7 +161,7 @@ namespace PLDGating
                 ushort[] grascale = new ushort[width * height];
                 // Row length must match the padded layout GetBitmap builds, 3 values per pixel
                 // plus width mod 4.
-                int rowSizeRGB = 3 * width + ((int)(width % 4));
+                int rowSizeRGB = 3 * width + (width % 4);
                 int idx = 0;
                 double G;
                 int pos;
@@ -269,7 +269,7 @@ namespace PLDGating
                 ushort[] dataR = pImage.First.Ch1Data;
                 ushort[] dataB = pImage.First.Ch0Data;
 
-                ulong rowSize = (ulong)(3 * nWidth + ((int)(nWidth % 4)));
+                ulong rowSize = (ulong)(3 * nWidth + (nWidth % 4));
 
                 bgr = new ushort[(ulong)(nHeight * (long)rowSize)];
 
