@@ -503,7 +503,7 @@ namespace ChromatixHost
         /// <summary>
         /// Null messages are ignored. The message type is not used in this method.
         /// </summary>
-        public void UpdateProgress(string message, IProgressMessageType type = default(IProgressMessageType))
+        public void UpdateProgress(string message, IProgressMessageType type = IProgressMessageType.Text)
         {
             if (message != null)
             {
