@@ -297,7 +297,7 @@ namespace ChromatixHost
                                 Console.WriteLine( "\r\nInitiating debug data dump for multiple images..." );
 
                                 List<string> validImages = new List<string>();
-                                int temp = 0;
+                                int imageIndex = 0;
                                 string[] totalImages = Directory.GetFiles( inputFolderPath );
                                 if( totalImages != null )
                                 {
@@ -319,7 +319,7 @@ namespace ChromatixHost
 
                                     foreach( string imagePath in validImages )
                                     {
-                                        Console.WriteLine( "\r\nProcessing image " + (temp + 1) + " of " + validImages.Count );
+                                        Console.WriteLine( "\r\nProcessing image " + (imageIndex + 1) + " of " + validImages.Count );
                                         // Images that fail to load are skipped without a message,
                                         // but the counter still advances so the "n of m" numbering
                                         // stays aligned with the list.
@@ -347,7 +347,7 @@ namespace ChromatixHost
                                             }
                                         }
 
-                                        temp++;
+                                        imageIndex++;
                                     }
 
                                     Console.WriteLine( "\r\n\r\nDone" );

@@ -773,9 +773,9 @@ namespace ChromatixHost
                     baseMenu.Items.Add(sep);
 
                     MenuItem item = new MenuItem();
-                    Image scharacter = GetImage("edit_2a2b2c.png");
+                    Image icon = GetImage("edit_2a2b2c.png");
                     item.Tag = path;
-                    item.Icon = scharacter;
+                    item.Icon = icon;
                     item.Header = "Edit";
                     item.Click += ToolsMenu_Click;
 
