@@ -384,8 +384,7 @@ namespace ChromatixHost
 
         public RalnoZa.ChromatixImageData[] GetImageList()
         {
-            RalnoZa.ChromatixImageData[] list = m_imageDock.GetImageList();
-            return list;
+            return m_imageDock.GetImageList();
         }
         /// <summary>
         /// Spaces are removed from the topic so it matches the space-stripped keys in the mapping
