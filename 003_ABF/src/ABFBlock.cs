@@ -10,12 +10,12 @@ namespace ABF
         public ABFBlock()
         {
             ChromatixFramework.ChromatixModel model = new ABFModel();
-            ChromatixFramework.ViewInfo[] views = new ChromatixFramework.ViewInfo[] { new ChromatixFramework.ViewInfo("ABF", "ABF", default(ChromatixFramework.ViewType), null, true, false, "ABF", true) };
+            ChromatixFramework.ViewInfo[] views = new ChromatixFramework.ViewInfo[] { new ChromatixFramework.ViewInfo("ABF", "ABF", ChromatixFramework.ViewType.Main, null, true, false, "ABF", true) };
             // The block names given here must match the cases handled in
             // RegionData.SetCurrentTriggerParameter, or loading a region throws
             // NotSupportedException.
-            Setup(default(ChromatixFramework.ModuleType), "ABF", new string[] { "abf34", "abf40" }, ChromatixFramework.ISPBlockID.ABF, default(ChromatixFramework.ISPBlockFunction),
-                  default(ImageDataFormat), default(ImageDataFormat), false, false, true, model, views, "Adaptive Bayer Filter");
+            Setup(ChromatixFramework.ModuleType.PipelineExtension, "ABF", new string[] { "abf34", "abf40" }, ChromatixFramework.ISPBlockID.ABF, ChromatixFramework.ISPBlockFunction.None,
+                  ImageDataFormat.Undefined, ImageDataFormat.Undefined, false, false, true, model, views, "Adaptive Bayer Filter");
             // The block reads and writes 14 bits per pixel, while the noise profile is computed on
             // images converted to 12 bpp.
             InputBpp = 14;
