@@ -637,18 +637,18 @@ namespace ASF
             ParameterBase parameterbase = m_model.ParameterBase;
             Parameter activityLutTable = null;
             //lut part
-            Luts whichLut1 = Luts.Invalid;
+            Luts whichLut = Luts.Invalid;
             if ("Layer 1" == this.FilterLayer)
             {
-                whichLut1 = Luts.layer_1_activity_normalization_lut;
+                whichLut = Luts.layer_1_activity_normalization_lut;
             }
             else if ("Layer 2" == this.FilterLayer)
             {
-                whichLut1 = Luts.layer_2_activity_normalization_lut;
+                whichLut = Luts.layer_2_activity_normalization_lut;
             }
             // With an unknown layer this asks for Luts.Invalid. The result is then checked before
             // anything is drawn.
-            activityLutTable = parameterbase.GetLutTables(whichLut1);
+            activityLutTable = parameterbase.GetLutTables(whichLut);
 
             if (activityLutTable != null && activityLutTable.IsArray)
             {
