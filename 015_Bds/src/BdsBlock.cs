@@ -94,7 +94,7 @@ namespace Bds
             if (index == 0)
             {
                 view = new BdsView();
-                CallbackMask |= (uint)(CallbackFlags.SESSION | CallbackFlags.RESTORE_POINT | CallbackFlags.REGION_SELECTED);
+                CallbackMask |= CallbackFlags.SESSION | CallbackFlags.RESTORE_POINT | CallbackFlags.REGION_SELECTED;
             }
             return view;
         }
