@@ -225,12 +225,12 @@ namespace BLS
             // The finalizer sets the list to null, and a lookup then finds nothing.
             if (m_RegionDataList != null)
             {
-                foreach (Region obj in m_RegionDataList)
+                foreach (Region region in m_RegionDataList)
                 {
                     // String == compares by value, and a null path matches a region whose path is
                     // null.
-                    if (obj.RegionPath == RegionPath)
-                        return obj;
+                    if (region.RegionPath == RegionPath)
+                        return region;
                 }
             }
             return null;
