@@ -36,7 +36,7 @@ false, false, true, model, viewInfo, BPCBCCBlockName);
             {
                 view = new BadPixelView();
                 // Any index other than 0 returns null and leaves CallbackMask unchanged.
-                CallbackMask = (uint)CallbackFlags.SESSION;
+                CallbackMask = CallbackFlags.SESSION;
             }
             return view;
         }
