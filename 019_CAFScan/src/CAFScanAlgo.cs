@@ -137,10 +137,10 @@ namespace CAFScan
                 while (!reader.EndOfStream)
                 {
                     lineNumber++;
-                    string text = reader.ReadLine();
+                    string line = reader.ReadLine();
                     // Separators are stripped so "key=12" or "key:12" becomes separate tokens and
                     // the value is the token after the key.
-                    string[] split = text.Split(new string[] { " ", ",", ":", "<", ">", "=", "(", ")", "\"" }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] split = line.Split(new string[] { " ", ",", ":", "<", ">", "=", "(", ")", "\"" }, StringSplitOptions.RemoveEmptyEntries);
                     int index = 0;
                     if (isRange)
                     {
@@ -171,11 +171,11 @@ namespace CAFScan
                                 // is rejected.
                                 if (index >= 0 && index < split.Length - 1)
                                 {
-                                    double num;
-                                    // If the value does not parse the row is dropped, but num is
+                                    double value;
+                                    // If the value does not parse the row is dropped, but value is
                                     // still written before the loop ends.
-                                    found = double.TryParse(split[index + 1], out num);
-                                    vals[i] = num;
+                                    found = double.TryParse(split[index + 1], out value);
+                                    vals[i] = value;
                                 }
                                 else
                                 {
@@ -200,10 +200,10 @@ namespace CAFScan
                     reader.BaseStream.Position = 0;
                     while (!reader.EndOfStream && !logfound)
                     {
-                        string text = reader.ReadLine();
+                        string line = reader.ReadLine();
                         // This separator list differs from the first pass and splits on a
                         // backslash instead of a double quote.
-                        string[] split = text.Split(new string[] { " ", ",", ":", "<", ">", "=", "(", ")", "\\" }, StringSplitOptions.RemoveEmptyEntries);
+                        string[] split = line.Split(new string[] { " ", ",", ":", "<", ">", "=", "(", ")", "\\" }, StringSplitOptions.RemoveEmptyEntries);
                         int index = 0;
                         index = Find(split, "CAF_SCAN", 0);
                         if (index >= 0)

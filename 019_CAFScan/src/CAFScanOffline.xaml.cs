@@ -519,45 +519,45 @@ namespace CAFScan
                     {
                         List<PDLIBData> PDLibLeft = new List<PDLIBData>();
                         List<PDLIBData> PDLibRight = new List<PDLIBData>();
-                        System.IO.StreamReader file2 = new System.IO.StreamReader(file);
-                        string s = "";
-                        while (!file2.EndOfStream)
+                        System.IO.StreamReader reader = new System.IO.StreamReader(file);
+                        string suffix = "";
+                        while (!reader.EndOfStream)
                         {
-                            string line = file2.ReadLine();
+                            string line = reader.ReadLine();
                             // Each listed separator splits a field, so a value containing a space,
                             // colon, equals sign, quote or comma arrives as several tokens. Empty
                             // pieces are dropped, so every token has at least one character.
                             var items = line.Split(new string[] { " ", ",", ":", "<", ">", "=", "\"", "\t" }, StringSplitOptions.RemoveEmptyEntries);
-                            int nLen = 0;
+                            int markerIndex = 0;
                             // Find matches by case-insensitive prefix, so "CHECK_DATA" or any
                             // token starting with "check_data" also counts. -1 means the line has
                             // no marker.
-                            nLen = Find(items, "check_data", 0);
+                            markerIndex = Find(items, "check_data", 0);
                             // The upper bound guarantees at least one token after the marker, so
-                            // items[nLen + 1] can be read. A line holding only the marker is
+                            // items[markerIndex + 1] can be read. A line holding only the marker is
                             // ignored.
-                            if (nLen >= 0 && nLen < items.Length - 1)
+                            if (markerIndex >= 0 && markerIndex < items.Length - 1)
                             {
                                 // Each "L-PDs" header closes the previous block. The rows gathered
                                 // since the last header are copied into PDLibRight, and PDLibLeft
                                 // starts empty for the new block.
-                                if (items[nLen + 1] == "L-PDs")
+                                if (items[markerIndex + 1] == "L-PDs")
                                 {
-                                    s = "(left)";
+                                    suffix = "(left)";
                                     PDLibRight.Clear();
                                     // A new list is built from PDLibLeft so the Clear below does
                                     // not empty the saved copy.
                                     PDLibRight = new List<PDLIBData>(PDLibLeft);
                                     PDLibLeft.Clear();
                                 }
-                                else if (items[nLen + 1] == "R-PDs")
+                                else if (items[markerIndex + 1] == "R-PDs")
                                 {
                                     // An "R-PDs" header changes only the suffix. Its rows keep
                                     // collecting in PDLibLeft and move to PDLibRight at the next
                                     // "L-PDs" header.
-                                    s = "(Right)";
+                                    suffix = "(Right)";
                                 }
-                                else if (s == "")
+                                else if (suffix == "")
                                 {
                                     // Rows before the first header of either kind are skipped.
                                     continue;
@@ -566,7 +566,7 @@ namespace CAFScan
                                 {
                                     // Only a first field starting with a digit marks a data row.
                                     // Any other token after the marker skips the line.
-                                    if (Char.IsDigit(items[nLen + 1], 0))
+                                    if (Char.IsDigit(items[markerIndex + 1], 0))
                                     {
                                         // A data row reads nine tokens after the marker, and the
                                         // last two are joined back with a comma because the split
@@ -575,7 +575,7 @@ namespace CAFScan
                                         // "3(left)" and last column "g,h". With fewer than nine
                                         // tokens the indexing throws, and the catch below ends the
                                         // whole parse.
-                                        PDLibLeft.Add(new PDLIBData(items[nLen + 1] + s, items[nLen + 2], items[nLen + 3], items[nLen + 4], items[nLen + 5], items[nLen + 6], items[nLen + 7], items[nLen + 8] + "," + items[nLen + 9]));
+                                        PDLibLeft.Add(new PDLIBData(items[markerIndex + 1] + suffix, items[markerIndex + 2], items[markerIndex + 3], items[markerIndex + 4], items[markerIndex + 5], items[markerIndex + 6], items[markerIndex + 7], items[markerIndex + 8] + "," + items[markerIndex + 9]));
                                     }
                                     else
                                     {

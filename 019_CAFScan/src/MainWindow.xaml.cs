@@ -218,8 +218,8 @@ namespace CAFScan
                 // that test's chart.
                 savedStrings[testname] = m_CAFScanOffline.textBox.Text;
             }
-            string path1 = Directory.GetCurrentDirectory() + "\\Report.html";
-            using (System.IO.FileStream fs = new System.IO.FileStream(path1, FileMode.Create))
+            string reportPath = Directory.GetCurrentDirectory() + "\\Report.html";
+            using (System.IO.FileStream fs = new System.IO.FileStream(reportPath, FileMode.Create))
             {
                 using (StreamWriter w = new StreamWriter(fs, Encoding.UTF8))
                 {
@@ -265,13 +265,13 @@ namespace CAFScan
 
             // The report opens in the default program for .html files only when the file was
             // written.
-            if (System.IO.File.Exists(path1))
+            if (System.IO.File.Exists(reportPath))
             {
-                System.Diagnostics.Process.Start(path1);
+                System.Diagnostics.Process.Start(reportPath);
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show("[Error] Cannot find Report.html in the folder. Path: " + path1);
+                System.Windows.Forms.MessageBox.Show("[Error] Cannot find Report.html in the folder. Path: " + reportPath);
             }
         }
 
