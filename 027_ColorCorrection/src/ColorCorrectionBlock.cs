@@ -43,7 +43,7 @@ namespace ColorCorrection
 		/// </summary>
 		public override void Init()
 		{
-            Parameter parameter = this.ModuleParameter as Parameter;
+            Parameter parameter = this.ModuleParameter;
             if (parameter != null)
             {
                 // Rebuilds the model from the module parameter. This has to happen before the
@@ -83,7 +83,7 @@ namespace ColorCorrection
             int minor = this.GetMinorVersion();
             int patch = this.GetPatchVersion();
 
-            Parameter parameter = this.ModuleParameter as Parameter;
+            Parameter parameter = this.ModuleParameter;
             if (parameter != null)
             {
                 Parameter[] trigRegions = parameter.TriggerRegions;

@@ -44,7 +44,7 @@ namespace ColorCorrection
         public void Init()
         {
             ColorCorrectionBlock colorCorrectBlock = this.Module as ColorCorrectionBlock;
-            Parameter p = colorCorrectBlock.ModuleParameter as Parameter;
+            Parameter p = colorCorrectBlock.ModuleParameter;
 
             if (p != null)
             {

@@ -1029,7 +1029,7 @@ namespace ColorCorrection
                 filename = filename + "_cc_preview_" + ChromatixMain.GetCurrentTimeString("_") + Path.GetExtension(image.FilePath);
 
                 imageOut = new ChromatixImage(ImageFileFormat.JPG, ColorTemperature.Invalid);
-                imageOut.AddImage(firstChannel.ChannelCropWidth, firstChannel.ChannelCropHeight, (int)out_bpp, ImageDataFormat.YUV444, outr, outg, outb);
+                imageOut.AddImage(firstChannel.ChannelCropWidth, firstChannel.ChannelCropHeight, out_bpp, ImageDataFormat.YUV444, outr, outg, outb);
                 imageOut.FilePath = filename;
             }
 
