@@ -46,8 +46,8 @@ namespace ChromatixHost
             // With no splash file the image stays empty and the dialog still opens.
             if (File.Exists(splashfile))
             {
-                Uri u1 = new Uri(splashfile, UriKind.RelativeOrAbsolute);
-                SplashImage.Source = BitmapFrame.Create(u1);
+                Uri splashUri = new Uri(splashfile, UriKind.RelativeOrAbsolute);
+                SplashImage.Source = BitmapFrame.Create(splashUri);
             }
         }
 
