@@ -380,7 +380,7 @@ namespace Gamma
         {
             // Reads and writes whichever region is current. After ReInit that region is outside
             // the list.
-            get { return (int)this.m_RegionData.Gamma_Selected; }
+            get { return this.m_RegionData.Gamma_Selected; }
             set { this.m_RegionData.Gamma_Selected = value; }
         }
     }
