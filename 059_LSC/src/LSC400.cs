@@ -50,7 +50,7 @@ namespace LSC
         {
             if (m_golden != null)
             {
-                return (float)(m_golden.b_gain_tab.b_gain[index]);
+                return m_golden.b_gain_tab.b_gain[index];
             }
             return 1;
         }
@@ -58,7 +58,7 @@ namespace LSC
         {
             if (m_golden != null)
             {
-                return (float)(m_golden.r_gain_tab.r_gain[index]);
+                return m_golden.r_gain_tab.r_gain[index];
             }
             return 1;
         }
@@ -67,7 +67,7 @@ namespace LSC
         {
             if (m_golden != null)
             {
-                return (float)(m_golden.gr_gain_tab.gr_gain[index]);
+                return m_golden.gr_gain_tab.gr_gain[index];
             }
             return 1;
         }
@@ -76,7 +76,7 @@ namespace LSC
         {
             if (m_golden != null)
             {
-                return (float)(m_golden.gb_gain_tab.gb_gain[index]);
+                return m_golden.gb_gain_tab.gb_gain[index];
             }
             return 1;
         }
@@ -87,7 +87,7 @@ namespace LSC
             // nothing. The blue table's length stands in for all four channels.
             if (m_golden != null)
             {
-                return (uint)m_golden.b_gain_tab.b_gain.Count;
+                return m_golden.b_gain_tab.b_gain.Count;
             }
 
             return 0;
@@ -98,29 +98,29 @@ namespace LSC
         {
             // Counts the blue table only; the other channel getters and Optimize assume all four
             // tables have this same length.
-            return (uint)m_rgn.b_gain_tab.b_gain.Count;
+            return m_rgn.b_gain_tab.b_gain.Count;
         }
 
         // Get and Set gain
         public float Get_B_Gain(int index)
         {
             // No bounds check here, unlike the setters: an index at or past the count throws.
-            return (float)(m_rgn.b_gain_tab.b_gain[index]);
+            return m_rgn.b_gain_tab.b_gain[index];
         }
 
         public float Get_R_Gain(int index)
         {
-            return (float)(m_rgn.r_gain_tab.r_gain[index]);
+            return m_rgn.r_gain_tab.r_gain[index];
         }
 
         public float Get_GR_Gain(int index)
         {
-            return (float)(m_rgn.gr_gain_tab.gr_gain[index]);
+            return m_rgn.gr_gain_tab.gr_gain[index];
         }
 
         public float Get_GB_Gain(int index)
         {
-            return (float)(m_rgn.gb_gain_tab.gb_gain[index]);
+            return m_rgn.gb_gain_tab.gb_gain[index];
         }
 
         public void Set_B_Gain(int index, float fValue)
