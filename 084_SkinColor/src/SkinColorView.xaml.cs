@@ -221,9 +221,9 @@ public partial class  SkinColorView : ChromatixView
             {
                 // Patch rectangles are truncated to whole pixels.
                 Data.GetRGBAvg((int)Macbeth[i].Left, (int)Macbeth[i].Top, (int)Macbeth[i].Width, (int)Macbeth[i].Height, ref RedAvg, ref GreenAvg, ref BlueAvg);
-                avgR[i] = (double)RedAvg / MaxV;
-                avgG[i] = (double)GreenAvg / MaxV;
-                avgB[i] = (double)BlueAvg / MaxV;
+                avgR[i] = RedAvg / MaxV;
+                avgG[i] = GreenAvg / MaxV;
+                avgB[i] = BlueAvg / MaxV;
             }
         }
         catch (Exception exc)
