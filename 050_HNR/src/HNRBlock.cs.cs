@@ -70,8 +70,7 @@ namespace HNR
 
         public IChromatixModule GetModule()
         {
-            HNRBlock module = new HNRBlock();
-            return module;
+            return new HNRBlock();
         }
 
     }
