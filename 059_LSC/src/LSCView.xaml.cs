@@ -487,8 +487,7 @@ namespace LSC
         {
             // Module is expected to be an LSCBlock.
             LSCBlock block = m_model.Module as LSCBlock;
-            ChromatixImage image = block.SetupAndRunSimulation(imageInput, region, true);
-            return image;
+            return block.SetupAndRunSimulation(imageInput, region, true);
         }
 
         private void buttonShowData_Click(object sender, RoutedEventArgs e)
