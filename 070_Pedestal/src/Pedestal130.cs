@@ -63,8 +63,7 @@ namespace Pedestal
         public override Parameter[] GetParametersForDisplay()
         {
             // The order R, GR, GB, B matches the COLORS values 0 to 3.
-            Parameter[] param = new Parameter[] { m_rgn.channel_black_level_r_tab.channel_black_level_r.Parameter, m_rgn.channel_black_level_gr_tab.channel_black_level_gr.Parameter, m_rgn.channel_black_level_gb_tab.channel_black_level_gb.Parameter, m_rgn.channel_black_level_b_tab.channel_black_level_b.Parameter };
-            return param;
+            return new Parameter[] { m_rgn.channel_black_level_r_tab.channel_black_level_r.Parameter, m_rgn.channel_black_level_gr_tab.channel_black_level_gr.Parameter, m_rgn.channel_black_level_gb_tab.channel_black_level_gb.Parameter, m_rgn.channel_black_level_b_tab.channel_black_level_b.Parameter };
         }
     }
 }
