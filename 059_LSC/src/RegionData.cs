@@ -384,12 +384,12 @@ namespace LSC
                                     (Int16)Th_r, (Int16)Th_gr, (Int16)Th_gb, (Int16)Th_b,
                                     Use_y, false, &g_inLiveCalibBuffer);
 
-                                // The literal 221 equals TABLE_SIZE, so the copy fills each output
+                                // Copying TABLE_SIZE entries fills each output
                                 // table exactly.
-                                System.Array.Copy(lensCorrect.r_gainf, r_gain, 221);
-                                System.Array.Copy(lensCorrect.gr_gainf, gr_gain, 221);
-                                System.Array.Copy(lensCorrect.gb_gainf, gb_gain, 221);
-                                System.Array.Copy(lensCorrect.b_gainf, b_gain, 221);
+                                System.Array.Copy(lensCorrect.r_gainf, r_gain, TABLE_SIZE);
+                                System.Array.Copy(lensCorrect.gr_gainf, gr_gain, TABLE_SIZE);
+                                System.Array.Copy(lensCorrect.gb_gainf, gb_gain, TABLE_SIZE);
+                                System.Array.Copy(lensCorrect.b_gainf, b_gain, TABLE_SIZE);
                             }
                             else
                             {
@@ -397,11 +397,11 @@ namespace LSC
                     lensOptimizer.rollOffOptimization(r_image, gr_image, gb_image, b_image,
                                 id.ChannelCropWidth, id.ChannelCropHeight, RadiusPercentage, CorrectionPercentage);
 
-                                System.Array.Copy(lensOptimizer.r_gainf, r_gain, 221);
+                                System.Array.Copy(lensOptimizer.r_gainf, r_gain, TABLE_SIZE);
 
-                                System.Array.Copy(lensOptimizer.gr_gainf, gr_gain, 221);
-                                System.Array.Copy(lensOptimizer.gb_gainf, gb_gain, 221);
-                                System.Array.Copy(lensOptimizer.b_gainf, b_gain, 221);
+                                System.Array.Copy(lensOptimizer.gr_gainf, gr_gain, TABLE_SIZE);
+                                System.Array.Copy(lensOptimizer.gb_gainf, gb_gain, TABLE_SIZE);
+                                System.Array.Copy(lensOptimizer.b_gainf, b_gain, TABLE_SIZE);
                             }
                             bRetVal = true;
                         }
