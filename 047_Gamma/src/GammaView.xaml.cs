@@ -700,7 +700,7 @@ namespace Gamma
                 {
                     for (int i = 0; i < Linearize.Length; i++)
                     {
-                        gammaTable[i].Value = Convert.ToInt32(Linearize[i]);
+                        gammaTable[i].Value = Linearize[i];
                     }
                 }
                 return;
@@ -723,7 +723,7 @@ namespace Gamma
                     {
                         // Every channel receives DataR of the generated curve, so R, G, B and RGB
                         // end up with identical tables for HDR10 and HLG.
-                        gammaTable[i].Value = Convert.ToInt32(table[i]);
+                        gammaTable[i].Value = table[i];
                     }
                 }
                 else
