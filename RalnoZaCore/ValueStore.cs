@@ -244,7 +244,7 @@ namespace RalnoZa
 
         public T[] GetValueArray<T>(string scenario, string pipeline, string module, string category, string name)
         {
-            // A missing value reads as an empty array: the callers (003, 058) read Length at once.
+            // A missing value reads as an empty array: the callers (ABF, Linearization) read Length at once.
             object[] values = GetValueArray(scenario, pipeline, module, category, name);
             return values == null ? new T[0] : values.Select(v => Utilities.Convert<T>(v, default(T))).ToArray();
         }

@@ -9,7 +9,7 @@ namespace Tests
     public class HostCommandLineTests
     {
         static string HostFolder => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(HostCommandLineTests).Assembly.Location),
-                                                                 "..", "..", "..", "..", "022_ChromatixHost", "bin", "Debug", "net48"));
+                                                                 "..", "..", "..", "..", "ChromatixHost", "bin", "Debug", "net48"));
 
         /// <summary>
         /// The build puts every module the shipped configuration names into the host's folder,

@@ -74,7 +74,7 @@ namespace Tests
         static void LoadShippedDefinitions()
         {
             MetadataManager.Instance.Load(new[] { Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MetadataTests).Assembly.Location),
-                                                  "..", "..", "..", "..", "022_ChromatixHost", "bin", "Debug", "net48", "3AConfig")) });
+                                                  "..", "..", "..", "..", "ChromatixHost", "bin", "Debug", "net48", "3AConfig")) });
         }
 
         [Fact]

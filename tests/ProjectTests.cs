@@ -11,7 +11,7 @@ namespace Tests
     public class ProjectTests : IDisposable
     {
         static string HostFolder => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ProjectTests).Assembly.Location),
-                                                                 "..", "..", "..", "..", "022_ChromatixHost", "bin", "Debug", "net48"));
+                                                                 "..", "..", "..", "..", "ChromatixHost", "bin", "Debug", "net48"));
 
         readonly string m_root = TestData.CopyFolder("simproject");
 

@@ -2,7 +2,7 @@
 // which loads a native AWB algorithm DLL and runs it on an image's statistics. This stand-in runs a
 // plain grey-world estimate on the Bayer grid statistics instead, blended with any customized SA
 // decisions, and reports gains and a colour temperature; its debug data is the XML metadata document
-// (060 XMLMetadata) of what it computed.
+// (XMLMetadata in Metadata) of what it computed.
 using System;
 using System.Globalization;
 using System.IO;

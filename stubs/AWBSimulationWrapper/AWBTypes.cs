@@ -1,5 +1,5 @@
 // Stand-in for the data types of the outside AWB simulation wrapper library (AWBSimulationWrapper):
-// only the types and fields that 023_ChromatixFramework, 013 and 083 use.
+// only the types and fields that ChromatixFramework, AWB and Simulation use.
 using System;
 
 namespace AWBSimulationWrapper

@@ -1,6 +1,6 @@
 // Stand-in for the data types of the outside native autotune engine's interface
 // (AutoTune.Native.Interface): the query sent to the tuning database, one capture record it returns,
-// and the adaptation (database build) input. Only the fields that 011_AutoTune and 012_AutotuneU1 use.
+// and the adaptation (database build) input. Only the fields that AutoTune and AutotuneU1 use.
 using System.Collections.Generic;
 
 namespace AutoTune.Native.Interface

@@ -1,4 +1,4 @@
-// Stand-in for the outside autotune program (AutoTune.exe) that 024_ChromatixFrameworkIPE starts as
+// Stand-in for the outside autotune program (AutoTune.exe) that ChromatixFrameworkIPE starts as
 //   AutoTune <Starter.xml>
 // It reads the starter's first child (named after the connection) and writes the files the
 // framework then reads: the results file (its Results attribute) always, and

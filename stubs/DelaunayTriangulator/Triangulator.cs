@@ -1,5 +1,5 @@
 // Stand-in for the outside DelaunayTriangulator library (not served by any registry): a small
-// Delaunay triangulation (Bowyer-Watson) with only the members that 014_RalnoZa calls.
+// Delaunay triangulation (Bowyer-Watson) with only the members that AWBTriangleMesh calls.
 using System;
 using System.Collections.Generic;
 

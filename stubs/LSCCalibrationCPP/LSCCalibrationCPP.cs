@@ -1,5 +1,5 @@
 // Stand-in for the outside lens shading calibration library LSCCalibrationCPP (a native C++ wrapper
-// with no source) that 059_LSC calls for the fisheye flat-field calibration. This stand-in measures
+// with no source) that LSC calls for the fisheye flat-field calibration. This stand-in measures
 // each channel's level around the nodes of the gain mesh from the lit, unclipped pixels only, and
 // gives each node the gain that lifts it to the channel's brightest node.
 using System;

@@ -1,6 +1,6 @@
 // Stand-in for the outside MIConvexHull library (not served by any registry): the 2D Delaunay
 // triangulation (Bowyer-Watson) behind VoronoiMesh.Create, with only the types and members that
-// 053_ICA calls. The Voronoi vertices are the Delaunay cells; their edges are not built, as no
+// ICA calls. The Voronoi vertices are the Delaunay cells; their edges are not built, as no
 // caller reads them.
 using System;
 using System.Collections.Generic;

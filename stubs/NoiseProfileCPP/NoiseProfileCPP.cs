@@ -1,5 +1,5 @@
 // Stand-in for the outside noise profile library NoiseProfileCPP (a native C++ wrapper with no
-// source) that 003_ABF calls. This stand-in measures, in every patch rectangle, the mean and the
+// source) that ABF calls. This stand-in measures, in every patch rectangle, the mean and the
 // variance of each of the four Bayer planes, fits the noise model variance = a + b * level through
 // those points by least squares, and tabulates that line over the 12-bit range.
 using System;

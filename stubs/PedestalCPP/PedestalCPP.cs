@@ -1,8 +1,8 @@
 // Stand-in for the outside pedestal calibration library PedestalCPP (a native C++ wrapper with no
-// source) that 070_Pedestal calls on dark images. This stand-in measures each channel's black
+// source) that Pedestal calls on dark images. This stand-in measures each channel's black
 // level around the nodes of an NX x NY mesh: a node's level is the rounded mean of the block of
-// samples around it. The mesh is the project's own mesh layout (17 x 13 nodes, as 059's LSC
-// tables and 078's RolloffCPP), since the real library's grid is not in the source.
+// samples around it. The mesh is the project's own mesh layout (17 x 13 nodes, as the LSC
+// tables and RolloffCPP), since the real library's grid is not in the source.
 using System;
 
 namespace PedestalCPP

@@ -1,4 +1,4 @@
-// Stand-in for QCSplashScreenCPP, the native splash screen of the host (022_ChromatixHost):
+// Stand-in for QCSplashScreenCPP, the native splash screen of the host (ChromatixHost):
 // LaunchSplash shows the splash picture while the program starts, ShowNotice shows it on request.
 // Here a borderless WPF window shows ChromatixSplash.png from the program's folder (the picture
 // the About box shows); without that file neither call shows anything.

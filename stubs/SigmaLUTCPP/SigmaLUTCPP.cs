@@ -1,5 +1,5 @@
 // Stand-in for the outside sigma LUT library SigmaLUTCPP (a native C++ wrapper with no source) that
-// 082_SigmaLUTRNR calls on 8-bit planes. This stand-in measures the noise of every 3x3
+// SigmaLUTRNR calls on 8-bit planes. This stand-in measures the noise of every 3x3
 // neighbourhood, files it under the neighbourhood's mean level, and gives each of the 256 levels the
 // root of its mean variance; levels no neighbourhood falls on are interpolated from their nearest
 // measured neighbours. The centre sigma is the same measure over the middle half of the plane.

@@ -1,5 +1,5 @@
 /*
- * Stand-in for native.dll, the native library of the autotune engine that 012_AutotuneU1's view
+ * Stand-in for native.dll, the native library of the autotune engine that AutotuneU1's view
  * hands its progress callback to (RegisterCallback, called in the view's constructor). The real
  * library runs the engine's database build and reports through that callback; this one only keeps
  * the callback and passes on the messages of the autotune stand-in's runs
