@@ -19,10 +19,6 @@ namespace Bds
             string modelName = "Bds";
             // Path within the Chromatix Project Tree where new modules are to be placed.
             string treePosition = "Bds";
-            // Name of the IPCore module
-            string ispModuleName = "Bds";
-            // Name of the IPCore trigger module
-            string ispTriggerName = "Bds";
 
             // View Names
             string tuningName = "Bds";
