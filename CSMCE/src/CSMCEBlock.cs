@@ -17,7 +17,6 @@ namespace CSMCE
             String checkListName = "CSMCE";// checkList name shown in Chromatix as block name
             String baseName = "CSMCE";// base name of block
             String groupName = "CSMCE";// name of catagory e.g.color, sharpen, saturation
-            String fileName = "CSMCE";// name file where parameter of this block saved e.g. color.cs
             String hasId = "CSMCE";// name for block ID
             ViewType viewType = ViewType.Main;// the block's main view
             String viewInfo = "CSMCE";// name of block in View (i.e. Profile) choose dropdown list
