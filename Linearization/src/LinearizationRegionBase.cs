@@ -182,16 +182,12 @@ namespace Linearization
 
             UInt32 b;
             UInt32 i, j;
-            uint curVal;
             UInt32 b1;
             UInt32 j1;
-            UInt32 curVal1;
             UInt32 b2;
             UInt32 j2;
-            UInt32 curVal2;
             UInt32 b3;
             UInt32 j3;
-            UInt32 curVal3;
 
             /* R channel */
             b = r_lut_p[0];
