@@ -350,7 +350,6 @@ namespace PLDGating
                     double redSum = 0;
                     double greenSum = 0;
                     double blueSum = 0;
-                    double lumaSum = 0;
 
                     // Keeps the percentage between 1 and 100 so the window sizes below can't be
                     // negative or larger than the image.
@@ -445,7 +444,6 @@ namespace PLDGating
             //init
             String html = "";
             const String JPG_PATH = "\\Report_html_files\\AB_Images";
-            String html_jpg_path = JPG_PATH;  //temp var to store path of next jpg
             List<string> files = null;
             if (m_DictFiles.ContainsKey(ANTIBANDING))
             {
