@@ -102,7 +102,7 @@ namespace ChromatixFramework
             {
                 oldWorkingDirectory = System.IO.Directory.GetCurrentDirectory();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
 
@@ -114,7 +114,7 @@ namespace ChromatixFramework
             {
                 System.IO.Directory.SetCurrentDirectory(initDirectory);
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
 
             // A cancelled or closed dialog leaves image null, which callers take as nothing being
@@ -519,7 +519,7 @@ namespace ChromatixFramework
                 }
                 return true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return false;
             }

@@ -2358,12 +2358,10 @@ namespace ChromatixFramework.ChromatixProject
         /// <param name="level"></param>
         public void RemoveNode(ParameterConfig.EntryType level)
         {
-            bool bFound = false;
             foreach (ParameterModeTypeNode node in m_levels)
             {
                 if (node.Mode == level)
                 {
-                    bFound = true;
                     node.DecCount();
                     if (node.Count == 0)
                         m_levels.Remove(node);
