@@ -604,7 +604,7 @@ namespace ChromatixFramework
             strval = Utilities.GetAttribute<Attributes>(Attributes.SimulatorEnable, node);
             if (null != simulator && !string.IsNullOrEmpty(strval))
             {
-                simulator.Enable = Utilities.ConvertToBool(strval);;
+                simulator.Enable = Utilities.ConvertToBool(strval);
             }
 
             return simulator;
