@@ -142,13 +142,7 @@ namespace _3DChartCtrl
                             value = Points[i, j].Y;
                             break;
                         case Axis.Active.Z:
-                            // A zero Z is left out of both passes, so in the second pass the point
-                            // that scaled to exactly 0 is also left out.
                             value = Points[i, j].Z;
-
-                            //Zero Z values are skipped.
-                            if (value == 0)
-                                continue;
                             break;
                     }
 
