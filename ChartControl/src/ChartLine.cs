@@ -623,11 +623,10 @@ namespace RalnoZa
                 
                 double x = xValue != null ? xValue.DoubleValue : i;
                 double y = yValue.DoubleValue;                
-                // pnt is null when a zero Y is skipped, so the edit data below assumes ignoreZeros
-                // is off or that no Y value is zero.
+                // pnt is null when a zero Y is skipped, and such a point gets no edit data.
                 ChartPoint pnt = AddPointInternal(title, new PointD(x, y), 0, xTitle, yTitle, null, count, 1, i, 0, ignoreZeros, double.NaN, double.NaN);
 
-                if (step > 0)
+                if (step > 0 && pnt != null)
                 {
                     pnt.Control = i % step == 0 || i == count - 1;
                     pnt.IsInteger = yParameter.IsInteger;
