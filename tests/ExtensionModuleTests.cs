@@ -72,6 +72,33 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The same job on a PDType3 mode: the buffer layout is packed from the native block, whose
+        /// rows hold left and right pixels side by side (L R L R), so each packed row holds all four.
+        /// </summary>
+        [Fact]
+        public void PdType3BufferPacksLeftAndRightPixelsOfTheSameRow()
+        {
+            string folder = TestData.CopyFolder("AF");
+            try
+            {
+                string xml = Path.Combine(folder, "pdconfig.xml");
+                File.WriteAllText(xml, File.ReadAllText(xml).Replace("<PDType>PDType2PD</PDType>", "<PDType>PDType3</PDType>"));
+                ParameterSet configuration = ParameterSet.GetDefault(ParameterConfig.Default);
+                Assert.True(configuration.Load(new[] { xml }));
+
+                BufferPattern buffer = new camxpdafconfig100(configuration).GetBufferPattern(0);
+
+                Assert.Equal(new uint[] { 4, 2 }, new[] { buffer.Width, buffer.Height });
+                Assert.Equal(new uint[] { 0, 2, 0, 2 }, buffer.LPixel.ConvertAll(p => p.X).ToArray());
+                Assert.Equal(new uint[] { 1, 3, 1, 3 }, buffer.RPixel.ConvertAll(p => p.X).ToArray());
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
         [Fact]
         public void CommandLineAssistantQuotesPathsAndChecksImageExtensions()
         {

@@ -301,11 +301,9 @@ namespace ChromatixExtension.Modules
                 {
                     X = 0;
                     hasValue = 0;
-                    // The match flag is reset per row, not per column, so once one pixel in a row
-                    // matches, the remaining columns of that row never check the right list.
-                    perfectMatched = false;
                     for (int xIndex = 0; xIndex < nPDBlockWidth; xIndex++)
                     {
+                        perfectMatched = false;
                         foreach (PixelData pixel in leftList)
                         {
                             if (pixel.X == xIndex && pixel.Y == yIndex)
