@@ -189,7 +189,7 @@ namespace ChromatixExtension.Modules
 
                     // Here i walks columns and j walks rows. Pattern cells run from i = 1 and j =
                     // 0 up to j = blockCountY - 1, and each cell is checked against pixel (i - 1,
-                    // j - 1).
+                    // j).
                     for (uint i = 0; i < blockCountX + 1; i++)
                     {
                         for (uint j = 0; j < blockCountY + 1; j++)
@@ -265,11 +265,10 @@ namespace ChromatixExtension.Modules
                             //Add Marker for LR
                             if (!isSkip)
                             {
-                                // Both values are unsigned. For j = 0, j - 1 wraps to
-                                // uint.MaxValue, so the top pattern row can never match a pixel at
-                                // y = 0 and is drawn as an ordinary cell.
+                                // Column 0 holds the row labels, so pattern columns start at
+                                // i = 1; pattern rows start at j = 0.
                                 uint pixel_x = i - 1;
-                                uint pixel_y = j - 1;
+                                uint pixel_y = j;
                                 PixelData test = new PixelData(pixel_x, pixel_y);
 
                                 // When coordinates appear more than once in LPixel, a marker is
