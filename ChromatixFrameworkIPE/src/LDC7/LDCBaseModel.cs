@@ -217,10 +217,8 @@ namespace ChromatixFrameworkIPE.LDC7
 
                 if (files2.Count > 0)
                 {
-                    // Frame files are ordered by full path, not by selection order, so file names
-                    // fix the frame order.
-                    files2.Sort((file1, file2) => file1.FullName.CompareTo(file2.FullName));
-
+                    // Frame files keep the order their images were added in, so each frame name
+                    // stays with its image.
                     resultYuvImage.Frames.Files = files2.ToArray();
 
                     SimulatorResultItemYuv itemYuv = new SimulatorResultItemYuv(resultYuvImage, checkLayout, false);
