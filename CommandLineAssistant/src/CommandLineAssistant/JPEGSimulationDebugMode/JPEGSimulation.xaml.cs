@@ -183,9 +183,8 @@ namespace CommandLineAssistant.JPEGSimulationDebugMode
             }
             catch (Exception ex)
             {
-                // The caption uses the inner exception's message, so any exception thrown here
-                // without an inner exception makes this handler itself throw.
-                MessageBox.Show(ex.Message, ex.InnerException.Message);
+                // The inner message is used as the caption. A null caption gives an untitled box.
+                MessageBox.Show(ex.Message, ex.InnerException?.Message);
             }
         }
 
