@@ -83,8 +83,8 @@ namespace CommandLineAssistant.JPEGSimulationDebugMode
             }
             catch (Exception ex)
             {
-                // As in the other step, this throws when the exception has no inner exception.
-                MessageBox.Show(ex.Message, ex.InnerException.Message);
+                // The inner message is used as the caption. A null caption gives an untitled box.
+                MessageBox.Show(ex.Message, ex.InnerException?.Message);
             }
         }
 
