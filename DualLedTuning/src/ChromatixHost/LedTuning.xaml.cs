@@ -640,9 +640,8 @@ namespace ChromatixHost
                     // have at least that many fields.
                     int Num_cols = Values[0].Split(',').Length;
 
-                    // A file with fewer lines than one table's rows is rejected. The check does
-                    // not cover TABS * TABLE_SIZE rows.
-                    if (Num_rows < TABLE_SIZE)
+                    // A file without its header line and TABS * TABLE_SIZE rows is rejected.
+                    if (Num_rows <= TABS * TABLE_SIZE)
                     {
                         System.Windows.Forms.MessageBox.Show("CSV file pulled is not correct. Please check the bin file name is correct and flash is done before file pulling.");
                         return;
