@@ -205,18 +205,20 @@ namespace ChromatixExtension.Modules
             // disabled.
             if (0 <= comboboxTrglSelection.SelectedIndex)
             {
-                SelectedTriangleIndex = comboboxTrglSelection.SelectedIndex;
-                awbTriggerGrid.SelectedIndex = comboboxTrglSelection.SelectedIndex;
+                // Skipped triangles make the combo box position differ from the triglData
+                // index, which the item's label carries before " - ".
+                SelectedTriangleIndex = int.Parse(((string)comboboxTrglSelection.SelectedItem).Split(' ')[0]);
+                awbTriggerGrid.SelectedIndex = SelectedTriangleIndex;
                 // Detach the chart handler while selecting on the chart, because
                 // chart_TriangleSelected writes back into this combo box and would raise
                 // SelectionChanged again.
                 chart.TriangleSelected -= new ChartControl.SelectedEventHandler(chart_TriangleSelected);
-                chart.SelectTriangle(awbTriggerGrid.SelectedIndex, 0, 0);
+                chart.SelectTriangle(comboboxTrglSelection.SelectedIndex, 0, 0);
                 chart.TriangleSelected += new ChartControl.SelectedEventHandler(chart_TriangleSelected);
 
                 buttonResetTriangle.IsEnabled = true;
-                buttonResetTriangle.Content = "Reset #" + comboboxTrglSelection.SelectedIndex.ToString();
-                buttonResetTriangle.ToolTip = "Reset the gain adjust values inside triangle #" + comboboxTrglSelection.SelectedIndex.ToString();
+                buttonResetTriangle.Content = "Reset #" + SelectedTriangleIndex.ToString();
+                buttonResetTriangle.ToolTip = "Reset the gain adjust values inside triangle #" + SelectedTriangleIndex.ToString();
             }
             else
             {
@@ -350,8 +352,8 @@ namespace ChromatixExtension.Modules
                     throw new Exception("Please enter a valid floating point number for the 'Blue' value");
                 }
 
-                // SelectedTriangleIndex starts at 0 and is only assigned non-negative combo box
-                // indices.
+                // SelectedTriangleIndex starts at 0 and is only assigned the triglData index of a
+                // listed triangle.
                 if (0 <= SelectedTriangleIndex)
                 {
                     // Gains are stored per vertex in vertexData, not per triangle. Each vertex
