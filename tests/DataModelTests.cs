@@ -141,6 +141,33 @@ namespace Tests
         }
 
         /// <summary>
+        /// An MFNR blend scenario of a target without a SW_CONTROL pipeline has no MF model to
+        /// link: the TF model is still made, with no multi-frame link.
+        /// </summary>
+        [Fact]
+        public void MfnrBlendTfModelWithoutASwControlPipelineHasNoMfModel()
+        {
+            typeof(ModelManager).GetField("<AppPath>k__BackingField", BindingFlags.Static | BindingFlags.NonPublic)
+                .SetValue(null, Path.GetDirectoryName(typeof(DataModelTests).Assembly.Location));
+            string project = TestData.CopyFolder("MfnrProject");
+            try
+            {
+                Directory.Delete(Path.Combine(project, "XSD", "SW_CONTROL"), true);
+                ModelManager.OpenProject(new FileInfo(Path.Combine(project, "project.txt")));
+                var scenario = ModelManager.Root.FindScenario();
+                Assert.Null(scenario.GetPipeline(IspPipelines.SW_CONTROL));
+
+                var tf = (TfCore.TFISPModel)scenario.GetPipeline(IspPipelines.IPE).GetModule(IspModules.TF).Model;
+
+                Assert.Null(tf.MfModel);
+            }
+            finally
+            {
+                Directory.Delete(project, true);
+            }
+        }
+
+        /// <summary>
         /// ICA's file in a scenario is named as the framework exports it, by the module's version:
         /// "ica30_ipe_module1.xml" for ICA 3.0; the model the ICA loader makes reads its grid-valid
         /// flags from that file.

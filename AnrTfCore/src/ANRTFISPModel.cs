@@ -63,7 +63,8 @@ namespace AnrTfCore
                 MfModel = Scenario.GetPipeline(IspPipelines.SW_CONTROL)?.GetModule(DataModel.ISPCode.IspModules.MF).Model as MFISPModel;
                 // Frame-count changes in the multi-frame stage change this stage's output, so they
                 // raise a data change here too.
-                MfModel.NumOfFramesUpdated += MfModel_NumOfFramesUpdated;
+                if (MfModel != null)
+                    MfModel.NumOfFramesUpdated += MfModel_NumOfFramesUpdated;
             }
         }
 
