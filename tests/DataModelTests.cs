@@ -168,6 +168,66 @@ namespace Tests
         }
 
         /// <summary>
+        /// In an MFNR blend the ANR model allows up to the top of the MF frame count's range,
+        /// [1, 8] in the schema, whatever the count set now.
+        /// </summary>
+        [Fact]
+        public void MfnrBlendAnrModelAllowsTheTopOfTheMfFrameCountRange()
+        {
+            typeof(ModelManager).GetField("<AppPath>k__BackingField", BindingFlags.Static | BindingFlags.NonPublic)
+                .SetValue(null, Path.GetDirectoryName(typeof(DataModelTests).Assembly.Location));
+            string project = TestData.CopyFolder("MfnrProject");
+            try
+            {
+                // An ANR module beside TF: one AEC region of four passes, each with the grey and
+                // colour thresholds the model ties together.
+                string xsd = Path.Combine(project, "XSD", "IPE");
+                File.WriteAllText(Path.Combine(xsd, "ipe_pipeline.xsd"), @"<xs:schema xmlns:xs=""http://www.w3.org/2001/XMLSchema"">
+                    <xs:include schemaLocation=""anr_1_0_0.xsd"" /><xs:include schemaLocation=""tf_1_0_0.xsd"" /></xs:schema>");
+                string group = @"<xs:element name=""{0}""><xs:complexType><xs:sequence><xs:element name=""{1}"" type=""xs:int"" /><xs:element name=""{2}"" type=""xs:int"" />
+                    <xs:element name=""{3}"" type=""xs:int"" /><xs:element name=""{4}"" type=""xs:int"" /></xs:sequence></xs:complexType></xs:element>";
+                string thresholds = string.Format(group, "grey_treatment", "detect_grey_condition_chromaticity_thr_low", "detect_grey_condition_chromaticity_thr_high",
+                    "detect_grey_condition_y_max_derivative_thr_low", "detect_grey_condition_y_max_derivative_thr_high")
+                    + string.Format(group, "cnr", "detect_color0_skin_saturation_min_y_max", "detect_color0_skin_saturation_max_y_max",
+                    "detect_color0_skin_saturation_min_y_min", "detect_color0_skin_saturation_max_y_min");
+                File.WriteAllText(Path.Combine(xsd, "anr_1_0_0.xsd"), @"<xs:schema xmlns:xs=""http://www.w3.org/2001/XMLSchema""><xs:element name=""anr10_ipe""><xs:complexType><xs:sequence>
+                    <xs:element name=""module_version""><xs:complexType><xs:attribute name=""major_revision"" type=""xs:int"" />
+                      <xs:attribute name=""minor_revision"" type=""xs:int"" /><xs:attribute name=""incr_revision"" type=""xs:int"" /></xs:complexType></xs:element>
+                    <xs:element name=""chromatix_anr10_reserve""><xs:complexType><xs:sequence><xs:element name=""mod_anr10_pass_reserve_data"" minOccurs=""4"" maxOccurs=""4""><xs:complexType><xs:sequence>
+                      <xs:element name=""pass_trigger"" type=""xs:string"" /><xs:element name=""pass_data""><xs:complexType /></xs:element></xs:sequence></xs:complexType></xs:element></xs:sequence></xs:complexType></xs:element>
+                    <xs:element name=""chromatix_anr10_core""><xs:complexType><xs:sequence><xs:element name=""mod_anr10_aec_data"" maxOccurs=""unbounded""><xs:complexType><xs:sequence>
+                      <xs:element name=""aec_trigger""><xs:complexType><xs:sequence><xs:element name=""gain_start"" type=""xs:float"" /><xs:element name=""gain_end"" type=""xs:float"" /></xs:sequence></xs:complexType></xs:element>
+                      <xs:element name=""aec_data""><xs:complexType><xs:sequence><xs:element name=""mod_anr10_pass_data"" minOccurs=""4"" maxOccurs=""4""><xs:complexType><xs:sequence>
+                        <xs:element name=""pass_trigger"" type=""xs:string"" /><xs:element name=""anr10_rgn_data""><xs:complexType><xs:sequence>" + thresholds + @"</xs:sequence></xs:complexType></xs:element>
+                      </xs:sequence></xs:complexType></xs:element></xs:sequence></xs:complexType></xs:element>
+                    </xs:sequence></xs:complexType></xs:element></xs:sequence></xs:complexType></xs:element></xs:sequence></xs:complexType></xs:element></xs:schema>");
+                string reserves = "", passes = "";
+                foreach (string pass in new[] { "PASS_FULL", "PASS_DC4", "PASS_DC16", "PASS_DC64" })
+                {
+                    reserves += "<mod_anr10_pass_reserve_data><pass_trigger>" + pass + "</pass_trigger><pass_data /></mod_anr10_pass_reserve_data>";
+                    passes += "<mod_anr10_pass_data><pass_trigger>" + pass + "</pass_trigger><anr10_rgn_data><grey_treatment>"
+                        + "<detect_grey_condition_chromaticity_thr_low>1</detect_grey_condition_chromaticity_thr_low><detect_grey_condition_chromaticity_thr_high>2</detect_grey_condition_chromaticity_thr_high>"
+                        + "<detect_grey_condition_y_max_derivative_thr_low>1</detect_grey_condition_y_max_derivative_thr_low><detect_grey_condition_y_max_derivative_thr_high>2</detect_grey_condition_y_max_derivative_thr_high>"
+                        + "</grey_treatment><cnr><detect_color0_skin_saturation_min_y_max>1</detect_color0_skin_saturation_min_y_max><detect_color0_skin_saturation_max_y_max>2</detect_color0_skin_saturation_max_y_max>"
+                        + "<detect_color0_skin_saturation_min_y_min>3</detect_color0_skin_saturation_min_y_min><detect_color0_skin_saturation_max_y_min>4</detect_color0_skin_saturation_max_y_min></cnr></anr10_rgn_data></mod_anr10_pass_data>";
+                }
+                File.WriteAllText(Path.Combine(project, "Scenario.Default", "Sensor.0", "Scenario.MFNRBlend", "XML", "IPE", "anr10_ipe.xml"), @"<anr10_ipe>
+                    <module_version major_revision=""1"" minor_revision=""0"" incr_revision=""0"" />
+                    <chromatix_anr10_reserve>" + reserves + @"</chromatix_anr10_reserve><chromatix_anr10_core><mod_anr10_aec_data>
+                    <aec_trigger><gain_start>1</gain_start><gain_end>8</gain_end></aec_trigger><aec_data>" + passes + "</aec_data></mod_anr10_aec_data></chromatix_anr10_core></anr10_ipe>");
+                ModelManager.OpenProject(new FileInfo(Path.Combine(project, "project.txt")));
+
+                var anr = (AnrCore.ANRISPModel)ModelManager.Root.FindScenario().GetPipeline(IspPipelines.IPE).GetModule(IspModules.ANR).Model;
+
+                Assert.Equal(8, anr.NumOfFramesMax);
+            }
+            finally
+            {
+                Directory.Delete(project, true);
+            }
+        }
+
+        /// <summary>
         /// ICA's file in a scenario is named as the framework exports it, by the module's version:
         /// "ica30_ipe_module1.xml" for ICA 3.0; the model the ICA loader makes reads its grid-valid
         /// flags from that file.

@@ -19,9 +19,9 @@ namespace AnrCore
 
         public override int NumOfFramesMax
         {
-            // Only MFNR blend allows more than one frame, and the limit is the minimum of that
+            // Only MFNR blend allows more than one frame, and the limit is the maximum of that
             // parameter's range.
-            get { return IsMfnrBlend ? (int)MfModel.MfRegionData.top_0_num_of_frames.RangeMinT : 1; }
+            get { return IsMfnrBlend ? (int)MfModel.MfRegionData.top_0_num_of_frames.RangeMaxT : 1; }
         }
 
 
