@@ -141,21 +141,28 @@ namespace Tests
         }
 
         /// <summary>
-        /// An MFNR blend scenario of a target without a SW_CONTROL pipeline has no MF model to
-        /// link: the TF model is still made, with no multi-frame link.
+        /// An MFNR blend scenario of a target without a SW_CONTROL pipeline, or whose SW_CONTROL
+        /// pipeline has no MF module, has no MF model to link: the TF model is still made, with no
+        /// multi-frame link.
         /// </summary>
-        [Fact]
-        public void MfnrBlendTfModelWithoutASwControlPipelineHasNoMfModel()
+        [Theory]
+        [InlineData("XSD/SW_CONTROL")]
+        [InlineData("XSD/SW_CONTROL/sw_control_pipeline.xsd")]
+        public void MfnrBlendTfModelWithoutAnMfModuleHasNoMfModel(string removed)
         {
             typeof(ModelManager).GetField("<AppPath>k__BackingField", BindingFlags.Static | BindingFlags.NonPublic)
                 .SetValue(null, Path.GetDirectoryName(typeof(DataModelTests).Assembly.Location));
             string project = TestData.CopyFolder("MfnrProject");
             try
             {
-                Directory.Delete(Path.Combine(project, "XSD", "SW_CONTROL"), true);
+                string path = Path.Combine(project, removed);
+                if (Directory.Exists(path))
+                    Directory.Delete(path, true);
+                else
+                    File.WriteAllText(path, File.ReadAllText(path).Replace("<xs:include schemaLocation=\"mf_1_1_0.xsd\" />", ""));
                 ModelManager.OpenProject(new FileInfo(Path.Combine(project, "project.txt")));
                 var scenario = ModelManager.Root.FindScenario();
-                Assert.Null(scenario.GetPipeline(IspPipelines.SW_CONTROL));
+                Assert.Null(scenario.GetPipeline(IspPipelines.SW_CONTROL)?.GetModule(IspModules.MF));
 
                 var tf = (TfCore.TFISPModel)scenario.GetPipeline(IspPipelines.IPE).GetModule(IspModules.TF).Model;
 

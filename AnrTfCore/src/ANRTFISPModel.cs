@@ -60,7 +60,7 @@ namespace AnrTfCore
             // and every user checks for that.
             if (IsMfnrBlend)
             {
-                MfModel = Scenario.GetPipeline(IspPipelines.SW_CONTROL)?.GetModule(DataModel.ISPCode.IspModules.MF).Model as MFISPModel;
+                MfModel = Scenario.GetPipeline(IspPipelines.SW_CONTROL)?.GetModule(DataModel.ISPCode.IspModules.MF)?.Model as MFISPModel;
                 // Frame-count changes in the multi-frame stage change this stage's output, so they
                 // raise a data change here too.
                 if (MfModel != null)
