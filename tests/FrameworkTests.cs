@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Xml.Linq;
 using ChromatixFramework;
@@ -114,6 +115,46 @@ namespace Tests
             finally
             {
                 Directory.Delete(root, true);
+            }
+        }
+
+        /// <summary>
+        /// One configuration of the simulator stand-in's default parameters, as the framework loads
+        /// them for a run.
+        /// </summary>
+        static Parameter SimulatorConfig(string name)
+        {
+            string file = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(FrameworkTests).Assembly.Location),
+                                           "..", "..", "..", "..", "stubs", "ChromatixSimulator", "Config", "XML", "simulator_config.xml"));
+            return Array.Find(ParameterFile.LoadXML(null, file, null, new ErrorList(), null), param => param.Name == name);
+        }
+
+        /// <summary>
+        /// A semi-planar frame tells the simulator its chroma order: NV12 holds Cb before Cr (1),
+        /// NV21 Cr before Cb (2).
+        /// </summary>
+        [Theory]
+        [InlineData(".nv12", 1)]
+        [InlineData(".nv21", 2)]
+        public void StreamConfigNamesTheChromaOrderOfASemiPlanarFrame(string extension, int yuvFormatType)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "FrameworkTests_" + Guid.NewGuid().ToString("N") + extension);
+            try
+            {
+                File.WriteAllBytes(file, new byte[4 * 2 * 3 / 2]);
+                ChromatixImage image = ChromatixImage.Load(file, new SensorData(false, 4, 2, 8), ImageDataFormat.Auto, false);
+                Parameter stream = SimulatorConfig("StreamConfig");
+                // Built without its sensor defaults, which need the framework's main object (WPF).
+                SimulationStreamConfig config = new SimulationStreamConfig(null);
+                typeof(SimulationStreamConfig).GetField("m_streamParam", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(config, stream);
+
+                config.UpdateYUVFormatType(image);
+
+                Assert.Equal(yuvFormatType, Convert.ToInt32(stream.Find("yuvformattype").Value));
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
 

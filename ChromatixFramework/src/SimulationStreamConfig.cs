@@ -172,11 +172,11 @@ namespace ChromatixFramework
                             switch (image.GetFirstChromatixImageData().Format)
                             {
                                 case ImageDataFormat.Y_CBCR420:
-                                case ImageDataFormat.NV21:
+                                case ImageDataFormat.NV12:
                                     param.Value = 1;
                                     break;
                                 case ImageDataFormat.Y_CRCB420:
-                                case ImageDataFormat.NV12:
+                                case ImageDataFormat.NV21:
                                     param.Value = 2;
                                     break;
                                 case ImageDataFormat.BIN:
