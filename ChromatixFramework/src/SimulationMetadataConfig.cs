@@ -504,8 +504,7 @@ namespace ChromatixFramework
          
             string fullPath = "";
 
-            // When outputPath has to be created, fullPath stays empty and the files are given as
-            // relative names in the working directory, not inside the new folder.
+            // A missing outputPath is created first, and the files are named inside it.
             if (outputPath != null)
             {
                 if (Directory.Exists(outputPath))
@@ -515,6 +514,7 @@ namespace ChromatixFramework
                 else
                 {
                     Directory.CreateDirectory(outputPath);
+                    fullPath = outputPath;
                 }
             }
             else
