@@ -98,6 +98,60 @@ namespace Tests
         }
 
         /// <summary>
+        /// A triangle gain adjustment with three vertices, each with one region of the given red,
+        /// green and blue, loaded from files written to a temporary folder.
+        /// </summary>
+        static Parameter LoadTriangleGainAdjust(string colours)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "AwbDataTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "XSD"));
+            Directory.CreateDirectory(Path.Combine(folder, "XML"));
+            Func<string, string> floats = names => "<xs:complexType><xs:sequence>" + string.Concat(names.Split(' ').Select(n => "<xs:element name='" + n + "' type='xs:float'/>")) + "</xs:sequence></xs:complexType>";
+            File.WriteAllText(Path.Combine(folder, "XSD", "tgl.xsd"), "<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema'>" +
+                "<xs:simpleType name='int_list'><xs:list itemType='xs:int'/></xs:simpleType>" +
+                "<xs:simpleType name='int_list3'><xs:restriction base='int_list'><xs:length value='3'/></xs:restriction></xs:simpleType><xs:element name='tgl'><xs:complexType><xs:sequence>" +
+                "<xs:element name='module_version'><xs:complexType><xs:attribute name='major_revision' type='xs:int'/></xs:complexType></xs:element>" +
+                "<xs:element name='triglGAV1'><xs:complexType><xs:sequence><xs:element name='triglData' minOccurs='1' maxOccurs='20'><xs:complexType><xs:sequence>" +
+                "<xs:element name='vertexIdx' type='int_list3'/><xs:element name='sideIdx' type='int_list3'/></xs:sequence></xs:complexType></xs:element>" +
+                "<xs:element name='vertexData' minOccurs='1' maxOccurs='20'><xs:complexType><xs:sequence><xs:element name='vertexPt'>" + floats("rg bg") + "</xs:element>" +
+                "<xs:element name='gainAdjData'><xs:complexType><xs:sequence><xs:element name='triggerData' minOccurs='1' maxOccurs='6'><xs:complexType><xs:sequence>" +
+                "<xs:element name='triggerPt'>" + floats("start end") + "</xs:element><xs:element name='triggerData'>" + floats("red green blue") + "</xs:element>" +
+                "</xs:sequence></xs:complexType></xs:element></xs:sequence></xs:complexType></xs:element></xs:sequence></xs:complexType></xs:element>" +
+                "</xs:sequence></xs:complexType></xs:element></xs:sequence></xs:complexType></xs:element></xs:schema>");
+            Func<string, string, string> vertex = (rg, bg) => "<vertexData><vertexPt><rg>" + rg + "</rg><bg>" + bg + "</bg></vertexPt><gainAdjData><triggerData><triggerPt><start>0</start><end>100</end></triggerPt>" +
+                "<triggerData>" + colours + "</triggerData></triggerData></gainAdjData></vertexData>";
+            File.WriteAllText(Path.Combine(folder, "XML", "tgl.xml"), "<tgl xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:noNamespaceSchemaLocation='../XSD/tgl.xsd'>" +
+                "<module_version major_revision='1'/><triglGAV1><triglData><vertexIdx>0 1 2</vertexIdx><sideIdx>-1 -1 -1</sideIdx></triglData>" +
+                vertex("0.50", "0.50") + vertex("0.60", "0.50") + vertex("0.55", "0.60") + "</triglGAV1></tgl>");
+            ErrorList errors = new ErrorList();
+            Parameter[] modules = ParameterFile.LoadXML(null, Path.Combine(folder, "XML", "tgl.xml"), null, errors, null);
+            Directory.Delete(folder, true);
+            Assert.Empty(errors);
+            return modules[0].Find(AWBTriangleMesh.AWB_TRIANGLE_PARAMETER_NAME);
+        }
+
+        /// <summary>
+        /// Vertex colours with a green other than 1.0 keep their values when the mesh is loaded,
+        /// loaded again and its connections rewritten; the gains are the ratios to green.
+        /// </summary>
+        [Fact]
+        public void TriangleMeshLoadedFromParametersKeepsTheirColours()
+        {
+            Parameter tgl = LoadTriangleGainAdjust("<red>1.8</red><green>1.2</green><blue>0.9</blue>");
+            Parameter colour = tgl.Find("vertexData")[0]["gainAdjData"]["triggerData"][0]["triggerData"];
+
+            new AWBTriangleMesh(tgl);                               // an earlier load of the same tuning
+            AWBTriangleMesh mesh = new AWBTriangleMesh(tgl);
+            Assert.Equal(1.5, mesh.Points[0].Gains[0].RGain, 5);
+            Assert.Equal(0.75, mesh.Points[0].Gains[0].BGain, 5);
+            Assert.Equal(1.8, colour["red"].DoubleValue, 5);
+
+            mesh.AddPoint(0.55, 0.53);                              // splits the triangle, rewrites the vertices
+            Assert.Equal(1.8, colour["red"].DoubleValue, 5);
+            Assert.Equal(0.9, colour["blue"].DoubleValue, 5);
+        }
+
+        /// <summary>
         /// The zone types the AWB plot reads from zoneType (0, 1, 2) are the shapes the chart draws
         /// and moves: the CCT zone, the triangle and the rectangle.
         /// </summary>

@@ -111,13 +111,13 @@ namespace RalnoZa
                 // 1.8, green 1.2, blue 0.9 gives RGain 1.5 and BGain 0.75.
                 if (GParameter.DoubleValue == 0)
                 {
-                    RGain = 0.0;
-                    BGain = 0.0;
+                    m_rGain = 0.0;
+                    m_bGain = 0.0;
                 }
                 else
                 {
-                    RGain = RParameter.DoubleValue / GParameter.DoubleValue;
-                    BGain = BParameter.DoubleValue / GParameter.DoubleValue;
+                    m_rGain = RParameter.DoubleValue / GParameter.DoubleValue;
+                    m_bGain = BParameter.DoubleValue / GParameter.DoubleValue;
                 }
 
                 Start = StartParameter.DoubleValue;
@@ -1808,9 +1808,9 @@ namespace RalnoZa
                                     triggerData[j][TRIGGER_PT_NAME]["start"].Value = pt.Gains[j].Start;
                                     triggerData[j][TRIGGER_PT_NAME]["end"].Value = pt.Gains[j].End;
 
-                                    triggerData[j][TRIGGER_DATA_NAME]["red"].Value = pt.Gains[j].RGain;
+                                    triggerData[j][TRIGGER_DATA_NAME]["red"].Value = pt.Gains[j].RGain * pt.Gains[j].GGain;
                                     triggerData[j][TRIGGER_DATA_NAME]["green"].Value = pt.Gains[j].GGain;
-                                    triggerData[j][TRIGGER_DATA_NAME]["blue"].Value = pt.Gains[j].BGain;
+                                    triggerData[j][TRIGGER_DATA_NAME]["blue"].Value = pt.Gains[j].BGain * pt.Gains[j].GGain;
                                 }
                             }
                         }
