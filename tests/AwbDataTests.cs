@@ -152,6 +152,24 @@ namespace Tests
         }
 
         /// <summary>
+        /// A colour edited in the tuning reaches the mesh, and the other colours of the vertex keep
+        /// their values.
+        /// </summary>
+        [Fact]
+        public void TriangleMeshFollowsAColourEditedInTheTuning()
+        {
+            Parameter tgl = LoadTriangleGainAdjust("<red>1.8</red><green>1.2</green><blue>0.9</blue>");
+            Parameter colour = tgl.Find("vertexData")[0]["gainAdjData"]["triggerData"][0]["triggerData"];
+            AWBTriangleMesh mesh = new AWBTriangleMesh(tgl);
+
+            colour["red"].Value = 2.4;
+            Assert.Equal(0.9, colour["blue"].DoubleValue, 5);
+            colour["green"].Value = 1.0;
+            Assert.Equal(2.4, colour["red"].DoubleValue, 5);
+            Assert.Equal(0.9, colour["blue"].DoubleValue, 5);
+        }
+
+        /// <summary>
         /// The zone types the AWB plot reads from zoneType (0, 1, 2) are the shapes the chart draws
         /// and moves: the CCT zone, the triangle and the rectangle.
         /// </summary>

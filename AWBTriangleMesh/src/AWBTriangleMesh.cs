@@ -1388,15 +1388,15 @@ namespace RalnoZa
                                             GainClass gain = point.Gains[gainIndex];
                                             if (parameter.LCName == "red")
                                             {
-                                                ModifyGain(gainsParentParent.Index, gainIndex, parameter.DoubleValue, gain.GGain, gain.BGain);
+                                                ModifyGain(gainsParentParent.Index, gainIndex, parameter.DoubleValue, gain.GGain, gain.BParameter.DoubleValue);
                                             }
                                             else if (parameter.LCName == "green")
                                             {
-                                                ModifyGain(gainsParentParent.Index, gainIndex, gain.RGain, parameter.DoubleValue, gain.BGain);
+                                                ModifyGain(gainsParentParent.Index, gainIndex, gain.RParameter.DoubleValue, parameter.DoubleValue, gain.BParameter.DoubleValue);
                                             }
                                             else if (parameter.LCName == "blue")
                                             {
-                                                ModifyGain(gainsParentParent.Index, gainIndex, gain.RGain, gain.GGain, parameter.DoubleValue);
+                                                ModifyGain(gainsParentParent.Index, gainIndex, gain.RParameter.DoubleValue, gain.GGain, parameter.DoubleValue);
                                             }
                                         }
 
