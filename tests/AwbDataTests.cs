@@ -152,11 +152,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// A colour edited in the tuning reaches the mesh, and the other colours of the vertex keep
-        /// their values.
+        /// Edits in the tuning reach the mesh, also after a point is added, and the other colours of
+        /// an edited vertex keep their values.
         /// </summary>
         [Fact]
-        public void TriangleMeshFollowsAColourEditedInTheTuning()
+        public void TriangleMeshFollowsEditsInTheTuning()
         {
             Parameter tgl = LoadTriangleGainAdjust("<red>1.8</red><green>1.2</green><blue>0.9</blue>");
             Parameter colour = tgl.Find("vertexData")[0]["gainAdjData"]["triggerData"][0]["triggerData"];
@@ -167,6 +167,10 @@ namespace Tests
             colour["green"].Value = 1.0;
             Assert.Equal(2.4, colour["red"].DoubleValue, 5);
             Assert.Equal(0.9, colour["blue"].DoubleValue, 5);
+
+            mesh.AddPoint(0.55, 0.53);
+            tgl.Find("vertexData")[0]["vertexPt"]["rg"].Value = 0.49;
+            Assert.Equal(0.49, mesh.Points[0].RG, 5);
         }
 
         /// <summary>

@@ -1847,6 +1847,7 @@ namespace RalnoZa
         /// </summary>
         private GainPoint AddPointInternal(double rg, double bg, GainClass[] gains, bool allowUndo)
         {
+            m_ignoreValueChanged = true;
             GainPoint point = null;
             if (FindPoint(rg, bg) == null)
             {
@@ -2010,6 +2011,7 @@ namespace RalnoZa
                 }
 
             }
+            m_ignoreValueChanged = false;
             return point;
         }
 
