@@ -83,12 +83,13 @@ namespace RalnoZa
 
             DecimalPlaces = 0;
             HexDigits = 0;
-            ShowSlider = true;
-            ShowSpinner = true;
 
             // This captures the XAML text box width so ShowSlider can restore it when the slider
             // is shown again.
             m_textBoxWidth = MainGrid.ColumnDefinitions[TEXTBOX_IDX].Width.Value;
+
+            ShowSlider = true;
+            ShowSpinner = true;
 
             m_thumbWheelTimer = new System.Windows.Threading.DispatcherTimer();
             m_thumbWheelTimer.Tick += new EventHandler(thumbWheelTimer_Tick);
