@@ -121,10 +121,10 @@ namespace RalnoZa
                 DecimalPlaces = decimalPlaces;
             }
 
+            m_textBoxWidth = MainGrid.ColumnDefinitions[TEXTBOX_IDX].Width.Value;
+
             ShowSlider = true;
             ShowSpinner = true;
-
-            m_textBoxWidth = MainGrid.ColumnDefinitions[TEXTBOX_IDX].Width.Value;
 
             m_thumbWheelTimer = new System.Windows.Threading.DispatcherTimer();
             m_thumbWheelTimer.Tick += new EventHandler(thumbWheelTimer_Tick);
