@@ -219,9 +219,10 @@ namespace RalnoZa
                     }
                     else
                     {
-                        // The Add column exists only while the array can still grow. Because it
-                        // comes first, every later column shifts one place to the right.
-                        if (parameter != null && parameter.IsArray && parameter.Count < parameter.MaxCount)
+                        // The Add column exists only for a single array that can still grow, as
+                        // only its element rows carry the leading cell. Because it comes first,
+                        // every later column shifts one place to the right.
+                        if (parameters.Length == 1 && parameter != null && parameter.IsArray && parameter.Count < parameter.MaxCount)
                         {
                             AddColumn("Add", "", DataGridLengthUnitType.Auto, ColumnType.Add);
                         }
