@@ -1190,8 +1190,8 @@ namespace AutoTune.PatchMarkingLibrary
             this.readBoxCoord(doc, "SlantedEdgeTRLC", metricRegions.Edge_EdgeMtfTRLC);
             this.readDeadleafCoord(doc, "hcDeadLeaf", metricRegions.HiDL_DLChart, metricRegions.HiDL_PlainGray);
             this.readDeadleafCoord(doc, "lcDeadLeaf", metricRegions.LowDL_DLChart, metricRegions.LowDL_PlainGray);
-            // The star chart is read last and appended to resMtfCenterPoints. Its InCenter becomes
-            // index 0 only if the list was empty.
+            // The star chart is read last and replaces resMtfCenterPoints, so its InCenter is
+            // index 0.
             this.readStarchartCoord(doc, resMtfCenterPoints, metricRegions.ResMTF_ROIStarChart);
         }
 
@@ -1465,6 +1465,7 @@ namespace AutoTune.PatchMarkingLibrary
             string[] innerCenter = InCenterNode.InnerText.Split(' ');
             resChartPoint.X = chartsOrPlainsStartPoints[(int)mRegion].X + Convert.ToDouble(innerCenter[0]);
             resChartPoint.Y = chartsOrPlainsStartPoints[(int)mRegion].Y + Convert.ToDouble(innerCenter[1]);
+            resChartPoints.Clear(); resCenterPointCounter = 0;
             resChartPoints.Add(resChartPoint);
             PatchMarkingWindow_AddPoints(resChartPoint, resEllipseName + resCenterPointCounter); resCenterPointCounter++;
 
