@@ -1276,7 +1276,7 @@ namespace AutoTune.PatchMarkingLibrary
             Point noiseStartPoint = new Point();
             XmlNode NoiseNode = xmlDocument.DocumentElement["VN"];
             XmlNode NoisePosNode = NoiseNode.SelectSingleNode("PatchPos");
-            noisePatchPoints.Clear();
+            noisePatchPoints.Clear(); noiseStartPointsCounter = 0;
             foreach (XmlNode innerNode in NoisePosNode)
             {
                 string[] Positions = innerNode.InnerText.Split(' ');
