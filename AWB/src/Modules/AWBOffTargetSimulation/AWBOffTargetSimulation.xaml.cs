@@ -953,6 +953,7 @@ namespace ChromatixExtension.Modules.AWBOffTargetSimulation
 
                     returnValue = WorkerResult.OK;
                 } catch {
+                    CSV?.Close();
                     returnValue = WorkerResult.Abort;
                 }
             }
