@@ -406,6 +406,10 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                         m_ImageData[i] = imageData;
                     }
 
+                    // No chart images are parsed here, so the computation thread finds the
+                    // extraction done and not failed, whatever an earlier Calculate left.
+                    AllImagesFOVExtractionDoneEvent = new AutoResetEvent(true);
+                    m_ParsingFailed = false;
                     Thread thread = new Thread(PerformComputations);
                     thread.Start();
                 }
@@ -1078,8 +1082,7 @@ namespace ChromatixExtension.Modules.InitialTuningV2
         }
 
         /// <summary>
-        /// Shared by Calculate and the debug Run. The null-conditional wait covers a debug run made
-        /// before any Calculate.
+        /// Shared by Calculate and the debug Run; each creates the event it waits on before starting it.
         /// </summary>
         private void PerformComputations()
         {
