@@ -1,12 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Xml;
 using AWBSimulationWrapper;
 using DelaunayTriangulator;
 using RalnoZa;
 using Xunit;
+using ITV2 = ChromatixExtension.Modules.InitialTuningV2;
 
 namespace Tests
 {
@@ -275,6 +279,33 @@ namespace Tests
                 Assert.Equal(((float)wrapper.GetSimulationOutput().cct).ToString("0.0000", CultureInfo.InvariantCulture), row[15]);   // LED OFF CCT
                 Assert.StartsWith("Success", row[22]);                                                                                // REMARKS
             }
+        }
+
+        /// <summary>
+        /// Initial tuning run twice in one process checks the triangle gain adjust mesh for flipped
+        /// triangles against the chart data of each run: each vertex is carried by one patch.
+        /// </summary>
+        [Fact]
+        public void TriangleOverlapCheckOfEachInitialTuningRunReadsItsOwnImages()
+        {
+            Parameter tgl = LoadTriangleGainAdjust("<red>1</red><green>1</green><blue>1</blue>");
+            ITV2.ConfigDataParserBase config = new ITV2.ConfigDataParserBase(new XmlDocument(), null);
+            float[][] vertices = { new[] { 0.50f, 0.50f }, new[] { 0.60f, 0.50f }, new[] { 0.55f, 0.60f } };
+            for (int i = 0; i < 3; i++)
+                ((List<object>)config.GetPointsConfigData()).Add(new ITV2.PointData { Description = "triglGAV1.vertexData[" + i + "]",
+                    IndexPoints = new[] { new ITV2.IndexPoints { IlluminantNum = 0, PatchNum = i }, new ITV2.IndexPoints { IlluminantNum = 0, PatchNum = i }, new ITV2.IndexPoints { IlluminantNum = 0, PatchNum = i } },
+                    Point = new ITV2.Point(vertices[i][0], vertices[i][1]) });
+            MethodInfo getInstance = typeof(ITV2.ComputationFactory).Assembly.GetType("ChromatixExtension.Modules.InitialTuningV2.TriangleValidation").GetMethod("GetInstance");
+            Func<float, int> overlapping = thirdBG =>
+            {
+                ITV2.ImageData image = new ITV2.ImageData();
+                image.AverageRGBG.AddRange(new[] { new ITV2.Point(0.50f, 0.50f), new ITV2.Point(0.60f, 0.50f), new ITV2.Point(0.55f, thirdBG) });
+                object validation = getInstance.Invoke(null, new object[] { config, tgl, new[] { image } });
+                return ((List<int>)validation.GetType().GetMethod("GetOverlappingTrianglesBeforeUserIntervention").Invoke(validation, null)).Count;
+            };
+
+            Assert.Equal(0, overlapping(0.60f));
+            Assert.Equal(1, overlapping(0.40f));                   // the third vertex measured below the others: flipped
         }
     }
 }

@@ -252,8 +252,8 @@ namespace ChromatixExtension.Modules.InitialTuningV2
                 AWBTriangleMesh newTriangles = new AWBTriangleMesh(triangleGainAdjust);
                 newTriangles.RegenerateTrianglesAfterInitialTuning();
 
-                // TriangleValidation is a singleton, so these arguments only take effect on its
-                // first creation in the process.
+                // Built afresh from this run's data; GetOverlappingTriangles reuses it after the
+                // user's edits.
                 if(TriangleValidation.GetInstance(ConfigData, AWBParameter["triglGAV1"], ImageData).GetOverlappingTrianglesBeforeUserIntervention().Count > 0)
                 {
                     Application.Current.Dispatcher.Invoke(new Action(() => { LaunchTrianglesValidator(); }));

@@ -102,12 +102,12 @@ namespace ChromatixExtension.Modules.InitialTuningV2
         private Parameter TriglGainAdjustParameter { get; set; }
 
         /// <summary>
-        /// Arguments are used only on the first call; later calls return the cached instance and
-        /// ignore them.
+        /// A call with a configuration builds a new instance from its arguments; a call without one
+        /// returns the last instance built.
         /// </summary>
         public static TriangleValidation GetInstance(IAWBInitialTuningV2Config configData = null, Parameter parameter = null, ImageData[] imageData = null)
         {
-            if (m_Instance == null)
+            if (m_Instance == null || configData != null)
             {
                 m_Instance = new TriangleValidation(configData, parameter, imageData);
             }
