@@ -99,6 +99,41 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The same job on a pattern whose left columns 1 and 3 resample from right to left over an
+        /// even PS width: the last, odd column has no right neighbour and keeps its own value, so
+        /// every resampler instruction holds four source points.
+        /// </summary>
+        [Fact]
+        public void PdResamplerGivesTheLastOddColumnItsOwnSourcePoints()
+        {
+            string folder = TestData.CopyFolder("AF");
+            try
+            {
+                string xml = Path.Combine(folder, "pdconfig.xml");
+                File.WriteAllText(xml, File.ReadAllText(xml).Replace("<PDXCoordinate>5<", "<PDXCoordinate>3<").Replace("<PDXCoordinate>6<", "<PDXCoordinate>4<"));
+                ParameterSet configuration = ParameterSet.GetDefault(ParameterConfig.Default);
+                Assert.True(configuration.Load(new[] { xml }));
+                camxpdafconfig100 data = new camxpdafconfig100(configuration);
+                Assert.Equal(1, data.HoriResampleDir);
+                AFPDLibPatternCompiler compiler = new AFPDLibPatternCompiler(data);
+                compiler.Compile();
+                ErrorList errors = new ErrorList();
+                Parameter library = ParameterFile.LoadXML(null, Path.Combine(folder, "pdlib.xml"), null, errors, null)[0];
+
+                Assert.True(compiler.UpdateHWPatternParameters(library));
+
+                var resampler = new afpdlibelements900(library).PDLibTypeClass.hardwarePattern[0].resampler;
+                Assert.Equal(2, resampler.outputBlockWidth);
+                Assert.Equal(8u, (uint)resampler.instructions[1].S.Count);
+                Assert.Equal(new[] { 1, 0, 1, 0 }, new int[] { resampler.instructions[1].S[0], resampler.instructions[1].S[1], resampler.instructions[1].S[2], resampler.instructions[1].S[3] });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
         [Fact]
         public void CommandLineAssistantQuotesPathsAndChecksImageExtensions()
         {

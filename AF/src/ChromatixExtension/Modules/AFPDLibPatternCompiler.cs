@@ -854,15 +854,13 @@ namespace ChromatixExtension.Modules
                         //Check direction
                         if (x % 2 == 1)    //Odd pixel
                         {
-                            // In direction 1, the last odd column has no right neighbour. It
-                            // therefore falls through with empty points and with the weights left
-                            // over from the previous cell, so that instruction adds only the two
-                            // repeated, still empty pointB entries.
-                            if (m_horiResampleDir == 1 && x < resampleInputBlockCntWidth - 1) //From right to left
+                            // In direction 1, the last odd column has no right neighbour, so its
+                            // B is the cell itself and the weights, which sum to 1, keep its value.
+                            if (m_horiResampleDir == 1) //From right to left
                             {
                                 pointA.Add(x);
                                 pointA.Add(y);
-                                pointB.Add(x + 1);
+                                pointB.Add(Math.Min(x + 1, resampleInputBlockCntWidth - 1));
                                 pointB.Add(y);
                                 weightPA = weightRight;
                                 weightPB = weightLeft;
