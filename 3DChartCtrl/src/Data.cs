@@ -167,7 +167,7 @@ namespace _3DChartCtrl
             double normalizedZ = ((z - Z.Min) / (Z.Max - Z.Min)) / 2;
 
             // If an axis holds a single value, every point on it gives 0 / 0 = NaN. Closing the
-            // dialog then ends the process, so the constructor never returns.
+            // dialog then throws, so the constructor reports the error to its caller.
             if (Double.IsNaN(normalizedX) || Double.IsNaN(normalizedY) || Double.IsNaN(normalizedZ))
             {
                 if (MessageBox.Show("Max and Min values cannot be the same.",
@@ -175,7 +175,7 @@ namespace _3DChartCtrl
                                     MessageBoxButton.OK,
                                     MessageBoxImage.Error) == MessageBoxResult.OK)
                 {
-                    Environment.Exit(Environment.ExitCode);
+                    throw new ArgumentException("Max and Min values cannot be the same.");
                 }
             }
 
