@@ -516,12 +516,18 @@ namespace RalnoZa
             return res;
         }
 
+        /// <summary>
+        /// Returns null when the point is skipped as a zero.
+        /// </summary>
         public ChartPoint AddPoint(string title, PointD point, string xTitle, string yTitle, bool ignoreZeros, int groupIndex, int pointIndex = -1, object tag = null, string status = null, bool updateExtents = true)
         {
             ChartPoint res = AddPointInternal(title, point, 0, xTitle, yTitle, status, 1, 1, 0, 0, ignoreZeros, double.NaN, double.NaN);
-            res.GroupIndex = groupIndex;
-            res.PointIndex = pointIndex;
-            res.Tag = tag;
+            if (res != null)
+            {
+                res.GroupIndex = groupIndex;
+                res.PointIndex = pointIndex;
+                res.Tag = tag;
+            }
             if (updateExtents) m_chart.UpdateExtents();         
             return res;
         }
