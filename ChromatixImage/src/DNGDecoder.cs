@@ -81,6 +81,11 @@ namespace RalnoZa
             DNGIFD stripOffsetsIFD = IFD.Get(DNGTagDescription.IDs.StripOffsets);
             IFD.Get(DNGTagDescription.IDs.RowPerStrip);
             DNGIFD bytesPerStripIFD = IFD.Get(DNGTagDescription.IDs.BytesPerStrip);
+            if (stripOffsetsIFD == null)
+            {
+                // Image data in tiles is not decoded: this IFD keeps its tags but gives no image.
+                return;
+            }
             int totalBits = 0;
             int[] bitsPerSample = new int[bpsIFD.Data.Length];
             for (int i = 0; i < bpsIFD.Data.Length; ++i)
