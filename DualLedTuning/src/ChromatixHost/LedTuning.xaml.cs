@@ -155,13 +155,14 @@ namespace ChromatixHost
             // An empty box is skipped so that clearing it to retype does not reach int.Parse.
             if (txtbox.Text != "")
             {
-                TABLE_SIZE = int.Parse(txtbox.Text);
-                if (TABLE_SIZE < 1 || TABLE_SIZE > 16)
+                int size = int.Parse(txtbox.Text);
+                if (size < 1 || size > 16)
                 {
                     Message.Show("Maintain table size in the range of 1 - 16");
                 }
                 else
                 {
+                    TABLE_SIZE = size;
                     // Copies the accepted size into every tab so all levels share one table size.
                     // Writing the value into the sender's own box leaves its text unchanged.
                     TABLE_SIZE_P1.Text = TABLE_SIZE.ToString();
