@@ -218,9 +218,10 @@ namespace ChromatixHost
             }
 
             // The size is read from tab 1's box, which TextChanged keeps equal to the others.
-            TABLE_SIZE = int.Parse(TABLE_SIZE_P1.Text);
-            if (TABLE_SIZE > 0 && TABLE_SIZE < 17)
+            int size = int.Parse(TABLE_SIZE_P1.Text);
+            if (size > 0 && size < 17)
             {
+                TABLE_SIZE = size;
                 // Only the visible levels 1..TABS are filled. The level number doubles as the
                 // first index into PL_Array.
                 for (int i = TABS; i > 0; i--)
