@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using ChromatixFramework.AWBSimulation;
 using RalnoZa;
 using Xunit;
@@ -210,6 +211,38 @@ namespace Tests
             Assert.Contains("Adjust Gain:                  " + 1.818f.ToString().PadRight(10) + 1f.ToString().PadRight(10) + 1.429f, text);
             Assert.Contains("Triangle Index:               4", text);
             Assert.Equal(MetadataFormat.AWBBayerGridStats, MetadataManager.Instance.Parse(Encoding.UTF8.GetBytes(string.Format(document, "AWBBayerGridStats"))).Format);
+        }
+
+        /// <summary>Keeps what is posted to it, so a background expand stays busy.</summary>
+        class HeldContext : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state) { }
+        }
+
+        /// <summary>
+        /// The metadata tree's expand-all asked for a second row while the first still expands in
+        /// the background opens that row too.
+        /// </summary>
+        [Fact]
+        public void SecondExpandAllWhileTheFirstRunsOpensItsRow()
+        {
+            Type context = typeof(MetadataTreeViewRow).Assembly.GetType("RalnoZa.MetadataTreeViewDataContext");
+            object tree = Activator.CreateInstance(context);
+            MetadataTreeViewRow first = new MetadataTreeViewRow("First", null), second = new MetadataTreeViewRow("Second", null);
+            second.Children.Add(new MetadataTreeViewRow("Field", second));
+            SynchronizationContext saved = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new HeldContext());
+            try
+            {
+                context.GetMethod("ExpandTree").Invoke(tree, new object[] { first, true });
+                context.GetMethod("ExpandTree").Invoke(tree, new object[] { second, true });
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(saved);
+            }
+
+            Assert.True(second.IsExpanded && second.Children[0].IsVisible);
         }
     }
 }

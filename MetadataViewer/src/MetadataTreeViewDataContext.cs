@@ -272,12 +272,15 @@ namespace RalnoZa
             if (row.IsChecked != null)
             {
                 // A recursive expand runs on the background worker, and Updated is raised from its
-                // completion handler. Starting another one while the worker is busy makes
-                // RunWorkerAsync throw.
+                // completion handler. One asked for while the worker is busy opens its rows here,
+                // and the running expand's completion lists them.
                 if (recursive)
                 {
                     OnUpdating(UpdateAction.Expand);
-                    m_expander.RunWorkerAsync(row);
+                    if (m_expander.IsBusy)
+                        ExpandTreeInternal(row, recursive);
+                    else
+                        m_expander.RunWorkerAsync(row);
                 }
                 else if (!row.IsExpanded)
                 {
