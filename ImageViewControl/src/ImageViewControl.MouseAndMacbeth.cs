@@ -12,6 +12,7 @@ using RALNOZA.WPF.Controls;
 using Microsoft.Win32;
 using System.IO;
 using System.ComponentModel;
+using System.Globalization;
 
 namespace RalnoZa
 {
@@ -890,7 +891,7 @@ namespace RalnoZa
                                 break;
                             }
 
-                            if (double.TryParse(entry[0], out fTemp) == true)
+                            if (double.TryParse(entry[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fTemp) == true)
                             {
                                 m_multiRectMarkers[i].X = fTemp;
                             }
@@ -900,7 +901,7 @@ namespace RalnoZa
                                 break;
                             }
 
-                            if (double.TryParse(entry[1], out fTemp) == true)
+                            if (double.TryParse(entry[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fTemp) == true)
                             {
                                 m_multiRectMarkers[i].Y = fTemp;
                             }
@@ -910,7 +911,7 @@ namespace RalnoZa
                                 break;
                             }
 
-                            if (double.TryParse(entry[2], out fTemp) == true)
+                            if (double.TryParse(entry[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fTemp) == true)
                             {
                                 m_multiRectMarkers[i].Width = fTemp;
                             }
@@ -920,7 +921,7 @@ namespace RalnoZa
                                 break;
                             }
 
-                            if (double.TryParse(entry[3], out fTemp) == true)
+                            if (double.TryParse(entry[3], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fTemp) == true)
                             {
                                 m_multiRectMarkers[i].Height = fTemp;
                             }
@@ -958,12 +959,12 @@ namespace RalnoZa
                         foreach (Rect r in m_multiRectMarkers)
                         {
                             // The values are written in the same left, top, width, height order
-                            // that the import reads back. They use the current culture format, as
-                            // the import parsing does.
-                            file.WriteLine(r.Left.ToString() + "," +
-                                           r.Top.ToString() + "," +
-                                           r.Width.ToString() + "," +
-                                           r.Height.ToString());
+                            // that the import reads back. They use the invariant culture format, as
+                            // the import parsing does, so a decimal comma never splits a field.
+                            file.WriteLine(r.Left.ToString(CultureInfo.InvariantCulture) + "," +
+                                           r.Top.ToString(CultureInfo.InvariantCulture) + "," +
+                                           r.Width.ToString(CultureInfo.InvariantCulture) + "," +
+                                           r.Height.ToString(CultureInfo.InvariantCulture));
                         }
                         file.Close();
                     }
