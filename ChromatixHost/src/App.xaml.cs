@@ -500,8 +500,9 @@ namespace ChromatixHost
                                     {
                                         Console.WriteLine("\nXSD not found.\n");
                                         // This return leaves Application_Startup before the
-                                        // Shutdown call, so a console run with missing XSD keeps
-                                        // the application running.
+                                        // Shutdown call at its end, so the console run is shut
+                                        // down here.
+                                        System.Windows.Application.Current.Shutdown();
                                         return;
                                     }
 
