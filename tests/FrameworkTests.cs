@@ -7,6 +7,7 @@ using System.Xml.Linq;
 using ChromatixFramework;
 using ChromatixFramework.AWBSimulation;
 using ChromatixFramework.ImagePool;
+using ChromatixFramework.Simulation;
 using ChromatixFrameworkIPE.SimulatorResults;
 using RalnoZa;
 using Xunit;
@@ -151,6 +152,31 @@ namespace Tests
                 config.UpdateYUVFormatType(image);
 
                 Assert.Equal(yuvFormatType, Convert.ToInt32(stream.Find("yuvformattype").Value));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// The JPG simulation reads a sim config that has no AWB rich API setting, or an Enable
+        /// that is not a number, as the extension being off.
+        /// </summary>
+        [Theory]
+        [InlineData("<JPEGSimulationConfig><ApplyWB>1</ApplyWB></JPEGSimulationConfig>")]
+        [InlineData("<JPEGSimulationConfig><AWBRichAPIExtension><Enable>on</Enable><Source>1</Source></AWBRichAPIExtension></JPEGSimulationConfig>")]
+        public void JpgSimulationReadsASimConfigWithoutARichApiSetting(string simConfig)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "FrameworkTests_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                File.WriteAllText(file, simConfig);
+                MethodInfo read = typeof(JPGSimulationHost).GetMethod("GetRichAPIConfiguration", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                AWBRichAPIConfiguration config = (AWBRichAPIConfiguration)read.Invoke(new JPGSimulationHost("kona", "Bayer", null), new object[] { file, "a.jpg" });
+
+                Assert.False(config.Enable);
             }
             finally
             {

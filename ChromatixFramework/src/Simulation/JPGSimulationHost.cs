@@ -715,14 +715,14 @@ metaInData.Led2IdxRatio;
                 {   //note the first child node is '#comment', we need to skip it
                     if (xmlNode.Name == "JPEGSimulationConfig")
                     {
-                        // uint.Parse throws if the value is missing or not a number, and
-                        // SelectSingleNode returns null if the element is absent. Both errors
-                        // reach JPGSimAll, which does not catch them.
-                        uint enableFlag = uint.Parse(xmlNode.SelectSingleNode("AWBRichAPIExtension").SelectSingleNode("Enable").InnerText);
+                        // A missing element or a value that is not a number reads as 0, so the
+                        // extension stays off and the source is the external one.
+                        uint enableFlag = 0;
+                        uint.TryParse(xmlNode.SelectSingleNode("AWBRichAPIExtension")?.SelectSingleNode("Enable")?.InnerText, out enableFlag);
                         awbRichAPIConfiguration.Enable = (enableFlag == 0) ? false : true;
 
                         uint sourceFlag = 0;
-                        uint.TryParse(xmlNode.SelectSingleNode("AWBRichAPIExtension").SelectSingleNode("Source").InnerText, out sourceFlag);
+                        uint.TryParse(xmlNode.SelectSingleNode("AWBRichAPIExtension")?.SelectSingleNode("Source")?.InnerText, out sourceFlag);
                         // Any nonzero Source, including a value that failed to parse and became 0,
                         // is narrowed to the two values 0 and 1.
                         awbRichAPIConfiguration.DataSource = (AWBSimulation.AWBRichAPIConfiguration.ExternalDataSource)((sourceFlag == 0) ? 0 : 1);
