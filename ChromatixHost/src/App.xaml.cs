@@ -1103,18 +1103,19 @@ namespace ChromatixHost
                 doc.Load( simCfgFilePath );
                 // Only top-level nodes are scanned, so JPEGSimulationConfig must be the document
                 // root. A missing AWBRichAPIExtension/Enable node or a non-numeric Enable value
-                // throws.
+                // reads as 0, which leaves the extension off.
                 foreach( XmlNode child in doc.ChildNodes )
                 {
                     if( child.Name == "JPEGSimulationConfig" )
                     {
-                        uint enable = uint.Parse( child.SelectSingleNode( "AWBRichAPIExtension" ).SelectSingleNode( "Enable" ).InnerText );
+                        uint enable = 0;
+                        uint.TryParse( child.SelectSingleNode( "AWBRichAPIExtension" )?.SelectSingleNode( "Enable" )?.InnerText, out enable );
                         richAPIConfiguration.Enable = enable == 0 ? false : true;
 
                         uint dataSource = 0;
                         // An unparsable Source value leaves dataSource at 0, which selects the
                         // external stats source; any non-zero value selects the file source.
-                        uint.TryParse( child.SelectSingleNode( "AWBRichAPIExtension" ).SelectSingleNode( "Source" ).InnerText,out dataSource );
+                        uint.TryParse( child.SelectSingleNode( "AWBRichAPIExtension" )?.SelectSingleNode( "Source" )?.InnerText,out dataSource );
                         richAPIConfiguration.DataSource = 
                             dataSource == 0 ? 
                                 ChromatixFramework.AWBSimulation.AWBRichAPIConfiguration.ExternalDataSource.RICH_STATS_EXTERNAL 
