@@ -546,8 +546,8 @@ namespace ChromatixFramework
         }
 
         /// <summary>
-        /// The temporary file is made before reading and always deleted afterwards, but the read
-        /// itself uses the original file.
+        /// The file is reformatted into a temporary copy before reading, and that copy is deleted
+        /// afterwards.
         /// </summary>
         public void ReadXML(string file)
         {
@@ -555,7 +555,7 @@ namespace ChromatixFramework
 
             ErrorList rErrorList = new ErrorList();
             // Settings are only updated when the read succeeds with an empty error list.
-            if (m_metaParam.ReadXML(file, rErrorList) && rErrorList.Count <= 0)
+            if (m_metaParam.ReadXML(TempFile, rErrorList) && rErrorList.Count <= 0)
             {
                 float value = 0;
                 ChromatixMain settings = ChromatixMain.Instance;
