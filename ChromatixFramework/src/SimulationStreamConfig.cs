@@ -100,7 +100,7 @@ namespace ChromatixFramework
             Parameter width = m_streamParam.Find("Width");
             Parameter height = m_streamParam.Find("Height");
 
-            if (Simulator.Instance.CustomResolution == true)
+            if (Simulator.Instance?.CustomResolution == true)
             {
                 width.Value = Simulator.Instance.CustomWidth;
                 height.Value = Simulator.Instance.CustomHeight;
@@ -123,9 +123,8 @@ namespace ChromatixFramework
                 }
             }
 
-            // Project is dereferenced here without the null check used above.
-            ChromatixProject.ProjectSettings.ScalarSetting scalarSetting = ChromatixMain.Instance.Project.Settings.ScalarSettings;
-            if (scalarSetting.LumaImgSizeChange > 0 && scalarSetting.ImageScaled)
+            ChromatixProject.ProjectSettings.ScalarSetting scalarSetting = ChromatixMain.Instance.Project?.Settings.ScalarSettings;
+            if (scalarSetting != null && scalarSetting.LumaImgSizeChange > 0 && scalarSetting.ImageScaled)
             {
                 width.Value = scalarSetting.OutLumaWidth;
                 height.Value = scalarSetting.OutLumaHeight;
