@@ -672,7 +672,9 @@ namespace RalnoZa
         private void Parameter_ValueChanged(object sender, Parameter parameter)
         {
 
-            if (parameter != null)
+            // Refresh builds the node list only for a core parameter; until one has been shown
+            // there is no tile to update.
+            if (parameter != null && this.m_TriggerNodeList != null)
             {
                 //Instead of refreshing the whole tuning menu, only the trigger point
                 //that has changed is refreshed.
