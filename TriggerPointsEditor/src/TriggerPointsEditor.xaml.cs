@@ -1188,8 +1188,9 @@ namespace RalnoZa
                     else if (Param.IsTrigger)                 //each trigger contains start and end points of the control variable
                     {                                           //if its a trigger(i.e sensor gain) enter the if and get startendpoint
                         // A trigger directly inside a structure supplies that structure's trigger
-                        // points; with no enclosing structure ParentNode is null.
-                        ParentNode.StartAndEndPoints = Param;
+                        // points; a trigger with no enclosing structure is ignored.
+                        if (ParentNode != null)
+                            ParentNode.StartAndEndPoints = Param;
                     }
                     else if (Param.IsTriggerRegion)         //each region is added to the last layer
                     {
