@@ -1116,14 +1116,19 @@ namespace RalnoZa
 
             TitleGrid.Children.Clear();
 
-            for (int nColumn = 0; nColumn <= m_NumOfColumns; nColumn++)
+            // When collapsed, only the region layer's title is shown, in display column 0.
+            int titleStartIndex = 0;
+            if (!expand)
+                titleStartIndex = this.m_NumOfColumns;
+
+            for (int nColumn = titleStartIndex; nColumn <= m_NumOfColumns; nColumn++)
             {
                 // Each title is built from the first node of its layer, so every layer must
                 // contain at least one node.
                 TitleGridControl title = new TitleGridControl(m_TriggerNodeList[nColumn][0].StartAndEndPoints);
 
                 Grid.SetRow(title, 0);
-                Grid.SetColumn(title, nColumn);
+                Grid.SetColumn(title, nColumn - titleStartIndex);
 
                 title.ControlMethodSelectionChanged += PopulateTriggerPointsGrid;
 
