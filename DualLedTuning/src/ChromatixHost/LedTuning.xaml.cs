@@ -152,10 +152,12 @@ namespace ChromatixHost
         private void TextChanged(object sender, System.Windows.Controls.TextChangedEventArgs e)
         {
             var txtbox = sender as TextBox;
-            // An empty box is skipped so that clearing it to retype does not reach int.Parse.
+            // An empty box is skipped so that clearing it to retype does not raise the range
+            // message. Other text that is not a whole number, such as a lone '-' or '.', reads as 0
+            // and gets that message.
             if (txtbox.Text != "")
             {
-                int size = int.Parse(txtbox.Text);
+                int.TryParse(txtbox.Text, out int size);
                 if (size < 1 || size > 16)
                 {
                     Message.Show("Maintain table size in the range of 1 - 16");
