@@ -219,41 +219,43 @@ namespace ChromatixHost
                 }
             }
 
-            // The size is read from tab 1's box, which TextChanged keeps equal to the others.
-            int size = int.Parse(TABLE_SIZE_P1.Text);
+            // The size is read from tab 1's box, which TextChanged keeps equal to the others. Text
+            // that is not a whole number reads as 0 and gets the range message.
+            int.TryParse(TABLE_SIZE_P1.Text, out int size);
             if (size > 0 && size < 17)
             {
                 TABLE_SIZE = size;
                 // Only the visible levels 1..TABS are filled. The level number doubles as the
-                // first index into PL_Array.
+                // first index into PL_Array. A current box whose text is no whole number reads as
+                // 0 mA.
                 for (int i = TABS; i > 0; i--)
                 {
                     int start, end;
                     switch (i)
                     {
                         case 1:
-                            start = int.Parse(LED_START_P1.Text);
-                            end = int.Parse(LED_END_P1.Text);
+                            int.TryParse(LED_START_P1.Text, out start);
+                            int.TryParse(LED_END_P1.Text, out end);
                             Update_Array(start, end, i, lvUsers_P1);
                             break;
                         case 2:
-                            start = int.Parse(LED_START_P2.Text);
-                            end = int.Parse(LED_END_P2.Text);
+                            int.TryParse(LED_START_P2.Text, out start);
+                            int.TryParse(LED_END_P2.Text, out end);
                             Update_Array(start, end, i, lvUsers_P2);
                             break;
                         case 3:
-                            start = int.Parse(LED_START_P3.Text);
-                            end = int.Parse(LED_END_P3.Text);
+                            int.TryParse(LED_START_P3.Text, out start);
+                            int.TryParse(LED_END_P3.Text, out end);
                             Update_Array(start, end, i, lvUsers_P3);
                             break;
                         case 4:
-                            start = int.Parse(LED_START_P4.Text);
-                            end = int.Parse(LED_END_P4.Text);
+                            int.TryParse(LED_START_P4.Text, out start);
+                            int.TryParse(LED_END_P4.Text, out end);
                             Update_Array(start, end, i, lvUsers_P4);
                             break;
                         case 5:
-                            start = int.Parse(LED_START_P5.Text);
-                            end = int.Parse(LED_END_P5.Text);
+                            int.TryParse(LED_START_P5.Text, out start);
+                            int.TryParse(LED_END_P5.Text, out end);
                             Update_Array(start, end, i, lvUsers_P5);
                             break;
                     }
