@@ -720,8 +720,8 @@ namespace ChromatixHost
             // Update LEDPowerSize
 
             XmlNode nPwrSize = xmlDoc.SelectSingleNode("//LEDPowerSize");
-            // Always written as 2, whatever TABS is.
-            nPwrSize.InnerText = "2";
+            // The number of visible power levels, whose TABS * TABLE_SIZE rows are written.
+            nPwrSize.InnerText = TABS.ToString();
 
             // Add Element Tags
             XmlElement nSub = xmlDoc.CreateElement("CCTTables");
