@@ -282,7 +282,7 @@ namespace CommandLineAssistant
             // even if no one runs the command.
             string simulationCfg = GenerateSimulationConfigFile(Path.GetDirectoryName(metaOutput));
             // The flag order is fixed. Each value follows its flag separated by a single space.
-            CommandLineArgs = ChromatixMain.GetAppPath() + "\\" + "Chromatix.exe"
+            CommandLineArgs = TextBoxUserInputVerifier.CheckForSpaces(ChromatixMain.GetAppPath() + "\\" + "Chromatix.exe")
                 + " " + "-AWBSim"
                 + " " + "-awbdll" + " " + awbDLL
                 + " " + "-bin" + " " + binFile
