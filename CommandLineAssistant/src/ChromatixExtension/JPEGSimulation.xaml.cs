@@ -424,8 +424,8 @@ namespace ChromatixExtension
 
                 // Both branches emit the flags in the same order and differ only in -inputFolder
                 // versus -jpg. The executable path is ChromatixMain.GetAppPath() followed by
-                // \Chromatix.exe.
-                CommandLineArgs = ChromatixMain.GetAppPath() + "\\Chromatix.exe -JPGSimAll "
+                // \Chromatix.exe, quoted when it holds a space.
+                CommandLineArgs = TextBoxUserInputVerifier.CheckForSpaces(ChromatixMain.GetAppPath() + "\\Chromatix.exe") + " -JPGSimAll "
                                           + "-SensorType " + sensorType
                                           + " -Target " + isp
                                           + " -awbdll " + awbDll
@@ -439,7 +439,7 @@ namespace ChromatixExtension
             { 
                 string jpgFile = TextBoxUserInputVerifier.CheckForSpaces(textBoxJPEG.Text);
 
-                CommandLineArgs = ChromatixMain.GetAppPath() + "\\Chromatix.exe -JPGSimAll "
+                CommandLineArgs = TextBoxUserInputVerifier.CheckForSpaces(ChromatixMain.GetAppPath() + "\\Chromatix.exe") + " -JPGSimAll "
                                           + "-SensorType " + sensorType
                                           + " -Target " + isp
                                           + " -awbdll " + awbDll

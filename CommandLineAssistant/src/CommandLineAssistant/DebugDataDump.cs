@@ -221,7 +221,7 @@ namespace CommandLineAssistant
                 string inputFolder = TextBoxUserInputVerifier.CheckForSpaces(textBoxInputFolder.Text);
                 // Multi-image output, for example: <app path>\Chromatix.exe -DbgDataDump
                 // -inputFolder <folder> -outputFolder <out> -format txt.
-                CommandLineArgs = ChromatixFramework.ChromatixMain.GetAppPath() + "\\Chromatix.exe -DbgDataDump -inputFolder " + inputFolder
+                CommandLineArgs = TextBoxUserInputVerifier.CheckForSpaces(ChromatixFramework.ChromatixMain.GetAppPath() + "\\Chromatix.exe") + " -DbgDataDump -inputFolder " + inputFolder
                                                                                                   + " -outputFolder " + outputFolder
                                                                                                   + " -format " + format;
             }
@@ -229,7 +229,7 @@ namespace CommandLineAssistant
             {
                 string jpegPath = TextBoxUserInputVerifier.CheckForSpaces(textBoxJPEG.Text);
 
-                CommandLineArgs = ChromatixFramework.ChromatixMain.GetAppPath() + "\\Chromatix.exe -DbgDataDump -jpg " + jpegPath
+                CommandLineArgs = TextBoxUserInputVerifier.CheckForSpaces(ChromatixFramework.ChromatixMain.GetAppPath() + "\\Chromatix.exe") + " -DbgDataDump -jpg " + jpegPath
                                                                        + " -outputFolder " + outputFolder
                                                                        + " -format " + format;
 

@@ -83,7 +83,7 @@ namespace CommandLineAssistant
 
             // Result: <app path>\Chromatix.exe -GenSimXML -SensorType <s> -Target <isp> -scenario
             // <dir> -output <dir>.
-            CommandLineArgs = ChromatixFramework.ChromatixMain.GetAppPath() + "\\Chromatix.exe -GenSimXML " + CmdLineArgSensorType + sensorType
+            CommandLineArgs = TextBoxUserInputVerifier.CheckForSpaces(ChromatixFramework.ChromatixMain.GetAppPath() + "\\Chromatix.exe") + " -GenSimXML " + CmdLineArgSensorType + sensorType
                                                                               + CmdLineArgTarget + target
                                                                               + CmdLineArgScenario + scenario
                                                                               + CmdLineArgOutput + output;

@@ -196,7 +196,7 @@ namespace CommandLineAssistant.JPEGSimulationDebugMode
             string outputMetaPath = TextBoxUserInputVerifier.CheckForSpaces(textBoxOutputMeta.Text);
             string configPath = TextBoxUserInputVerifier.CheckForSpaces(textBoxConfig.Text);
 
-            CommandLineArgs = ChromatixFramework.ChromatixMain.GetAppPath() + "\\Chromatix.exe -JPGCfg " + CmdLineArgSensorType + sensorType
+            CommandLineArgs = TextBoxUserInputVerifier.CheckForSpaces(ChromatixFramework.ChromatixMain.GetAppPath() + "\\Chromatix.exe") + " -JPGCfg " + CmdLineArgSensorType + sensorType
                                                                       + CmdLineArgTarget + target
                                                                       + CmdLineArgJPEG + jpegPath
                                                                       + CmdLineArgOutputMeta + outputMetaPath

@@ -298,8 +298,8 @@ namespace CommandLineAssistant.JPEGSimulationDebugMode
 
             // Arguments are joined with single spaces; a path holding a space is quoted. The order
             // of switches here is what the tuning executable receives.
-            CommandLineArgs = ChromatixMain.GetAppPath() +
-                              @"\Chromatix.exe" +
+            CommandLineArgs = TextBoxUserInputVerifier.CheckForSpaces(ChromatixMain.GetAppPath() +
+                              @"\Chromatix.exe") +
                               " -JPGSim" +
                               " -SensorType " + sensorType +
                               " -Target " + isp +

@@ -169,8 +169,8 @@ namespace CommandLineAssistant.JPEGSimulationDebugMode
             string simulationConfigFilePath = GenerateJPEGSimulationConfigFile(outputCfgFilePath);
 
             // Paths holding a space are quoted, so each stays one argument.
-            CommandLineArgs = ChromatixMain.GetAppPath() +
-                              @"\Chromatix.exe" +
+            CommandLineArgs = TextBoxUserInputVerifier.CheckForSpaces(ChromatixMain.GetAppPath() +
+                              @"\Chromatix.exe") +
                               " -ProjCfg" +
                               " -SensorType " + sensorType +
                               " -Target " + isp +
