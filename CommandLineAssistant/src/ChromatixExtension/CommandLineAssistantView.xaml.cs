@@ -193,8 +193,9 @@ namespace ChromatixExtension
             ProcessInfo.FileName = "cmd.exe";
 
             // Run the generated command line and pause
-            // so that the output stays visible
-            ProcessInfo.Arguments = "/C" + textBoxArgs.Text + " & pause";
+            // so that the output stays visible. The whole line is put in one more pair of quotes,
+            // which cmd strips, so a quoted Chromatix.exe path keeps its own quotes.
+            ProcessInfo.Arguments = "/C\"" + textBoxArgs.Text + " & pause\"";
 
             // Assign the start info to the process
             Process.StartInfo = ProcessInfo;
