@@ -615,21 +615,22 @@ namespace RalnoZa
             {
                 for (int h = 0; h < vCount; h++)
                 {
+                    ci = 0;
                     if (outlierMap != null)
                     {
                         try
                         {
                             int outlierCode = outlierMap[v, h];
-                            // Codes beyond the outlier palette are not mapped and leave ci
-                            // unchanged.
+                            // Codes beyond the outlier palette are not mapped and leave ci at 0.
                             if (outlierCode < outColors.Length)  //there are some non 1 to 1 outlier codes
                                 ci = outlierCode + 1; //colors[0] is used for keeping the axis offset
                         }
                         catch { }
                     }
-                    // If the outlier color is Undefined, the decision map decides the cell color.
-                    // The defaults mark outlier codes 0, 1 and 3 as Undefined for this reason.
-                    if (colors[ci].IsUndefined() && decisionMap != null)
+                    // If no outlier color was mapped, or it is Undefined, the decision map decides
+                    // the cell color. The defaults mark outlier codes 0, 1 and 3 as Undefined for
+                    // this reason.
+                    if ((ci == 0 || colors[ci].IsUndefined()) && decisionMap != null)
                     {
                         try
                         {
