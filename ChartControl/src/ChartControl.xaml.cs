@@ -509,7 +509,7 @@ namespace RalnoZa
 
         public ChartLine AddGridStats(string title, GridStats[] stats, int hCount, int vCount, string group = null)
         {
-            ChartLine line = AddLine(LineType.Straight, QCColor.Automatic, QCColor.Blue, title, MarkerType.None, 1.5, group);
+            ChartLine line = AddLine(LineType.Scatter, QCColor.Automatic, QCColor.Blue, title, MarkerType.None, 1.5, group);
 
             List<OxyColor> colors = new List<OxyColor>();
             for (int i = 0; i < stats.Length; i++)
@@ -573,7 +573,7 @@ namespace RalnoZa
             OxyColor[] decColors = defaultDecisionColors;
             OxyColor[] outColors = defaultOutlierColors;
 
-            ChartLine line = AddLine(LineType.Straight, QCColor.Automatic, QCColor.Blue, title, MarkerType.None, 1.5, group);
+            ChartLine line = AddLine(LineType.Scatter, QCColor.Automatic, QCColor.Blue, title, MarkerType.None, 1.5, group);
 
             if (decisionColors != null)
             {
@@ -659,9 +659,9 @@ namespace RalnoZa
         /// </summary>
         public void AddGridStatsForDepthMap(ChartControl.GridStats[] stats, int hCount, int vCount, string group)
         {
-            ChartLine line1 = AddLine(LineType.Straight, QCColor.Automatic, QCColor.Blue, "0 - 200",      MarkerType.None, 1.5, group);
-            ChartLine line2 = AddLine(LineType.Straight, QCColor.Automatic, QCColor.Yellow, "200 - 1000",    MarkerType.None, 1.5, group);
-            ChartLine line3 = AddLine(LineType.Straight, QCColor.Automatic, QCColor.Magenta, "1000 - Inf", MarkerType.None, 1.5, group);
+            ChartLine line1 = AddLine(LineType.Scatter, QCColor.Automatic, QCColor.Blue, "0 - 200",      MarkerType.None, 1.5, group);
+            ChartLine line2 = AddLine(LineType.Scatter, QCColor.Automatic, QCColor.Yellow, "200 - 1000",    MarkerType.None, 1.5, group);
+            ChartLine line3 = AddLine(LineType.Scatter, QCColor.Automatic, QCColor.Magenta, "1000 - Inf", MarkerType.None, 1.5, group);
 
             List<OxyColor> colors = new List<OxyColor>();
             for (int i = 0; i < stats.Length; i++)
