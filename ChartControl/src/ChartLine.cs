@@ -498,9 +498,11 @@ namespace RalnoZa
             else
             {
                 int index = m_points.Count;
-                // Bar and scatter series get no placeholder in the OxyPlot series, only in
-                // m_points.
+                // Bar and scatter series get a placeholder for every empty point, in m_points and
+                // in the OxyPlot series, so that LineIndex stays equal to the series index.
                 m_points.Add(new ChartPoint(this, index));
+                if (m_type == LineType.Scatter) ((ScatterSeries)m_series).Points.Add((ScatterPoint)m_points[index].Point);
+                else ((LinearBarSeries)m_series).Points.Add((DataPoint)m_points[index].Point);
             }         
         }
 
@@ -792,7 +794,7 @@ namespace RalnoZa
 
         /// <summary>
         /// point.LineIndex must match the point's position in the series, which the rules for empty
-        /// points keep true for line-type series.
+        /// points keep true for every series type.
         /// </summary>
         public void Update(ChartPoint point)
         {
