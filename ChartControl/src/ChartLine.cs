@@ -663,6 +663,8 @@ namespace RalnoZa
             else
             {
                 (m_series as LineSeries).Points.Clear();
+                // An area line also drops the lower boundary that AddAreaPoints filled.
+                if (m_type == LineType.Area) (m_series as AreaSeries).Points2.Clear();
             }                      
 
             m_points.Clear();
