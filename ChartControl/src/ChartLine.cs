@@ -106,6 +106,7 @@ namespace RalnoZa
             set
             {
                 m_series.Title = value;
+                m_legend.Title = value;
                 // Reassigning Show refreshes the checkbox legend image and tells the chart to
                 // update visibility, so a renamed line is redrawn with its current checked state.
                 Show = Show;
