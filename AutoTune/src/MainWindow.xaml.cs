@@ -697,7 +697,7 @@ namespace AutoTune
                 {
                     bool loaded = false;
                     // A file counts as loaded if any parameter module accepts it; errors gather in
-                    // el but are not shown.
+                    // el and are shown in place of the completion message.
                     foreach (ParameterSet m in scenario.ParameterScenario)
                     {
                         if (scenario.ParameterScenario.LoadXMLData(m.Selector, f, el, false))
@@ -709,7 +709,10 @@ namespace AutoTune
                         el.Add(f, ErrorEntry.ErrorType.Error, "Failed to load", "XML file does not match any existing modules.");
                 }
             }
-            System.Windows.MessageBox.Show("Autotune Save Completed ... ");
+            if (el.Count > 0)
+                System.Windows.MessageBox.Show("Autotune Save finished with errors:\n" + string.Join("\n", el));
+            else
+                System.Windows.MessageBox.Show("Autotune Save Completed ... ");
         }
 
         private void ResetPlot_Click(object sender, RoutedEventArgs e)
