@@ -311,9 +311,11 @@ namespace AutoTune
                     }
                 }
             }
-            // The completion message appears even when errors were collected; errorList is not
-            // shown here.
-            MessageBox.Show("Autotune Save Completed ... ");
+            // The collected errors are shown in place of the completion message.
+            if (errorList.Count > 0)
+                MessageBox.Show("Autotune Save finished with errors:\n" + string.Join("\n", errorList));
+            else
+                MessageBox.Show("Autotune Save Completed ... ");
         }
 
         private void Remove_Click(object sender, RoutedEventArgs e)
