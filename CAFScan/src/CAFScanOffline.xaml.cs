@@ -587,10 +587,10 @@ namespace CAFScan
                         // If no data row was found, the grid keeps its earlier ItemsSource.
                         if (PDLibRight.Count != 0 || PDLibLeft.Count != 0)
                         {
-                            // A current block of exactly eight rows is shown. Any other count
-                            // shows the block saved at the last "L-PDs" header instead, which may
-                            // be empty.
-                            if (PDLibLeft.Count == 8) DataGridPDLibTest.ItemsSource = PDLibLeft;
+                            // A current left and right block of eight rows each (sixteen rows)
+                            // is shown. Any other count shows the rows saved at the last "L-PDs"
+                            // header instead, which may be empty.
+                            if (PDLibLeft.Count == 16) DataGridPDLibTest.ItemsSource = PDLibLeft;
                             else DataGridPDLibTest.ItemsSource = PDLibRight;
                         }
                        
