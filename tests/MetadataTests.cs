@@ -98,6 +98,24 @@ namespace Tests
         }
 
         /// <summary>
+        /// A block of metadata version 2.0.0 has a known tag but a version the parser does not read:
+        /// it is kept unparsed, and asking for its diagnostic log writes none.
+        /// </summary>
+        [Fact]
+        public void UnsupportedVersionBlockExportsNoLog()
+        {
+            Directory.CreateDirectory(m_config);
+            File.WriteAllText(Path.Combine(m_config, "Tags.xml"), "<MetadataTagIDConfig Tag=\"TESTMETA\" TagSize=\"9\"/>");
+            MetadataManager.Instance.Load(new[] { m_config });
+            byte[] block = SpectraBlock("TESTMETA");
+            block[13] = 2;                                      // major version
+
+            IMetadata metadata = MetadataManager.Instance.Parse(block);
+
+            Assert.False(metadata.ExportLog(Path.Combine(m_config, "log.csv")));
+        }
+
+        /// <summary>
         /// An unused tag (ID 0) of two-dimensional array type (element type, then both dimensions)
         /// is skipped whole, so the tag after it is read: its element is found by both indexes.
         /// </summary>

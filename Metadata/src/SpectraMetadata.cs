@@ -556,8 +556,8 @@ namespace RalnoZa
         } while ((blockBuffer != null) && (m_buffer.Length < m_header.MetadataSize));
 
         m_log = new SpectraMetadataLog(m_header, this);
-        // The log is created only on this path, so Log and ExportLog see null when no header
-        // matched.
+        // The log is created only on this path, so Log is null and ExportLog writes nothing when
+        // no header matched or the version is not supported.
         m_valid = m_buffer.Length >= m_header.MetadataSize;
         if (m_buffer.Length < m_header.MetadataSize)
           m_log.Add(0, 0, 0, 0, 0, -1, "Metadata buffer too small:  Metadata Size: " + m_header.MetadataSize +
@@ -715,11 +715,11 @@ namespace RalnoZa
     }
     
     /// <summary>
-    /// Writes the log to a file.
+    /// Writes the log to a file; false when no log was made (see Parse).
     /// </summary>
     public bool ExportLog(string fileName)
     {
-      return m_log.Save(fileName);
+      return m_log != null && m_log.Save(fileName);
     }
 
     private void ExportBinary(FileStream stream)
