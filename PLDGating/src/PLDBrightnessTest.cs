@@ -97,8 +97,11 @@ namespace PLDGating
                             }
                         }
                     }
-                    catch (Exception)
+                    catch (Exception e)
                     {
+                        items = new List<string>();
+                        items.Add("ERROR: " + e.Message);
+                        Report.Add(items);
                     }
                 }
             }
