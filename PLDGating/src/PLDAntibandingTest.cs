@@ -96,7 +96,7 @@ namespace PLDGating
                             }
                             catch (Exception)
                             {
-                                new Exception("Exception while checking AntiBanding");
+                                throw new Exception("Exception while checking AntiBanding");
                             }
                         }
                         else
@@ -104,8 +104,8 @@ namespace PLDGating
                             throw new Exception("Cannot load image " + fileInfo.FullName);
                         }
 
-                        // Data is added even if the check threw, so Result stays false and the
-                        // graphs may be null.
+                        // A check that threw goes to the error row below and adds no data; with
+                        // no bitmap Result stays false and the graphs are null.
                         antibandingDataSet.Add(antibandingData);
                     }
                 }
