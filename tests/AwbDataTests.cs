@@ -178,6 +178,26 @@ namespace Tests
         }
 
         /// <summary>
+        /// A point added with gains of its own to the mesh of a tuning gets one region in the
+        /// tuning for each of its gains.
+        /// </summary>
+        [Fact]
+        public void TriangleMeshPointAddedWithGainsKeepsEachRegion()
+        {
+            Parameter tgl = LoadTriangleGainAdjust("<red>1</red><green>1</green><blue>1</blue>");
+            AWBTriangleMesh mesh = new AWBTriangleMesh(tgl);
+            AWBTriangleMesh.GainClass[] gains = { new AWBTriangleMesh.GainClass(1.2, 0.8), new AWBTriangleMesh.GainClass(0.9, 1.1) };
+
+            AWBTriangleMesh.GainPoint added = mesh.AddPoint(0.55, 0.53, gains);
+
+            Parameter regions = tgl.Find("vertexData")[3]["gainAdjData"]["triggerData"];
+            Assert.Equal(2, regions.Count);
+            Assert.Equal(0.9, regions[1]["triggerData"]["red"].DoubleValue, 5);
+            Assert.Equal(2, added.Gains.Length);
+            Assert.Equal(1.1, added.Gains[1].BGain, 5);
+        }
+
+        /// <summary>
         /// The zone types the AWB plot reads from zoneType (0, 1, 2) are the shapes the chart draws
         /// and moves: the CCT zone, the triangle and the rectangle.
         /// </summary>

@@ -1872,7 +1872,7 @@ namespace RalnoZa
                     {
                         // Given gains are written with green 1.0, so the stored red and blue equal
                         // the ratios.
-                        gainAdjData.Count = gains.Length;
+                        triggerData.Count = gains.Length;
                         for (int i = 0; i < gains.Length; i++)
                         {
                             Parameter gain = triggerData[i].Find(TRIGGER_DATA_NAME);
