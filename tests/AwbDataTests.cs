@@ -102,6 +102,29 @@ namespace Tests
         }
 
         /// <summary>
+        /// A point added below a one-triangle mesh joins only the corners it can reach without
+        /// crossing the triangle, also where an edge runs at one RG or one BG.
+        /// </summary>
+        [Theory]
+        [InlineData(0.60, 0.50, 0.55, 0.46)]                    // the crossed edge at one BG, the new edge at one RG
+        [InlineData(0.60, 0.50, 0.52, 0.46)]                    // the crossed edge at one BG
+        [InlineData(0.60, 0.55, 0.55, 0.46)]                    // the new edge at one RG
+        public void PointAddedOutsideAMeshMakesNoOverlappingTriangle(double rg1, double bg1, double rg, double bg)
+        {
+            ReferencePoints points = new ReferencePoints(LoadAwbTuning().Find("refPtV1"));
+            AWBTriangleMesh.GainPoint[] corners = {
+                new AWBTriangleMesh.GainPoint(null, 0, 0.50, 0.50), new AWBTriangleMesh.GainPoint(null, 1, rg1, bg1),
+                new AWBTriangleMesh.GainPoint(null, 2, 0.55, 0.60) };
+            AWBTriangleMesh mesh = new AWBTriangleMesh(new GrayZoneData(points), corners, new[] { new Triad(0, 1, 2) });
+
+            AWBTriangleMesh.GainPoint added = mesh.AddPoint(rg, bg);
+
+            Assert.Equal(2, mesh.Triangles.Length);
+            Triad joined = mesh.Triangles[1];
+            Assert.Equal(new[] { 0, 1, added.Index }, new[] { joined.a, joined.b, joined.c }.OrderBy(i => i));
+        }
+
+        /// <summary>
         /// A triangle gain adjustment with three vertices, each with one region of the given red,
         /// green and blue, loaded from files written to a temporary folder.
         /// </summary>

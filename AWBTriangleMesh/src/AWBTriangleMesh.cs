@@ -1534,9 +1534,10 @@ namespace RalnoZa
 
         /// <summary>
         /// Tests whether segment (rg,bg)-pt12 strictly crosses segment pt21-pt22. Lines are written
-        /// as RG = slope*BG + intercept. The 0.00001 margin on every bound keeps segments that only
-        /// meet at a shared vertex, such as two edges of adjacent triangles, from counting as a
-        /// cross.
+        /// as RG = slope*BG + intercept; a segment whose ends share BG has an infinite slope, and
+        /// the crossing then lies at that BG. The 0.00001 margin on every bound keeps segments that
+        /// only meet at a shared vertex, such as two edges of adjacent triangles, from counting as
+        /// a cross. A segment whose ends share RG or BG has no bound in that value.
         /// </summary>
         private bool LinesCross(double rg, double bg, GainPoint pt12, GainPoint pt21, GainPoint pt22)
         {
@@ -1552,13 +1553,13 @@ namespace RalnoZa
             // overlap.
             if (m1 != m2)
             {
-                double crossBG = (b2 - b1) / (m1 - m2);
-                double crossRG = m1 * crossBG + b1;
+                double crossBG = double.IsInfinity(m1) ? bg : double.IsInfinity(m2) ? pt21.BG : (b2 - b1) / (m1 - m2);
+                double crossRG = double.IsInfinity(m1) ? m2 * crossBG + b2 : m1 * crossBG + b1;
                 cross =
-                    crossBG > Math.Min(bg, pt12.BG) + 0.00001 && crossBG < Math.Max(bg, pt12.BG) - 0.00001 &&
-                    crossRG > Math.Min(rg, pt12.RG) + 0.00001 && crossRG < Math.Max(rg, pt12.RG) - 0.00001 &&
-                    crossBG > Math.Min(pt21.BG, pt22.BG) + 0.00001 && crossBG < Math.Max(pt21.BG, pt22.BG) - 0.00001 &&
-                    crossRG > Math.Min(pt21.RG, pt22.RG) + 0.00001 && crossRG < Math.Max(pt21.RG, pt22.RG) - 0.00001;
+                    (bg == pt12.BG || crossBG > Math.Min(bg, pt12.BG) + 0.00001 && crossBG < Math.Max(bg, pt12.BG) - 0.00001) &&
+                    (rg == pt12.RG || crossRG > Math.Min(rg, pt12.RG) + 0.00001 && crossRG < Math.Max(rg, pt12.RG) - 0.00001) &&
+                    (pt21.BG == pt22.BG || crossBG > Math.Min(pt21.BG, pt22.BG) + 0.00001 && crossBG < Math.Max(pt21.BG, pt22.BG) - 0.00001) &&
+                    (pt21.RG == pt22.RG || crossRG > Math.Min(pt21.RG, pt22.RG) + 0.00001 && crossRG < Math.Max(pt21.RG, pt22.RG) - 0.00001);
             }
 
             return cross;
