@@ -191,6 +191,7 @@ namespace Tests
 
             colour["red"].Value = 2.4;
             Assert.Equal(0.9, colour["blue"].DoubleValue, 5);
+            Assert.Equal(2.0, mesh.Points[0].Gains[0].RGain, 5);   // the ratio to green 1.2
             colour["green"].Value = 1.0;
             Assert.Equal(2.4, colour["red"].DoubleValue, 5);
             Assert.Equal(0.9, colour["blue"].DoubleValue, 5);

@@ -2092,8 +2092,9 @@ namespace RalnoZa
         }
 
         /// <summary>
-        /// Sets absolute red, green and blue for one region. Out-of-range index or region does
-        /// nothing, and no undo record is pushed.
+        /// Sets absolute red, green and blue for one region; the point keeps red and blue as ratios
+        /// to green, as when read from the parameters. Out-of-range index or region does nothing,
+        /// and no undo record is pushed.
         /// </summary>
         private void ModifyGain(int index, int region, double rGain, double gGain, double bGain, bool allowUndo)
         {
@@ -2108,9 +2109,9 @@ namespace RalnoZa
                     {
                         m_undoStack.Push(new PointModifiedData(ModifiedData.ModifyType.PointModified, (GainPoint)point.Clone()));
                     }
-                    gain.RGain = rGain;
+                    gain.RGain = gGain == 0 ? 0.0 : rGain / gGain;
                     gain.GGain = gGain;
-                    gain.BGain = bGain;
+                    gain.BGain = gGain == 0 ? 0.0 : bGain / gGain;
 
                     if (gain.RParameter != null && gain.GParameter != null && gain.BParameter != null)
                     {
