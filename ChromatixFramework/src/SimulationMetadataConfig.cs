@@ -347,9 +347,7 @@ namespace ChromatixFramework
             DRCGain = Utilities.ConvertToFloat(GetParameterValue("DrcGain"));
             DRCGainDark = Utilities.ConvertToFloat(GetParameterValue("DrcGainDark"));
             LensPosition = Utilities.ConvertToFloat(GetParameterValue("LensPosition"));
-            // Reads "HDRMode" without a null check, so a tree without it throws here and the
-            // constructor fails.
-            HDRMode = m_metaParam.Find("HDRMode").UIntValue;
+            HDRMode = Utilities.ConvertToUInt(GetParameterValue("HDRMode"));
             HDRZrecSel = Utilities.ConvertToUInt(GetParameterValue("HDRZrecSel"));
             HDRZrecPattern = Utilities.ConvertToUInt(GetParameterValue("HDRZrecPattern"));
             HDRZrecFirstRBExp= Utilities.ConvertToUInt(GetParameterValue("HDRZrecFirstRBExp"));
