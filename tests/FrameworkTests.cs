@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Threading;
 using System.Xml.Linq;
 using ChromatixFramework;
@@ -213,6 +214,60 @@ namespace Tests
                 Thread.CurrentThread.CurrentCulture = culture;
                 File.Delete(file);
             }
+        }
+
+        /// <summary>
+        /// A metadata configuration loaded from files written to a temporary folder: the given
+        /// schema fields and their values, and no other names.
+        /// </summary>
+        static Parameter LoadMetaConfig(string fields, string values)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "FrameworkTests_" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Directory.CreateDirectory(Path.Combine(folder, "XSD"));
+                Directory.CreateDirectory(Path.Combine(folder, "XML"));
+                File.WriteAllText(Path.Combine(folder, "XSD", "meta.xsd"), "<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema'><xs:element name='MetaConfig'><xs:complexType><xs:sequence>" +
+                    "<xs:element name='module_version'><xs:complexType><xs:attribute name='major_revision' type='xs:int'/></xs:complexType></xs:element>" +
+                    fields + "</xs:sequence></xs:complexType></xs:element></xs:schema>");
+                File.WriteAllText(Path.Combine(folder, "XML", "meta.xml"), "<MetaConfig xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:noNamespaceSchemaLocation='../XSD/meta.xsd'>" +
+                    "<module_version major_revision='1'/>" + values + "</MetaConfig>");
+                ErrorList errors = new ErrorList();
+                Parameter[] modules = ParameterFile.LoadXML(null, Path.Combine(folder, "XML", "meta.xml"), null, errors, null);
+                Assert.Empty(errors);
+                return modules[0];
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// A metadata configuration over the given tree, built without its Init, which needs the
+        /// framework's main object (WPF).
+        /// </summary>
+        static SimulationMetadataConfig MetaConfigOver(Parameter meta)
+        {
+            SimulationMetadataConfig config = (SimulationMetadataConfig)FormatterServices.GetUninitializedObject(typeof(SimulationMetadataConfig));
+            typeof(SimulationMetadataConfig).GetField("m_metaParam", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(config, meta);
+            return config;
+        }
+
+        /// <summary>
+        /// A metadata configuration whose tree lacks the HDR mode and the other whole-number entries
+        /// reads those entries as 0.
+        /// </summary>
+        [Fact]
+        public void MetaConfigWithoutTheWholeNumberEntriesReadsThemAsZero()
+        {
+            SimulationMetadataConfig config = MetaConfigOver(LoadMetaConfig("<xs:element name='CCT' type='xs:float'/>", "<CCT>4000</CCT>"));
+
+            Assert.Equal(4000f, config.CCT);
+            Assert.Equal(0u, config.HDRZrecSel);
+            Assert.Equal(0u, config.HDRZrecPattern);
+            Assert.Equal(0u, config.HDRZrecFirstRBExp);
+            Assert.Equal(0u, config.NumOfLed);
         }
     }
 }

@@ -222,7 +222,7 @@ namespace ChromatixFramework
 
         public UInt32 HDRZrecSel
         {
-            get { return (UInt32)GetParameterValue("HDRZrecSel"); }
+            get { return Utilities.ConvertToUInt(GetParameterValue("HDRZrecSel")); }
             set
             {
                 if (m_metaParam.Find("HDRZrecSel") != null)
@@ -234,7 +234,7 @@ namespace ChromatixFramework
 
         public UInt32 HDRZrecPattern
         {
-            get { return (UInt32)GetParameterValue("HDRZrecPattern"); }
+            get { return Utilities.ConvertToUInt(GetParameterValue("HDRZrecPattern")); }
             set
             {
                 if (m_metaParam.Find("HDRZrecPattern") != null)
@@ -246,7 +246,7 @@ namespace ChromatixFramework
 
         public UInt32 HDRZrecFirstRBExp
         {
-            get { return (UInt32)GetParameterValue("HDRZrecFirstRBExp"); }
+            get { return Utilities.ConvertToUInt(GetParameterValue("HDRZrecFirstRBExp")); }
             set
             {
                 if (m_metaParam.Find("HDRZrecFirstRBExp") != null)
@@ -274,7 +274,7 @@ namespace ChromatixFramework
 
         public UInt32 NumOfLed
         {
-            get { return (UInt32)GetParameterValue("NumOfLed"); }
+            get { return Utilities.ConvertToUInt(GetParameterValue("NumOfLed")); }
             set
             {
                 if (m_metaParam.Find("NumOfLed") != null)
