@@ -264,6 +264,7 @@ namespace Tests
             SimulationMetadataConfig config = MetaConfigOver(LoadMetaConfig("<xs:element name='CCT' type='xs:float'/>", "<CCT>4000</CCT>"));
 
             Assert.Equal(4000f, config.CCT);
+            Assert.Equal(0u, config.HDRMode);
             Assert.Equal(0u, config.HDRZrecSel);
             Assert.Equal(0u, config.HDRZrecPattern);
             Assert.Equal(0u, config.HDRZrecFirstRBExp);

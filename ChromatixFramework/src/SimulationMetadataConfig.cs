@@ -168,13 +168,9 @@ namespace ChromatixFramework
             }
         }
 
-        /// <summary>
-        /// Unlike the other getters this one reads the parameter directly, so a tree without
-        /// "HDRMode" throws instead of reading 0.
-        /// </summary>
         public UInt32 HDRMode
         {
-            get { return (UInt32) m_metaParam.Find("HDRMode").Value; }
+            get { return Utilities.ConvertToUInt(GetParameterValue("HDRMode")); }
             set
             {
                 if (m_metaParam.Find("HDRMode") != null)
