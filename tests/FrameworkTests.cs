@@ -270,5 +270,18 @@ namespace Tests
             Assert.Equal(0u, config.HDRZrecFirstRBExp);
             Assert.Equal(0u, config.NumOfLed);
         }
+
+        /// <summary>
+        /// The LED sensitivity, held as a fraction, reads back as it was set.
+        /// </summary>
+        [Fact]
+        public void MetaConfigReadsTheLedValuesWithTheirFractions()
+        {
+            SimulationMetadataConfig config = MetaConfigOver(LoadMetaConfig("<xs:element name='LEDSensitivity' type='xs:float'/>", "<LEDSensitivity>1</LEDSensitivity>"));
+
+            config.LEDSensitivity = 1.5f;
+
+            Assert.Equal(1.5f, config.LEDSensitivity);
+        }
     }
 }

@@ -252,13 +252,9 @@ namespace ChromatixFramework
             }
         }
 
-        /// <summary>
-        /// The value is cast to UInt32 before it is returned as float, so a stored fraction reaches
-        /// callers as a whole number.
-        /// </summary>
         public float LEDSensitivity
         {
-            get { return (UInt32)GetParameterValue("LEDSensitivity"); }
+            get { return Utilities.ConvertToFloat(GetParameterValue("LEDSensitivity")); }
             set
             {
                 if (m_metaParam.Find("LEDSensitivity") != null)
