@@ -272,16 +272,22 @@ namespace Tests
         }
 
         /// <summary>
-        /// The LED sensitivity, held as a fraction, reads back as it was set.
+        /// The LED sensitivity and index ratios, held as fractions, read back as they were set.
         /// </summary>
         [Fact]
         public void MetaConfigReadsTheLedValuesWithTheirFractions()
         {
-            SimulationMetadataConfig config = MetaConfigOver(LoadMetaConfig("<xs:element name='LEDSensitivity' type='xs:float'/>", "<LEDSensitivity>1</LEDSensitivity>"));
+            SimulationMetadataConfig config = MetaConfigOver(LoadMetaConfig(
+                "<xs:element name='LEDSensitivity' type='xs:float'/><xs:element name='Led1IdxRatio' type='xs:float'/><xs:element name='Led2IdxRatio' type='xs:float'/>",
+                "<LEDSensitivity>1</LEDSensitivity><Led1IdxRatio>1</Led1IdxRatio><Led2IdxRatio>1</Led2IdxRatio>"));
 
             config.LEDSensitivity = 1.5f;
+            config.Led1IdxRatio = 0.25f;
+            config.Led2IdxRatio = 0.75f;
 
             Assert.Equal(1.5f, config.LEDSensitivity);
+            Assert.Equal(0.25f, config.Led1IdxRatio);
+            Assert.Equal(0.75f, config.Led2IdxRatio);
         }
     }
 }

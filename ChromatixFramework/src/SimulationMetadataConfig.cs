@@ -278,7 +278,7 @@ namespace ChromatixFramework
 
         public float Led1IdxRatio
         {
-            get { return (UInt32)GetParameterValue("Led1IdxRatio"); }
+            get { return Utilities.ConvertToFloat(GetParameterValue("Led1IdxRatio")); }
             set
             {
                 if (m_metaParam.Find("Led1IdxRatio") != null)
@@ -289,7 +289,7 @@ namespace ChromatixFramework
         }
         public float Led2IdxRatio
         {
-            get { return (UInt32)GetParameterValue("Led2IdxRatio"); }
+            get { return Utilities.ConvertToFloat(GetParameterValue("Led2IdxRatio")); }
             set
             {
                 if (m_metaParam.Find("Led2IdxRatio") != null)
@@ -364,8 +364,7 @@ namespace ChromatixFramework
         }
 
         /// <summary>
-        /// Returns boxed int 0 for a missing parameter, so float getters convert it to 0, while the
-        /// direct UInt32 casts in some getters fail on it.
+        /// Returns boxed int 0 for a missing parameter, which the getters convert to 0.
         /// </summary>
         private object GetParameterValue(string name)
         {
