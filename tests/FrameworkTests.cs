@@ -1,8 +1,11 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Text;
 using System.Threading;
 using System.Xml.Linq;
 using ChromatixFramework;
@@ -288,6 +291,34 @@ namespace Tests
             Assert.Equal(1.5f, config.LEDSensitivity);
             Assert.Equal(0.25f, config.Led1IdxRatio);
             Assert.Equal(0.75f, config.Led2IdxRatio);
+        }
+
+        /// <summary>
+        /// A JPEG whose AEC metadata holds the exposure gains but no exposure times leaves the
+        /// sensitivity ratio as it was.
+        /// </summary>
+        [Fact]
+        public void MetaFromAJpegWithoutExposureTimesKeepsTheSensitivityRatio()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "FrameworkTests_" + Guid.NewGuid().ToString("N") + ".jpg");
+            try
+            {
+                using (Bitmap bitmap = new Bitmap(8, 8))
+                    bitmap.Save(file, ImageFormat.Jpeg);
+                ChromatixImage image = ChromatixImage.Load(file, null, ImageDataFormat.Auto, false);
+                image.GetFirstChromatixImageData().SetMetadata(Encoding.UTF8.GetBytes("<XMLMetadata><Section Name=\"AEC Arbitration\">" +
+                    "<Field Name=\"Exposure Gains\"><Item Value=\"2\"/><Item Value=\"4\"/><Item Value=\"8\"/></Field></Section></XMLMetadata>"));
+                SimulationMetadataConfig config = MetaConfigOver(LoadMetaConfig(
+                    "<xs:element name='ExpSensitivityRatio' type='xs:float'/>", "<ExpSensitivityRatio>2</ExpSensitivityRatio>"));
+
+                config.SetMetaFromJpeg(image);
+
+                Assert.Equal(2f, config.ExpSensitivityRatio);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }

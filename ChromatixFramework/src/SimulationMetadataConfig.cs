@@ -467,9 +467,11 @@ namespace ChromatixFramework
                 // 4×200=800 gives a sensitivity ratio of 8.
                 float expSensitivity = sensitivity_short * exp_short;
                 float expTime = sensitivity_middle * exp_middle;
-                // No zero check here, unlike the ratios around it; a zero short product gives
-                // infinity or NaN.
-                ExpSensitivityRatio = expTime / expSensitivity;
+                // With a short product of 0 the sensitivity ratio keeps its old value.
+                if (expSensitivity != 0.0f)
+                {
+                    ExpSensitivityRatio = expTime / expSensitivity;
+                }
                 float expGain = sensitivity_long * exp_long;
                 if (expSensitivity != 0.0f)
                 {
