@@ -294,11 +294,14 @@ namespace Tests
         }
 
         /// <summary>
-        /// A JPEG whose AEC metadata holds the exposure gains but no exposure times leaves the
-        /// sensitivity ratio as it was.
+        /// A JPEG whose AEC metadata holds the exposure gains gives the sensitivity and gain ratios
+        /// to the short exposure when it also holds the exposure times, and leaves them as they
+        /// were, with the DRC gain, when it does not.
         /// </summary>
-        [Fact]
-        public void MetaFromAJpegWithoutExposureTimesKeepsTheSensitivityRatio()
+        [Theory]
+        [InlineData("", 2f, 3f)]
+        [InlineData("<Field Name=\"Exposure Times\"><Item Value=\"50\"/><Item Value=\"200\"/><Item Value=\"400\"/></Field>", 8f, 32f)]
+        public void MetaFromAJpegTakesTheExposureRatiosOnlyWithTheirTimes(string times, float sensitivityRatio, float gainRatio)
         {
             string file = Path.Combine(Path.GetTempPath(), "FrameworkTests_" + Guid.NewGuid().ToString("N") + ".jpg");
             try
@@ -306,14 +309,17 @@ namespace Tests
                 using (Bitmap bitmap = new Bitmap(8, 8))
                     bitmap.Save(file, ImageFormat.Jpeg);
                 ChromatixImage image = ChromatixImage.Load(file, null, ImageDataFormat.Auto, false);
-                image.GetFirstChromatixImageData().SetMetadata(Encoding.UTF8.GetBytes("<XMLMetadata><Section Name=\"AEC Arbitration\">" +
+                image.GetFirstChromatixImageData().SetMetadata(Encoding.UTF8.GetBytes("<XMLMetadata><Section Name=\"AEC Arbitration\">" + times +
                     "<Field Name=\"Exposure Gains\"><Item Value=\"2\"/><Item Value=\"4\"/><Item Value=\"8\"/></Field></Section></XMLMetadata>"));
                 SimulationMetadataConfig config = MetaConfigOver(LoadMetaConfig(
-                    "<xs:element name='ExpSensitivityRatio' type='xs:float'/>", "<ExpSensitivityRatio>2</ExpSensitivityRatio>"));
+                    "<xs:element name='ExpSensitivityRatio' type='xs:float'/><xs:element name='ExpGainRatio' type='xs:float'/><xs:element name='DrcGain' type='xs:float'/>",
+                    "<ExpSensitivityRatio>2</ExpSensitivityRatio><ExpGainRatio>3</ExpGainRatio><DrcGain>1</DrcGain>"));
 
                 config.SetMetaFromJpeg(image);
 
-                Assert.Equal(2f, config.ExpSensitivityRatio);
+                Assert.Equal(sensitivityRatio, config.ExpSensitivityRatio);
+                Assert.Equal(gainRatio, config.ExpGainRatio);
+                Assert.Equal(1f, config.DRCGain);
             }
             finally
             {

@@ -475,9 +475,8 @@ namespace ChromatixFramework
                 float expGain = sensitivity_long * exp_long;
                 if (expSensitivity != 0.0f)
                 {
-                    // The long product over the short one is stored as the DRC gain, not as
-                    // ExpGainRatio.
-                    DRCGain = expGain / expSensitivity;
+                    // The long product over the short one is the exposure gain ratio.
+                    ExpGainRatio = expGain / expSensitivity;
                 }
             }
         }
