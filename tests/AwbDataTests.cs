@@ -202,6 +202,27 @@ namespace Tests
         }
 
         /// <summary>
+        /// Gains dragged on the mesh of a tuning take both target ratios, write them to the tuning
+        /// as colours, and a single undo brings the vertex back.
+        /// </summary>
+        [Fact]
+        public void TriangleMeshGainsAdjustedOnATuningUndoInOneStep()
+        {
+            Parameter tgl = LoadTriangleGainAdjust("<red>1.8</red><green>1.2</green><blue>0.9</blue>");
+            Parameter colour = tgl.Find("vertexData")[0]["gainAdjData"]["triggerData"][0]["triggerData"];
+            AWBTriangleMesh mesh = new AWBTriangleMesh(tgl);
+
+            mesh.AdjustGains(0, 0, 0.4, 0.25, true);                // vertex at rg 0.50, bg 0.50
+
+            Assert.Equal(1.25, mesh.Points[0].Gains[0].RGain, 5);
+            Assert.Equal(2.0, mesh.Points[0].Gains[0].BGain, 5);
+            Assert.Equal(2.4, colour["blue"].DoubleValue, 5);
+            Assert.True(mesh.Undo());
+            Assert.False(mesh.CanUndo);
+            Assert.Equal(0.75, mesh.Points[0].Gains[0].BGain, 5);
+        }
+
+        /// <summary>
         /// A point added with gains of its own to the mesh of a tuning gets one region in the
         /// tuning for each of its gains.
         /// </summary>

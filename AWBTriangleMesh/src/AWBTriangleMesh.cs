@@ -1048,6 +1048,7 @@ namespace RalnoZa
         /// </summary>
         public void AdjustGains(int index, int region, double rg, double bg, bool final)
         {
+            m_ignoreValueChanged = true;
             GainPoint point = m_points[index];
 
             if (m_origPoint == null)
@@ -1078,6 +1079,7 @@ namespace RalnoZa
                 PointModified(this, new PointModifiedData(type, point));
             }
 
+            m_ignoreValueChanged = false;
         }
 
         /// <summary>
