@@ -684,6 +684,10 @@ namespace RalnoZa
                 this.Blacklevel = GetXMLValue(si, "Blacklevel", 0);
                 this.BlacklevelLowlight = GetXMLValue(si, "BlacklevelLowlight", 0);
                 this.BlacklevelBrightLight = GetXMLValue(si, "BlacklevelBrightLight", 0);
+                this.RedGain = GetXMLValue(si, "RedGain", 0.0);
+                this.BlueGain = GetXMLValue(si, "BlueGain", 0.0);
+                this.GreenEvenGain = GetXMLValue(si, "GreenEvenGain", 0.0);
+                this.GreenOddGain = GetXMLValue(si, "GreenOddGain", 0.0);
 
                 // PDPixels
                 m_PDAFmap.Clear();
