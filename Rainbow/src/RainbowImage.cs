@@ -136,15 +136,16 @@ namespace Rainbow
 
         public static void RGB2YUV(int r, int g, int b, int bppInput, out double y, out double u, out double v)
         {
-            // U and V come out signed with no offset, so the clamp to 0 removes negative chroma.
+            // U and V come out signed with no offset, so they are clamped to -max..max and keep
+            // negative chroma.
             y = RGB2YUVMatrix[0] * r + RGB2YUVMatrix[1] * g + RGB2YUVMatrix[2] * b;
             u = RGB2YUVMatrix[3] * r + RGB2YUVMatrix[4] * g + RGB2YUVMatrix[5] * b;
             v = RGB2YUVMatrix[6] * r + RGB2YUVMatrix[7] * g + RGB2YUVMatrix[8] * b;
 
             double max = (1 << bppInput) - 1;
             Cap(ref y, 0, max);
-            Cap(ref u, 0, max);
-            Cap(ref v, 0, max);
+            Cap(ref u, -max, max);
+            Cap(ref v, -max, max);
         }
         #endregion Static Conversions
 
